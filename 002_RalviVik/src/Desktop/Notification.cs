@@ -1,0 +1,24 @@
+using System.Runtime.Serialization;
+
+namespace RalviVik.Desktop
+{
+  [DataContract]
+  public class Notification
+  {
+    private string _title;
+    private string _message;
+    private int _milliseconds;
+    private NotificationIcon _icon;
+    [DataMember]
+    public string Title {get => _title; set => _title=value;}
+    [DataMember]
+    public string Message {get => _message; set => _message=value;}
+    /// <summary>
+    /// If this member is absent from an incoming message, it stays 0.
+    /// </summary>
+    [DataMember]
+    public int Milliseconds {get => _milliseconds; set => _milliseconds=value;}
+    [DataMember]
+    public NotificationIcon Icon {get => _icon; set => _icon=value;}
+  }
+}

@@ -1,0 +1,36 @@
+using System.ServiceModel.Channels;
+using System.ServiceModel;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Description;
+using System.ServiceModel.Web;
+using RalviVik.Wcf;
+using RalviVik.Wcf.Security;
+using RalviVik.Security;
+using System.Windows;
+using System.Windows.Browser;
+using System.Net.Browser;
+
+namespace RalviVik.Desktop.Services
+{
+    public class ClientFactory
+    {
+        /// <summary>
+        /// Both creators below discard the user info, giving clients with no way to set credentials
+        /// afterwards.
+        /// </summary>
+        public static IDialogService CreateDialogServiceClient(string endpointAddress)
+        {
+            UserInfo authenticationHandler;
+
+            IDialogService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService> (endpointAddress, out authenticationHandler);
+            return client;
+        }
+
+        public static IServicesManager CreateManagerClient(string endpointAddress)
+        {
+            UserInfo authenticationHandler;
+            IServicesManager client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out authenticationHandler);
+            return client;
+        }
+    }
+}

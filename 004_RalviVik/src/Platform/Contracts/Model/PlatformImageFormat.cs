@@ -1,0 +1,13 @@
+namespace RalviVik.Platform.Contracts.Model {
+	using System.Xml.Serialization;
+
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute( "XMLSchemaImporter", "0.5.4652.16642" )]
+	[System.Xml.Serialization.XmlTypeAttribute( Namespace = "http://dev.ralvivik.com/schema/public/services/platform" )]
+	[System.Xml.Serialization.XmlRootAttribute( Namespace = "http://dev.ralvivik.com/schema/public/services/platform", IsNullable = false )]
+	public enum PlatformImageFormat {
+		Png,
+
+		Jpeg,
+	}
+}

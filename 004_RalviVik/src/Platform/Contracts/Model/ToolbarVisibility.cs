@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace RalviVik.Platform.Contracts.Model
+{
+    [GeneratedCode("XMLSchemaImporter", "0.5.4652.16642")]
+    [XmlRoot(Namespace = "http://dev.vendor.example/schema/public/services/platform", IsNullable = false)]
+    [XmlType(Namespace = "http://dev.vendor.example/schema/public/services/platform")]
+    public enum ToolbarVisibility
+    {
+        Unknown,
+        Expanded,
+        Collapsed,
+        NotVisible,
+    }
+}

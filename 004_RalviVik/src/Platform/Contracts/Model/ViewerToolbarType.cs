@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace RalviVik.Platform.Contracts.Model
+{
+    [GeneratedCode("XMLSchemaImporter", "0.5.4652.16642")]
+    [XmlType(Namespace = "http://dev.vendor.example/schema/public/services/platform")]
+    [XmlRoot(Namespace = "http://dev.vendor.example/schema/public/services/platform", IsNullable = false)]
+    public enum ViewerToolbarType
+    {
+        Unknown,
+        Navigation,
+        Tools,
+        Display,
+        Stamps,
+        DocOverview,
+        Annotations,
+        DocLinks,
+        BWMStamps,
+    }
+}

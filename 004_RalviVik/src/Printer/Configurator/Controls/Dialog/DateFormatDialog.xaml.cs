@@ -1,0 +1,16 @@
+using GalaSoft.MvvmLight.Messaging;
+
+using RalviVik.Printer.Configurator.ViewModel;
+using RalviVik.Printer.Configurator.Common;
+
+namespace RalviVik.Printer.Configurator.Controls.Dialog
+{
+    public partial class DateFormatDialog : RalviVik.Silverlight.Controls4.WAFChildWindow 
+    {
+        public DateFormatDialog(DateFormatDialogVM vm)
+        {
+            InitializeComponent();
+            this.DataContext = vm;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using GalaSoft.MvvmLight.Messaging;
+
+using RalviVik.Printer.Configurator.ViewModel;
+using RalviVik.Printer.Configurator.Common;
+
+namespace RalviVik.Printer.Configurator.Controls.Dialog
+{
+    public partial class NumberFormatDialog : RalviVik.Silverlight.Controls4.WAFChildWindow 
+    {
+        public NumberFormatDialog(NumberFormatDialogVM vm)
+        {
+            InitializeComponent();
+            this.DataContext = vm;
+        }
+    }
+}

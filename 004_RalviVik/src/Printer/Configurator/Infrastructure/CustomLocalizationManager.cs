@@ -1,0 +1,23 @@
+using Telerik.Windows.Controls;
+
+namespace RalviVik.Printer.Configurator.Infrastructure
+{
+	public class CustomLocalizationManager : LocalizationManager
+	{
+		/// <summary>
+		/// Only the two pager keys are translated; any other key yields an empty string, not null.
+		/// </summary>
+		public override string GetStringOverride(string key)
+		{
+			switch (key)
+			{
+				case "RadDataPagerOf":
+					return App.Instance.Localization.GetLocalizedString("DWPC_Telerik_RadDataPagerOf");
+				case "RadDataPagerPage":
+					return App.Instance.Localization.GetLocalizedString("DWPC_Telerik_RadDataPagerPage");
+				default:
+					return string.Empty;
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace RalviVik.Printer.Configurator.Infrastructure
+{
+    /// <summary>
+    /// Tabs of the tab sheet.
+    /// </summary>
+    public enum TabsheetTabType
+    {
+        Fields,
+        Elements,
+    }
+}

@@ -1,0 +1,11 @@
+namespace RalviVik.Printer.Configurator.Wrappers
+{
+    /// <summary>
+    /// Direction of navigation.
+    /// </summary>
+    public enum NavDirection
+    {
+        From,
+        To,
+    }
+}

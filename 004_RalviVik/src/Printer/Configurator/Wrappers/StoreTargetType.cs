@@ -1,0 +1,11 @@
+namespace RalviVik.Printer.Configurator.Wrappers
+{
+    /// <summary>
+    /// Where documents are stored.
+    /// </summary>
+    public enum StoreTargetType
+    {
+        FileCabinet,
+        Basket,
+    }
+}

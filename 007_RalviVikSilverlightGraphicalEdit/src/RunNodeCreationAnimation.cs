@@ -1,0 +1,8 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace RalviVik.Silverlight.GraphicalEditing
+{
+	public class RunNodeCreationAnimation : CompositePresentationEvent<CreateNodeEventArgs>
+	{
+	}
+}

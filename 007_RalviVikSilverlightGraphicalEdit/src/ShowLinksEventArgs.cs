@@ -1,0 +1,11 @@
+using Microsoft.Practices.Prism.Events;
+
+namespace RalviVik.Silverlight.GraphicalEditing
+{
+	public class ShowLinksEventArgs
+	{
+		public ShowLinksEventArgs()
+		{
+		}
+	}
+}

@@ -1,0 +1,46 @@
+namespace RalviVik.Silverlight.GraphicalEditing4
+{
+    /// <summary>
+    /// This enum defines the names of the string resources. 
+    /// The names are used to access the string resources.
+    /// </summary>
+    public enum StringName
+    {
+        /// <summary>
+        /// The names are passed to GetTranslation, so renaming a member changes the resource that
+        /// is looked up. Each tooltip is paired with a SecText entry for its secondary text.
+        /// </summary>
+        SelectTooltip,
+        SelectTooltipSecText,
+        DeleteTooltip,
+        DeleteTooltipSecText,
+        ZoomInTooltip,
+        ZoomInTooltipSecText,
+        ZoomOutTooltip,
+        ZoomOutTooltipSecText,
+        ZoomToFitPageTooltip,
+        ZoomToFitPageTooltipSecText,
+        ZoomToFitWidthTooltip,
+        ZoomToFitWidthTooltipSecText,
+        CurrentZoomRateTooltip,
+        CurrentZoomRateTooltipSecText,
+        PanTooltip,
+        PanTooltipSecText,
+        AddNodeTooltip,
+        AddNodeTooltipSecText,
+        AddLinkTooltip,
+        AddLinkTooltipSecText,
+        RefreshGraphTooltip,
+        RefreshGraphTooltipSecText,
+
+        SetSampleDocumentTooltip,
+        SetSampleDocumentTooltipSecText,
+
+        AddFromWebBasketMenuItemText,
+        AddFromFileSystemMenuItemText,
+        NoSampleDocAssignedText,
+        NoSampleDocAssignedLinkText,
+
+        AppendChildTooltip
+    }
+}

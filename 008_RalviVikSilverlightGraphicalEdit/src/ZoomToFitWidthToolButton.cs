@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Effects;
+
+namespace RalviVik.Silverlight.GraphicalEditing4
+{
+    /// <summary>
+    /// Button class for the feature of fitting a document to the page width.
+    /// </summary>
+    public class ZoomToFitWidthToolButton : ZoomToolButton
+    {
+        /// <summary>
+        /// Only a distinct type for the fit-width zoom; uses the ZoomToolButton style.
+        /// </summary>
+        public ZoomToFitWidthToolButton()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+using System.Windows.Navigation;
+
+namespace RalviVik.Silverlight.SCConfigurator.Views
+{
+	public partial class ConnectPage : Page
+	{		
+		/// <summary>
+		/// Builds the page from its XAML; the editor is declared there.
+		/// </summary>
+		public ConnectPage()
+		{
+			InitializeComponent();			
+		}
+
+		protected override void OnNavigatedTo( NavigationEventArgs e )
+		{	
+		}
+	}
+}

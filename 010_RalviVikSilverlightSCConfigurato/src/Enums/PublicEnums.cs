@@ -1,0 +1,61 @@
+namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
+{
+  /// <summary>
+  /// None is last, so it is not the default zero value.
+  /// </summary>
+  public enum AfterSaveOperation
+  {
+    SaveRelationships,
+    None
+  }
+
+  public enum TabsheetTabType
+  {
+    Fields,
+    Elements
+  }
+
+  /// <summary>
+  /// None is last here too; a default-initialised ElementType is ItemZone, not None.
+  /// </summary>
+  public enum ElementType
+  {
+    ItemZone,
+    Anchor,
+    ListZone,
+    Control,
+    Button,
+    Area,
+    None
+  }
+
+  public enum MessageType
+  {
+    Info,
+    Error,
+    Warning,
+    TestResults
+  }
+
+  public enum AfterLoadOperation
+  {
+    SaveHeader,
+    DuplicateConfig,
+    LoadConfig,
+    ImportConfig,
+    None
+  }
+  
+  public enum DisplayIconEnum
+  {
+    HasConnections,
+    None
+  }
+
+  public enum PrefixType
+  {
+    From,
+    To,
+    None
+  }
+}

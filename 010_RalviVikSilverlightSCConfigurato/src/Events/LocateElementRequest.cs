@@ -1,0 +1,10 @@
+using Microsoft.Practices.Prism.Events;
+using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
+
+namespace RalviVik.Silverlight.SCConfigurator.Common.Events
+{
+    /// <summary>
+    /// Request to locate an element.
+    /// </summary>
+    public class LocateElementRequest : CompositePresentationEvent<ElementEventArgs> { }
+}

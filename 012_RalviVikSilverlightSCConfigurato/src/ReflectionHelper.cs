@@ -1,0 +1,57 @@
+using System;
+using System.Reflection;
+
+namespace RalviVik.Silverlight.SCConfigurator.Model
+{
+    public class ReflectionHelper
+    {
+
+        /// <summary>
+        /// Gets the property info by providing one name.
+        /// It looks recursively through the other properties to find it.
+        /// </summary>
+        /// <param name="rootObject">The root object, or a property info whose type is searched.</param>
+        /// <param name="propertyName">Name of the property.</param>
+        /// <remarks>The property with the specified name must be an public property.</remarks>
+        public static PropertyInfo GetPropertyInfo(
+            Object rootObject, String propertyName)
+        {
+            Type rootType = null;
+
+            // A PropertyInfo argument stands for its property type, not the PropertyInfo object
+            // itself, so recursive calls search the nested type.
+            if (rootObject is PropertyInfo)
+            {
+                rootType = ((PropertyInfo)rootObject).PropertyType;
+            }
+            else
+            {
+                // A null rootObject throws NullReferenceException here.
+                rootType = rootObject.GetType();
+            }
+
+            // GetProperties returns only public properties, so non-public ones are never matched.
+            PropertyInfo[] pis = rootType.GetProperties();
+
+
+            foreach (PropertyInfo pi in pis)
+            {
+                // The comparison is case-sensitive; "name" does not match "Name".
+                if (pi.Name.Equals(propertyName))
+                {
+                    return pi;
+                }
+            }
+
+            foreach (PropertyInfo pi in pis)
+            {
+                return GetPropertyInfo(pi, propertyName);
+            }
+
+            return null;
+
+        }
+
+
+    }
+}

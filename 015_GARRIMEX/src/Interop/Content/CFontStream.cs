@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using GARRIMEX.NET;
+using GARRIMEX.NET.Content;
+
+
+namespace GARRIMEX.Interop.Content
+{
+    partial class CFontStream : IFontStream
+    {
+        internal unsafe GARRIMEX.Content.IFontStream* m_pNObj;
+
+        /// <summary>
+        /// Runs only when Dispose() was not called, since Dispose() suppresses finalization.
+        /// </summary>
+        ~CFontStream()
+        { Dispose(false); }
+
+        private void Destruct()
+        { ReleaseNativeObject(); }
+
+        internal unsafe CFontStream(GARRIMEX.Content.IFontStream* pFontStream)
+        { m_pNObj = pFontStream; }
+
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDeterministic)
+        {
+            // Both branches release the native object, so finalizer and client disposal end the
+            // same way.
+            if (bDeterministic)
+                { ReleaseNativeObject(); }
+            else
+                { ReleaseNativeObject(); }
+
+        } // method Dispose
+
+        // Client-side dispose
+        public void Dispose()
+        {
+            Dispose(true); // this indicates that Dispose is called from client
+            // Comes after the release so the finalizer cannot run a second release.
+            GC.SuppressFinalize(this); // implies: GC.KeepAlive(this)
+            GC.KeepAlive(this);
+        } // method Dispose
+
+
+    } // class CFontStream
+
+
+
+} // namespace GARRIMEX.Interop.Content

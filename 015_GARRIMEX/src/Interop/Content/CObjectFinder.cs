@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using GARRIMEX.NET;
+using GARRIMEX.Interop.PDF;
+using GARRIMEX.NET.Content;
+
+
+namespace GARRIMEX.Interop.Content
+{
+    partial class CObjectFinder : IObjectFinder
+    {
+        internal unsafe GARRIMEX.Content.IObjectFinder* m_pNObj;
+
+        /// <summary>
+        /// Runs only when Dispose() was not called, since Dispose() suppresses finalization.
+        /// </summary>
+        ~CObjectFinder()
+        { Dispose(false); }
+
+        private void Destruct()
+        { ReleaseNativeObject(); }
+
+        internal unsafe CObjectFinder(GARRIMEX.Content.IObjectFinder* pObjectFinder)
+        { m_pNObj = pObjectFinder; }
+
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDeterministic)
+        {
+            // Both branches release the native object, so finalizer and client disposal end the
+            // same way.
+            if (bDeterministic)
+                { ReleaseNativeObject(); }
+            else
+                { ReleaseNativeObject(); }
+
+        } // method Dispose
+
+        // Client-side dispose
+        public void Dispose()
+        {
+            Dispose(true); // this indicates that Dispose is called from client
+            // Comes after the release so the finalizer cannot run the release a second time.
+            GC.SuppressFinalize(this); // implies: GC.KeepAlive(this)
+            GC.KeepAlive(this);
+        } // method Dispose
+
+
+    } // class CObjectFinder
+
+
+
+} // namespace GARRIMEX.Interop.Content

@@ -1,0 +1,5 @@
+using System.Drawing;
+
+namespace GARRIMEX.NET.Graphics
+{
+}

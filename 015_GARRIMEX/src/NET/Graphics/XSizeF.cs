@@ -1,0 +1,6 @@
+using System.Windows;
+using GARRIMEX.NET;
+
+namespace GARRIMEX.NET.Graphics
+{
+}

@@ -1,0 +1,10 @@
+namespace GARRIMEX.NET.XFA
+{
+    /// <summary>
+    /// Factory that creates XFA documents.
+    /// </summary>
+    public interface IXFATools
+    {
+        IDocument CreateDoc(IApplication pApp);
+    }
+}

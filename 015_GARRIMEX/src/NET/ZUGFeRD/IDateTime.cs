@@ -1,0 +1,21 @@
+using X = GARRIMEX.ZUGFeRD;
+using System;
+namespace GARRIMEX.NET.ZUGFeRD
+{
+	public interface IDateTime : IElement
+	{
+		/// <summary>
+		/// The format code governs how the date is written.
+		/// </summary>
+		System.DateTime Date
+		{
+			get;
+			set;
+		}
+		datetime_code format
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using X = GARRIMEX.ZUGFeRD;
+namespace GARRIMEX.NET.ZUGFeRD
+{
+	public interface IGlobalID : IIDElement
+	{
+		/// <summary>
+		/// Global ID with a numeric ICD scheme identifier.
+		/// </summary>
+		uint ICD
+		{
+			get;
+			set;
+		}
+	}
+}

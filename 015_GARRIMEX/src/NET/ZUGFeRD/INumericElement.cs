@@ -1,0 +1,15 @@
+using X = GARRIMEX.ZUGFeRD;
+namespace GARRIMEX.NET.ZUGFeRD
+{
+	public interface INumericElement : IElement
+	{
+		/// <summary>
+		/// Common double value for amounts, quantities and percents.
+		/// </summary>
+		double Value
+		{
+			get;
+			set;
+		}
+	}
+}

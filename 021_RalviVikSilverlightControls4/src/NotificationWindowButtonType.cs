@@ -1,0 +1,18 @@
+namespace RalviVik.Silverlight.Controls4
+{
+    public enum NotificationWindowButtonType
+    {
+        /// <summary>
+        /// Button values reported by ButtonClickedDelegate and stored in
+        /// INotificationMessageArgs.DialogResult.
+        /// </summary>
+        Ok,
+        Cancel,
+        Yes,
+        No,
+        /// <summary>
+        /// Don't show buttons: use window for your own GUI and functionality
+        /// </summary>
+        None
+    }
+}

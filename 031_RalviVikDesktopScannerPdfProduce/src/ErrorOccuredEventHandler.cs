@@ -1,0 +1,4 @@
+namespace RalviVik.Desktop.Scanner.PdfProducer
+{
+    public delegate void ErrorOccuredEventHandler(object sender, ErrorOccuredEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace RalviVik.Desktop.Scanner.PdfProducer
+{
+    public delegate void FinishedEventHandler(object sender, FinishedEventArgs e);
+}

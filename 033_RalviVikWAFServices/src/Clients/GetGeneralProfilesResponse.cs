@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Resources;
+using System.ComponentModel;
+using System.ServiceModel;
+using RalviVik.WAFServices.DataContracts.UserManagement;
+using System.Collections.ObjectModel;
+
+namespace RalviVik.WAFServices.Clients
+{
+	[MessageContract(WrapperName = "GetGeneralProfilesResponse", WrapperNamespace = "http://dev.vendor.example/services/settings", IsWrapped = true)]
+	[DebuggerStepThrough()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+	public class GetGeneralProfilesResponse
+	{
+		[MessageBodyMemberAttribute(Namespace = "http://dev.vendor.example/services/settings", Order = 0)]
+		public ObservableCollection<GeneralProfile> GetGeneralProfilesResult;
+
+		public GetGeneralProfilesResponse()
+		{
+		}
+
+		public GetGeneralProfilesResponse(ObservableCollection<GeneralProfile> GetGeneralProfilesResult)
+		{
+			this.GetGeneralProfilesResult = GetGeneralProfilesResult;
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.ServiceModel;
+using RalviVik.Services;
+using RalviVik.WAFServices.DataContracts.Organization;
+
+namespace RalviVik.WAFServices.Clients
+{
+	[MessageContract(WrapperName="GetOnlineLoginEMails", WrapperNamespace="http://dev.ralvivik.com/services/settings", IsWrapped=true)]
+	[GeneratedCode("System.ServiceModel", "4.0.0.0")]
+	[DebuggerStepThrough()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class GetOnlineLoginEMailsRequest
+	{
+		
+		[MessageBodyMember(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
+		public ClientServiceSession session;
+
+		[MessageBodyMember(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
+		public string login;
+		
+		public GetOnlineLoginEMailsRequest()
+		{
+		}
+		
+		public GetOnlineLoginEMailsRequest(ClientServiceSession session, string login)
+		{
+			this.session = session;
+			this.login = login;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Resources;
+using System.ComponentModel;
+using System.ServiceModel;
+using RalviVik.WAFServices.DataContracts.Relations;
+
+namespace RalviVik.WAFServices.Clients
+{
+	[MessageContract(WrapperName = "RemoveRelationshipsResponse", WrapperNamespace = "http://dev.vendor.example/services/settings", IsWrapped = true)]
+	[DebuggerStepThrough()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+	public class RemoveRelationshipsResponse
+	{
+		public RemoveRelationshipsResponse()
+		{
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Resources;
+using System.ComponentModel;
+using System.ServiceModel;
+using RalviVik.WAFServices.DataContracts.UserManagement;
+using RalviVik.WAFServices.DataContracts.SettingsService;
+
+namespace RalviVik.WAFServices.Clients
+{
+	[MessageContract(WrapperName = "SaveRole", WrapperNamespace = "http://dev.vendor.example/services/settings", IsWrapped = true)]
+	[DebuggerStepThrough()]
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+	public class SaveRoleRequest
+	{
+		[MessageBodyMemberAttribute(Namespace = "http://dev.vendor.example/services/settings", Order = 0)]
+		public ClientServiceSession session;
+
+		[MessageBodyMemberAttribute(Namespace = "http://dev.vendor.example/services/settings", Order = 1)]
+		public Role settings;
+
+		[MessageBodyMemberAttribute(Namespace = "http://dev.vendor.example/services/settings", Order = 2)]
+		public SaveFlags flags;
+
+		public SaveRoleRequest()
+		{
+		}
+
+		public SaveRoleRequest(ClientServiceSession session, Role settings, SaveFlags flags)
+		{
+			this.session = session;
+			this.settings = settings;
+			this.flags = flags;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalviVik.Desktop.Plugins.SmartConnect.Contract
+{
+    [DataContract]
+    public class UserDidNotRespondFault
+    {
+    }
+}

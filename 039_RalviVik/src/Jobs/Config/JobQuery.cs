@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+using RalviVik.WAFServices.DataContracts;
+
+namespace RalviVik.Jobs.Config
+{
+  /// <summary>
+  /// JobQuery query parameters
+  /// </summary>
+  [Serializable]
+  [DataContract(Namespace="http://schemas.example/settings/workflow/processdef")]
+  public class JobQuery : SettingsRightQuery
+  {
+    /// <summary>
+    /// Job type parameter
+    /// </summary>
+    [DataMember]
+    public string TypeAsString { get; set; }
+
+    /// <summary>
+    /// Job type parameter
+    /// </summary>
+    public Type Type
+    {
+      get
+      {
+        // Null or empty TypeAsString means no type filter; Type.GetType returns null for a name it
+        // cannot resolve.
+        if (string.IsNullOrEmpty(this.TypeAsString))
+          return null;
+        else
+          return Type.GetType(this.TypeAsString);
+      }
+      set
+      {
+        // FullName carries no assembly name, so the getter resolves only types Type.GetType finds
+        // by name alone.
+        if (value == null)
+          this.TypeAsString = null;
+        else
+          this.TypeAsString = value.FullName;
+      }
+    }
+
+    /// <summary>
+    /// Job parameter
+    /// </summary>
+    [DataMember]
+    public Guid? Configuration { get; set; }
+
+    /// <summary>
+    /// Job parameter
+    /// </summary>
+    [DataMember]
+    public List<Guid> Configurations { get; set; }
+
+    /// <summary>
+    /// Job parameter
+    /// </summary>
+    [DataMember]
+    public DateTime? Timestamp { get; set; }
+
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public JobQuery() {
+    }
+
+    public override bool ContainsCondition {
+      get {
+        // Reads the resolved Type, so an unresolvable TypeAsString adds no condition.
+        return base.ContainsCondition || Type != null || Configuration.HasValue || (Configurations != null && Configurations.Count > 0) || Timestamp.HasValue;
+      }
+    }
+  }
+}

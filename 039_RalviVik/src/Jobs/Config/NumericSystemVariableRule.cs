@@ -1,0 +1,31 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Runtime.Serialization;
+using RalviVik.WAFServices.DataContracts.Common;
+
+namespace RalviVik.Jobs.Config {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules", IsNullable=true)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    public class NumericSystemVariableRule : NumericRule {
+        
+        private NumericSystemVariable variableField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public NumericSystemVariable Variable {
+            get {
+                return this.variableField;
+            }
+            set {
+                this.variableField = value;
+                this.RaisePropertyChanged("Variable");
+            }
+        }
+    }
+}

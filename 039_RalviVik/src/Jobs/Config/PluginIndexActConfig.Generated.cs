@@ -1,0 +1,26 @@
+using System.Xml.Serialization;
+namespace RalviVik.Jobs.Config {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    public class PluginIndexActConfig : ProcessConfig {
+        
+        private string pluginNameField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PluginName {
+            get {
+                return this.pluginNameField;
+            }
+            set {
+                this.pluginNameField = value;
+                this.RaisePropertyChanged("PluginName");
+            }
+        }
+    }
+}

@@ -1,0 +1,389 @@
+namespace RalviVik.Jobs.Config {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum AnchorType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TopLeft,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TopRight,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        BottomLeft,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        BottomRight,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Custom,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum ColumnCellLayoutType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Undefined,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MultiRow,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SingleRowTop,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SingleRowBottom,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum DWDialogTypes {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Search,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Store,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ResultList,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ResultTree,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        InfoDialog,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules", IsNullable=false)]    
+    public enum DateRuleOperands {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Equals,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Before,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        After,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum DocConversionTargetType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Pdf,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PdfA,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum DocType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AnyType,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Pdf,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Image,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Office,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum ExtractionEngine {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TextgrabSDK,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ScreenScraperSDK,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum ItemGroupType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Element,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TableColumns,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TableRows,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum ListSelectionMode {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SelectAllEntries,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        UserSelection,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum LocationType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Directory,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SubDirectories,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum MappingBehavior {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Disabled,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TakeDefault,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Fail,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TakeKey,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef", IsNullable=false)]
+    public enum MetadataIndexingType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ZUGFeRD,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/rules", IsNullable=false)]    
+    public enum NumericRuleOperands {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Equals,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GreaterThan,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LessThan,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum PageOrderType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FirstToLast,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastToFirst,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef", IsNullable=false)]
+    public enum ProcessHostType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Server,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Client,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DecideAtRuntime,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processdef", IsNullable=false)]
+    public enum ProcessType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AddOverlay,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DoSubProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Email,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Index,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IndexAndStore,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotifyUser,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Print,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Recognize,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Sign,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SelectProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Separate,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StartIntellix,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Store,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        EvaluateRule,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizePrinterProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SeparatePrinterProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrinterProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Import,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Convert,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Improve,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ExternalIndex,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PluginIndex,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizeMetadata,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum ReadingDirectionType {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Forward,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Backward,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum RecognitionEvaluation {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Correct,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Wrong,
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/workflow/processconfig", IsNullable=false)]
+    public enum RecognitionTechnology {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OCR,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Native,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OCRandBarcode,
+    }
+}

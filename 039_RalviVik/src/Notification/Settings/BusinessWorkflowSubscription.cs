@@ -1,0 +1,31 @@
+namespace RalviVik.Notification.Settings {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://dev.ralvivik.com/settings/notification", IsNullable = true)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    public class BusinessWorkflowSubscription : Subscription
+    {            
+        /// <remarks/>
+        private System.Guid taskField;
+
+            /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Task
+        {
+            get
+            {
+                return this.taskField;
+            }
+            set
+            {
+                this.taskField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+namespace RalviVik.Notification.Settings {
+    using System.Xml.Serialization;
+    
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.example/settings/notification")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.example/settings/notification")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.example/settings/notification", IsNullable=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class EmailActionConfiguration : ActionConfiguration {
+        
+        private string emailSubjectField;
+        
+        private EmailBody emailBodyField;
+        
+        private bool emailAsHtmlField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string EmailSubject {
+            get {
+                return this.emailSubjectField;
+            }
+            set {
+                this.emailSubjectField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public EmailBody EmailBody {
+            get {
+                return this.emailBodyField;
+            }
+            set {
+                this.emailBodyField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool EmailAsHtml {
+            get {
+                return this.emailAsHtmlField;
+            }
+            set {
+                this.emailAsHtmlField = value;
+            }
+        }
+    }
+}

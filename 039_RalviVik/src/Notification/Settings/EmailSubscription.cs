@@ -1,0 +1,48 @@
+namespace RalviVik.Notification.Settings {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://dev.ralvivik.com/settings/notification", IsNullable = true)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    public class EmailSubscription : Subscription
+    {
+        /// <remarks/>
+        private Delivery deliveryField;        
+        
+        /// <remarks/>
+        private Recipient recipientField;
+
+            /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Delivery Delivery
+        {
+            get
+            {
+                return this.deliveryField;
+            }
+            set
+            {
+                this.deliveryField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Recipient Recipient
+        {
+            get
+            {
+                return this.recipientField;
+            }
+            set
+            {
+                this.recipientField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace RalviVik.Notification.Settings {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(EmailSubscription))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessWorkflowSubscription))]
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://dev.ralvivik.com/settings/notification", IsNullable = true)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://dev.ralvivik.com/settings/notification")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(EmailSubscription))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(BusinessWorkflowSubscription))]
+    public abstract class Subscription : NotificationSetting
+    {
+    }
+}

@@ -1,0 +1,73 @@
+namespace RalviVik.WAFServices.DataContracts.Common {
+    using System.Xml.Serialization;
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/common")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/common", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/common")]
+    public enum TextSystemVariableKey {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentUserShortName,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentUserLongName,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentUserEmail,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentOrganization,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SourceApplication,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrintingApplication,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileName,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileExtension,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileNameWithExtension,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ImportDirectoryName,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ImportParentDirectoryName,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/common")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/common", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/common")]
+    public enum TimeUnit {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        sec,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        min,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        hour,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        day,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        week,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        month,
+    }
+}

@@ -1,0 +1,4 @@
+namespace RalviVik.WAFServices.DataContracts.Organization {
+    public partial class GlobalDocumentType : DWSetting {
+    }
+}

@@ -1,0 +1,119 @@
+namespace RalviVik.WAFServices.DataContracts.Relations {
+
+    #region RelationSettingsType
+
+    /// <summary>
+    /// Definition of RalviVik RelationSettingsType
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1814:PreferJaggedArraysOverMultidimensional", Justification = "Prohibited type")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.4561.18984")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/relations")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/relations", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://dev.ralvivik.com/settings/relations")]
+    public enum RelationSettingsType {
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        User = 1,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Role = 2,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SmartConnect = 3,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        C2MFP_Workflow = 4,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Notification_Rule = 5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WebBasket = 6,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OCRTemplate = 7,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Organization = 8,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Server = 9,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DatabaseConnection = 10,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StorageLocation = 11,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileConnection = 12,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Group = 13,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GeneralProfile = 14,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SearchDialog = 15,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StoreDialog = 16,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ResultDialog = 17,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileCabinetProfile = 18,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SMTPConnection = 19,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SolrConnection = 20,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OutlookConfiguration = 21,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OutlookAccessSetting = 22,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrinterConfiguration = 23,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        EMailImportConfiguration = 24,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWRequestLite = 25,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IntellixConnection = 26,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Stamp = 27,
+    }
+    #endregion RelationSettingsType
+
+    #region RelationRight
+
+    /// <summary>
+    /// Definition of RalviVik RelationRight
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1814:PreferJaggedArraysOverMultidimensional", Justification = "Prohibited type")]
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.4561.18984")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/relations")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/relations", IsNullable=false)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace = "http://dev.ralvivik.com/settings/relations")]
+    public enum RelationRight {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Admin = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Usage = 2,
+    }
+    #endregion RelationRight
+}

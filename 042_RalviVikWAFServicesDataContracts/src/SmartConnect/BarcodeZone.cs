@@ -1,0 +1,21 @@
+namespace RalviVik.WAFServices.DataContracts.SmartConnect {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.4769.21060")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base", IsNullable=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base")]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base")]
+    public class BarcodeZone : Zone {
+        public BarcodeZone() {
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public BarcodeZoneDef DefinitionCasted {
+            get {
+                return this.Definition as BarcodeZoneDef;
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using RalviVik.Desktop.CoreServices.Contract.OcrFilter;
+using RalviVik.Desktop.Plugins.Base.Tasks;
+using RalviVik.Desktop.Plugins.Base.Tasks.Tasks;
+using RalviVik.Desktop.Plugins.Base.Tasks.TaskStepsContent;
+using RalviVik.Desktop.Plugins.Contract;
+using RalviVik.Desktop.Plugins.Contract.UseCases.Types;
+using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ExtendedListBoxControl;
+using RalviVik.Desktop.Plugins.UI.Scanner.Controls.Services;
+
+namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl
+{
+    /// <summary>
+    /// Interaction logic for DocumentPreviewControlV.xaml
+    /// </summary>
+    public partial class DocumentPreviewControlV
+    {
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DocumentPreviewControlV()
+        {
+            // Loads the XAML layout, which holds only the ExtendedListBox named DocumentList
+            // inside LayoutRoot; the named elements are only available after this call.
+            InitializeComponent();
+        }
+    }
+}

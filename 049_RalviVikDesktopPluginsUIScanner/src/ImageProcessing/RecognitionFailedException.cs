@@ -1,0 +1,14 @@
+using System;
+
+namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing
+{
+    /// <summary>
+    /// Exception carrying no message or data; only its type tells callers what happened.
+    /// </summary>
+    internal class RecognitionFailedException : Exception
+    {
+       public RecognitionFailedException()
+        {
+        }
+    }
+}
