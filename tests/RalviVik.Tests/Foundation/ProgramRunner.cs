@@ -1,0 +1,33 @@
+namespace RalviVik.Tests
+{
+    using System.Diagnostics;
+    using System.IO;
+
+    /// <summary>Runs one of the tree's programs under Mono, as its README command does.</summary>
+    public static class ProgramRunner
+    {
+        public static Process Start(string exe, string arguments)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, exe) + "\" " + arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(info);
+        }
+
+        public static string Run(string exe, string arguments, out string error)
+        {
+            using (var process = Start(exe, arguments))
+            {
+                var errorRead = process.StandardError.ReadToEndAsync();
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                error = errorRead.Result;
+                return output;
+            }
+        }
+    }
+}
