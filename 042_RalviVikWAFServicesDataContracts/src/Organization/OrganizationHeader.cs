@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using DalsaNor.Settings.Managers;
 using RalviVik.WAFServices.DataContracts.Common;
 
 namespace RalviVik.WAFServices.DataContracts.Organization

@@ -7,7 +7,7 @@ namespace RalviVik.WAFServices.DataContracts.SelectLists
     /// Specifies criterion for a SelectListHeader
     /// </summary>
     [DataContract(Namespace = "http://dev.ralvivik.com/settings/organization")]
-    public class SelectListQuery : Common.SettingsQuery
+    public class SelectListQuery : SettingsQuery
     {
         /// <summary>
         /// Constructor

@@ -29,6 +29,82 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Custom,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ClassificationBase,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ClassificationCustomer,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        CustomAnchor,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        DefinedAnchor,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        EmailListItem,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        LowerLeft,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        LowerRight,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Mail,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        None,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Standard,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Static,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Target,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        UpperLeft,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        UpperRight,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorTopLeft,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorTopRight,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorBottomLeft,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorBottomRight,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorCustom,
     }
 
     
@@ -58,6 +134,26 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         InfoDialog,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        GeneralSearch,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Info,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        SearchDialog,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        StandardSearch,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        StoreDialog,
     }
     
     /// <remarks/>
@@ -95,6 +191,18 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         [EnumMemberAttribute()]
         [System.Xml.Serialization.XmlEnumAttribute("Image Missing")]
         ImageMissing,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        NeedTransfer,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Ok,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Processed,
     }
     
     /// <remarks/>
@@ -155,6 +263,66 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         UIAutomationScrapingEngine,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Automatic,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Clipboard,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        DwtrainDotNet,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ExternalOnly,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        LocalContentBased,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        LocalLayoutBased,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Native,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        NativeForceWindowsDocumentIntelligence,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        NativePlusWindowsOcr,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        None,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        NotSet,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Synview,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Win7,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        WindowsDocumentIntelligence,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        WindowsOcr,
     }
     
     /// <remarks/>
@@ -203,6 +371,18 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         ClearType,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        CleartypeSmoothing,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        StandardSmoothing,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        UnDefined,
     }
     
     /// <remarks/>
@@ -257,6 +437,10 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         [EnumMemberAttribute()]
         [System.Xml.Serialization.XmlEnumAttribute("Empty  Field")]
         EmptyField,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ValueTargetEmptyErrMsg,
     }
     
     /// <remarks/>
@@ -277,6 +461,14 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Error,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Information,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        OK,
     }
     
     /// <remarks/>
@@ -310,6 +502,54 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Grabbing,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Anchor1,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        AnchorDef,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Configuration,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ControlDef,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ControlDefHead,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        FIELD,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Label1,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Recognition,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        RecognitionField,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Transformation,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ZoneDef,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Button,
     }
     
     /// <remarks/>
@@ -346,6 +586,42 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Native,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        BARCODE,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Barcode,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        BarcodeRecognition,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        CharacterRecognition,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ICR,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        None,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        OCRControl,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        RalviVik,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        ZonalOCR,
     }
 
     
@@ -373,6 +649,14 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         ExcludeBody = 4294967295,
+        
+        /// <remarks>All content: no exclusion flag set.</remarks>
+        [EnumMemberAttribute()]
+        Default = 0,
+        
+        /// <remarks>The configuration without its samples.</remarks>
+        [EnumMemberAttribute()]
+        Basic = 7,
     }
     
     /// <remarks/>
@@ -397,6 +681,74 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         SmartIndexAndStore,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Advanced,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        DialogEnchancement,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Import,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Index,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Indexing,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        None,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Recognition,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Restricted,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Search,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        SmartAssist,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        SmartConnectButtonOnly,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        SmartIndex,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        SmartTrain,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Smartindex,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Smartview,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Store,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Var,
     }
     
     /// <remarks/>
@@ -421,5 +773,37 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         InfixSearch,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Contains,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        EndsWith,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        Exact,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        FullText,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        NoWildCard,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        StartWith,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        WithEnd,
+        
+        /// <remarks/>
+        [EnumMemberAttribute()]
+        WithStart,
     }
 }

@@ -7,6 +7,8 @@ namespace RalviVik.EMailArchivingService.Settings
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
     using RalviVik.WAFServices.DataContracts;
+    using RalviVik.WAFServices.DataContracts.WebBaskets;
+    using FileCabinet = RalviVik.WAFServices.DataContracts.ConnectToOutlook.FileCabinet;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
     [System.SerializableAttribute()]

@@ -36,7 +36,7 @@ namespace RalviVik.Jobs.Config {
         }
 
         public bool IsSuitedToQuery(IDWQuery query) {
-            var ok = SettingsQueryManager.HasMatch(query, null, Id);
+            var ok = SettingsQueryManager.HasMatch(query, null, Id, null);
 
             var query2 = query as JobQuery;
             if (query2 == null)

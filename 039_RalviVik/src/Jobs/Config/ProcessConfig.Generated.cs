@@ -337,6 +337,27 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         RecognizeMetadata,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Printer,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizePrinter,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SeparatePrinter,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DW,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ExternalConverter,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        BusinessProcess,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SeparateProcess,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -53,7 +53,7 @@ namespace RalviVik.Jobs.Config
                     // remove, because there are no odd pages
                     overlaysToRemove.Add(overlay);
                 }
-                else if ((overlay.TargetPages == TargetPages.SpecificPageNumber) &&
+                else if ((overlay.TargetPages == TargetPages.PageWithNumber) &&
                     (overlay.TargetPageNumber > newPageCount))
                 {
                     // remove, because the overlay targets a page higher than how many pages there are available.

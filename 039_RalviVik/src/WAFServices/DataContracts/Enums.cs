@@ -12,6 +12,21 @@ namespace RalviVik.WAFServices.DataContracts {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Runtime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ShowOnlyAssigned,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DW_7_5,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MaskRecords,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CompleteResult,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Read,
     }
     
     /// <summary>

@@ -21,6 +21,78 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Keyword,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Decimal,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Keywords,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Long,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StringA,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StringW,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Table,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Field,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FormattedField,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FreeMemo,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FreeText,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GroupByLast,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GroupByNumber,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GroupByText,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MEMO,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        VARCHAR,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DateTime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Int,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        String,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWDate,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWDateTime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWDecimal,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWKeyword,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWNumeric,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        KeywordList,
     }
     
     /// <summary>
@@ -203,6 +275,21 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SELECTLISTS,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ConfigureRalviVikDesktop,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ConfigureRalviVikDesktopEnterprise,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ModifySmartConnect,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RightsSmartConnect,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SmartConnectManage,
     }
     
     /// <summary>
@@ -468,6 +555,21 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         twip,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Pixel,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        cms,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        inches,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        pixels,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        twips,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -567,5 +669,8 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SystemVariable,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ObjectType_Barcode,
     }
 }

@@ -403,7 +403,7 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        public byte[] Data {
+        public override byte[] Data {
             get {
                 return this.dataField;
             }

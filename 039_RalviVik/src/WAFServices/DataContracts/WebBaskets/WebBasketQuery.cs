@@ -1,4 +1,3 @@
-using RalviVik.WAFServices.DataContracts.Core;
 using System;
 using System.Runtime.Serialization;
 namespace RalviVik.WAFServices.DataContracts.WebBaskets
