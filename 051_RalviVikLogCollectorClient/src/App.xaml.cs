@@ -30,7 +30,7 @@ namespace RalviVik.LogCollector.Client
             base.OnStartup(e);
 
             DialogService dialogService = new DialogService();
-            Properties.Resources.Culture = Thread.CurrentThread.CurrentCulture;
+            global::RalviVik.LogCollector.Client.Properties.Resources.Culture = Thread.CurrentThread.CurrentCulture;
 
             try
             {
@@ -69,12 +69,12 @@ namespace RalviVik.LogCollector.Client
             }
             catch (UnauthorizedAccessException)
             {
-                dialogService.ShowErrorDialog(Properties.Resources.Unauthorized, this, Properties.Resources.UnAuthorizedExceptionMessage);
+                dialogService.ShowErrorDialog(global::RalviVik.LogCollector.Client.Properties.Resources.Unauthorized, this, global::RalviVik.LogCollector.Client.Properties.Resources.UnAuthorizedExceptionMessage);
                 this.Shutdown();
             }
             catch (Exception exception)
             {
-                dialogService.ShowErrorDialog(Properties.Resources.ErrorTitleText, this, exception.Message);
+                dialogService.ShowErrorDialog(global::RalviVik.LogCollector.Client.Properties.Resources.ErrorTitleText, this, exception.Message);
                 this.Shutdown();
             }
         }
