@@ -67,7 +67,7 @@ namespace RalviVik.OCR.Services.ProviderServiceConsole
                 // This named binding is read from the application configuration file. Construction
                 // fails if no binding with this name exists there.
                 BasicHttpBinding binding = new BasicHttpBinding("BasicHttpBinding_IOCRProviderService");
-                selfHost.AddServiceEndpoint(typeof(IService), binding, uri);
+                selfHost.AddServiceEndpoint(typeof(RalviVik.OCR.Services.ProviderService.IService), binding, uri);
 
                 // HttpGetEnabled publishes the service metadata over HTTP GET at the base address.
                 ServiceMetadataBehavior smd = new ServiceMetadataBehavior();

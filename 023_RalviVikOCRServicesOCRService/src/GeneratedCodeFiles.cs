@@ -25,8 +25,10 @@ namespace RalviVik.OCR.Services.OCRService {
         /// These two resources are fixed paths with no query, so the HTML page can reference them
         /// by relative name.
         /// </summary>
+        [OperationContractAttribute()]
         [WebGetAttribute(UriTemplate = "textshot2html.xslt", ResponseFormat = WebMessageFormat.Xml, BodyStyle = WebMessageBodyStyle.Bare)]
         Message GetTextshot2Html();
+        [OperationContractAttribute()]
         [WebGetAttribute(UriTemplate = "textshot.css", ResponseFormat = WebMessageFormat.Xml, BodyStyle = WebMessageBodyStyle.Bare)]
         Message GetTextshotCss();
 

@@ -8,6 +8,7 @@ using RalviVik.Logging.Log4net.OCR;
 using RalviVik.OCR.Common;
 using RalviVik.OCR.Services.Exceptions;
 using RalviVik.Settings.OCR;
+using RalviVik.Settings.Interop;
 
 namespace RalviVik.OCR.Services.OCRService
 {

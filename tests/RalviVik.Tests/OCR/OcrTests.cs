@@ -1,0 +1,120 @@
+namespace RalviVik.Tests.OCR
+{
+    using System;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
+    using System.ServiceModel;
+    using System.Linq;
+    using RalviVik.OCR.Services;
+    using RalviVik.OCR.Services.OCRService.ProviderService;
+    using RalviVik.Settings.Barcode;
+    using Xunit;
+
+    public class OcrTests
+    {
+        private const string PrintedLine = "Invoice number 12345";
+        private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly ZoneSettings[] WholePage = { new ZoneSettings(1, Rectangle.Empty, 1, null) };
+
+        [Fact]
+        public void ProviderWorkerReadsAPrintedLineAndEndsWithItsParent()
+        {
+            string url = Url("DwOCR/ProviderService");
+            using (var parent = Process.Start(new ProcessStartInfo("sleep", "120") { UseShellExecute = false }))
+            using (var worker = ProgramRunner.Start("RalviVik.OCR.Services.ProviderServiceConsole.exe", parent.Id + " " + url))
+            {
+                WaitForLine(worker, "listening");
+                var client = new ProviderServiceClient(new BasicHttpBinding(), new EndpointAddress(url));
+                client.InitProvider(Guid.NewGuid());
+
+                var result = client.GetText(new LocalDocument(Guid.NewGuid(), TextImage()), WholePage);
+
+                Assert.Contains(PrintedLine, result.ResultZones[0].Text);
+                parent.Kill();
+                Assert.True(worker.WaitForExit(15000));
+            }
+        }
+
+        [Fact]
+        public void ServiceHostRunsDocumentsThroughItsPoolOfWorkers()
+        {
+            string work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
+            File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
+                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", Url("DwOCR/ProviderService")));
+            string serviceUrl = Url("DwOCR/Service"), httpUrl = Url("DwOCR/Http");
+            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + httpUrl)
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
+            };
+            using (var host = Process.Start(info))
+            {
+                try
+                {
+                    WaitForLine(host, "Press Enter");
+                    IService ocr = ClientFactory.Create(serviceUrl);
+                    string image = TextImage();
+
+                    Guid id = ocr.OpenLocalDocument(new LocalDocument(Guid.Empty, image));
+                    Assert.Contains(PrintedLine, ocr.GetTextOfOpenDocument(id, WholePage).ResultZones[0].Text);
+                    Assert.Contains("12345", ocr.GetWordsOfOpenDocument(id, WholePage).ResultZones[0].ResultWords.Select(w => w.Text));
+                    Assert.Equal(PrintedLine, ocr.GetLinesOfOpenDocument(id, WholePage).ResultZones[0].Lines.Single().Text);
+                    ocr.CloseDocuments(new[] { id });
+
+                    var barcodes = ocr.GetBarcodeXml(new LocalDocument(Guid.Empty, Path.Combine(Bin, "OCR", "Data", "ean13.png")), 1, new BarcodeSettings());
+                    Assert.Equal("4006381333931", barcodes.Result.Descendants("Barcode").Single().Value);
+
+                    string enhanced = Path.Combine(work, "enhanced.png");
+                    Assert.Equal(enhanced, ocr.Enhance(new LocalDocument(Guid.Empty, image), new EnhanceSettings(Guid.Empty, false, true, false) { EnhancedFileName = enhanced }).FileName);
+                    Assert.True(File.Exists(enhanced));
+
+                    var fault = Assert.Throws<FaultException<ExceptionInfo>>(() => ocr.GetLinesOfOpenDocument(Guid.Empty, WholePage));
+                    Assert.Contains("InvalidDocument", fault.Detail.Exception);
+                }
+                finally
+                {
+                    host.StandardInput.WriteLine();
+                    if (!host.WaitForExit(30000))
+                    {
+                        host.Kill();
+                    }
+                }
+            }
+        }
+
+        private static string TextImage()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid() + ".png");
+            using (var bitmap = new Bitmap(1400, 200))
+            using (var graphics = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 40))
+            {
+                graphics.Clear(Color.White);
+                graphics.DrawString(PrintedLine, font, Brushes.Black, 40, 60);
+                bitmap.Save(file, ImageFormat.Png);
+            }
+            return file;
+        }
+
+        private static string Url(string path)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return "http://127.0.0.1:" + port + "/" + path;
+        }
+
+        private static void WaitForLine(Process process, string text)
+        {
+            string line;
+            while ((line = process.StandardOutput.ReadLine()) != null && !line.Contains(text))
+            {
+            }
+            Assert.NotNull(line);
+        }
+    }
+}
