@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Area = RalviVik.WAFServices.DataContracts.SmartConnect.Area;
 namespace RalviVik.Desktop.SmartConnect.Common {
     /// <summary>
     /// Lookup and traversal helpers over a recognition setup; most walk only the first face and its

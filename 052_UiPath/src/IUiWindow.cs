@@ -45,5 +45,11 @@ namespace UiPath
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
         UiWindow Move([In] int x, [In] int y, [In] int w, [In] int h);
+        /// <summary>
+        /// The native window handle, set before the window is handed to UiNode.FromWindow.
+        /// Its DispId and slot are this tree's; the type library's are not in it.
+        /// </summary>
+        [DispId(10)]
+        int hWnd { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(10)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(10)] set; }
     }
 }

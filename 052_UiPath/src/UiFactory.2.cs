@@ -184,7 +184,8 @@ namespace UiPath {
         
         public void Dispose()
         {
-            this.Finalize();
+            // C# refuses a direct Finalize call; the provider declares no finalizer, so the call
+            // reached Object.Finalize, which does nothing.
             System.GC.SuppressFinalize(this);
         }
     }
@@ -412,7 +413,8 @@ namespace UiPath {
         
         public void Dispose()
         {
-            this.Finalize();
+            // C# refuses a direct Finalize call; the provider declares no finalizer, so the call
+            // reached Object.Finalize, which does nothing.
             System.GC.SuppressFinalize(this);
         }
     }

@@ -56,5 +56,7 @@ namespace UiPath {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern UiPath.UiWindow Move([In] int x, [In] int y, [In] int w, [In] int h);
+        [DispId(10)]
+        public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(10)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(10)] set; }
     }
 }

@@ -185,7 +185,7 @@ namespace UiPath
         /// Because the return type is void, that HRESULT is discarded.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
-        void Cancel(out bool pbCancel);
+        void Cancel(ref bool pbCancel);
     }
 
     /// <summary>

@@ -1,0 +1,106 @@
+namespace RalviVik.Tests.SmartConnectLibs
+{
+    using System;
+    using System.Collections.ObjectModel;
+    using System.Linq;
+    using RalviVik.Desktop.SmartConnect.Common;
+    using RalviVik.Desktop.SmartConnect.Common.Validator;
+    using RalviVik.WAFServices.DataContracts.Common;
+    using RalviVik.WAFServices.DataContracts.SmartConnect;
+    using Xunit;
+
+    public class ConfigurationCheckTests
+    {
+        [Fact]
+        public void ASoundConfigurationGivesNoError()
+        {
+            var result = Validate(Sound());
+            Assert.Equal(8, result.Steps.Length);
+            Assert.Equal(ValidationResultSeverity.Ok, result.Result);
+            Assert.DoesNotContain(result.Steps.SelectMany(s => s.Messages), m => m.Severity == MessageSeverityType.Error);
+        }
+
+        [Theory]
+        [InlineData("ValidateReferentialIntegrity", "A03")]
+        [InlineData("ValidateTypeInconsistencies", "B01")]
+        [InlineData("ValidateSuperfluousParts", "C07")]
+        [InlineData("ValidateMissingParts", "D06")]
+        [InlineData("ValidateContentIssues", "E01")]
+        [InlineData("ValidateLayoutIssues", "F10")]
+        [InlineData("ValidateSmartIndexSpecificRules", "H03")]
+        [InlineData("ValidateSmartSearchSpecificRules", "G02")]
+        public void EachStepReportsItsFault(string step, string code)
+        {
+            var configuration = Sound();
+            switch (code)
+            {
+                case "A03": // a zone whose definition does not exist
+                    configuration.GetFirstFaceLayout().Zones.Add(new ItemZone { Guid = Guid.NewGuid(), DefGuid = Guid.NewGuid(), BoundingBox = new DWRectangle { Width = 5, Height = 5 } });
+                    break;
+                case "B01": // a text field fed with a date
+                    var target = new ConnectionTarget { IncomingConnection = new ObservableCollection<Connection> { new Connection { Output = new ConnectionOutput { Item = DateTime.Now } } } };
+                    var field = RecognitionField.Create();
+                    field.DWFieldType = DWFieldType.String;
+                    field.ValueTargets.Add(target);
+                    configuration.Header.Target.Fields.Add(field);
+                    break;
+                case "C07": // a zone definition nothing is connected to
+                    configuration.Body.ZoneDefs.Add(new ItemZoneDef { Guid = Guid.NewGuid(), Name = "Total" });
+                    break;
+                case "D06": // a window title pattern of wildcards only
+                    configuration.Header.SourceWindow.WindowTitleMatchExpression = "*";
+                    break;
+                case "E01": // two anchors of one name
+                    configuration.Body.AnchorDefs.Add(new AnchorDef { Guid = Guid.NewGuid(), Name = "Date", SearchString = "Date:" });
+                    configuration.Body.AnchorDefs.Add(new AnchorDef { Guid = Guid.NewGuid(), Name = "Date", SearchString = "Datum:" });
+                    break;
+                case "F10": // an empty client area
+                    configuration.Body.Sample.FaceSamples.FaceSample.ClientArea.Width = 0;
+                    break;
+                case "H03": // a smart index without its process configuration
+                    configuration.Header.SmartConnectType = SmartConnectType.SmartIndex;
+                    break;
+                case "G02": // a recognition without a smart search process configuration
+                    configuration.Header.SmartConnectType = SmartConnectType.Recognition;
+                    break;
+            }
+
+            var messages = Validate(configuration).Steps.Single(s => s.Name == step).Messages;
+            Assert.Contains(messages, m => m.Text.Single().Split(' ')[0] == code);
+        }
+
+        private static ValidationResult Validate(SmartConnectConfiguration configuration)
+        {
+            return new DefaultValidatorFacade().Validate(configuration, new Texts());
+        }
+
+        /// <summary>A configuration that only its face sample, window title and target describe.</summary>
+        private static SmartConnectConfiguration Sound()
+        {
+            var configuration = new SmartConnectConfiguration();
+            configuration.Header.DefaultExtractionEngine = ExtractionEngine.DwtrainDotNet;
+            configuration.Header.SourceWindow.WindowTitleMatchExpression = "Invoice*";
+            configuration.Header.Target.DialogGuid = Guid.NewGuid();
+            var sample = configuration.Body.Sample.FaceSamples.FaceSample;
+            sample.Guid = Guid.NewGuid();
+            sample.RecognizedTitle = "Invoice 42";
+            sample.ClientArea = new DWRectangle { Width = 800, Height = 600 };
+            configuration.GetFirstFaceLayout().FaceSampleGuid = sample.Guid;
+            return configuration;
+        }
+
+        /// <summary>Message texts as the code and the arguments, e.g. "E01 Date".</summary>
+        private class Texts : IStringsProvider
+        {
+            public string GetString(string stringId)
+            {
+                return stringId;
+            }
+
+            public string GetFormattedString(string stringId, params object[] args)
+            {
+                return string.Join(" ", args);
+            }
+        }
+    }
+}
