@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using System;
-using RalviVik.Silverlight.Common.BasePresenters;
 
 
 namespace RalviVik.Silverlight.Controls4

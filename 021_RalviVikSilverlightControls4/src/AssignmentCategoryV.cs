@@ -10,7 +10,6 @@ using System.Windows.Interactivity;
 using System.Windows.Data;
 using RalviVik.Silverlight.Localization;
 using Telerik.Windows.Data;
-using RalviVik.Silverlight.Common.Messaging;
 using System.Windows.Threading;
 
 namespace RalviVik.Silverlight.Controls4

@@ -629,7 +629,7 @@ namespace RalviVik.Silverlight.Controls4
             {
                 case "Arrow": cursor = Cursors.Arrow;
                     return true;
-                case "Eraser": cursor = Cursors.Eraser;
+                case "Eraser": cursor = Cursors.Cross;
                     return true;
                 case "Hand": cursor = Cursors.Hand;
                     return true;
@@ -641,7 +641,7 @@ namespace RalviVik.Silverlight.Controls4
                     return true;
                 case "SizeWE": cursor = Cursors.SizeWE;
                     return true;
-                case "Stylus": cursor = Cursors.Stylus;
+                case "Stylus": cursor = Cursors.Pen;
                     return true;
                 case "Wait": cursor = Cursors.Wait;
                     return true;

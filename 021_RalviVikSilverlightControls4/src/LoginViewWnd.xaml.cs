@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
-using RalviVik.WAFServices.SLDataContracts;
 using RalviVik.Silverlight.Localization;
 
 namespace RalviVik.Silverlight.Controls4

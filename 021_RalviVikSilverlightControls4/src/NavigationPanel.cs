@@ -34,7 +34,7 @@ namespace RalviVik.Silverlight.Controls4
             DependencyProperty.Register("ScrollbarBorderBrush", typeof(Brush), typeof(NavigationPanel), new PropertyMetadata(null));
 
         public static readonly DependencyProperty ScrollbarBorderThicknessProperty =
-            DependencyProperty.Register("ScrollbarBorderThickness", typeof(Thickness), typeof(NavigationPanel), new PropertyMetadata(null));
+            DependencyProperty.Register("ScrollbarBorderThickness", typeof(Thickness), typeof(NavigationPanel), new PropertyMetadata(default(Thickness)));
 
         /// <summary>
         /// Defaults to 0, so the first item becomes selected as soon as items are registered.
@@ -166,7 +166,7 @@ namespace RalviVik.Silverlight.Controls4
         /// </summary>
         public override void OnApplyTemplate()
         {
-            if (!Items.IsReadOnly)
+            if (!((System.Collections.IList)Items).IsReadOnly)
             {
                 foreach (object item in Items)
                 {
@@ -278,7 +278,7 @@ namespace RalviVik.Silverlight.Controls4
 
         public void ScrollToElement(FrameworkElement element)
         {
-            presenter.ScrollIntoView(element);
+            element.BringIntoView();
         }
 
         #endregion horizontal scrollbar

@@ -20,10 +20,10 @@ namespace RalviVik.Silverlight.Controls4
         #region dependency properties
 
         public static readonly DependencyProperty ContentMarginProperty =
-            DependencyProperty.Register("ContentMargin", typeof(Thickness), typeof(NavigationPanelItem), new PropertyMetadata(null));
+            DependencyProperty.Register("ContentMargin", typeof(Thickness), typeof(NavigationPanelItem), new PropertyMetadata(default(Thickness)));
 
         public static readonly DependencyProperty IsSelectedProperty =
-            DependencyProperty.Register("IsSelected", typeof(bool), typeof(NavigationPanelItem), new PropertyMetadata(null));
+            DependencyProperty.Register("IsSelected", typeof(bool), typeof(NavigationPanelItem), new PropertyMetadata(false));
 
         public static readonly DependencyProperty TextProperty =
             DependencyProperty.Register(TextPropertyName, typeof(string), typeof(NavigationPanelItem), null);

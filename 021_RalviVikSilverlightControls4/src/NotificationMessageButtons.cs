@@ -6,9 +6,13 @@ namespace RalviVik.Silverlight.Controls4
     public enum NotificationMessageButtons
     {
         /// <summary>
+        /// The message box displays no buttons.
+        /// </summary>
+        None,
+        /// <summary>
         /// The message box displays OK buttons.
         /// </summary>
-        Ok,
+        OK,
         /// <summary>
         /// The message box displays Yes and No buttons.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Interop;
 
 namespace RalviVik.Help
 {
@@ -24,7 +25,7 @@ namespace RalviVik.Help
 
     private static Uri SettingsUri()
     {
-      var settingsBuilder = new UriBuilder(Application.Current.Host.Source);
+      var settingsBuilder = new UriBuilder(SilverlightHost.Current.Source);
       // The settings file is looked for four levels above the XAP's URI.
       settingsBuilder.Path = settingsBuilder.Path + "/../../../../HelpSettings.xml";
       return settingsBuilder.Uri;
@@ -32,7 +33,7 @@ namespace RalviVik.Help
 
     private static Uri LocalHelpUri()
     {
-      var localHelpBuilder = new UriBuilder(Application.Current.Host.Source);
+      var localHelpBuilder = new UriBuilder(SilverlightHost.Current.Source);
       // Two levels up from the XAP's URI; because there is no trailing slash, relative resolution
       // later replaces "Help" itself.
       localHelpBuilder.Path = localHelpBuilder.Path + "/../../Help";

@@ -83,7 +83,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
         {
             // Only changes typed while the box has focus go to the source, so updates made by code
             // through the binding are not pushed back.
-            if (!(sender is TextBox) || FocusManager.GetFocusedElement() != sender)
+            if (!(sender is TextBox) || Keyboard.FocusedElement != sender)
                 return;
             UpdateBinding((TextBox) sender, TextBox.TextProperty);
         }
@@ -118,9 +118,9 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
         /// Navigation and editing keys always get through the filter so the box stays usable.
         /// </summary>
         private static readonly List<Key> _controlKeys = new List<Key>
-                                                             {Key.Back, Key.CapsLock, Key.Ctrl, Key.Down, Key.End,
+                                                             {Key.Back, Key.CapsLock, Key.LeftCtrl, Key.RightCtrl, Key.Down, Key.End,
                                                               Key.Enter, Key.Escape, Key.Home, Key.Insert, Key.Left,
-                                                              Key.PageDown, Key.PageUp, Key.Right, Key.Shift, Key.Tab,
+                                                              Key.PageDown, Key.PageUp, Key.Right, Key.LeftShift, Key.RightShift, Key.Tab,
                                                               Key.Up
                                                              };
 
@@ -188,7 +188,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
         {
             // Any key not allowed is marked handled so it never reaches the text box.
             bool handled = true;
-            if (_controlKeys.Contains(e.Key) || _IsDigit(e.Key, e.PlatformKeyCode))
+            if (_controlKeys.Contains(e.Key) || _IsDigit(e.Key, KeyInterop.VirtualKeyFromKey(e.Key)))
                 handled = false;
             e.Handled = handled;
         }
