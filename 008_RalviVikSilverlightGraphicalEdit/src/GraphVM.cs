@@ -2146,7 +2146,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             // Only links whose HostType is not UptoMainSolution are also taken out of the external
             // indices.
-            if (linkVM.Link.Type.LinkTypeDefinition.HostType != HostType.UptoMainSolution)
+            if (linkVM.Link.Type.LinkTypeDefinition.HostType != DrawingHostType.InternalElement)
             {
                 this.UnregisterExternalLink(linkVM);
             }

@@ -8,7 +8,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
 using RalviVik.Silverlight.Controls4;
-using RalviVik.Settings.SLInterop;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Practices.Prism.Regions;
@@ -1385,7 +1384,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                                             this.ElementItemsControlPart.CanvasWidthAtScale1,
                                             this.ElementItemsControlPart.CanvasHeightAtScale1);
 
-                if (this.ResizeStartInfo.DrawnNodeView.Node != null && this.ResizeStartInfo.DrawnNodeType.NodeTypeDefinition.ChildType != ChildType.None)
+                if (this.ResizeStartInfo.DrawnNodeView.Node != null && this.ResizeStartInfo.DrawnNodeType.NodeTypeDefinition.ChildType != ChildNodeType.None)
                 {
                     containerRect = this.ResizeStartInfo.ContainerRect;
                 }

@@ -16,7 +16,6 @@ using Telerik.Windows.Controls.Docking;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using Microsoft.Practices.Prism.Regions;
-using RalviVik.Settings.SLInterop;
 using RalviVik.Silverlight.Controls4;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
@@ -2072,7 +2071,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 					NodeToolButton ntb = etb as NodeToolButton;
 					// Node tools use AddNode for click creation and CrossHairs for drawn nodes; in
 					// other modes the canvas cursor is left as it is.
-					if (ntb.NodeCreationMode == NodeCreationMode.SpawnByClick)
+					if (ntb.NodeCreationMode == NodeCreationMode.Place)
 					{
 						CurrentGraphView.ElementItemsControlPart.DrawingCanvasPart.SetValue(CursorManager.IDProperty, "AddNode");
 					}

@@ -10,5 +10,6 @@ namespace RalviVik.Silverlight.GraphicalEditing4
     {
         TopRight,
         TopCenter,
+        BottomCenter,
     }
 }

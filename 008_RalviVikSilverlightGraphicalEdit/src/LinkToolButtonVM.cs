@@ -1,6 +1,3 @@
-using RalviVik.Library.Assertion;
-using RalviVik.Library.Modeling;
-using RalviVik.Library.ObjectDesigner.ObjectModel;
 
 
 namespace RalviVik.Silverlight.GraphicalEditing4

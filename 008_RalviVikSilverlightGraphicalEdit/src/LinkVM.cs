@@ -1,7 +1,5 @@
 using System.Windows;
 using System.ComponentModel;
-using RalviVik.Library.ObjectDesigner.ObjectModel;
-using RalviVik.Library.Modeling;
 using System.Xml.Serialization;
 
 namespace RalviVik.Silverlight.GraphicalEditing4

@@ -638,7 +638,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 
 		private bool showAllLinks = false;
 		public bool IsSwitchingGraphs = false;
-		private RalviVik.Silverlight.GraphicalEditing4.Rules.Validator validator;
+		private RalviVik.Silverlight.GraphicalEditing4.Validator validator;
 		private Model model;
 		private ObservableCollection<GraphVM> graphVMs;
 		private GraphVM currentGraph;
@@ -790,7 +790,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 			if (linkVM != null) {
 				// Links hosted in the editor and external links are registered in different
 				// collections; a link with any other host type is selected but not registered.
-				if (linkVM.Link.Type.LinkTypeDefinition.HostType == DrawingHostType.GraphicalEditor) {
+				if (linkVM.Link.Type.LinkTypeDefinition.HostType == DrawingHostType.InternalElement) {
 					graphVM.RegisterElement(linkVM);
 				} else if (linkVM.Link.Type.LinkTypeDefinition.HostType == DrawingHostType.ExternalLink) {
 					graphVM.RegisterExternalLink(linkVM);
@@ -799,7 +799,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 				graphVM.MouseDownOnElement = true;
 				// The new link is selected as if it were already clicked, and the tool goes back
 				// to Select, so only one link is drawn per activation of the add-link tool.
-				graphVM.SelectElement(new SelectElementEventArgs(linkVM.Key, SelectionState.Selected, isAlreadyClicked: true));
+				graphVM.SelectElement(new SelectElementEventArgs(linkVM.Key, SelectionState.Selected, focusElement: true));
 				Tools.CurrentToolType = ToolType.Select;
 			}
 		}
@@ -1005,7 +1005,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 		public void DeleteLink(GraphVM graphVM, LinkVM linkVM) {
 			// must be before removing from Eums collection
 			if (graphVM.SelectedElement == linkVM) {
-				graphVM.ClearFocus(new ClearFocusEventArgs(forceClear: true));
+				graphVM.ClearFocus(new ClearFocusEventArgs(alsoClearSelection: true));
 				// The source node is unselected as well, so it does not keep the highlight it had
 				// from its selected link.
 				linkVM.Source.SelectionState = SelectionState.Unselected;
@@ -1060,7 +1060,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 		}
 
 		internal void CreateNode(NodeType nodeType, GraphVM graphVM, double canvasLeft, double canvasTop, double width, double height, string nodeText, string nodeName, NodeCreationMode creationMode) {
-			graphVM.Graph.AddNode(nodeType, canvasLeft, canvasTop, width, height, nodeText, nodeName, creationMode);
+			graphVM.Graph.AddNode(nodeType, canvasLeft, canvasTop, width, height, nodeText, nodeName, creationMode, null);
 			// The flag is set on CurrentGraph, not on graphVM, so the two are expected to be the
 			// same graph.
 			CurrentGraph.MouseDownOnElement = true;

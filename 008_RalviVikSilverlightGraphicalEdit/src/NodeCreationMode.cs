@@ -9,6 +9,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4
     public enum NodeCreationMode
     {
         Place,
-        Draw
+        Draw,
+        // How a node came into a graph, as the Printer Configurator (004) passes it to Graph.AddNode.
+        Manual,
+        Programmatically,
+        UserDefined
     }
 }

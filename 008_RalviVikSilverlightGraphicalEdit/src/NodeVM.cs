@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Media;
-using RalviVik.WAF.Base;
 using RalviVik.WAFServices.DataContracts.Common;
 using GalaSoft.MvvmLight.Command;
 

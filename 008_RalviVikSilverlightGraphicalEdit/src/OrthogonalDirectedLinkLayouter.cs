@@ -714,7 +714,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         Point segStartPoint = basePath[segIndex];
         Point segEndPoint = basePath[segIndex + 1];
         OrthogonalDirection dir = Trigonometry.GetOrthogonalDirection(segStartPoint, segEndPoint);
-        if (dir != OrthogonalDirection.None)
+        if (dir != OrthogonalDirection.Undefined)
         {
           double putativeNewLinePositionCoordinate;
           bool isHorizontalDirection = Trigonometry.IsHorizontalDirection(dir);

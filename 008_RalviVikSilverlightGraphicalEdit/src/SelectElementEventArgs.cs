@@ -18,7 +18,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
     /// FocusElement asks for focus along with the selection change. Elements are identified by key
     /// object, not by view reference.
     /// </summary>
-    public SelectElementEventArgs(object selectElementId, SelectionState toSelectionState, bool focusElement)
+    public SelectElementEventArgs(object selectElementId, SelectionState toSelectionState, bool focusElement = false)
     {
       this.selectElementId = selectElementId;
       this.toSelectionState = toSelectionState;

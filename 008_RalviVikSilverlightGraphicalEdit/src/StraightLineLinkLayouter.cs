@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RalviVik.Values;
 
 namespace RalviVik.Silverlight.GraphicalEditing4
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Controls;
-using RalviVik.Values;
-using GraphicalEditing4;
 using System.Windows;
 using RalviVik.Silverlight.GraphicalEditing4.Rules;
 
@@ -66,7 +64,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
       ElementPartOfGraph nodeGraphSource = new ElementPartOfGraph(OperationType.None, source, graphVM);
       ruleSet.AddRule(nodeGraphSource);
       // Only links hosted as edges need the target node to be in the graph.
-      if (linkType.LinkTypeDefinition.HostType == LinkHostType.Edge)
+      if (linkType.LinkTypeDefinition.HostType == DrawingHostType.InternalElement)
       {
         ElementPartOfGraph nodeGraphTarget = new ElementPartOfGraph(OperationType.None, target, graphVM);
         ruleSet.AddRule(nodeGraphTarget);
@@ -86,7 +84,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
       RuleSet ruleSet = new RuleSet();
       LinkType linkType = linkVM.Link.Type;
       // As when adding, only edge-hosted links are checked for graph membership.
-      if (linkType.LinkTypeDefinition.HostType == LinkHostType.Edge)
+      if (linkType.LinkTypeDefinition.HostType == DrawingHostType.InternalElement)
       {
         ElementPartOfGraph graphRule = new ElementPartOfGraph(OperationType.Delete, linkVM, graphVM);
         ruleSet.AddRule(graphRule);

@@ -1,4 +1,3 @@
-using RalviVik.Silverlight.GraphicalEditing4.Model;
 
 namespace RalviVik.Silverlight.GraphicalEditing4.Rules
 {

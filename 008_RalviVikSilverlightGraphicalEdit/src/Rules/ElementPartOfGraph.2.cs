@@ -1,4 +1,3 @@
-using RalviVik.Silverlight.GraphicalEditing4.Model;
 using System;
 using System.Linq;
 
