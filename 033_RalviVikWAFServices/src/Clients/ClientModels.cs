@@ -15,7 +15,7 @@ namespace RalviVik.WAFServices.Clients {
     public class DeleteSearchDialogsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialogQuery query;
@@ -26,7 +26,7 @@ namespace RalviVik.WAFServices.Clients {
         public DeleteSearchDialogsRequest() {
         }
         
-        public DeleteSearchDialogsRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialogQuery query, RalviVik.WAFServices.DataContracts.SettingsService.DeleteFlags flags) {
+        public DeleteSearchDialogsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialogQuery query, RalviVik.WAFServices.DataContracts.SettingsService.DeleteFlags flags) {
             this.session = session;
             this.query = query;
             this.flags = flags;
@@ -52,7 +52,7 @@ namespace RalviVik.WAFServices.Clients {
     public class DeleteStoreDialogsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query;
@@ -63,7 +63,7 @@ namespace RalviVik.WAFServices.Clients {
         public DeleteStoreDialogsRequest() {
         }
         
-        public DeleteStoreDialogsRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query, RalviVik.WAFServices.DataContracts.SettingsService.DeleteFlags flags) {
+        public DeleteStoreDialogsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query, RalviVik.WAFServices.DataContracts.SettingsService.DeleteFlags flags) {
             this.session = session;
             this.query = query;
             this.flags = flags;
@@ -89,7 +89,7 @@ namespace RalviVik.WAFServices.Clients {
     public class SaveSearchDialogRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialog settings;
@@ -100,7 +100,7 @@ namespace RalviVik.WAFServices.Clients {
         public SaveSearchDialogRequest() {
         }
         
-        public SaveSearchDialogRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialog settings, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
+        public SaveSearchDialogRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialog settings, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
             this.session = session;
             this.settings = settings;
             this.flags = flags;
@@ -126,7 +126,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetInfoDialogHeadersRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialogQuery query;
@@ -134,7 +134,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetInfoDialogHeadersRequest() {
         }
         
-        public GetInfoDialogHeadersRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialogQuery query) {
+        public GetInfoDialogHeadersRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialogQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -149,7 +149,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetResultListHeadersRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query;
@@ -157,7 +157,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetResultListHeadersRequest() {
         }
         
-        public GetResultListHeadersRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query) {
+        public GetResultListHeadersRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -189,7 +189,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetResultListRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public System.Guid guid;
@@ -200,7 +200,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetResultListRequest() {
         }
         
-        public GetResultListRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListDialogContentFilterFlag flags) {
+        public GetResultListRequest(RalviVik.WAFServices.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListDialogContentFilterFlag flags) {
             this.session = session;
             this.guid = guid;
             this.flags = flags;
@@ -233,7 +233,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetResultListsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query;
@@ -244,7 +244,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetResultListsRequest() {
         }
         
-        public GetResultListsRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListDialogContentFilterFlag flags) {
+        public GetResultListsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.ResultListDialogContentFilterFlag flags) {
             this.session = session;
             this.query = query;
             this.flags = flags;
@@ -277,7 +277,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetTreeViewHeadersRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query;
@@ -285,7 +285,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetTreeViewHeadersRequest() {
         }
         
-        public GetTreeViewHeadersRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query) {
+        public GetTreeViewHeadersRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -317,7 +317,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetTreeViewRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public System.Guid guid;
@@ -328,7 +328,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetTreeViewRequest() {
         }
         
-        public GetTreeViewRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewContentFilterFlag flags) {
+        public GetTreeViewRequest(RalviVik.WAFServices.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewContentFilterFlag flags) {
             this.session = session;
             this.guid = guid;
             this.flags = flags;
@@ -361,7 +361,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetTreeViewsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query;
@@ -372,7 +372,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetTreeViewsRequest() {
         }
         
-        public GetTreeViewsRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewContentFilterFlag flags) {
+        public GetTreeViewsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.TreeViewContentFilterFlag flags) {
             this.session = session;
             this.query = query;
             this.flags = flags;
@@ -405,7 +405,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetStoreDialogHeadersRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query;
@@ -413,7 +413,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetStoreDialogHeadersRequest() {
         }
         
-        public GetStoreDialogHeadersRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query) {
+        public GetStoreDialogHeadersRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -445,7 +445,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetStoreDialogRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public System.Guid guid;
@@ -456,7 +456,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetStoreDialogRequest() {
         }
         
-        public GetStoreDialogRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogContentFilterFlag flags) {
+        public GetStoreDialogRequest(RalviVik.WAFServices.ClientServiceSession session, System.Guid guid, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogContentFilterFlag flags) {
             this.session = session;
             this.guid = guid;
             this.flags = flags;
@@ -489,7 +489,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetStoreDialogsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query;
@@ -500,7 +500,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetStoreDialogsRequest() {
         }
         
-        public GetStoreDialogsRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogContentFilterFlag flags) {
+        public GetStoreDialogsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogContentFilterFlag flags) {
             this.session = session;
             this.query = query;
             this.flags = flags;
@@ -533,7 +533,7 @@ namespace RalviVik.WAFServices.Clients {
     public class SaveStoreDialogRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialog settings;
@@ -544,7 +544,7 @@ namespace RalviVik.WAFServices.Clients {
         public SaveStoreDialogRequest() {
         }
         
-        public SaveStoreDialogRequest(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialog settings, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
+        public SaveStoreDialogRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialog settings, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
             this.session = session;
             this.settings = settings;
             this.flags = flags;

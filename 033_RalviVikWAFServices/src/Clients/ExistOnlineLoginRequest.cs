@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.ServiceModel;
-using RalviVik.Services;
 using RalviVik.WAFServices.DataContracts.Organization;
 
 namespace RalviVik.WAFServices.Clients

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.ServiceModel;
-using RalviVik.Services;
 using RalviVik.WAFServices.DataContracts.Organization;
 
 namespace RalviVik.WAFServices.Clients

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.ServiceModel;
-using RalviVik.Services;
 using RalviVik.WAFServices.DataContracts.Organization;
 
 namespace RalviVik.WAFServices.Clients

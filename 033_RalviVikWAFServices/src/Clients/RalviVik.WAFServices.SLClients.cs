@@ -1,7 +1,7 @@
 namespace RalviVik.WAFServices.Clients {
     using System;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()] [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")] public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
+    public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)] GetOnlineLoginFileCabinetsResponse ISettingsService.EndGetOnlineLoginFileCabinets(System.IAsyncResult result) {
             return base.Channel.EndGetOnlineLoginFileCabinets(result);
         }

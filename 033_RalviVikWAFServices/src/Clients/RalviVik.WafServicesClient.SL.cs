@@ -2,7 +2,6 @@ namespace RalviVik.WAFServices.Clients {
     using System;
     using System.Xml.Schema;
     using System.Resources;
-    using System.Net.Browser;
     using System.ServiceModel.Dispatcher;
     using System.ServiceModel.Channels;
     using System.ServiceModel;

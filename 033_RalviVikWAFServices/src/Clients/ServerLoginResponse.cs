@@ -9,12 +9,12 @@ namespace RalviVik.WAFServices.Clients {
     public class ServerLoginResponse {
         
         [MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.WAFServices.Clients.ClientServiceSession ServerLoginResult;
+        public RalviVik.WAFServices.ClientServiceSession ServerLoginResult;
         
         public ServerLoginResponse() {
         }
         
-        public ServerLoginResponse(RalviVik.WAFServices.Clients.ClientServiceSession ServerLoginResult) {
+        public ServerLoginResponse(RalviVik.WAFServices.ClientServiceSession ServerLoginResult) {
             this.ServerLoginResult = ServerLoginResult;
         }
     }

@@ -9,8 +9,6 @@ namespace RalviVik.WAFServices.Clients {
     /// Client class to be used by consumers to the SettingsService service.
     /// <para title="Description">This service supports management of system wide settings.</para>
     /// </summary>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<RalviVik.WAFServices.Clients.ISettingsService>, RalviVik.WAFServices.Clients.ISettingsService {
         private void OnGetSMTPConnectionHeadersCompleted(object state) {
             if ((this.GetSMTPConnectionHeadersCompleted != null)) {
@@ -67,7 +65,7 @@ namespace RalviVik.WAFServices.Clients {
             return retVal.GetSMTPConnectionsResult;
         }
         private System.IAsyncResult OnBeginGetSMTPConnections(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.SystemSettings.SMTPConnectionQuery query = ((RalviVik.WAFServices.DataContracts.SystemSettings.SMTPConnectionQuery)(inValues[1]));
             return this.BeginGetSMTPConnections(session, query, callback, asyncState);
         }
@@ -131,7 +129,7 @@ namespace RalviVik.WAFServices.Clients {
             ((RalviVik.WAFServices.Clients.ISettingsService)(this)).EndSaveSMTPConnection(result);
         }
         private System.IAsyncResult OnBeginSaveSMTPConnection(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.SystemSettings.SMTPConnection connection = ((RalviVik.WAFServices.DataContracts.SystemSettings.SMTPConnection)(inValues[1]));
             RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags = ((RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags)(inValues[2]));
             return this.BeginSaveSMTPConnection(session, connection, flags, callback, asyncState);
@@ -198,7 +196,7 @@ namespace RalviVik.WAFServices.Clients {
             return retVal.GetSolrConnectionHeadersResult;
         }
         private System.IAsyncResult OnBeginGetSolrConnectionHeaders(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnectionQuery query = ((RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnectionQuery)(inValues[1]));
             return this.BeginGetSolrConnectionHeaders(session, query, callback, asyncState);
         }
@@ -262,7 +260,7 @@ namespace RalviVik.WAFServices.Clients {
             return retVal.GetSolrConnectionsResult;
         }
         private System.IAsyncResult OnBeginGetSolrConnections(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnectionQuery query = ((RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnectionQuery)(inValues[1]));
             return this.BeginGetSolrConnections(session, query, callback, asyncState);
         }
@@ -326,7 +324,7 @@ namespace RalviVik.WAFServices.Clients {
             ((RalviVik.WAFServices.Clients.ISettingsService)(this)).EndSaveSolrConnection(result);
         }
         private System.IAsyncResult OnBeginSaveSolrConnection(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnection connection = ((RalviVik.WAFServices.DataContracts.SystemSettings.SolrConnection)(inValues[1]));
             RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags = ((RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags)(inValues[2]));
             return this.BeginSaveSolrConnection(session, connection, flags, callback, asyncState);
@@ -393,7 +391,7 @@ namespace RalviVik.WAFServices.Clients {
             return retVal.GetWebConnectionHeadersResult;
         }
         private System.IAsyncResult OnBeginGetWebConnectionHeaders(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Web.WebConnectionQuery query = ((RalviVik.WAFServices.DataContracts.Web.WebConnectionQuery)(inValues[1]));
             return this.BeginGetWebConnectionHeaders(session, query, callback, asyncState);
         }

@@ -6,13 +6,19 @@ using RalviVik.WAFServices.DataContracts;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using System.Collections.ObjectModel;
+#if PERSISTENT_CALLS
 using PersistentCall=RalviVik.WAFServices.Clients.SmartConnectStorageServiceClient.PersistentCall;
+#endif
 using RalviVik.WAFServices.DataContracts.SettingsService;
 
 namespace RalviVik.WAFServices.Clients
 {
     public partial class SettingsServiceClient
     {
+        // The Persistent... retry wrappers below come from another proxy generation: they need the
+        // SmartConnectStorageServiceClient.PersistentCall type, defined nowhere, and hand ...CompletedEventHandler
+        // delegates to EventHandler<...> events; nothing calls them, so they are left out of the build.
+#if PERSISTENT_CALLS
         /// <summary>
         /// Raised with the SaveSmartConnect completion arguments wrapped in an OperationException.
         /// Nothing in this part of the class raises it.
@@ -216,6 +222,7 @@ namespace RalviVik.WAFServices.Clients
                 GetFileCabinetsAsync(session, query);
             });
         }
+#endif
 
         /// <summary>
         /// Builds the three delegates once per client and reuses them for later calls. InvokeAsync

@@ -4,8 +4,6 @@ namespace RalviVik.WAFServices.Clients {
     using System.Collections.ObjectModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
         public void SaveSearchDialogAsync(ClientServiceSession session, SearchDialog settings, SaveFlags flags, object userState) {
             if ((this.onBeginSaveSearchDialogDelegate == null)) {

@@ -1,8 +1,6 @@
 #pragma warning disable 1591
 
 namespace RalviVik.WAFServices.Clients {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
         private System.IAsyncResult OnBeginGetResultListHeaders(object[] inValues, System.AsyncCallback callback, object asyncState) {
             ClientServiceSession session = ((ClientServiceSession)(inValues[0]));

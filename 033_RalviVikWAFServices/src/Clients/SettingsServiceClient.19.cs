@@ -13,8 +13,6 @@ namespace RalviVik.WAFServices.Clients
     using System.ServiceModel.Channels;
 
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<WAFServices.Clients.ISettingsService>, WAFServices.Clients.ISettingsService
     {
 

@@ -3,8 +3,6 @@ namespace RalviVik.WAFServices.Clients
     using System;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService
     {
 		

@@ -10,8 +10,6 @@ namespace RalviVik.WAFServices.Clients {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
         
         private System.IAsyncResult OnBeginSaveMFPInstanceSetting(object[] inValues, System.AsyncCallback callback, object asyncState) {

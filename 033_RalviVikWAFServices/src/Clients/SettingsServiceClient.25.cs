@@ -3,8 +3,6 @@
 namespace RalviVik.WAFServices.Clients {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<RalviVik.WAFServices.Clients.ISettingsService>, RalviVik.WAFServices.Clients.ISettingsService {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -19,7 +17,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginHasLicenseInstalled(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Common.DWProductTypes product = ((RalviVik.WAFServices.DataContracts.Common.DWProductTypes)(inValues[1]));
             return this.BeginHasLicenseInstalled(session, product, callback, asyncState);
         }
@@ -63,7 +61,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginUpdateLicense(RalviVik.WAFServices.Clients.ClientServiceSession session, System.Guid organization, string licenseContent, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginUpdateLicense(RalviVik.WAFServices.ClientServiceSession session, System.Guid organization, string licenseContent, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.UpdateLicenseRequest inValue = new RalviVik.WAFServices.Clients.UpdateLicenseRequest();
             inValue.session = session;
             inValue.organization = organization;
@@ -82,7 +80,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginUpdateLicense(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             System.Guid organization = ((System.Guid)(inValues[1]));
             string licenseContent = ((string)(inValues[2]));
             return this.BeginUpdateLicense(session, organization, licenseContent, callback, asyncState);
@@ -126,7 +124,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginGetLicenses(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginGetLicenses(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.GetLicensesRequest inValue = new RalviVik.WAFServices.Clients.GetLicensesRequest();
             inValue.session = session;
             inValue.query = query;
@@ -145,7 +143,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginGetLicenses(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query = ((RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery)(inValues[1]));
             return this.BeginGetLicenses(session, query, callback, asyncState);
         }
@@ -189,7 +187,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginHasAdminRight(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginHasAdminRight(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.HasAdminRightRequest inValue = new RalviVik.WAFServices.Clients.HasAdminRightRequest();
             inValue.session = session;
             inValue.sType = sType;
@@ -209,7 +207,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginHasAdminRight(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType = ((RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType)(inValues[1]));
             System.Guid sID = ((System.Guid)(inValues[2]));
             return this.BeginHasAdminRight(session, sType, sID, callback, asyncState);
@@ -255,7 +253,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginHasUsageRight(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginHasUsageRight(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.HasUsageRightRequest inValue = new RalviVik.WAFServices.Clients.HasUsageRightRequest();
             inValue.session = session;
             inValue.sType = sType;
@@ -275,7 +273,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginHasUsageRight(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType = ((RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType)(inValues[1]));
             System.Guid sID = ((System.Guid)(inValues[2]));
             return this.BeginHasUsageRight(session, sType, sID, callback, asyncState);
@@ -321,7 +319,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginLockSettings(RalviVik.WAFServices.Clients.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginLockSettings(RalviVik.WAFServices.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.LockSettingsRequest inValue = new RalviVik.WAFServices.Clients.LockSettingsRequest();
             inValue.session = session;
             inValue.locks = locks;
@@ -340,7 +338,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginLockSettings(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks = ((System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem>)(inValues[1]));
             return this.BeginLockSettings(session, locks, callback, asyncState);
         }
@@ -384,7 +382,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginClearLock(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Locks.LockItem _lock, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginClearLock(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Locks.LockItem _lock, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.ClearLockRequest inValue = new RalviVik.WAFServices.Clients.ClearLockRequest();
             inValue.session = session;
             inValue._lock = _lock;
@@ -402,7 +400,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginClearLock(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             RalviVik.WAFServices.DataContracts.Locks.LockItem _lock = ((RalviVik.WAFServices.DataContracts.Locks.LockItem)(inValues[1]));
             return this.BeginClearLock(session, _lock, callback, asyncState);
         }
@@ -444,7 +442,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginClearLocks(RalviVik.WAFServices.Clients.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginClearLocks(RalviVik.WAFServices.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.ClearLocksRequest inValue = new RalviVik.WAFServices.Clients.ClearLocksRequest();
             inValue.session = session;
             return ((RalviVik.WAFServices.Clients.ISettingsService)(this)).BeginClearLocks(inValue, callback, asyncState);
@@ -461,7 +459,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         private System.IAsyncResult OnBeginClearLocks(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             return this.BeginClearLocks(session, callback, asyncState);
         }
         

@@ -6,8 +6,6 @@ namespace RalviVik.WAFServices.Clients {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [DebuggerStepThroughAttribute()]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
 
         [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]

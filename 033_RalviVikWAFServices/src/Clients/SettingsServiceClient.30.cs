@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using RalviVik.WAFServices.DataContracts;
-using RalviVik.WAFServices.DataContracts.EmailService;
-using RalviVik.WAFServices.DataContracts.EmailService.Settings;
 
 namespace RalviVik.WAFServices.Clients
 {

@@ -3,8 +3,6 @@
 namespace RalviVik.WAFServices.Clients {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<RalviVik.WAFServices.Clients.ISettingsService>, RalviVik.WAFServices.Clients.ISettingsService {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -13,7 +11,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginCreateLoginToken(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.Clients.TokenDetails details, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginCreateLoginToken(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.TokenDetails details, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.CreateLoginTokenRequest inValue = new RalviVik.WAFServices.Clients.CreateLoginTokenRequest();
             inValue.session = session;
             inValue.details = details;
@@ -32,8 +30,8 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginCreateLoginToken(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
-            RalviVik.WAFServices.Clients.TokenDetails details = ((RalviVik.WAFServices.Clients.TokenDetails)(inValues[1]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.TokenDetails details = ((RalviVik.WAFServices.TokenDetails)(inValues[1]));
             return this.BeginCreateLoginToken(session, details, callback, asyncState);
         }
 
@@ -50,11 +48,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void CreateLoginTokenAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.Clients.TokenDetails details) {
+        public void CreateLoginTokenAsync(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.TokenDetails details) {
             this.CreateLoginTokenAsync(session, details, null);
         }
         
-        public void CreateLoginTokenAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, RalviVik.WAFServices.Clients.TokenDetails details, object userState) {
+        public void CreateLoginTokenAsync(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.TokenDetails details, object userState) {
             if ((this.onBeginCreateLoginTokenDelegate == null)) {
                 this.onBeginCreateLoginTokenDelegate = new BeginOperationDelegate(this.OnBeginCreateLoginToken);
             }
@@ -75,7 +73,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginLogoff(RalviVik.WAFServices.Clients.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginLogoff(RalviVik.WAFServices.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.LogoffRequest inValue = new RalviVik.WAFServices.Clients.LogoffRequest();
             inValue.session = session;
             return ((RalviVik.WAFServices.Clients.ISettingsService)(this)).BeginLogoff(inValue, callback, asyncState);
@@ -92,7 +90,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginLogoff(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             return this.BeginLogoff(session, callback, asyncState);
         }
 
@@ -108,11 +106,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void LogoffAsync(RalviVik.WAFServices.Clients.ClientServiceSession session) {
+        public void LogoffAsync(RalviVik.WAFServices.ClientServiceSession session) {
             this.LogoffAsync(session, null);
         }
         
-        public void LogoffAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, object userState) {
+        public void LogoffAsync(RalviVik.WAFServices.ClientServiceSession session, object userState) {
             if ((this.onBeginLogoffDelegate == null)) {
                 this.onBeginLogoffDelegate = new BeginOperationDelegate(this.OnBeginLogoff);
             }
@@ -132,7 +130,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginPing(RalviVik.WAFServices.Clients.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginPing(RalviVik.WAFServices.ClientServiceSession session, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.PingRequest inValue = new RalviVik.WAFServices.Clients.PingRequest();
             inValue.session = session;
             return ((RalviVik.WAFServices.Clients.ISettingsService)(this)).BeginPing(inValue, callback, asyncState);
@@ -149,7 +147,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginPing(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             return this.BeginPing(session, callback, asyncState);
         }
 
@@ -165,11 +163,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void PingAsync(RalviVik.WAFServices.Clients.ClientServiceSession session) {
+        public void PingAsync(RalviVik.WAFServices.ClientServiceSession session) {
             this.PingAsync(session, null);
         }
         
-        public void PingAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, object userState) {
+        public void PingAsync(RalviVik.WAFServices.ClientServiceSession session, object userState) {
             if ((this.onBeginPingDelegate == null)) {
                 this.onBeginPingDelegate = new BeginOperationDelegate(this.OnBeginPing);
             }
@@ -189,7 +187,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginAttachOnlineLogin(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, bool createIfMissing, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginAttachOnlineLogin(RalviVik.WAFServices.ClientServiceSession session, string login, string password, bool createIfMissing, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.AttachOnlineLoginRequest inValue = new RalviVik.WAFServices.Clients.AttachOnlineLoginRequest();
             inValue.session = session;
             inValue.login = login;
@@ -209,7 +207,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginAttachOnlineLogin(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             string login = ((string)(inValues[1]));
             string password = ((string)(inValues[2]));
             bool createIfMissing = ((bool)(inValues[3]));
@@ -228,11 +226,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void AttachOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, bool createIfMissing) {
+        public void AttachOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login, string password, bool createIfMissing) {
             this.AttachOnlineLoginAsync(session, login, password, createIfMissing, null);
         }
         
-        public void AttachOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, bool createIfMissing, object userState) {
+        public void AttachOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login, string password, bool createIfMissing, object userState) {
             if ((this.onBeginAttachOnlineLoginDelegate == null)) {
                 this.onBeginAttachOnlineLoginDelegate = new BeginOperationDelegate(this.OnBeginAttachOnlineLogin);
             }
@@ -255,7 +253,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginDeAttachOnlineLogin(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginDeAttachOnlineLogin(RalviVik.WAFServices.ClientServiceSession session, string login, string password, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.DeAttachOnlineLoginRequest inValue = new RalviVik.WAFServices.Clients.DeAttachOnlineLoginRequest();
             inValue.session = session;
             inValue.login = login;
@@ -274,7 +272,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginDeAttachOnlineLogin(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             string login = ((string)(inValues[1]));
             string password = ((string)(inValues[2]));
             return this.BeginDeAttachOnlineLogin(session, login, password, callback, asyncState);
@@ -292,11 +290,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void DeAttachOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password) {
+        public void DeAttachOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login, string password) {
             this.DeAttachOnlineLoginAsync(session, login, password, null);
         }
         
-        public void DeAttachOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, object userState) {
+        public void DeAttachOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login, string password, object userState) {
             if ((this.onBeginDeAttachOnlineLoginDelegate == null)) {
                 this.onBeginDeAttachOnlineLoginDelegate = new BeginOperationDelegate(this.OnBeginDeAttachOnlineLogin);
             }
@@ -318,7 +316,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginExistOnlineLogin(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginExistOnlineLogin(RalviVik.WAFServices.ClientServiceSession session, string login, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.ExistOnlineLoginRequest inValue = new RalviVik.WAFServices.Clients.ExistOnlineLoginRequest();
             inValue.session = session;
             inValue.login = login;
@@ -337,7 +335,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginExistOnlineLogin(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             string login = ((string)(inValues[1]));
             return this.BeginExistOnlineLogin(session, login, callback, asyncState);
         }
@@ -355,11 +353,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void ExistOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login) {
+        public void ExistOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login) {
             this.ExistOnlineLoginAsync(session, login, null);
         }
         
-        public void ExistOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, object userState) {
+        public void ExistOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string login, object userState) {
             if ((this.onBeginExistOnlineLoginDelegate == null)) {
                 this.onBeginExistOnlineLoginDelegate = new BeginOperationDelegate(this.OnBeginExistOnlineLogin);
             }
@@ -380,7 +378,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginRenameOnlineLogin(RalviVik.WAFServices.Clients.ClientServiceSession session, string oldLogin, string password, string newLogin, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginRenameOnlineLogin(RalviVik.WAFServices.ClientServiceSession session, string oldLogin, string password, string newLogin, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.RenameOnlineLoginRequest inValue = new RalviVik.WAFServices.Clients.RenameOnlineLoginRequest();
             inValue.session = session;
             inValue.oldLogin = oldLogin;
@@ -400,7 +398,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginRenameOnlineLogin(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             string oldLogin = ((string)(inValues[1]));
             string password = ((string)(inValues[2]));
             string newLogin = ((string)(inValues[3]));
@@ -419,11 +417,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void RenameOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string oldLogin, string password, string newLogin) {
+        public void RenameOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string oldLogin, string password, string newLogin) {
             this.RenameOnlineLoginAsync(session, oldLogin, password, newLogin, null);
         }
         
-        public void RenameOnlineLoginAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string oldLogin, string password, string newLogin, object userState) {
+        public void RenameOnlineLoginAsync(RalviVik.WAFServices.ClientServiceSession session, string oldLogin, string password, string newLogin, object userState) {
             if ((this.onBeginRenameOnlineLoginDelegate == null)) {
                 this.onBeginRenameOnlineLoginDelegate = new BeginOperationDelegate(this.OnBeginRenameOnlineLogin);
             }
@@ -446,7 +444,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginGetOnlineLoginEMails(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginGetOnlineLoginEMails(RalviVik.WAFServices.ClientServiceSession session, string login, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.GetOnlineLoginEMailsRequest inValue = new RalviVik.WAFServices.Clients.GetOnlineLoginEMailsRequest();
             inValue.session = session;
             inValue.login = login;
@@ -465,7 +463,7 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private System.IAsyncResult OnBeginGetOnlineLoginEMails(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            RalviVik.WAFServices.Clients.ClientServiceSession session = ((RalviVik.WAFServices.Clients.ClientServiceSession)(inValues[0]));
+            RalviVik.WAFServices.ClientServiceSession session = ((RalviVik.WAFServices.ClientServiceSession)(inValues[0]));
             string login = ((string)(inValues[1]));
             return this.BeginGetOnlineLoginEMails(session, login, callback, asyncState);
         }
@@ -483,11 +481,11 @@ namespace RalviVik.WAFServices.Clients {
             }
         }
         
-        public void GetOnlineLoginEMailsAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login) {
+        public void GetOnlineLoginEMailsAsync(RalviVik.WAFServices.ClientServiceSession session, string login) {
             this.GetOnlineLoginEMailsAsync(session, login, null);
         }
         
-        public void GetOnlineLoginEMailsAsync(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, object userState) {
+        public void GetOnlineLoginEMailsAsync(RalviVik.WAFServices.ClientServiceSession session, string login, object userState) {
             if ((this.onBeginGetOnlineLoginEMailsDelegate == null)) {
                 this.onBeginGetOnlineLoginEMailsDelegate = new BeginOperationDelegate(this.OnBeginGetOnlineLoginEMails);
             }
@@ -508,7 +506,7 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private System.IAsyncResult BeginGetOnlineLoginFileCabinets(RalviVik.WAFServices.Clients.ClientServiceSession session, string login, string password, System.AsyncCallback callback, object asyncState) {
+        private System.IAsyncResult BeginGetOnlineLoginFileCabinets(RalviVik.WAFServices.ClientServiceSession session, string login, string password, System.AsyncCallback callback, object asyncState) {
             RalviVik.WAFServices.Clients.GetOnlineLoginFileCabinetsRequest inValue = new RalviVik.WAFServices.Clients.GetOnlineLoginFileCabinetsRequest();
             inValue.session = session;
             inValue.login = login;

@@ -1,6 +1,4 @@
 namespace RalviVik.WAFServices.Clients {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
 
         private void OnGetOrganizationsCompleted(object state) {

@@ -9,7 +9,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetLicensesRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query;
@@ -17,7 +17,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetLicensesRequest() {
         }
         
-        public GetLicensesRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query) {
+        public GetLicensesRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Organization.Licenses.LicenseQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -47,7 +47,7 @@ namespace RalviVik.WAFServices.Clients {
     public class HasAdminRightRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType;
@@ -58,7 +58,7 @@ namespace RalviVik.WAFServices.Clients {
         public HasAdminRightRequest() {
         }
         
-        public HasAdminRightRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID) {
+        public HasAdminRightRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID) {
             this.session = session;
             this.sType = sType;
             this.sID = sID;
@@ -89,7 +89,7 @@ namespace RalviVik.WAFServices.Clients {
     public class HasUsageRightRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType;
@@ -100,7 +100,7 @@ namespace RalviVik.WAFServices.Clients {
         public HasUsageRightRequest() {
         }
         
-        public HasUsageRightRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID) {
+        public HasUsageRightRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.RelationSettingsType sType, System.Guid sID) {
             this.session = session;
             this.sType = sType;
             this.sID = sID;
@@ -131,7 +131,7 @@ namespace RalviVik.WAFServices.Clients {
     public class LockSettingsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks;
@@ -139,7 +139,7 @@ namespace RalviVik.WAFServices.Clients {
         public LockSettingsRequest() {
         }
         
-        public LockSettingsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks) {
+        public LockSettingsRequest(RalviVik.WAFServices.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Locks.LockItem> locks) {
             this.session = session;
             this.locks = locks;
         }
@@ -169,7 +169,7 @@ namespace RalviVik.WAFServices.Clients {
     public class ClearLockRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Locks.LockItem _lock;
@@ -177,7 +177,7 @@ namespace RalviVik.WAFServices.Clients {
         public ClearLockRequest() {
         }
         
-        public ClearLockRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Locks.LockItem _lock) {
+        public ClearLockRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Locks.LockItem _lock) {
             this.session = session;
             this._lock = _lock;
         }
@@ -200,12 +200,12 @@ namespace RalviVik.WAFServices.Clients {
     public class ClearLocksRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         public ClearLocksRequest() {
         }
         
-        public ClearLocksRequest(RalviVik.Settings.SLInterop.ClientServiceSession session) {
+        public ClearLocksRequest(RalviVik.WAFServices.ClientServiceSession session) {
             this.session = session;
         }
     }
@@ -227,12 +227,12 @@ namespace RalviVik.WAFServices.Clients {
     public class IsOnlineInstallationRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         public IsOnlineInstallationRequest() {
         }
         
-        public IsOnlineInstallationRequest(RalviVik.Settings.SLInterop.ClientServiceSession session) {
+        public IsOnlineInstallationRequest(RalviVik.WAFServices.ClientServiceSession session) {
             this.session = session;
         }
     }
@@ -261,7 +261,7 @@ namespace RalviVik.WAFServices.Clients {
     public class ExistResourceRelationRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.ResourceRelation relation;
@@ -269,7 +269,7 @@ namespace RalviVik.WAFServices.Clients {
         public ExistResourceRelationRequest() {
         }
         
-        public ExistResourceRelationRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelation relation) {
+        public ExistResourceRelationRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelation relation) {
             this.session = session;
             this.relation = relation;
         }
@@ -299,7 +299,7 @@ namespace RalviVik.WAFServices.Clients {
     public class AddResourceRelationsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Relations.ResourceRelation> relations;
@@ -307,7 +307,7 @@ namespace RalviVik.WAFServices.Clients {
         public AddResourceRelationsRequest() {
         }
         
-        public AddResourceRelationsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Relations.ResourceRelation> relations) {
+        public AddResourceRelationsRequest(RalviVik.WAFServices.ClientServiceSession session, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Relations.ResourceRelation> relations) {
             this.session = session;
             this.relations = relations;
         }
@@ -330,7 +330,7 @@ namespace RalviVik.WAFServices.Clients {
     public class RemoveResourceRelationsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query;
@@ -338,7 +338,7 @@ namespace RalviVik.WAFServices.Clients {
         public RemoveResourceRelationsRequest() {
         }
         
-        public RemoveResourceRelationsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query) {
+        public RemoveResourceRelationsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -361,7 +361,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetResourceRelationsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query;
@@ -369,7 +369,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetResourceRelationsRequest() {
         }
         
-        public GetResourceRelationsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query) {
+        public GetResourceRelationsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -399,7 +399,7 @@ namespace RalviVik.WAFServices.Clients {
     public class ReplaceResourceRelationsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery replaceQuery;
@@ -410,7 +410,7 @@ namespace RalviVik.WAFServices.Clients {
         public ReplaceResourceRelationsRequest() {
         }
         
-        public ReplaceResourceRelationsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery replaceQuery, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Relations.ResourceRelation> relations) {
+        public ReplaceResourceRelationsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.Relations.ResourceRelationQuery replaceQuery, System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Relations.ResourceRelation> relations) {
             this.session = session;
             this.replaceQuery = replaceQuery;
             this.relations = relations;
@@ -434,7 +434,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetOutlookConfigurationHeadersRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query;
@@ -442,7 +442,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetOutlookConfigurationHeadersRequest() {
         }
         
-        public GetOutlookConfigurationHeadersRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query) {
+        public GetOutlookConfigurationHeadersRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -472,7 +472,7 @@ namespace RalviVik.WAFServices.Clients {
     public class GetOutlookConfigurationsRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query;
@@ -480,7 +480,7 @@ namespace RalviVik.WAFServices.Clients {
         public GetOutlookConfigurationsRequest() {
         }
         
-        public GetOutlookConfigurationsRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query) {
+        public GetOutlookConfigurationsRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.ConnectToOutlookQuery query) {
             this.session = session;
             this.query = query;
         }
@@ -510,7 +510,7 @@ namespace RalviVik.WAFServices.Clients {
     public class SaveOutlookConfigurationRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=0)]
-        public RalviVik.Settings.SLInterop.ClientServiceSession session;
+        public RalviVik.WAFServices.ClientServiceSession session;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://dev.ralvivik.com/services/settings", Order=1)]
         public RalviVik.WAFServices.DataContracts.ConnectToOutlook.Configuration setting;
@@ -521,7 +521,7 @@ namespace RalviVik.WAFServices.Clients {
         public SaveOutlookConfigurationRequest() {
         }
         
-        public SaveOutlookConfigurationRequest(RalviVik.Settings.SLInterop.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.Configuration setting, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
+        public SaveOutlookConfigurationRequest(RalviVik.WAFServices.ClientServiceSession session, RalviVik.WAFServices.DataContracts.ConnectToOutlook.Configuration setting, RalviVik.WAFServices.DataContracts.SettingsService.SaveFlags flags) {
             this.session = session;
             this.setting = setting;
             this.flags = flags;

@@ -1,41 +1,8 @@
 namespace RalviVik.WAFServices.Clients {
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
         
-        /// <remarks/>
-        public event System.EventHandler<GetImapConnectionHeadersCompletedEventArgs> GetImapConnectionHeadersCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<GetImapConnectionsCompletedEventArgs> GetImapConnectionsCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveImapConnectionCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteImapConnectionsCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<GetImapServersCompletedEventArgs> GetImapServersCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<GetDWRequestLiteHeadersCompletedEventArgs> GetDWRequestLiteHeadersCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<GetDWRequestLitesCompletedEventArgs> GetDWRequestLitesCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveDWRequestLiteCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteDWRequestLitesCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OpenCompleted;
-        
-        /// <remarks/>
-        public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted;
+        // The events of this slice (GetImapConnectionHeadersCompleted to CloseCompleted) are declared in SettingsServiceClient.cs.
         
         /// <remarks/>
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
