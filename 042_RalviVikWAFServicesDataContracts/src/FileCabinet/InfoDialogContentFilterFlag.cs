@@ -12,6 +12,8 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     /// Filters on the whole InfoDialog
     /// </summary>
     [EnumMember]
-    Whole = 1
+    Whole = 1,
+    [EnumMember]
+    Fields = 2
   }
 }

@@ -12,6 +12,8 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     /// Starts at 1, so a default zero value matches no flag.
     /// </summary>
     [EnumMember]
-    Whole = 1
+    Whole = 1,
+    [EnumMember]
+    Fields = 2
   }
 }

@@ -459,5 +459,9 @@ namespace RalviVik.WAFServices.Exceptions {
         PasswordExpired = 3,
         [EnumMemberAttribute()]
         PasswordSecurity = 4,
+        [EnumMemberAttribute()]
+        MistypedCredentials = 5,
+        [EnumMemberAttribute()]
+        UserBlocked = 6,
     }
 }

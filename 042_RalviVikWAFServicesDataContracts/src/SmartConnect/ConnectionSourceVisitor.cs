@@ -35,6 +35,10 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
             this.Visit(((FixedValue)(item)));
         }
         
+        public virtual void Visit(DecimalValue item) {
+            this.Visit(((FixedValue)(item)));
+        }
+        
         public virtual void Visit(DWSystemVariable item) {
             this.Visit(((ConnectionSource)(item)));
         }

@@ -274,6 +274,15 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base")]
     public class ItemZoneSource : ZoneSource {
         
+        // Read by 045 (ConversionVisitor): the time part of a date-time zone's format.
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TimeSeparator { get; set; }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TimeFormat { get; set; }
+        
         public override void Accept(ConnectionSourceVisitor visitor) {
             visitor.Visit(this);
         }

@@ -8,7 +8,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base", IsNullable=true)]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base")]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/base")]
-    public class RecognitionField : DWDialogField{
+    public partial class RecognitionField : DWDialogField{
         
         private ObservableCollection<ConnectionTarget> valueTargetsField;
         

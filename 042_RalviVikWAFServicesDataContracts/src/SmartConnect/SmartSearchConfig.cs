@@ -12,6 +12,11 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
     [XmlRootAttribute(Namespace="http://dev.ralvivik.com/settings/recognition/smartconnect", IsNullable=true)]
     public class SmartSearchConfig : RecognitionProcessConfig {
         
+        // Read by 045 (WebIntegration).
+        [XmlAttributeAttribute()]
+        [DataMemberAttribute()]
+        public bool AlwaysOpenResultList { get; set; }
+        
         private bool showSearchDialogField;
         
         private System.Guid smartConnectButtonDefGuidField;

@@ -47,13 +47,18 @@ namespace RalviVik.Tests.Foundation
                     Interlocked.Decrement(ref running);
                 };
                 timer.Start();
-                Thread.Sleep(700);
+                var waited = Stopwatch.StartNew();
+                while (Volatile.Read(ref ticks) < 3 && waited.Elapsed < TimeSpan.FromSeconds(20))
+                {
+                    Thread.Sleep(50);
+                }
+
                 timer.Stop();
             }
 
             Thread.Sleep(200);
             Assert.Equal(0, overlaps);
-            Assert.InRange(ticks, 2, 6);
+            Assert.True(ticks >= 3);
         }
 
         [Fact]

@@ -93,6 +93,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         KeywordList,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Section
     }
     
     /// <summary>
@@ -382,6 +385,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Unknown,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Desktop,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -432,6 +438,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         FileCreationDateTime,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentSelectedText,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -93,6 +93,12 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Stamp = 27,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StorageServer = 28,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CollaborationServer = 29,
     }
     #endregion RelationSettingsType
 
@@ -114,6 +120,9 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Usage = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GroupRight = 4,
     }
     #endregion RelationRight
 }
