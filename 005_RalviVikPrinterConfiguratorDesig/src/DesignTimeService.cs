@@ -42,7 +42,7 @@ namespace RalviVik.Printer.Configurator.Design
         private T DeserializeConfig<T>(string fileName)
         {
             XmlSerializer deserializer = new XmlSerializer(typeof(T));
-            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(string.Format("RalviVik.Printer.Configurator.Design;component/xml/{0}", fileName)));
+            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(System.Windows.Application.GetResourceStream(new Uri(string.Format("/RalviVik.Printer.Configurator.Design;component/xml/{0}", fileName), UriKind.Relative)).Stream));
         }
 
         public void HasProductLicenseInstalled(RalviVik.WAFServices.DataContracts.Common.DWProductTypes requestedLicense, Action<bool?, System.Exception> callback)

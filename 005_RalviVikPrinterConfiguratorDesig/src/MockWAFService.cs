@@ -37,7 +37,7 @@ namespace RalviVik.Printer.Configurator.Design
             XmlSerializer deserializer = new XmlSerializer(typeof(T));
             // The reader is never disposed. A file that is missing or malformed throws here, which
             // ends the constructor.
-            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(string.Format("RalviVik.Printer.Configurator.Design;component/xml/{0}", xml)));
+            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(System.Windows.Application.GetResourceStream(new Uri(string.Format("/RalviVik.Printer.Configurator.Design;component/xml/{0}", xml), UriKind.Relative)).Stream));
         }
 
         protected const string FCHeadersXML = "FCHeaders.xml";

@@ -1,12 +1,10 @@
 using System;
 using System.ServiceModel;
-using RalviVik.ClientModel;
 using RalviVik.Desktop;
 using RalviVik.Desktop.Plugins.Signature;
 using RalviVik.Desktop.PrinterService;
 using RalviVik.Security;
 using RalviVik.Silverlight.Common;
-using RalviVik.WAFServices.SLDataContracts.Connection;
 
 namespace RalviVik.Silverlight.DesktopClient
 {

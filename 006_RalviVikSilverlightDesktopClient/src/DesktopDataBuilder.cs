@@ -235,7 +235,7 @@ namespace RalviVik.Silverlight.DesktopClient
 			Debug.WriteLine("BeginGetDesktopId started.");
 			// Reading the cookie is done on the UI dispatcher. The work item calling this runs on
 			// a pool thread.
-			Deployment.Current.Dispatcher.BeginInvoke(delegate
+			Deployment.Current.Dispatcher.BeginInvoke((Action)delegate
 			{
 				Debug.WriteLine("Read cookie.");
 				var token = DWCookie.Read(CookieName);
@@ -602,7 +602,7 @@ namespace RalviVik.Silverlight.DesktopClient
         {
 			// Cookie access is marshalled to the UI dispatcher. Callers reach here on WCF callback
 			// threads.
-			Deployment.Current.Dispatcher.BeginInvoke(delegate
+			Deployment.Current.Dispatcher.BeginInvoke((Action)delegate
 			{
 				DWCookie.Write(CookieName, newToken, -1);
 				// A freshly issued token is not usable yet, so the request is failed with

@@ -1,5 +1,4 @@
 using System;
-using RalviVik.SmartConnect.ServiceContracts;
 
 namespace RalviVik.Silverlight.DesktopClient
 {

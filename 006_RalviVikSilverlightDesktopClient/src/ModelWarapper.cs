@@ -26,7 +26,7 @@ namespace RalviVik.Silverlight.DesktopClient
 		/// </summary>
 		public void NotifyLoaded()
 		{
-			((DependencyObject) Deployment.Current).Dispatcher.BeginInvoke(() => { action(model); });			
+			Deployment.Current.Dispatcher.BeginInvoke(() => { action(model); });			
 		}
 
 		Action<SData> action;

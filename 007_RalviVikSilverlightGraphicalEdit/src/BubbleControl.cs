@@ -87,7 +87,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         protected void GetParts()
         {
             textBlockPart = GetTemplateChild("TextBlockPART") as TextBlock;
-            scaleTransformPart = GetTemplateChild("ScaleTranformPART") as ScaleTransform;
+            scaleTransformPart = GetTemplateChild("ScaleTransformPART") as ScaleTransform;
         }
 
         public override void OnApplyTemplate()

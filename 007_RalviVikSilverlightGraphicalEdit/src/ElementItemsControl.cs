@@ -9,11 +9,8 @@ using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using RalviVik.Silverlight.Demo.ViewModels;
-using RalviVik.Silverlight.Demo.Interfaces;
 using System.ComponentModel;
 using RalviVik.Silverlight.Common;
-using RalviVik.Silverlight.Demo.Views;
 using System.Net.Browser;
 
 namespace RalviVik.Silverlight.GraphicalEditing

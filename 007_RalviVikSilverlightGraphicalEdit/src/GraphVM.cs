@@ -281,7 +281,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
 
             if (!e.Cancel)
             {
-                if (e.CreationAnimation != NodeCreationAnimation.None)
+                if (e.CreationAnimation != NodeCreationAnimationType.None)
                 {
                     EventService.Aggregator.GetEvent<RunNodeCreationAnimation>().Publish(e);
                 }

@@ -1,4 +1,3 @@
-using RalviVik.Graphical;
 using System.Windows;
 
 namespace RalviVik.Silverlight.GraphicalEditing

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
-using RalviVik.Graphical;
-using RalviVik.Graphical.Client;
 using System.Windows.Controls;
-using RalviVik.Generic;
 using System.Collections.ObjectModel;
 
 namespace RalviVik.Silverlight.GraphicalEditing
@@ -125,7 +122,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 string key = string.Empty;
                 if (wrappedLink != null)
                 {
-                    key = (wrappedLink as RalviVik.Graphical.Link).Key;
+                    key = (wrappedLink as Link).Key;
                 }
                 return key;
             }
@@ -135,7 +132,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 // is stored as null.
                 if (wrappedLink != null)
                 {
-                    (wrappedLink as RalviVik.Graphical.Link).Key = value as string;
+                    (wrappedLink as Link).Key = value as string;
                 }
             }
         }

@@ -480,7 +480,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 {
                     // Selected links, and any link not in the Unselected state, keep their current
                     // visibility.
-                    if ( link.SelectionState == Common.SelectionState.Unselected )
+                    if ( link.SelectionState == SelectionState.Unselected )
                     {
                         link.Visibility = Visibility.Collapsed;
                     }
@@ -897,7 +897,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
             {
                 // Where the link is registered depends on where it is drawn: inside the graph or
                 // on the root canvas outside it.
-                if ( link.LinkType.TypeDefinition.HostType == DrawingHostType.Graph )
+                if ( link.LinkType.TypeDefinition.HostType == DrawingHostType.DrawingCanvas )
                 {
                     graphVM.RegisterElement( link );
                 }

@@ -1,5 +1,4 @@
 using System;
-using RalviVik.Silverlight.GraphicalEditing.ModelBase;
 
 namespace RalviVik.Silverlight.GraphicalEditing
 {

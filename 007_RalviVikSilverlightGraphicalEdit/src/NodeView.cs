@@ -1,4 +1,3 @@
-using RalviVik.Silverlight.GraphicalEditing.UITreeOperations;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -953,7 +952,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                     GraphVM graphVM = this.GraphView.DataContext as GraphVM;
                     List<string> parameters = new List<string>();
                     bool canAddLink = graphVM.Model.ModelType.CanAddLink(this.GraphView.DraggedLinkType, graphVM,
-                        this.GraphView.DraggedLinkViewSourceNode.Node, this.Node, out parameters);
+                        this.GraphView.DraggedLinkViewSourceNode.Node, this.Node, ref parameters);
 
                     if (canAddLink == true)
                     {

@@ -231,14 +231,14 @@ namespace RalviVik.Silverlight.WAFClient
 		{
 			if (OriginalMessageReceived != null)
 				OriginalMessageReceived(this, e);
-			_eventService.Publish<DWMessageRecievedEventArgs<Object>>(e);
+			_eventService.Publish(e);
 		}
 
 		private void wafSender_DWMessageSendCompleted(Object sender, DWMessageSendCompletedEventArgs<Object> e)
 		{
 			if (OriginalMessageSendCompleted != null)
 				OriginalMessageSendCompleted(this, e);
-			_eventService.Publish<DWMessageSendCompletedEventArgs<Object>>(e);
+			_eventService.Publish(e);
 		}
 
 		/// <summary>
@@ -249,7 +249,7 @@ namespace RalviVik.Silverlight.WAFClient
 		{
 			if (OriginalMessageSendCompleted != null)
 				OriginalMessageSendCompleted(this, e);
-			_eventService.Publish<DWMessageSendCompletedEventArgs<Object>>(e);
+			_eventService.Publish(e);
 		}
 		#endregion
 	}

@@ -19,7 +19,7 @@ namespace RalviVik.Silverlight.WAFClient
             {
                 if (_busyWnd == null)
                 {
-                    _busyWnd = new NotificationWindow(NotificationMessageType.Busy, 
+                    _busyWnd = new NotificationWindow(NotificationMessageType.Processing, 
                         NotificationMessageButtons.None, new MyNotificationMessageArgs(), null);
 
                     // Without a close button the user cannot dismiss the indicator while work is

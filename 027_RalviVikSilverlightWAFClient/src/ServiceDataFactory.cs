@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using RalviVik.WAFServices.Clients;
-using RalviVik.WAFServices.Clients.Security;
 using RalviVik.Silverlight.Controls4;
 
 namespace RalviVik.Silverlight.WAFClient

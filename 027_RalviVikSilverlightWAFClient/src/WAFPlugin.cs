@@ -34,7 +34,7 @@ namespace RalviVik.Silverlight.WAFClient
         {
             this.Startup += App_Startup;
             this.Exit += WAFApplication_Exit;
-            this.UnhandledException += WAFApplication_UnhandledException;
+            this.DispatcherUnhandledException += (s, a) => { var e = new ApplicationUnhandledExceptionEventArgs(a.Exception, a.Handled); WAFApplication_UnhandledException(s, e); a.Handled = e.Handled; };
 
             // The user-loading flag starts set; RegisterInternalState flips it off so a plugin can
             // delay Loaded until SetReadyState.
@@ -160,13 +160,13 @@ namespace RalviVik.Silverlight.WAFClient
         protected virtual void App_Startup(object sender, StartupEventArgs e)
         {
             // Set application root
-            RootVisual = PluginRoot;
+            this.RootVisual = PluginRoot;
             
             // Create Help Provider
             Resources.Add("HelpInvoker", new HelpProvider());
             
             // Init communicator
-            WafCommunicator = new DWWafCommunicator(e.InitParams);
+            WafCommunicator = new DWWafCommunicator(this.Host.InitParams);
             WafCommunicator.Subscribe<ClosePluginArgs>(OnClose);
 
             // Load plugin settings

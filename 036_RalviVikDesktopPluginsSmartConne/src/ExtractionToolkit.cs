@@ -21,6 +21,21 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Contract
         OcrServiceOnly,
 
         [EnumMember]
-        OcrServiceWithCorrection
+        OcrServiceWithCorrection,
+
+        [EnumMember]
+        Native,
+
+        [EnumMember]
+        NativeWithWinOCR,
+
+        [EnumMember]
+        NativeWithWinDI,
+
+        [EnumMember]
+        WinOCR,
+
+        [EnumMember]
+        WinDI
     }
 }

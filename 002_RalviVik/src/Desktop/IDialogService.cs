@@ -51,21 +51,4 @@ namespace RalviVik.Desktop
         IAsyncResult BeginNavigateTo(string path, AsyncCallback callback, object state);
         void EndNavigateTo(IAsyncResult asyncResult);
     }
-
-    /// <summary>
-    /// Members are serialized by name, so renaming one breaks peers that still use the old name.
-    /// Reordering does not.
-    /// </summary>
-    [DataContract]
-    public enum NotificationIcon
-    {
-        [EnumMember]
-        Error,
-        [EnumMember]
-        Info,
-        [EnumMember]
-        None,
-        [EnumMember]
-        Warning
-    }
 }

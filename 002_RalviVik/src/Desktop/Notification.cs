@@ -21,4 +21,21 @@ namespace RalviVik.Desktop
     [DataMember]
     public NotificationIcon Icon {get => _icon; set => _icon=value;}
   }
+
+  /// <summary>
+  /// Members are serialized by name, so renaming one breaks peers that still use the old name.
+  /// Reordering does not.
+  /// </summary>
+  [DataContract]
+  public enum NotificationIcon
+  {
+    [EnumMember]
+    Error,
+    [EnumMember]
+    Info,
+    [EnumMember]
+    None,
+    [EnumMember]
+    Warning
+  }
 }

@@ -6,8 +6,6 @@ using System.ServiceModel.Web;
 using System.ServiceModel.Dispatcher;
 using RalviVik.Wcf.Security;
 using RalviVik.Security;
-using RalviVik.Desktop.Services;
-using RalviVik.Services.Http;
 
 namespace RalviVik.Wcf
 {

@@ -1,12 +1,9 @@
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Description;
-using RalviVik.Wcf.Binding;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using RalviVik.Wcf.Faults;
-using System.Windows.Browser;
-using System.Json;
 
 namespace RalviVik.Wcf
 {
@@ -17,7 +14,9 @@ namespace RalviVik.Wcf
             // The inspector goes first in the list so status codes are mapped before later
             // inspectors see the reply.
             clientRuntime.MessageInspectors.Insert(0, new HttpFaultClientMessageInspector(clientRuntime));
-            clientRuntime.MessageVersionNoneFaultsEnabled = true;
+            // Mono's WCF has no setter for this (NotImplementedException); there the inspector
+            // above still maps the status codes.
+            try { clientRuntime.MessageVersionNoneFaultsEnabled = true; } catch (System.NotImplementedException) { }
         }
     }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
-using RalviVik.Services;
 using System.Security;
 using System.Net;
-using RalviVik.Services.Http;
 using System.ServiceModel;
 
 

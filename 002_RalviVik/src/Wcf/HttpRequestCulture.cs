@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using System.Globalization;
-using RalviVik.Services.Http;
 
 namespace RalviVik.Wcf
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Windows;
-using RalviVik.WAFServices.DataContracts.Forms;
 using RalviVik.WAFServices.DataContracts.Common;
 
 namespace RalviVik.Jobs.Config.Extensions

@@ -7,8 +7,6 @@ using RalviVik.Wcf;
 using RalviVik.Wcf.Security;
 using RalviVik.Security;
 using System.Windows;
-using System.Windows.Browser;
-using System.Net.Browser;
 
 namespace RalviVik.Desktop.Services
 {

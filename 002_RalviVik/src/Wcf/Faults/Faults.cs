@@ -1,4 +1,3 @@
-using RalviVik.Desktop.Services;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 

@@ -1,7 +1,6 @@
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
-using System.Windows.Browser;
 using System.ServiceModel;
 using RalviVik.Security;
 

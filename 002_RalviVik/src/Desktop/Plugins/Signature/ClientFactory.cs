@@ -7,7 +7,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using SLSV = System;
-using System.Json;
 
 namespace RalviVik.Desktop.Plugins.Signature
 {

@@ -7,6 +7,7 @@ using RalviVik.Desktop.Logging;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract;
 using RalviVik.Desktop.Plugins.UI.SmartConnect.Common;
 using Microsoft.Practices.Prism.Commands;
+using RalviVik.Desktop.Plugins.Base;
 
 namespace RalviVik.Desktop.Plugins.UI.SmartConnect.ViewModels
 {
