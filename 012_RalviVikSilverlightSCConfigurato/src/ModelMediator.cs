@@ -5,9 +5,10 @@ using System.ServiceModel;
 using System.Text;
 using RalviVik.Silverlight.SCConfigurator.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.GraphicalEditing;
+using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.Wrappers;
@@ -17,7 +18,6 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using Microsoft.Practices.Prism.Events;
 using System.Xml.Serialization;
-using RalviVik.Settings.SLInterop;
 using RalviVik.Silverlight.Common;
 
 namespace RalviVik.Silverlight.SCConfigurator.Model
@@ -516,7 +516,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             if (e.NodeType == typeof(ItemZone) ||
                 e.NodeType == typeof(ListZone))
             {
-                Zone currentZone = ModelProvider.CurrentConfiguration.GetZone(e.NodeVM.Key);
+                Zone currentZone = ModelProvider.CurrentConfiguration.GetZone((Guid)e.NodeVM.Key);
                 ZoneDef currentDef = ModelProvider.CurrentConfiguration.FindElementDef(currentZone.DefGuid) as ZoneDef;
                 RecognizeText(currentZone, currentDef, false, null);
 

@@ -13,7 +13,6 @@ using RalviVik.WAFServices.DataContracts;
 using RalviVik.Silverlight.DesktopClient;
 using RalviVik.Silverlight.DesktopClient.Models.SmartConnect;
 using System.Windows.Threading;
-using EventState = RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates.EventState;
 using RalviVik.Silverlight.GraphicalEditing;
 using RalviVik.WAFServices.DataContracts.Common;
 

@@ -15,8 +15,6 @@ using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.ServiceEventArgs;
-using RalviVik.WAFServices.DataContracts.DialogService.SL;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.Rendering;
 using RalviVik.Silverlight.Common;
 using System.ServiceModel;  
 using RalviVik.WAFServices.Exceptions;
@@ -26,7 +24,6 @@ using System.Resources;
 using RalviVik.Desktop.SmartConnect.Common;
 using Enums = RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.WAFServices.DataContracts.Locks;
-using RalviVik.WAFServices.ClientServices;
 
 
 

@@ -14,7 +14,6 @@ using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Extensions;
 using RalviVik.Silverlight.SCConfigurator.Common.ServiceEventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Wrappers;
-using RalviVik.Silverlight.SCConfigurator.Model.Services;
 using RalviVik.WAFServices;
 using RalviVik.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts;

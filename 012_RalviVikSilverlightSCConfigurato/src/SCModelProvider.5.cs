@@ -1,24 +1,20 @@
 using System;
 using System.Collections.Generic;
 using RalviVik.Desktop.SmartConnect.Common;
-using RalviVik.Silverlight.SCConfigurator.Model.Services;
 using RalviVik.WAFServices.DataContracts;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.WAFServices.DataContracts.OCR;
-using RalviVik.Silverlight.SCConfigurator.Model.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
 using RalviVik.Silverlight.SCConfigurator.Common.ServiceEventArgs;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
 
 
 
 
-using RalviVik.Silverlight.Interop.Module;
-using RalviVik.Silverlight.Interop;
 
 namespace RalviVik.Silverlight.SCConfigurator.Model
 {
@@ -42,7 +38,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
         public void SaveSmartConnectHeader(SmartConnectHeader header)
         {
             LoadConfigEventArgs eventArgs = new LoadConfigEventArgs();
-            eventArgs.AfterLoad = AfterLoadOperation.none;
+            eventArgs.AfterLoad = AfterLoadOperation.None;
             // The header is passed in the user state so the completion handler can match the
             // response to this profile. AfterLoad none and LoadRelations false keep the save path
             // from starting follow-up loads.

@@ -1,5 +1,6 @@
 namespace RalviVik.Silverlight.SCConfigurator.Model {
     using System;
+    using RalviVik.Jobs.Config.Extensions;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.ComponentModel;
@@ -8,13 +9,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
     using System.Windows;
     using System.Windows.Input;
     using RalviVik.Desktop.SmartConnect.Common;
-    using RalviVik.Settings.SLInterop.Services;
     using RalviVik.Silverlight.Common;
-    using RalviVik.Silverlight.Common.UserControls.Base;
     using RalviVik.Silverlight.Localization;
     using RalviVik.Silverlight.SCConfigurator.Common;
     using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
-    using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+    using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
     using RalviVik.Silverlight.SCConfigurator.Common.Events;
     using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
     using RalviVik.Silverlight.SCConfigurator.Common.Wrappers;
@@ -260,8 +259,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
 
             CurrentConfiguration.Body.ZoneDefs.Add(zoneDef);
             CurrentConfiguration.Body.Layout.Faces.Face.FaceLayouts.FaceLayout.Zones.Add(iz);
-            if (z != null) {
-                z(this, iz, zoneDef);
+            if (ZoneAdded != null) {
+                ZoneAdded(this, iz, zoneDef);
             }
             FireIsSaved(false);
             return iz;
@@ -286,11 +285,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
                 // Only the first matching branch runs: a def that is both a SourceZoneDef and an
                 // AnchorDef is reported as a zone, and nothing is raised when the matching handler
                 // has no subscribers, though the configuration is still marked unsaved below.
-                if (szDef != null && ad != null) {
-                    ad(this, CurrentConfiguration.GetZoneByDefGuid(szDef.Guid), szDef);
+                if (szDef != null && ZoneRecSettingsChanged != null) {
+                    ZoneRecSettingsChanged(this, CurrentConfiguration.GetZoneByDefGuid(szDef.Guid), szDef);
                 }
-                else if (t_AnchorDef != null && ai != null) {
-                    ai(this, CurrentConfiguration.GetAnchorByDef(t_AnchorDef.Guid), t_AnchorDef);
+                else if (t_AnchorDef != null && AnchorRecSettingsChanged != null) {
+                    AnchorRecSettingsChanged(this, CurrentConfiguration.GetAnchorByDef(t_AnchorDef.Guid), t_AnchorDef);
                 }
                 FireIsSaved(false);
             }

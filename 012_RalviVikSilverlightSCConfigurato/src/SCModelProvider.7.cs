@@ -5,7 +5,8 @@ using System.Linq;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.GraphicalEditing;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
+using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 
@@ -26,9 +27,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             // Listeners are told only after the zone and its definition are looked up, so they get
             // both objects together. The configuration is marked unsaved even when no listener is
             // attached.
-            if (aa != null)
+            if (ZoneMoved != null)
             {
-                aa(this, zone, zoneDef);
+                ZoneMoved(this, zone, zoneDef);
             }
 
             FireIsSaved(false);
@@ -44,9 +45,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
 
             // Resizing works like moving: the bounds are already on the zone, and this call only
             // tells listeners and clears the saved flag.
-            if (ab != null)
+            if (ZoneResized != null)
             {
-                ab(this, zone, zoneDef);
+                ZoneResized(this, zone, zoneDef);
             }
 
             FireIsSaved(false);
@@ -105,9 +106,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             // into the shared ZoneDefs list.
             CurrentConfiguration.Body.Layout.Faces.Face.FaceLayouts.FaceLayout.Zones.Add(newZone);
 
-            if (z != null)
+            if (ZoneAdded != null)
             {
-                z(this, newZone, zoneDef);
+                ZoneAdded(this, newZone, zoneDef);
             }
 
             FireIsSaved(false);
@@ -294,9 +295,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             }
             newConnection.ValueTarget = valueTarget;
 
-            if (ae != null)
+            if (ConnectionAdded != null)
             {
-                ae(this, newConnection);
+                ConnectionAdded(this, newConnection);
             }
 
             FireIsSaved(false);
@@ -372,9 +373,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                 valueTarget.Add(newConnection);
             }
             newConnection.ValueTarget = valueTarget;
-            if (ae != null)
+            if (ConnectionAdded != null)
             {
-                ae(this, newConnection);
+                ConnectionAdded(this, newConnection);
             }
             
             FireIsSaved(false);
@@ -420,9 +421,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                     {
                         DeleteConnection(connection.Guid);
                     }
-                    if (ac != null)
+                    if (ZoneRemoved != null)
                     {
-                        ac(this, element, elementDef);
+                        ZoneRemoved(this, element, elementDef);
                     }
                     FireIsSaved(false);
                 }
@@ -469,9 +470,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                     {
                         DeleteConnection(connection.Guid);
                     }
-                    if (ac != null)
+                    if (ZoneRemoved != null)
                     {
-                        ac(this, element, elementDef);
+                        ZoneRemoved(this, element, elementDef);
                     }
                     FireIsSaved(false);
                 }
@@ -563,9 +564,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                             {
                                 target.IncomingConnection.Remove(connection);
                                 
-                                if (ag != null)
+                                if (ConnectionRemoved != null)
                                 {
-                                    ag(this, connection);
+                                    ConnectionRemoved(this, connection);
                                 }
                                 FireIsSaved(false);
                                 // An event is published with the deleted Guid so that other parts

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using RalviVik.Desktop.SmartConnect.Common;
-using RalviVik.Desktop.SmartConnect.Common.SL;
 using RalviVik.Silverlight.SCConfigurator.Common;
-using RalviVik.Silverlight.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 

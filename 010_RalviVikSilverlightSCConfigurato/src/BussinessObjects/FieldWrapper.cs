@@ -8,7 +8,7 @@ using System.Windows;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.Localization;
-using RalviVik.Silverlight.SCConfigurator.Common.Constants;
+using RalviVik.Jobs.Config.Extensions;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
@@ -231,7 +231,6 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                        ZoneDefinition = b.vt.vt.Source is ZoneSource ? (b.vt.layouts.Where(zd => zd.Guid == ((ZoneSource)b.vt.vt.Source).ZoneDefGuid).FirstOrDefault()) : null,
                        ZoneLayout = b.vt.vt.Source is ZoneSource ? (b.zones.Where(zn => zn.DefGuid == ((ZoneSource)b.vt.vt.Source).ZoneDefGuid).FirstOrDefault()) : null,
                        NeedSeparator = srcCount > 1,
-                       Resources = Resources,
                        ParentField = df
                    });
 
@@ -923,7 +922,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                     {
                         if ((fieldType == DWFieldType.Field) || (fieldType == DWFieldType.Date) || (fieldType == DWFieldType.Section))
                         {
-                            tooltipText += sw.ParsedText;
+                            tooltipText += sw.Text;
                         }
                         else if (fieldType == DWFieldType.Keywords)
                         {
@@ -936,13 +935,13 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                     }
                     else if (conSource is DWSystemVariable)
                     {
-                        tooltipText += "<" + sw.ParsedText + ">";
+                        tooltipText += "<" + sw.Text + ">";
                     }
                     else if (sw.Source is FixedValue)
                     {
                         if (conSource is NumericValue || conSource is DateValue)
                         {
-                            tooltipText += sw.ParsedText;
+                            tooltipText += sw.Text;
                         }
                         else if (conSource is StringValue)
                         {
@@ -999,7 +998,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
 
         public BulkObservableCollection<OperandWrapper> WildcardOperators
         {
-            get { return Common.Constants.OperandWrapper.WildcardOperators; }
+            get { return OperandWrapper.WildcardOperators; }
         }
 
         /// <summary>
@@ -1013,9 +1012,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                 int retIndex = -1;
                 if (FieldDefinition != null)
                 {
-                    for (int i = 0; i < Common.Constants.OperandWrapper.WildcardOperators.Count; i++)
+                    for (int i = 0; i < OperandWrapper.WildcardOperators.Count; i++)
                     {
-                        if (Common.Constants.OperandWrapper.WildcardOperators[i].Operand == FieldDefinition.WildCardSearch)
+                        if (OperandWrapper.WildcardOperators[i].Operand == FieldDefinition.WildCardSearch)
                         {
                             retIndex = i;
                             break;
@@ -1028,7 +1027,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
             {
                 if (FieldDefinition != null)
                 {
-                    FieldDefinition.WildCardSearch = Common.Constants.OperandWrapper.WildcardOperators[value].Operand;
+                    FieldDefinition.WildCardSearch = OperandWrapper.WildcardOperators[value].Operand;
                 }
             }
         }

@@ -6,7 +6,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
   public enum AfterSaveOperation
   {
     SaveRelationships,
-    None
+    None,
+    Publish
   }
 
   public enum TabsheetTabType
@@ -34,7 +35,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
     Info,
     Error,
     Warning,
-    TestResults
+    TestResults,
+    Sytem,
+    Bad
   }
 
   public enum AfterLoadOperation
@@ -43,7 +46,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
     DuplicateConfig,
     LoadConfig,
     ImportConfig,
-    None
+    None,
+    Load,
+    LoadAndSave,
+    LoadAndDuplicate,
+    LoadDuplicate
   }
   
   public enum DisplayIconEnum

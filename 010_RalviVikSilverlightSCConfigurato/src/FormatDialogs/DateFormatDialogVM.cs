@@ -6,13 +6,12 @@ using System.Windows;
 
 using System.Windows.Markup;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.WAFServices.DataContracts.SmartConnect.AfterAction;
 using RalviVik.WAFServices.DataContracts.Common;
 
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using RalviVik.Silverlight.Common;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common;
 

@@ -11,13 +11,12 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.WAFServices.DataContracts.SmartConnect.AfterAction;
 using RalviVik.WAFServices.DataContracts.Common;
 
 using Microsoft.Practices.Prism.Commands;
 
 using RalviVik.Silverlight.Common;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
+using static RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.PublicDelegates;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 
 #endregion
@@ -147,7 +146,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.FormatDialogs
 			if (cultureInfo.Equals("Custom"))
 				cultureInfo = string.Empty;
 			for (int i = 0; i < Cultures.Count; i++)
-				if (Cultures[i].ShortName.Equals(cultureInfo))
+				if (Cultures[i].Name.Equals(cultureInfo))
 				{
 					CurrentCultureIndex = i;
 					return;

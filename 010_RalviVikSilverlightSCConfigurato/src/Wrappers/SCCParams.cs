@@ -77,7 +77,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Wrappers
                 }
                 catch (Exception)
                 {
-                    this.AType = RalviVik.Desktop.SmartConnect.Common.ActionType.None;
+                    this.AType = RalviVik.Desktop.SmartConnect.Common.ActionType.none;
                 }
 
             }

@@ -518,6 +518,10 @@ namespace RalviVik.WAFServices.Clients {
         
         RalviVik.WAFServices.Clients.GetSearchDialogResponse EndGetSearchDialog(System.IAsyncResult result);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsDWSessionExceptionFault")]
+        RalviVik.WAFServices.Clients.GetSearchDialogsResponse GetSearchDialogs(RalviVik.WAFServices.Clients.GetSearchDialogsRequest request);
+        
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsDWSessionExceptionFault")]
         System.IAsyncResult BeginGetSearchDialogs(RalviVik.WAFServices.Clients.GetSearchDialogsRequest request, System.AsyncCallback callback, object asyncState);
@@ -552,6 +556,10 @@ namespace RalviVik.WAFServices.Clients {
         System.IAsyncResult BeginGetStoreDialog(RalviVik.WAFServices.Clients.GetStoreDialogRequest request, System.AsyncCallback callback, object asyncState);
         
         RalviVik.WAFServices.Clients.GetStoreDialogResponse EndGetStoreDialog(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogsDWSessionExceptionFault")]
+        RalviVik.WAFServices.Clients.GetStoreDialogsResponse GetStoreDialogs(RalviVik.WAFServices.Clients.GetStoreDialogsRequest request);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogsResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogsDWSessionExceptionFault")]
@@ -627,6 +635,10 @@ namespace RalviVik.WAFServices.Clients {
         System.IAsyncResult BeginGetInfoDialog(RalviVik.WAFServices.Clients.GetInfoDialogRequest request, System.AsyncCallback callback, object asyncState);
         
         RalviVik.WAFServices.Clients.GetInfoDialogResponse EndGetInfoDialog(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogsResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogsDWSessionExceptionFault")]
+        RalviVik.WAFServices.Clients.GetInfoDialogsResponse GetInfoDialogs(RalviVik.WAFServices.Clients.GetInfoDialogsRequest request);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogs", ReplyAction="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogsResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action="http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogsDWSessionExceptionFault")]

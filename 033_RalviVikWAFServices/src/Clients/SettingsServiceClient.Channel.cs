@@ -774,6 +774,18 @@ namespace RalviVik.WAFServices.Clients {
                 return this.EndGetSmartConnects(this.BeginGetSmartConnects(request, null, null));
             }
             
+            public RalviVik.WAFServices.Clients.GetSearchDialogsResponse GetSearchDialogs(RalviVik.WAFServices.Clients.GetSearchDialogsRequest request) {
+                return this.EndGetSearchDialogs(this.BeginGetSearchDialogs(request, null, null));
+            }
+            
+            public RalviVik.WAFServices.Clients.GetInfoDialogsResponse GetInfoDialogs(RalviVik.WAFServices.Clients.GetInfoDialogsRequest request) {
+                return this.EndGetInfoDialogs(this.BeginGetInfoDialogs(request, null, null));
+            }
+            
+            public RalviVik.WAFServices.Clients.GetStoreDialogsResponse GetStoreDialogs(RalviVik.WAFServices.Clients.GetStoreDialogsRequest request) {
+                return this.EndGetStoreDialogs(this.BeginGetStoreDialogs(request, null, null));
+            }
+            
             public System.IAsyncResult BeginSaveSmartConnect(RalviVik.WAFServices.Clients.SaveSmartConnectRequest request, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[1];
                 _args[0] = request;

@@ -113,6 +113,39 @@ namespace RalviVik.WAFServices.Clients {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        GetSearchDialogsResponse ISettingsService.GetSearchDialogs(GetSearchDialogsRequest request) {
+            return base.Channel.GetSearchDialogs(request);
+        }
+        
+        public System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialog> GetSearchDialogs(ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialogQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.SearchDialogContentFilterFlag flags) {
+            GetSearchDialogsRequest inValue = new GetSearchDialogsRequest(session, query, flags);
+            GetSearchDialogsResponse retVal = this.CallWithAutoRelogin(session, () => ((ISettingsService)(this)).GetSearchDialogs(inValue));
+            return retVal.GetSearchDialogsResult;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        GetInfoDialogsResponse ISettingsService.GetInfoDialogs(GetInfoDialogsRequest request) {
+            return base.Channel.GetInfoDialogs(request);
+        }
+        
+        public System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialog> GetInfoDialogs(ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialogQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.InfoDialogContentFilterFlag flags) {
+            GetInfoDialogsRequest inValue = new GetInfoDialogsRequest(session, query, flags);
+            GetInfoDialogsResponse retVal = this.CallWithAutoRelogin(session, () => ((ISettingsService)(this)).GetInfoDialogs(inValue));
+            return retVal.GetInfoDialogsResult;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        GetStoreDialogsResponse ISettingsService.GetStoreDialogs(GetStoreDialogsRequest request) {
+            return base.Channel.GetStoreDialogs(request);
+        }
+        
+        public System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialog> GetStoreDialogs(ClientServiceSession session, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogQuery query, RalviVik.WAFServices.DataContracts.FileCabinet.StoreDialogContentFilterFlag flags) {
+            GetStoreDialogsRequest inValue = new GetStoreDialogsRequest(session, query, flags);
+            GetStoreDialogsResponse retVal = this.CallWithAutoRelogin(session, () => ((ISettingsService)(this)).GetStoreDialogs(inValue));
+            return retVal.GetStoreDialogsResult;
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         GetSmartConnectsResponse ISettingsService.GetSmartConnects(GetSmartConnectsRequest request) {
             return base.Channel.GetSmartConnects(request);
         }

@@ -20,8 +20,11 @@ namespace RalviVik.WAFServices.DataContracts.UserManagement
     }
 
     [DataContract(Namespace = "http://dev.ralvivik.com/settings/usermanagement")]
-    public class RoleQuery : RelationSettingsQuery
+    public class RoleQuery : RelationSettingsQuery, IUsageQuery
     {
+        [DataMember]
+        public QueryUsage QueryUsage { get; set; }
+
         /// <summary>
         /// A missing relation filter is accepted; a given one is valid only when its source or
         /// target type is Role.

@@ -15,6 +15,8 @@ namespace RalviVik.WAFServices.DataContracts.Web
     [DataContract(Namespace = "http://dev.ralvivik.com/settings/web")]
     public class WebConnectionHeader : SettingsHeader
     {
+        [DataMember]
+        public System.Collections.Generic.Dictionary<WebConnectionModules, string> ModuleURLs { get; set; }
     }
 
     [DataContract(Namespace = "http://dev.ralvivik.com/settings/web")]

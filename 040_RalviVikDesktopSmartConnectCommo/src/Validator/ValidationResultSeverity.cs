@@ -7,6 +7,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
     {
         Ok = 0,
         OkWithWarnings = 1,
-        Failed = 2
+        Failed = 2,
+        // The configurator's name for a failed validation.
+        Error = Failed
     }
 }

@@ -23,5 +23,6 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     InfoDialog =    5,
     [EnumMember]
     TaskList =      6,
-  }
+    StoreAndInfo = 7
+    }
 }

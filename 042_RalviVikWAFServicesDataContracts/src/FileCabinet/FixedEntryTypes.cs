@@ -67,6 +67,8 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     /// Use access date.
     /// </summary>
     [EnumMember]
-    AccessDate = 12
-  }
+    AccessDate = 12,
+    // The configurator's name for the fixed text value.
+    Text = FixedValue
+    }
 }

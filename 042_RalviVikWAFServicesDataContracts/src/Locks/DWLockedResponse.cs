@@ -22,6 +22,10 @@ namespace RalviVik.WAFServices.DataContracts.Locks
     /// The requested lock item no longer exists in the database
     /// </summary>
     [EnumMember]
-    Deleted = 2
-  }
+    Deleted = 2,
+    // The configurator's names for the same answers: it got the lock, another user holds it, the setting is gone.
+    Unlocked = Okay,
+    KnownUser = LockedByOther,
+    Locked = Deleted
+    }
 }

@@ -18,5 +18,9 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string FixedEntry { get; set; }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Length { get; set; }
     }
 }

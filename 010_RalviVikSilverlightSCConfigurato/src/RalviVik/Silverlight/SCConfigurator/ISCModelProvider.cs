@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using RalviVik.Jobs.Config.Extensions;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;

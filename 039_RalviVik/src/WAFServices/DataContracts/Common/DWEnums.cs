@@ -441,6 +441,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         CurrentSelectedText,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Invalid
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -10,7 +10,7 @@ namespace RalviVik.WAFServices.DataContracts.Common {
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(MeasuredRectangle))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class DWRectangle : System.ComponentModel.INotifyPropertyChanged {
+    public partial class DWRectangle : System.ComponentModel.INotifyPropertyChanged {
         
         private double leftField;
         

@@ -123,6 +123,9 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         GroupRight = 4,
+        // The configurator's names for the same rights.
+        Read = Usage,
+        Manage = Admin
     }
     #endregion RelationRight
 }

@@ -16,6 +16,9 @@ namespace RalviVik.WAFServices.DataContracts.SettingsService {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         OverwriteExisting = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Default
     }
     #endregion SaveFlags
 
@@ -36,6 +39,9 @@ namespace RalviVik.WAFServices.DataContracts.SettingsService {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ForceDelete = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SkipIfDependent
     }
     #endregion DeleteFlags
 }
