@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Runtime.Serialization;
+using RalviVik.Jobs.Licenses;
 using RalviVik.Security;
 
 namespace RalviVik.Desktop.Configuration
@@ -34,6 +35,12 @@ namespace RalviVik.Desktop.Configuration
         /// </summary>
         [DataMember]
         public bool IsSetupConnection { get; set; }
+
+        /// <summary>
+        /// The licence the target system granted, passed on to its config service.
+        /// </summary>
+        [DataMember]
+        public LicenseInfo LicenseInfo { get; set; }
 
         public string GetPlatformUrl()
         {

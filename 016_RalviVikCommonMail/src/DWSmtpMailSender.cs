@@ -14,7 +14,7 @@ namespace RalviVik.Common.Mail
             this.connection = connection;
         }
 
-        private static MailMessage CreateMessage(DWMailMessage msg)
+        internal static MailMessage CreateMessage(DWMailMessage msg)
         {
 
             MailMessage message = new MailMessage();
@@ -44,7 +44,7 @@ namespace RalviVik.Common.Mail
             {
                 // Attachment opens the file, which stays open because the message is never
                 // disposed.
-                message.Attachments.Add(new Attachment(a.FilePath, a.Name));
+                message.Attachments.Add(string.IsNullOrEmpty(a.Name) ? new Attachment(a.FilePath) : new Attachment(a.FilePath) { Name = a.Name });
             }
 
             return message;

@@ -13,7 +13,6 @@ using System.Security.Permissions;
 using GARRIMEX.NET;
 using GARRIMEX.NET.Graphics;
 using GARRIMEX.NET.ZIP;
-using GARRIMEX.ZIP;
 
 namespace GARRIMEX.NET
 {
@@ -82,6 +81,8 @@ namespace GARRIMEX.NET
 		}
 	}
 }
+// The internal wrappers below hold pointers to the native engine's C++ objects, like Interop/: they stay out of the build.
+#if NATIVE_INTEROP
 namespace GARRIMEX.Interop
 {
 	internal partial class CRefObject : IDisposable
@@ -1055,3 +1056,4 @@ namespace GARRIMEX.Interop.Graphics
 		}
 	}
 }
+#endif

@@ -491,7 +491,7 @@ namespace RalviVik.Desktop
             // "\12\Scan", which gives target 12 and activity "Scan".
             string pathAfterRoot = file.Directory.FullName.Substring(rootPath.FullName.Length);
 
-            string[] path = pathAfterRoot.Split(new[] { @"\" }, StringSplitOptions.None);
+            string[] path = pathAfterRoot.Split(new[] { Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
             var idx = 0;
             // A leading separator yields an empty first entry, which is skipped.
             if (path[0] == string.Empty && path.Length > 1)

@@ -1,6 +1,4 @@
 using GARRIMEX;
-using GARRIMEX.Content;
-using GARRIMEX.Draw;
 
 
 namespace GARRIMEX.NET.Content

@@ -910,7 +910,7 @@ namespace GARRIMEX.NET.PDF
 		/// <summary>
 		/// Get/set text rotation angle in text box
 		/// </summary>
-		GARRIMEX.NET.PDF.sx_rotation_angle Rotation { get; set; }
+		GARRIMEX.NET.sx_rotation_angle Rotation { get; set; }
 
 		/// <summary>
 		/// Get/set the version of used font.
@@ -925,12 +925,12 @@ namespace GARRIMEX.NET.PDF
 		/// <summary>
 		/// Request text color
 		/// </summary>
-		GARRIMEX.NET.PDF.sx_color GetTextColor();
+		GARRIMEX.NET.sx_color GetTextColor();
 
 		/// <summary>
 		/// Set text color
 		/// </summary>
-		void SetTextColor(GARRIMEX.NET.PDF.sx_color c);
+		void SetTextColor(GARRIMEX.NET.sx_color c);
 
 		/// <summary>
 		/// Get/set text alighnment in text box
@@ -1196,14 +1196,14 @@ namespace GARRIMEX.NET.PDF
 		/// <summary>
 		/// Get ink line segment by index.
 		/// </summary>
-		IInkLineSegment GetSegment(uint uInd);
+		GARRIMEX.NET.Graphics.IInkLineSegment GetSegment(uint uInd);
 
 		/// <summary>
 		///  Insert line segment.
 		/// </summary>
 		/// <param name="uBefore">The segment index that refers line segment.</param>
 		/// <returns>The instance of inserted segment.</returns>
-		IInkLineSegment InsertSegment(uint uBefore);
+		GARRIMEX.NET.Graphics.IInkLineSegment InsertSegment(uint uBefore);
 
 		/// <summary>
 		/// Remove line segment.
@@ -1369,7 +1369,7 @@ namespace GARRIMEX.NET.PDF
 		///<summary>
 		/// Interior color.
 		/// </summary>
-		GARRIMEX.NET.PDF.sx_color FillColor { get; set; }
+		GARRIMEX.NET.sx_color FillColor { get; set; }
 
 		///<summary>
 		/// The length of the leader line(Optional; PDF 1.6 / 2.0).
@@ -1477,9 +1477,9 @@ namespace GARRIMEX.NET.PDF
 
 		GARRIMEX.NET.PDF.border_style BorderStyle	{ get; set; }
 
-		GARRIMEX.NET.PDF.sx_color GetBorderColor();
+		GARRIMEX.NET.sx_color GetBorderColor();
 
-		void SetBorderColor(GARRIMEX.NET.PDF.sx_color c);
+		void SetBorderColor(GARRIMEX.NET.sx_color c);
 	}
 }
 // --- ILogAttributes.cs
@@ -1879,9 +1879,9 @@ namespace GARRIMEX.NET.PDF
 		/// <summary>
 		/// Color
 		/// </summary>
-		GARRIMEX.NET.PDF.sx_color GetColor();
+		GARRIMEX.NET.sx_color GetColor();
 
-		void SetColor(GARRIMEX.NET.PDF.sx_color c);
+		void SetColor(GARRIMEX.NET.sx_color c);
 
 		string Author	
 		{

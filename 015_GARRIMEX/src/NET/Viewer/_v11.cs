@@ -326,7 +326,7 @@ namespace GARRIMEX.NET.Viewer
 	}
 
 	/// <summary>Specifies a multi-segment line.</summary>
-	public interface IDynPolyline : IDynPath, IPointsArray
+	public interface IDynPolyline : IDynPath, GARRIMEX.NET.Graphics.IPointsArray
 	{
 		bool Closed
 		{
@@ -585,7 +585,7 @@ namespace GARRIMEX.NET.Viewer
 			get;
 		}
 
-		IRichText RichText
+		GARRIMEX.NET.Content.IRichText RichText
 		{
 			///<summary>Gets a wrapper of rich text content.</summary>
 			get;

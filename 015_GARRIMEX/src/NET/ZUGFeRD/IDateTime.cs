@@ -1,4 +1,3 @@
-using X = GARRIMEX.ZUGFeRD;
 using System;
 namespace GARRIMEX.NET.ZUGFeRD
 {

@@ -1,4 +1,3 @@
-using X = GARRIMEX.ZUGFeRD;
 using N = GARRIMEX.NET.ZUGFeRD;
 using System;
 namespace GARRIMEX.NET.ZUGFeRD

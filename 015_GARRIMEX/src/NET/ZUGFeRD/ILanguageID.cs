@@ -1,4 +1,3 @@
-using X = GARRIMEX.ZUGFeRD;
 namespace GARRIMEX.NET.ZUGFeRD
 {
 	public interface ILanguageID : IIDElement

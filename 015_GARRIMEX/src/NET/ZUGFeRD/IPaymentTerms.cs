@@ -1,4 +1,3 @@
-using X = GARRIMEX.ZUGFeRD;
 using System.Runtime.InteropServices;
 namespace GARRIMEX.NET.ZUGFeRD
 {

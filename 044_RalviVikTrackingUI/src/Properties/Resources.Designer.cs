@@ -1,0 +1,34 @@
+namespace RalviVik.TrackingUI.Properties
+{
+  /// <summary>
+  ///   A strongly-typed resource class, for looking up localized strings, etc.
+  ///   The part's code reads no entry by name; views reach the table through Main.Resources.
+  /// </summary>
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+  internal class Resources
+  {
+    private static global::System.Resources.ResourceManager resourceMan;
+
+    internal Resources()
+    {
+    }
+
+    /// <summary>
+    ///   Returns the cached ResourceManager instance used by this class.
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager
+    {
+      get
+      {
+        if (object.ReferenceEquals(resourceMan, null))
+        {
+          resourceMan = new global::System.Resources.ResourceManager("RalviVik.TrackingUI.Properties.Resources", typeof(Resources).Assembly);
+        }
+        return resourceMan;
+      }
+    }
+  }
+}
