@@ -14,17 +14,22 @@ namespace RalviVik.Silverlight.Common
 
         public CultureWrapper(string name)
         {
-            Name = name ?? string.Empty;
-            Culture = IsSplitter ? CultureInfo.InvariantCulture : new CultureInfo(Name);
+            ShortName = name ?? string.Empty;
+            Culture = IsSplitter ? CultureInfo.InvariantCulture : new CultureInfo(ShortName);
         }
 
-        public string Name { get; private set; }
+        public string ShortName { get; private set; }
+
+        public string Name
+        {
+            get { return Culture.Name; }
+        }
 
         public CultureInfo Culture { get; private set; }
 
         public bool IsSplitter
         {
-            get { return Name == SplitterName; }
+            get { return ShortName == SplitterName; }
         }
 
         /// <summary>The culture's short and long date patterns.</summary>

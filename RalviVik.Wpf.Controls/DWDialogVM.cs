@@ -58,11 +58,11 @@ namespace RalviVik.Wpf.Controls
             switch (button)
             {
                 case DWDialogResult.Yes:
-                    return YesButtonText ?? OkButtonText ?? "Yes";
+                    return YesButtonText ?? OkButtonText;
                 case DWDialogResult.No:
-                    return NoButtonText ?? CancelButtonText ?? "No";
+                    return NoButtonText ?? CancelButtonText;
                 default:
-                    return OkButtonText ?? "OK";
+                    return OkButtonText;
             }
         }
 

@@ -146,7 +146,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.FormatDialogs
 			if (cultureInfo.Equals("Custom"))
 				cultureInfo = string.Empty;
 			for (int i = 0; i < Cultures.Count; i++)
-				if (Cultures[i].Name.Equals(cultureInfo))
+				if (Cultures[i].ShortName.Equals(cultureInfo))
 				{
 					CurrentCultureIndex = i;
 					return;

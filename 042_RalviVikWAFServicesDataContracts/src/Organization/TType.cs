@@ -329,6 +329,10 @@ namespace RalviVik.WAFServices.DataContracts.UserManagement {
         
         [EnumMemberAttribute()]
         Administrator = 4,
+        
+        // The role the Printer Configurator (004) grants advanced configuration users.
+        [EnumMemberAttribute()]
+        AdvancedConfigUserHeader = 8,
     }
 }
 

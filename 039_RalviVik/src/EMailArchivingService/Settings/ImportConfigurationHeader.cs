@@ -22,10 +22,6 @@ namespace RalviVik.EMailArchivingService.Settings {
 
             return result;
         }
-
-        public override string ToString() {
-            return "Import configuration " + base.ToString();
-        }
     }
     
     /// <summary>

@@ -358,6 +358,154 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SeparateProcess,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ACTIVITY_OVERLAP,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Action,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AddOverlayAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ClassificationProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DocAdd,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DocumentProcessing,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        EmailAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileImport,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ImportProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IndexAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IndexBySample,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        JobProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MetadataGeneration,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotifyUserAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OutputProcessing,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PatchProcessing,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PostArchiving,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Primary,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrintAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrintAction,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrintConversion,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrintProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrinterProcessAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RECOGNIZE,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Recognition,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizeAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizePrint,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RecognizeProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Reindex,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SEPARATE,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SEPARATEPROCESS,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SelectProcessAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SeparateAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Separation,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SetProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SignAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SignAction,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Start,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StartIntellixAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StoreAct,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TextRuleRC,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Undefined,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WatermarkProcess,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WebCapture,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WebInput,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WebMetadataRecognition,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WebRecognition,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        baCreatePrintJob,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        baRedirectToPrintQueue,
+
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -69,5 +69,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         month,
+
+        // The names the Printer Configurator (004) uses for the same units.
+        Second = sec, Minute = min, Hour = hour, Day = day, Week = week, Month = month,
+        Seconds = sec, Minutes = min, Hours = hour, Days = day, Weeks = week, Months = month,
     }
 }

@@ -95,7 +95,32 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         KeywordList,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Section
+        Section,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWFT_DATE,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWFT_KEYWORDS,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWFT_MEMO,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWFT_NUMBER,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DWFT_STRING,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Integer,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        List,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MemoDB,
+
     }
     
     /// <summary>
@@ -388,6 +413,13 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Desktop,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CloudPrinting,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrinterConfigurator,
+
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -443,7 +475,110 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         CurrentSelectedText,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Invalid
+        Invalid,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ApplicationName,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ApplicationVersion,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AttachmentName,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AttachmentsCount,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CardDate,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentTime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DateTime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DocumentCount,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastRawTextDocumentWithBWGuid,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastRawTextDocumentWithDBGuid,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastStoredDocumentGuid,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastStoredDocumentName,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LocalDateTime,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MACHINE_NAME,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MONTH_END,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MONTH_START,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_DEPARTMENT,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_EMAIL_ADDRESS,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_ORGANIZATION,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_POSITION,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_USER_FIRST_NAME,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_USER_LAST_NAME,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        MY_USER_NAME,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NONE,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Nothing,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SenderName,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ServerModuleLastBasketGuidUsed,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ServerModuleLastBasketNameUsed,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ServerModuleLastFileCabinetGuidUsed,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ServerModuleLastUserNameUsed,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TODAY,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        UserLongName,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Username,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        YESTERDAY,
+
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -490,6 +625,25 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         WebCapture,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CustomPrint,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DesktopDevice,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Import,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        PrinterQueue,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Scan,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WindowsPrinter,
+
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/stamp")]
@@ -684,5 +838,15 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ObjectType_Barcode,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        INDEXFIELD,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        IndexFile,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        String,
+
     }
 }
