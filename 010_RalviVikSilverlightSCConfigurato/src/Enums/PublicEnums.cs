@@ -13,7 +13,10 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
   public enum TabsheetTabType
   {
     Fields,
-    Elements
+    Elements,
+    // The names the connect page publishes its two tabs under.
+    MapFields = Fields,
+    ConfigureElements = Elements
   }
 
   /// <summary>
@@ -47,7 +50,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
     LoadConfig,
     ImportConfig,
     None,
-    Load,
+    Load = None,
     LoadAndSave,
     LoadAndDuplicate,
     LoadDuplicate
