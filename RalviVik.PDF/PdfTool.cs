@@ -8,6 +8,7 @@ using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Signatures;
+using PdfSharp.UniversalAccessibility;
 using RalviVik.DocumentContentProcessing;
 using RalviVik.PDF.Exceptions;
 
@@ -35,6 +36,8 @@ namespace RalviVik.PDF
                 document.Info.Author = info.Author;
                 document.Info.Creator = info.Creator;
                 document.SetPdfA();
+                // A PDF/A here is also tagged (PDF/UA): the words go in a paragraph of the structure, the scan is an artifact.
+                var structure = UAManager.ForDocument(document).StructureBuilder;
                 for (int i = 0; i < imagePaths.Length; i++)
                 {
                     using (var image = XImage.FromFile(imagePaths[i]))
@@ -47,10 +50,14 @@ namespace RalviVik.PDF
                             var pageContent = content != null && i < content.Pages.Count ? content.Pages[i] : null;
                             if (pageContent != null)
                             {
+                                structure.BeginElement(PdfBlockLevelElementTag.Paragraph);
                                 DrawTextLayer(graphics, pageContent, page.Width.Point, page.Height.Point);
+                                structure.End();
                             }
                             // The image covers the words, which stay in the page to search and copy.
+                            structure.BeginArtifact();
                             graphics.DrawImage(image, 0, 0, page.Width.Point, page.Height.Point);
+                            structure.End();
                         }
                     }
                 }

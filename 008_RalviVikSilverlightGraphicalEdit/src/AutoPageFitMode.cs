@@ -11,5 +11,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         None,
         FitToPage,
         FitToWidth,
+        // Members the Printer Configurator (004) names.
+        PageHeight = FitToPage,
     }
 }

@@ -100,7 +100,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// Wraps the area in a rectangle at the origin so it can reuse the rectangle dispatch, then
         /// drops Top and Left.
         /// </summary>
-        public static Area Convert(Area area, LengthUnit targetUnit, double resolutionDpi)
+        public static Area Convert(this Area area, LengthUnit targetUnit, double resolutionDpi)
         {
             var sourceRectangle = new MeasuredRectangle { Width = area.Width, Height = area.Height, Top = 0, Left = 0, Unit = area.Unit };
             var convertedRectangle = Convert(sourceRectangle, targetUnit, resolutionDpi);
@@ -111,7 +111,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// Picks the one conversion path whose preconditions hold, so callers need not know which
         /// units are involved.
         /// </summary>
-        public static MeasuredRectangle Convert(MeasuredRectangle rectangle, LengthUnit targetUnit, double resolutionDpi)
+        public static MeasuredRectangle Convert(this MeasuredRectangle rectangle, LengthUnit targetUnit, double resolutionDpi)
         {
             // Pixel to pixel is copied directly, because ConvertAbsToAbs would throw on a pixel
             // target.

@@ -154,6 +154,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             }
         }
 
+        /// <summary>Announces a change of Text, e.g. after the node's view model cleared it.</summary>
+        public void RaiseTextPropertyChanged()
+        {
+            OnPropertyChanged("Text");
+        }
+
         public virtual string Name
         {
             get { return name; }

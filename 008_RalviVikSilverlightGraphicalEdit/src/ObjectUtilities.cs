@@ -12,7 +12,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// whose type equals type or derives from it. Matches are appended, never cleared, so the
         /// caller owns the list.
         /// </summary>
-        public static void GetChildsOfType(DependencyObject dobj, List<FrameworkElement> childList, Type type)
+        public static void GetChildsOfType(this DependencyObject dobj, List<FrameworkElement> childList, Type type)
         {
             int count = VisualTreeHelper.GetChildrenCount(dobj);            
 

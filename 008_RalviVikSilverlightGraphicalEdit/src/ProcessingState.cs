@@ -8,6 +8,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// <summary>
         /// Error is a separate state, apart from Idle.
         /// </summary>
-        Idle, Processing, Error
+        Idle, Processing, Error,
+        // Members the Printer Configurator (004) names.
+        None,
+        InProgress,
+        Ok,
     }
 }

@@ -11,6 +11,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// <summary>
         /// Dragging returns to Selected before Unselected.
         /// </summary>
-        Unselected, Highlighted, Selected, SelectedDragged
+        Unselected, Highlighted, Selected, SelectedDragged,
+        // Members the Printer Configurator (004) names.
+        None,
+        Focused,
     }
 }

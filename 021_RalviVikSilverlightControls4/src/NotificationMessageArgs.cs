@@ -8,7 +8,7 @@ namespace RalviVik.Silverlight.Controls4
     /// </summary>
     public class NotificationMessageArgs : NotificationArgs, INotificationMessageArgs
     {
-        public NotificationMessageArgs(string title, string mainText, string secondaryText, string okBtnText, string yesBtnText, string noBtnText, string cancelBtnText)
+        public NotificationMessageArgs(string title, string mainText, string secondaryText, string okBtnText = null, string yesBtnText = null, string noBtnText = null, string cancelBtnText = null)
             : base(title, mainText, secondaryText, okBtnText, yesBtnText, noBtnText, cancelBtnText)
         {
         }

@@ -24,6 +24,9 @@ namespace RalviVik.Silverlight.Controls4
         /// <summary>
         /// The message is informational one
         /// </summary>
-        Processing
+        Processing,
+        // Members the Printer Configurator (004) names.
+        Information = Info,
+        Confirmation = Question,
     }
 }

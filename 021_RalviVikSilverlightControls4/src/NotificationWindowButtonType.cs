@@ -13,6 +13,11 @@ namespace RalviVik.Silverlight.Controls4
         /// <summary>
         /// Don't show buttons: use window for your own GUI and functionality
         /// </summary>
-        None
+        None,
+        // Members the Printer Configurator (004) names.
+        Right,
+        Apply,
+        Negative = No,
+        Button2 = No,
     }
 }

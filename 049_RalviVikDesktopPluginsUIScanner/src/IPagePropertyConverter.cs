@@ -1,5 +1,6 @@
 namespace RalviVik.Desktop.Plugins.UI.Scanner
 {
+    using ScanTemplateControl = RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl;
     using RalviVik.Desktop.CaptureService.Contract;
     using RalviVik.Desktop.Plugins.UI.Scanner.Controls;
 

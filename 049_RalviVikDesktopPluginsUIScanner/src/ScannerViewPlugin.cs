@@ -38,7 +38,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner
 				EnsureCaptureServiceHost();
 
 				var model = new ScanPreviewPageM();
-				var view = new ScanPreviewPageV { DataContext = new ScanPreviewPageVM(model) };
+				var view = new ScanPreviewPageV { DataContext = new ScanPreviewPageVM(model) { FrameworkFacade = FrameworkFacade } };
 				return view;
 			}
 		}

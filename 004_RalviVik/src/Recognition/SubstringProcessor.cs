@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Common;
-using RalviVik.Common.Extensions;
 
 namespace RalviVik.Recognition
 {

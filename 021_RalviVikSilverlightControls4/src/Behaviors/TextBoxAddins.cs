@@ -249,7 +249,10 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
         {
             None,
             DigitsOnly,
-            Numeric
+            Numeric,
+            // Members the Printer Configurator (004) names.
+            Unrestricted = None,
+            Decimal = Numeric,
         }
 
     }

@@ -1,6 +1,5 @@
 namespace RalviVik.Desktop.Scanner.PdfProducer.PagePreparation
 {
-    internal delegate void OnImageAvailableEventHandler(object sender, OnImageAvailableEventArgs e);
 
     /// <summary>
     /// Implementations raise OnImageAvailable for items added through AddItem.

@@ -69,6 +69,10 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     [EnumMember]
     AccessDate = 12,
     // The configurator's name for the fixed text value.
-    Text = FixedValue
+    Text = FixedValue,
+    // Members the Printer Configurator (004) names.
+    [EnumMember]
+    ReadOnly = 13,
+    ConstantValue = FixedValue,
     }
 }

@@ -14,6 +14,9 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     [EnumMember]
     Whole = 1,
     [EnumMember]
-    Fields = 2
+    Fields = 2,
+    // Members the Printer Configurator (004) names.
+    [EnumMember]
+    RetrieveHeaderInfo = 3,
   }
 }

@@ -26,6 +26,10 @@ namespace RalviVik.WAFServices.DataContracts.Locks
     // The configurator's names for the same answers: it got the lock, another user holds it, the setting is gone.
     Unlocked = Okay,
     KnownUser = LockedByOther,
-    Locked = Deleted
+    Locked = Deleted,
+    // Members the Printer Configurator (004) names.
+    Exists = LockedByOther,
+    DoesNotExist = Deleted,
+    Success = Okay,
     }
 }

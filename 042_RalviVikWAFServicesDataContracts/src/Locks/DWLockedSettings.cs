@@ -58,6 +58,8 @@ namespace RalviVik.WAFServices.DataContracts.Locks
     [EnumMember]
     IMAPServer = 21,
     [EnumMember]
-    DocumentLink = 22
+    DocumentLink = 22,
+    // Members the Printer Configurator (004) names.
+    PrinterConfigurations = PrinterConfiguration,
   }
 }

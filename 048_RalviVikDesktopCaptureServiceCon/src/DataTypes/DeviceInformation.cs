@@ -38,5 +38,21 @@ namespace RalviVik.Desktop.CaptureService.Contract
 
         [DataMember(IsRequired = false)]
         public int ComposedIDPortSpecific { get; private set; }
+
+        /// <summary>
+        /// The same device on the same port.
+        /// </summary>
+        public bool IsSame(DeviceInformation other)
+        {
+            return other != null && other.ComposedID == ComposedID && other.ComposedIDPortSpecific == ComposedIDPortSpecific;
+        }
+
+        /// <summary>
+        /// The same device, on whatever port.
+        /// </summary>
+        public bool IsSimilar(DeviceInformation other)
+        {
+            return other != null && other.ComposedID == ComposedID;
+        }
     }
 }

@@ -50,7 +50,11 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
     {
         [EnumMember] Unspecified = 0,
         [EnumMember] Flatbed = 1,
-        [EnumMember] Feeder = 2
+        [EnumMember] Feeder = 2,
+
+        // The names the scanner (049) also uses for these values: its profile code and the migration of its older
+        // settings files. Not part of the contract (no EnumMember).
+        Unknown = Unspecified, GLASS = Flatbed, FEEDER = Feeder
     }
 
     /// <summary>
@@ -63,7 +67,11 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] Unspecified = 0,
         [EnumMember] Simplex = 1,
         [EnumMember] Duplex = 2,
-        [EnumMember] ManualDuplex = 4
+        [EnumMember] ManualDuplex = 4,
+
+        // The names the scanner (049) also uses for these values: its profile code and the migration of its older
+        // settings files. Not part of the contract (no EnumMember).
+        Unknown = Unspecified, MODE_SIMPLEX = Simplex, MODE_DUPLEX = Duplex, MODE_BOOKLET = ManualDuplex
     }
 
     /// <summary>
@@ -75,7 +83,11 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] Unspecified = 0,
         [EnumMember] Color = 1,
         [EnumMember] BlackWhite = 2,
-        [EnumMember] Grayscale = 4
+        [EnumMember] Grayscale = 4,
+
+        // The names the scanner (049) also uses for these values: its profile code and the migration of its older
+        // settings files. Not part of the contract (no EnumMember).
+        Unknown = Unspecified, COLOR = Color, BLACKWHITE = BlackWhite, GRAYSCALE = Grayscale
     }
 
     /// <summary>
@@ -97,7 +109,12 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] Letter = 16,
         [EnumMember] Legal = 32,
         [EnumMember] Ledger = 64,
-        [EnumMember] HalfLetter = 128
+        [EnumMember] HalfLetter = 128,
+
+        // The names the scanner (049) also uses for these values: its profile code and the migration of its older
+        // settings files. Not part of the contract (no EnumMember).
+        Unknown = Unspecified, FORMAT_AUTO = Unspecified, FORMAT_A4 = A4, FORMAT_A4_2 = A4, FORMAT_A4_3 = A4,
+        FORMAT_LETTER = Letter, FORMAT_LETTER_2 = Letter, FORMAT_LETTER_3 = Letter
     }
 
     /// <summary>
@@ -114,7 +131,14 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] DPI250 = 250,
         [EnumMember] DPI300 = 300,
         [EnumMember] DPI400 = 400,
-        [EnumMember] DPI600 = 600
+        [EnumMember] DPI600 = 600,
+
+        // The names the scanner (049) also uses for these values: its profile code and the migration of its older
+        // settings files. Not part of the contract (no EnumMember).
+        R150 = DPI150, R200 = DPI200, R240 = DPI240, R250 = DPI250, R300 = DPI300,
+        Dpi150 = DPI150, Dpi200 = DPI200, Dpi240 = DPI240, Dpi250 = DPI250, Dpi300 = DPI300, Dpi400 = DPI400, Dpi600 = DPI600,
+        RESOLUTION_150 = DPI150, RESOLUTION_200 = DPI200, RESOLUTION_250 = DPI250, RESOLUTION_300 = DPI300,
+        RESOLUTION_400 = DPI400, RESOLUTION_600 = DPI600
     }
     
 }

@@ -7,7 +7,10 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
     {
         [EnumMember] Unspecified = 0,
         [EnumMember] Portrait = 1,
-        [EnumMember] Landscape = 2
+        [EnumMember] Landscape = 2,
+
+        // The names the scanner (049) also uses for these values. Not part of the contract (no EnumMember).
+        Unknown = Unspecified
     }
 
     /// <summary>
@@ -21,7 +24,10 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] S = -1,
         [EnumMember] M = 0,
         [EnumMember] L = 1,
-        [EnumMember] XL = 2
+        [EnumMember] XL = 2,
+
+        // The names the scanner (049) also uses for these values. Not part of the contract (no EnumMember).
+        Contrast0 = M
     }
 
     /// <summary>
@@ -35,5 +41,8 @@ namespace RalviVik.Desktop.CaptureService.Contract.Interfaces
         [EnumMember] M = 0,
         [EnumMember] L = 1,
         [EnumMember] XL = 2,
+
+        // The names the scanner (049) also uses for these values. Not part of the contract (no EnumMember).
+        Brightness0 = M
     }
 }

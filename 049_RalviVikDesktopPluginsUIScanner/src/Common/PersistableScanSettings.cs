@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl;
 using RalviVik.Desktop.Plugins.UI.Scanner.Pages;
-using RalviVik.Desktop.Plugins.UI.Scanner.ViewModel;
 using RalviVik.Desktop.Logging;
 
 namespace RalviVik.Desktop.Plugins.UI.Scanner.Common

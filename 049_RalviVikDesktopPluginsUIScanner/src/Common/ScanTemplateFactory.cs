@@ -1,3 +1,4 @@
+using RalviVik.Desktop.Plugins.Base;
 using RalviVik.Desktop.CaptureService.Client;
 using RalviVik.Desktop.CaptureService.Contract;
 using RalviVik.Desktop.CaptureService.Contract.Interfaces;

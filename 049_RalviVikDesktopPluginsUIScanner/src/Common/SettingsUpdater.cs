@@ -1,3 +1,5 @@
+using DocumentPreviewControl = RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
+using ScanTemplateControl = RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl;
 using RalviVik.Desktop.CaptureService.Contract;
 using RalviVik.Desktop.CaptureService.Contract.Interfaces;
 using RalviVik.Desktop.Logging;

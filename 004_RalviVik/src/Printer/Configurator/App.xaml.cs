@@ -8,17 +8,14 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using RalviVik.Jobs.Config.Tasks;
 using RalviVik.Printer.Configurator.ViewModel;
 
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.Docking;
 
 using RalviVik.Desktop;
-using RalviVik.Desktop.DataContracts;
 using RalviVik.Jobs.Config;
 using RalviVik.Silverlight.WAFClient;
-using RalviVik.WAFServices.Common;
 using RalviVik.WAFServices.DataContracts;
 using RalviVik.Silverlight.Localization;
 using RalviVik.Silverlight.DesktopClient;
@@ -102,7 +99,7 @@ namespace RalviVik.Printer.Configurator
 		{
 			// Registration happens only once per container; later calls return the same instance
 			// regardless of arguments.
-			bool contains = SimpleIoc.Default.Contains<IConfigSettingsService>();
+			bool contains = SimpleIoc.Default.IsRegistered<IConfigSettingsService>();
 			
 			if (!contains)
 			{
@@ -134,7 +131,7 @@ namespace RalviVik.Printer.Configurator
         /// </summary>
         public static LocalizationHandler GetOrCreateHandler(string culture)
 		{
-			bool contains = SimpleIoc.Default.Contains<LocalizationHandler>();
+			bool contains = SimpleIoc.Default.IsRegistered<LocalizationHandler>();
 			
 			if (!contains)
 			{

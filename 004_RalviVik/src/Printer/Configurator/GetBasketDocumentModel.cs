@@ -1,7 +1,6 @@
 namespace RalviVik.Printer.Configurator {
     using RalviVik.Jobs.Config;
     using RalviVik.Printer.Configurator.Infrastructure;
-    using RalviVik.Printer.Configurator.Properties;
     using RalviVik.WAFServices.DataContracts.Common;
     using System;
     using System.IO;

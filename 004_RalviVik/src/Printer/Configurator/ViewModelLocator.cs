@@ -15,7 +15,6 @@ using Microsoft.Http;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.Localization;
 using RalviVik.Silverlight.WAFClient;
-using RalviVik.WAFServices.SLDataContracts;
 using RalviVik.Printer.Configurator.Resources;
 using RalviVik.Printer.Configurator.ViewModel;
 using RalviVik.Printer.Configurator.Infrastructure;

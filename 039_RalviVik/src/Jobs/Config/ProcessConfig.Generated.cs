@@ -22,6 +22,40 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Custom,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Absolute,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Anchor,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        EndOfTableZone,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Horizontal,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        None,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Left,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Right,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        RelativeToAnchor,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SmartAnchor,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StartAndEndAnchor,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Vertical,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Whole,
+        CustomPosition = Custom,
+        Invalid = None,
+        Unknown = None,
+        Offset = RelativeToAnchor,
+        Page = Absolute,
+        RelativeToTopRight = TopRight,
+        RelativeToBottomRight = BottomRight,
+        RelativeToBottomLeft = BottomLeft,
+        Smart = SmartAnchor,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -42,6 +76,15 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SingleRowBottom,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Left,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Right,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Strict,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Center,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -65,6 +108,8 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         InfoDialog,
+        // Members the Printer Configurator (004) names.
+        StoreDialog = Store,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -119,6 +164,11 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Office,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        File,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Invoice,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -150,6 +200,16 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         TableRows,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Group,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        HorizontalTable,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        VerticalTable,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TableRow,
+        Row = TableRow,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -178,6 +238,9 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SubDirectories,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Local,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -198,6 +261,15 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         TakeKey,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DontSetValue,
+        NoMapping = Disabled,
+        None = Disabled,
+        ReplaceOrTakeDefault = TakeDefault,
+        UseDefaultValue = TakeDefault,
+        ReplaceOrThrow = Fail,
+        ReplaceListedValuesOnly = TakeKey,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -212,6 +284,11 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ZUGFeRD,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Strict,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WithXsd,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -229,6 +306,8 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         LessThan,
+        // Members the Printer Configurator (004) names.
+        Equal = Equals,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -243,6 +322,19 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         LastToFirst,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TopBottomFromLeftToRight,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Vertical,
+        Ascending = FirstToLast,
+        FromBeginning = FirstToLast,
+        FromStart = FirstToLast,
+        InOrder = FirstToLast,
+        IncreasingIndex = FirstToLast,
+        Descending = LastToFirst,
+        FromEnd = LastToFirst,
+        ReverseOrder = LastToFirst,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -505,6 +597,8 @@ namespace RalviVik.Jobs.Config {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         baRedirectToPrintQueue,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Overlay,
 
     }
 
@@ -520,6 +614,12 @@ namespace RalviVik.Jobs.Config {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Backward,
+        // Members the Printer Configurator (004) names.
+        HorizontalLeftToRight = Forward,
+        LeftRight = Forward,
+        LeftToRight = Forward,
+        LeftToRightFromTopToBottom = Forward,
+        RightToLeft = Backward,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

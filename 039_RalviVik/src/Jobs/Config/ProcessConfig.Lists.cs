@@ -276,6 +276,20 @@ namespace RalviVik.Jobs.Config {
                 this.RaisePropertyChanged("XPath");
             }
         }
+        
+        private string variableIdField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string VariableId {
+            get {
+                return this.variableIdField;
+            }
+            set {
+                this.variableIdField = value;
+                this.RaisePropertyChanged("VariableId");
+            }
+        }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

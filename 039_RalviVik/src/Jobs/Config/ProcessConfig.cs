@@ -323,5 +323,72 @@ namespace RalviVik.Jobs.Config {
                 this.RaisePropertyChanged("FCFixedEntryType");
             }
         }
+
+        // The dialog field settings the Printer Configurator (004) keeps on a recognition field.
+        private bool visibleField;
+        private bool lockedField;
+        private string maskField;
+        private string fixedEntryField;
+        private RalviVik.WAFServices.DataContracts.Common.DWSystemVariableName dynamicEntryField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Visible {
+            get {
+                return this.visibleField;
+            }
+            set {
+                this.visibleField = value;
+                this.RaisePropertyChanged("Visible");
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Locked {
+            get {
+                return this.lockedField;
+            }
+            set {
+                this.lockedField = value;
+                this.RaisePropertyChanged("Locked");
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Mask {
+            get {
+                return this.maskField;
+            }
+            set {
+                this.maskField = value;
+                this.RaisePropertyChanged("Mask");
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FixedEntry {
+            get {
+                return this.fixedEntryField;
+            }
+            set {
+                this.fixedEntryField = value;
+                this.RaisePropertyChanged("FixedEntry");
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public RalviVik.WAFServices.DataContracts.Common.DWSystemVariableName DynamicEntry {
+            get {
+                return this.dynamicEntryField;
+            }
+            set {
+                this.dynamicEntryField = value;
+                this.RaisePropertyChanged("DynamicEntry");
+            }
+        }
     }
 }

@@ -32,5 +32,19 @@ namespace RalviVik.Jobs.Config
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         LastPage,
+        // Members the Printer Configurator (004) names.
+        All = AllPages,
+        AllExceptFirst = AllPagesExceptFirst,
+        Even = EvenPages,
+        First = FirstPage,
+        FirstOnly = FirstPage,
+        Last = LastPage,
+        Odd = OddPages,
+        OddSecond = OddPagesExceptFirst,
+        SpecifiedPage = PageWithNumber,
+        FirstAndOthers = AllPages,
+        OddAndEvenPages = AllPages,
+        OthersOnly = AllPagesExceptFirst,
+        FollowingPages = AllPagesExceptFirst,
     }
 }

@@ -29,5 +29,20 @@ namespace RalviVik.Jobs.Config
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         IsDifferentFromPreviousPage,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Is,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ContainsNot,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        EqualsNot,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ImageArea,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Table,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TableArea,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        BarCode128,
     }
 }

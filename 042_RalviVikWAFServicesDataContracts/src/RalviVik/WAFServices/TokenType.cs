@@ -18,6 +18,9 @@ namespace RalviVik.WAFServices
     /// Multiple usage allovwed.
     /// </summary>
     [EnumMember]
-    MultiUsage = 1
+    MultiUsage = 1,
+    // Members the Printer Configurator (004) names.
+    [EnumMember]
+    LoginSetLoginCookie = 2,
   }
 }

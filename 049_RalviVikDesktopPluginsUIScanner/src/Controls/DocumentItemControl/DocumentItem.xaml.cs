@@ -37,7 +37,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentItemControl
             {
                 // Matches the item by its localized header text, so renaming the resource in the
                 // XAML and here must stay in step.
-                if (item is MenuItem && ((item as MenuItem).Header as string).Contains(Resources.SplitHere))
+                if (item is MenuItem && ((item as MenuItem).Header as string).Contains(Properties.Resources.SplitHere))
                 {
                     splitMenuItem = item as MenuItem;
                 }

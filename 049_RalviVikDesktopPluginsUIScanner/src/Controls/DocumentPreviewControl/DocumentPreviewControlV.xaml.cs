@@ -1,14 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using RalviVik.Desktop.CoreServices.Contract.OcrFilter;
-using RalviVik.Desktop.Plugins.Base.Tasks;
-using RalviVik.Desktop.Plugins.Base.Tasks.Tasks;
-using RalviVik.Desktop.Plugins.Base.Tasks.TaskStepsContent;
 using RalviVik.Desktop.Plugins.Contract;
-using RalviVik.Desktop.Plugins.Contract.UseCases.Types;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ExtendedListBoxControl;
-using RalviVik.Desktop.Plugins.UI.Scanner.Controls.Services;
 
 namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl
 {

@@ -1,3 +1,4 @@
+using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
 using System.Windows.Controls;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.PreviewSectionControl;
 using RalviVik.Desktop.Plugins.UI.Scanner.Common;

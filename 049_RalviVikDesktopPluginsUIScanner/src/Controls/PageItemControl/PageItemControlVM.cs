@@ -1,3 +1,4 @@
+using RalviVik.Desktop.Plugins.Base;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;

@@ -1,3 +1,4 @@
+using RalviVik.Desktop.Plugins.Base;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

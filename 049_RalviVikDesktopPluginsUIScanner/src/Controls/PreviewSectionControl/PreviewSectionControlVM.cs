@@ -7,9 +7,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using RalviVik.Desktop.Logging;
 using RalviVik.Desktop.Plugins.Base;
-using RalviVik.Desktop.Plugins.UI.Scanner.ComponentManagement;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
-using RalviVik.Desktop.Plugins.UI.Scanner.DataTypes;
 using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
 using RalviVik.Desktop.Plugins.UI.Scanner.Properties;
 

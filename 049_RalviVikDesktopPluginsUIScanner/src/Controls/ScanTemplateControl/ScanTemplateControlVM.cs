@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using RalviVik.Desktop.Plugins.UI.Scanner.Common;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.Dialogs;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl;
-using RalviVik.Desktop.Plugins.UI.Scanner.Utilities;
 using RalviVik.Desktop.Plugins.UI.Scanner.Commands;
 using RalviVik.Desktop.Plugins.UI.Scanner.Controls.Dialogs.NewScanProfileDialog;
 using RalviVik.Desktop.Plugins.UI.Scanner.Properties;

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using RalviVik.OCR.Services;
 using RalviVik.OCR.Services.OCRService;
 using RalviVik.Recognition;
 using RalviVik.WAFServices.DataContracts.OCR;

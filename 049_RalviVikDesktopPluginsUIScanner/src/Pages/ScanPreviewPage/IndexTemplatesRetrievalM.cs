@@ -11,11 +11,6 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage
     using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
     using RalviVik.Jobs.Licenses;
 
-    public interface IConfigClientFactory
-    {
-        IAsyncConfigServiceClient Create(TargetSystemId targetSystemId, LicenseInfo licenseInfo);
-    }
-
     public class ConfigClientFactory : IConfigClientFactory
     {
         public IAsyncConfigServiceClient Create(TargetSystemId targetSystemId, LicenseInfo licenseInfo)

@@ -9,8 +9,6 @@ using RalviVik.Silverlight.Common;
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows.Media.Animation;
 using RalviVik.Printer.Configurator.Controls;
-using RalviVik.Silverlight.GraphicalEditing4.ShapeKits;
-using RalviVik.Silverlight.GraphicalEditing4.Geometry;
 
 namespace RalviVik.Printer.Configurator.Controls
 {

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-using RalviVik.Common.ObjectModel;
 using RalviVik.Jobs.Config;
-using RalviVik.Printer.Configurator.Models;
 using RalviVik.Printer.Configurator.ViewModel;
 using RalviVik.Printer.Configurator.Wrappers;
 using RalviVik.Silverlight.Common;
@@ -14,7 +12,6 @@ using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Jobs.Config.Extensions;
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows.Markup;
-using RalviVik.Settings;
 
 
 namespace RalviVik.Printer.Configurator.Controls

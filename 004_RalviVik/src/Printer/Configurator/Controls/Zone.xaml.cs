@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RalviVik.Silverlight.Controls4.Animation;
 using System.Windows.Media.Animation;
 using RalviVik.Silverlight.GraphicalEditing4;
 

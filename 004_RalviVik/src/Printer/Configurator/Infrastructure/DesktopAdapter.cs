@@ -5,10 +5,10 @@ using System.Linq;
 using System.Windows;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Controls.Dialog;
-using RalviVik.Printer.Configurator.Utility;
 using RalviVik.Recognition;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.WAFServices.DataContracts.Common;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Infrastructure
 {

@@ -9,6 +9,8 @@ using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Printer.Configurator.Controls.Dialog;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure;
+using Zone = RalviVik.Recognition.Zone;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Infrastructure
 {

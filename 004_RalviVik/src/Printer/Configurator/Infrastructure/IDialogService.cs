@@ -18,14 +18,14 @@ namespace RalviVik.Printer.Configurator.Infrastructure
         /// </summary>
         void ShowMessage(NotificationMessageType messageType, string title, string mainText, string secondaryText, string okBtnText, string yesBtnText, string noBtnText, string cancelBtnText, NotificationMessageButtons buttons, Action<INotificationMessageArgs> callback);
         void ShowMessage(NotificationMessageType messageType, NotificationMessageButtons buttons, NotificationButtonCaptions buttonCaptions, INotificationMessageArgs messageArgs, Action<INotificationMessageArgs> callback);
-        void ShowInfo(string title, string mainText, string secondaryText, string okBtnText, Action<INotificationMessageArgs> callback);
+        void ShowInfo(string title, string mainText, string secondaryText, string okBtnText, Action<INotificationMessageArgs> callback = null);
         void ShowWarning(string title, string mainText, string secondaryText, string yesBtnText, string noBtnText, string cancelBtnText, Action<INotificationMessageArgs> callback);
         /// <summary>
         /// The only overload without a callback, so the caller gets no signal when the dialog
         /// closes.
         /// </summary>
         void ShowWarning(string title, string mainText, string secondaryText, string okBtnText);
-        void ShowError(string title, string mainText, string secondaryText, string okBtnText, Action<INotificationMessageArgs> callback);
+        void ShowError(string title, string mainText, string secondaryText, string okBtnText, Action<INotificationMessageArgs> callback = null);
         void ShowError(NotificationArgs notificationArgs, Action<INotificationMessageArgs> callback);
         void ShowConfirmation(string title, string mainText, string secondaryText, string yesBtnText, string noBtnText, string cancelBtnText, Action<INotificationMessageArgs> callback);
         void ShowFixedDialog(FixedValueDialogVM vm);

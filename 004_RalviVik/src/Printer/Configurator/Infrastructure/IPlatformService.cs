@@ -1,10 +1,11 @@
 using System;
 using System.IO;
 using RalviVik.WAFServices.DataContracts.Common;
-using Model = RalviVik.Platform.Contracts.Model;
 
 namespace RalviVik.Printer.Configurator.Infrastructure
 {
+    using Model = RalviVik.Platform.Contracts.Model;
+
     /// <summary>
     /// Platform access for the configurator. Every operation is asynchronous and reports its result
     /// through a callback.

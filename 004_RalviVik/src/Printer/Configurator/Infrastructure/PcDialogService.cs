@@ -6,7 +6,6 @@ namespace RalviVik.Printer.Configurator.Infrastructure {
     using System.IO;
     using System.Windows.Controls;
     using RalviVik.Printer.Configurator.Popups;
-    using RalviVik.Printer.Configurator.Properties;
     using RalviVik.Silverlight.Controls4;
 
     #endregion

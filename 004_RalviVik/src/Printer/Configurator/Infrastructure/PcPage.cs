@@ -9,7 +9,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure {
     /// <summary>
     /// Customized page class
     /// </summary>
-    public class PcPage:Page {
+    public class PcPage:System.Windows.Controls.Navigation.Page {
         public PcPage() { }
 
         protected override void OnNavigatedTo(NavigationEventArgs e) {

@@ -10,8 +10,6 @@ using Microsoft.Http;
 using RalviVik.WAFServices;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.Clients;
-using RalviVik.Printer.Configurator.ConfigurationServiceReference;
-using RalviVik.WAFServices.Clients.Search;
 using System.IO;
 using RalviVik.Silverlight.Common;
 using System.Net;
@@ -19,10 +17,11 @@ using RalviVik.Services.Http;
 using RalviVik.Services.Http.Client;
 using RalviVik.Platform.Contracts.Model;
 using RalviVik.Jobs.Config;
-using RalviVik.Desktop.CoreServices.Contract.DWJobsTransferSchema;
+using KeyValuePair = RalviVik.Platform.Contracts.Model.KeyValuePair;
 
 namespace RalviVik.Printer.Configurator.Infrastructure
 {
+    using FileCabinet = RalviVik.Platform.Contracts.Model.FileCabinet;
   /// <summary>
   /// Client for the document-management server: uploads a PDF for ad-hoc rendering, renders its
   /// pages and browses an organisation's web baskets. Every public operation reports through its

@@ -451,14 +451,14 @@ namespace RalviVik.Printer.Configurator.Infrastructure
             ProcessDef procDef = null;
             switch (parentProcessType)
             {
-                case ProcessType.DocumentProcessing:
+                case ProcessType.RecognizePrinterProcess:
                     procDef = config.RecognizeProcess;
                     break;
-                case ProcessType.PatchProcessing:
+                case ProcessType.SeparatePrinterProcess:
                     procDef = config.SeparateProcess;
                     hasOnlyOne = true;
                     break;
-                case ProcessType.OutputProcessing:
+                case ProcessType.PrinterProcess:
                     procDef = config.BusinessProcess;
                     break;
             }
@@ -528,7 +528,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Recognition, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Recognize, false);
                                 changed = true;
                             }
                         }
@@ -536,7 +536,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (isConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Recognition, true);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Recognize, true);
                                 changed = true;
                             }
 
@@ -551,7 +551,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                     if (procConfig != null)
                     {
                         var mayConfigured = true;
-                        var configurableActivity = currentMode.Config.GetConfigurableActivity(Infrastructure.Modes.ProcessType.RecognizePrinterProcess, Infrastructure.Modes.ProcessType.Import);
+                        var configurableActivity = currentMode.Config.GetConfigurableActivity(ProcessType.RecognizePrinterProcess, ProcessType.Import);
                         // Import may be enabled only when the mode lists no required license or
                         // the license is present.
                         if (configurableActivity != null && configurableActivity.RequiredLicense != null && !currentMode.HaveLicense(configurableActivity.RequiredLicense.Product))
@@ -566,12 +566,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, false);
                                 changed = true;
                             }
                             else if (!mayConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, false);
                                 changed = true;
                                 // When import is switched off for lack of a license, its document
                                 // type filter is narrowed to Pdf.
@@ -579,7 +579,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                             }
                             else if (imported != null && !imported.Value)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, true);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, true);
                                 changed = true;
                             }
                         }
@@ -589,18 +589,18 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                             {
                                 if (mayConfigured)
                                 {
-                                    EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, true);
+                                    EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, true);
                                     changed = true;
                                 }
                                 else if (imported != null && imported.Value)
                                 {
-                                    EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, false);
+                                    EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, false);
                                     changed = true;
                                 }
                             }
                             else if (imported != null && imported.Value)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Import, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.Import, false);
                                 changed = true;
                             }
                         }
@@ -614,17 +614,17 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                     if (procConfig != null)
                     {
                         var isConfigured = config.RecognizeProcess.IsConfigured(procConfig);
-                        var reindex = config.GetActivityStatus(ProcessType.Reindex);
+                        var reindex = config.GetActivityStatus(ProcessType.SelectProcess);
                         if (activityDef.Enabled)
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Reindex, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.SelectProcess, false);
                                 changed = true;
                             }
                             else if (reindex != null && !reindex.Value)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Reindex, true);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.SelectProcess, true);
                                 changed = true;
                             }
                         }
@@ -632,12 +632,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (isConfigured)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Reindex, true);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.SelectProcess, true);
                                 changed = true;
                             }
                             else if (reindex != null && reindex.Value)
                             {
-                                EnableActivity(config, ProcessType.DocumentProcessing, ProcessType.Reindex, false);
+                                EnableActivity(config, ProcessType.RecognizePrinterProcess, ProcessType.SelectProcess, false);
                                 changed = true;
                             }
                         }
@@ -664,7 +664,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Recognition, false);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Recognize, false);
                                 changed = true;
                             }
                         }
@@ -672,7 +672,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (isConfigured)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Recognition, true);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Recognize, true);
                                 changed = true;
                             }
                         }
@@ -691,12 +691,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Separate, false);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Separate, false);
                                 changed = true;
                             }
                             else if (separate != null && !separate.Value)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Separate, true);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Separate, true);
                                 changed = true;
                             }
                         }
@@ -704,12 +704,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (isConfigured)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Separate, true);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Separate, true);
                                 changed = true;
                             }
                             else if (separate != null && separate.Value)
                             {
-                                EnableActivity(config, ProcessType.PatchProcessing, ProcessType.Separate, false);
+                                EnableActivity(config, ProcessType.SeparatePrinterProcess, ProcessType.Separate, false);
                                 changed = true;
                             }
                         }
@@ -741,12 +741,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (!isConfigured)
                             {
-                                EnableActivity(config, ProcessType.OutputProcessing, parentProcessType, false);
+                                EnableActivity(config, ProcessType.PrinterProcess, parentProcessType, false);
                                 changed = true;
                             }
                             else if (headerActStatus != null && !headerActStatus.Value)
                             {
-                                EnableActivity(config, ProcessType.OutputProcessing, parentProcessType, true);
+                                EnableActivity(config, ProcessType.PrinterProcess, parentProcessType, true);
                                 changed = true;
                             }
                         }
@@ -754,12 +754,12 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                         {
                             if (isConfigured)
                             {
-                                EnableActivity(config, ProcessType.OutputProcessing, parentProcessType, true);
+                                EnableActivity(config, ProcessType.PrinterProcess, parentProcessType, true);
                                 changed = true;
                             }
                             else if (headerActStatus != null && headerActStatus.Value)
                             {
-                                EnableActivity(config, ProcessType.OutputProcessing, parentProcessType, false);
+                                EnableActivity(config, ProcessType.PrinterProcess, parentProcessType, false);
                                 changed = true;
                             }
                         }
@@ -827,26 +827,26 @@ namespace RalviVik.Printer.Configurator.Infrastructure
         public static bool IsActivityReflectedInHeaderActivities(ProcessType parentProcessType, ProcessType activityType)
         {
             bool result = true;
-            if (activityType == ProcessType.DocumentProcessing ||
-                activityType == ProcessType.PatchProcessing ||
-                activityType == ProcessType.OutputProcessing)
+            if (activityType == ProcessType.RecognizePrinterProcess ||
+                activityType == ProcessType.SeparatePrinterProcess ||
+                activityType == ProcessType.PrinterProcess)
             {
                 result = false;
             }
 
-            if (activityType == ProcessType.Import && parentProcessType != ProcessType.DocumentProcessing)
+            if (activityType == ProcessType.Import && parentProcessType != ProcessType.RecognizePrinterProcess)
             {
                 result = false;
             }
-            if (activityType == ProcessType.Recognition && parentProcessType != ProcessType.OutputProcessing)
+            if (activityType == ProcessType.Recognize && parentProcessType != ProcessType.PrinterProcess)
             {
                 result = false;
             }
-            if (activityType == ProcessType.Reindex && parentProcessType != ProcessType.DocumentProcessing)
+            if (activityType == ProcessType.SelectProcess && parentProcessType != ProcessType.RecognizePrinterProcess)
             {
                 result = false;
             }
-            if (activityType == ProcessType.Separate && parentProcessType != ProcessType.PatchProcessing)
+            if (activityType == ProcessType.Separate && parentProcessType != ProcessType.SeparatePrinterProcess)
             {
                 result = false;
             }

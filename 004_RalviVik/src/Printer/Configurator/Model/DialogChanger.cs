@@ -1,21 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MVVM.Model;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Jobs.Config;
-using RalviVik.Settings.SLInterop;
-using RalviVik.WAFServices.SLClients;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.DesktopClient.CoreServices.Business;
-using RalviVik.DesktopClient.CoreServices.Client.Result;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
-using RalviVik.Printer.Configurator.Dialogs;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.ObjectModel;
 using RalviVik.Printer.Configurator.Wrappers;
-using RalviVik.WAFClient.Model;
-using RalviVik.WAFClient.Administration.Model;
 
 namespace RalviVik.Printer.Configurator.Model
 {
@@ -294,7 +286,7 @@ namespace RalviVik.Printer.Configurator.Model
                 // is not switched back on here when connections exist.
                 if(CountIncomingConnections(recTarget) == 0)
                 {
-                    Infrastructure.Transformer.EnableActivity(configuration, ProcessType.Action, ProcessType.RecognizeAct, false);
+                    Infrastructure.Transformer.EnableActivity(configuration, ProcessType.PrinterProcess, ProcessType.Recognize, false);
                 }
             }
 
@@ -329,7 +321,7 @@ namespace RalviVik.Printer.Configurator.Model
                 }
                 // An indexing activity with no assignments left is disabled.
                 if (indexingCfg.Assignments.Count == 0)
-                    Infrastructure.Transformer.EnableActivity(configuration, ProcessType.Action, ProcessType.IndexAct, false);
+                    Infrastructure.Transformer.EnableActivity(configuration, ProcessType.PrinterProcess, ProcessType.Index, false);
             }
 
             dialogChanges.ClearedFieldsCount = clearedLockedIndicesCount;
@@ -382,7 +374,7 @@ namespace RalviVik.Printer.Configurator.Model
             if (acci.RecognizeActConfig is null)
             {
                 recognitionConfig = RecognizeActConfigFactory.Create();
-                acci.AddNewConfig(recognitionConfig, ProcessType.RecognizeAct);
+                acci.AddNewConfig(recognitionConfig, ProcessType.Recognize);
             }
             else
                 oldRecTarget = acci.RecognizeActConfig.Header.Target;
@@ -430,7 +422,7 @@ namespace RalviVik.Printer.Configurator.Model
             }
 
             if (acci.StoreActConfig == null)
-                acci.AddNewConfig(StoreActConfigFactory.Create(), ProcessType.StoreAct);
+                acci.AddNewConfig(StoreActConfigFactory.Create(), ProcessType.Store);
             // A fresh target wrapper is always created, so any earlier archive or tray target is
             // discarded.
             acci.StoreActConfig.Target = StoreActConfigTargetFactory.Create();
@@ -439,14 +431,14 @@ namespace RalviVik.Printer.Configurator.Model
             if (acci.StoreActivityDef != null)
             {
                 acci.StoreActivityDef.Enabled = true;
-                Infrastructure.Transformer.EnableActivity(configuration, ProcessType.Action, ProcessType.StoreAct, true);
+                Infrastructure.Transformer.EnableActivity(configuration, ProcessType.PrinterProcess, ProcessType.Store, true);
             }
 
             // A newly added indexing config starts with an empty assignment list so later code can
             // add to it without a null check.
             if (acci.IndexActConfig == null)
             {
-                acci.AddNewConfig(IndexActConfigFactory.Create(), ProcessType.IndexAct);
+                acci.AddNewConfig(IndexActConfigFactory.Create(), ProcessType.Index);
                 acci.IndexActConfig.Assignments = new ObservableCollection<IndexAssignment>();
             }
             acci.IndexActConfig.Target = newTarget;

@@ -130,7 +130,7 @@ namespace RalviVik.Printer.Configurator.Model
 			try
 			{
 				// avoid complicated lookup in default module
-				type = Type.GetType(typeName);	
+				type = System.Type.GetType(typeName);	
 
 				if (type == null)
 				{
@@ -261,7 +261,7 @@ namespace RalviVik.Printer.Configurator.Model
 
             // The license is only checked for separation and indexing in WebCapture mode. The
             // overlay editor never gets select or delete.
-            if (Locator.CurrentMode.Config.SourceType == Infrastructure.Modes.DocumentSourceType.WebCapture)
+            if (Locator.CurrentMode.Config.SourceType == DocumentSourceType.WebCapture)
 			{
                 if (this is SeparationEditorModel || this is IndexingEditorModel)
 				{
@@ -1765,7 +1765,7 @@ namespace RalviVik.Printer.Configurator.Model
 		{
 			int connectionCount = 0;
 			
-			RalviVik.Jobs.Config.Header header = recActConfig.Header;
+			RalviVik.Jobs.Config.RecognitionHeader header = recActConfig.Header;
 
 			if (header.Target != null)
 			{
@@ -1784,7 +1784,7 @@ namespace RalviVik.Printer.Configurator.Model
 		{
 			int connectionCount = 0;
 			
-			RalviVik.Jobs.Config.Header header = recActConfig.Header;
+			RalviVik.Jobs.Config.RecognitionHeader header = recActConfig.Header;
 
 			if (header.XmlTarget != null)
 			{

@@ -5,7 +5,6 @@ using RalviVik.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
-using RalviVik.WAFServices.DataContracts.Indexing;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using System;
 

@@ -2,14 +2,13 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure;
-using RalviVik.Printer.Configurator.Properties;
 using RalviVik.Printer.Configurator.ViewModel;
 using RalviVik.Printer.Configurator.Helpers;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.Silverlight.GraphicalEditing4;
-using RalviVik.Silverlight.GraphicalEditing4.ViewModels;
 using System.Collections.Generic;
 using System;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 
 namespace RalviVik.Printer.Configurator.Model
 {

@@ -11,6 +11,7 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Printer.Configurator.Helpers;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.Printer.Configurator.Infrastructure;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Model
 {

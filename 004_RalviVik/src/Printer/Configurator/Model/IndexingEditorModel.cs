@@ -1,14 +1,13 @@
 using System;
 using RalviVik.Jobs.Config;
-using RalviVik.Printer.Configurator.ViewModel.GraphicalEditors;
 using RalviVik.Silverlight.GraphicalEditing4;
 using System.Collections.ObjectModel;
 using RalviVik.Printer.Configurator.ViewModel;
 using System.Windows;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
-using RalviVik.Printer.Configurator.Model.Models;
 using RalviVik.Printer.Configurator.Infrastructure;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 
 namespace RalviVik.Printer.Configurator.Model
 {

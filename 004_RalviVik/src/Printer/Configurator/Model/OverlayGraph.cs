@@ -16,7 +16,7 @@ namespace RalviVik.Printer.Configurator.Model
     {
         #region Constructors
 
-        public OverlayGraph(Model model, ObservableCollection<Overlay> overlays, PageInfo pageInfo, FaceSample faceSample, Boolean isVirtual)
+        public OverlayGraph(RalviVik.Silverlight.GraphicalEditing4.Model model, ObservableCollection<Overlay> overlays, PageInfo pageInfo, FaceSample faceSample, Boolean isVirtual)
             : base(model, overlays, pageInfo, faceSample, isVirtual)
         {
         }

@@ -5,8 +5,8 @@ using System.Windows;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Jobs.Config;
 using RalviVik.Silverlight.GraphicalEditing4;
-using RalviVik.Silverlight.GraphicalEditing4.ViewModels;
 using RalviVik.WAFServices.DataContracts.Common;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 using System.Collections.Specialized;
 
 namespace RalviVik.Printer.Configurator.Model

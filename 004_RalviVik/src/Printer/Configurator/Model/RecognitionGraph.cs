@@ -11,6 +11,9 @@ using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.Controls.Dialog;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
+using Zone = RalviVik.Jobs.Config.Zone;
+using TableZone = RalviVik.Jobs.Config.TableZone;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Model
 {
@@ -479,7 +482,7 @@ namespace RalviVik.Printer.Configurator.Model
 			if (recZone != null)
 			{
 				// Invoke giving the indicator control a chance to refresh before starting the recognition process.
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					Locator.Main.RecognitionServiceProcessingIndicatorVisibility = Visibility.Visible;
 
@@ -560,7 +563,7 @@ namespace RalviVik.Printer.Configurator.Model
 		{
 			// Invoke giving the indicator control a chance to refresh.
 			System.Threading.Thread.Sleep(100);
-			Deployment.Current.Dispatcher.BeginInvoke(delegate
+			Deployment.Current.Dispatcher.BeginInvoke(delegate()
 			{
 				Locator.Main.RecognitionServiceProcessingIndicatorVisibility = Visibility.Collapsed;
 			});
@@ -572,7 +575,7 @@ namespace RalviVik.Printer.Configurator.Model
 			// On success the text, table and barcode results are applied on the UI thread.
 			if (result.Error == null)
 			{
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					result.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Ok;
 					result.NodeVM.ErrorMessage = string.Empty;
@@ -607,7 +610,7 @@ namespace RalviVik.Printer.Configurator.Model
 			// The recognition failed, so the zone must be cleared again.
 			else
 			{
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					// When no barcode is found in a barcode zone, this is not treated as an error.
 					// The barcodes and text are cleared, and a set barcode type is reset to any
@@ -1008,7 +1011,7 @@ namespace RalviVik.Printer.Configurator.Model
 		private void OnZonesRecognized(RecognizeZonesResult result)
 		{
 			// Invoke giving the indicator control a chance to refresh.
-			Deployment.Current.Dispatcher.BeginInvoke(delegate
+			Deployment.Current.Dispatcher.BeginInvoke(delegate()
 			{
 				Locator.Main.RecognitionServiceProcessingIndicatorVisibility = Visibility.Collapsed;
 			});
@@ -1025,7 +1028,7 @@ namespace RalviVik.Printer.Configurator.Model
 
 			if (result.Error == null)
 			{
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					// On success, every zone node with a view is reset to Ok first. Each zone
 					// result then overrides its own node.
@@ -1050,7 +1053,7 @@ namespace RalviVik.Printer.Configurator.Model
 			}
 			else
 			{
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					// When the batch fails with no per-zone results, every zone node shows the
 					// batch error.
@@ -1801,7 +1804,7 @@ namespace RalviVik.Printer.Configurator.Model
 				// The multi-page table is added later through the dispatcher, after the dialog has
 				// closed, so the editor objects are not created while the dialog is still tearing
 				// down.
-				Deployment.Current.Dispatcher.BeginInvoke(delegate
+				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
 					this.EditorModel.AddMultiPageTable(tableDialogVM.FindTableResult.MultiPageTableDefinition, true);
 				});

@@ -3,6 +3,7 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
 using RalviVik.Printer.Configurator.Model;
+using Rule = RalviVik.Silverlight.GraphicalEditing4.Rules.Rule;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Silverlight.GraphicalEditing4.Rules;
 

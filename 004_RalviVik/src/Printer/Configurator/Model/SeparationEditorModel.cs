@@ -23,7 +23,7 @@ using RalviVik.Printer.Configurator.Helpers;
 using RalviVik.Printer.Configurator.ViewModel;
 
 using DWFC = RalviVik.WAFServices.DataContracts.FileCabinet;
-using RalviVik.Desktop.CoreServices.Contract.Services;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 
 namespace RalviVik.Printer.Configurator.Model
 {

@@ -16,6 +16,7 @@ using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
 
 using DWFC = RalviVik.WAFServices.DataContracts.FileCabinet;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 
 namespace RalviVik.Printer.Configurator.Model
 {
@@ -25,7 +26,7 @@ namespace RalviVik.Printer.Configurator.Model
     /// </summary>
     public class SeparationGraph : RecognitionGraph
     {
-        public SeparationGraph(Mode mode, Model model, RecognizeActConfig recActConfig, FaceLayout faceLayout, PageInfo pageInfo, ObservableCollection<Overlay> overlays, FaceSample faceSample)
+        public SeparationGraph(Mode mode, RalviVik.Silverlight.GraphicalEditing4.Model model, RecognizeActConfig recActConfig, FaceLayout faceLayout, PageInfo pageInfo, ObservableCollection<Overlay> overlays, FaceSample faceSample)
             : base(mode, model, recActConfig, faceLayout, pageInfo, overlays, faceSample)
         {
         }

@@ -11,6 +11,7 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Model
 {

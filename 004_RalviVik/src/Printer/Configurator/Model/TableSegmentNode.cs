@@ -1,8 +1,8 @@
 using System.Windows.Media;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
-using RalviVik.Printer.Configurator.Infrastructure.Widgets;
 using RalviVik.Silverlight.GraphicalEditing4;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Model
 {

@@ -6,6 +6,7 @@ using RalviVik.Silverlight.Controls4;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Jobs.Config;
 using System.Linq;
+using PageInfo = RalviVik.Jobs.Config.PageInfo;
 
 namespace RalviVik.Printer.Configurator.Model
 {

@@ -8,9 +8,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using RalviVik.Jobs.Config;
 using RalviVik.Silverlight.GraphicalEditing4;
-using RalviVik.Printer.Configurator.Base;
 using System.Collections.ObjectModel;
-using RalviVik.Printer.Configurator.Infrastructure.Constants;
 
 namespace RalviVik.Printer.Configurator.Model
 {

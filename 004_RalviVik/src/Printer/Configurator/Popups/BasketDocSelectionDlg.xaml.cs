@@ -9,10 +9,10 @@ using GalaSoft.MvvmLight.Command;
 using RalviVik.Platform.Contracts.Model;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.Model.PlatformServices;
-using RalviVik.Printer.Configurator.Base;
 
 namespace RalviVik.Printer.Configurator.Popups
 {
+    using FileCabinet = RalviVik.Platform.Contracts.Model.FileCabinet;
     public partial class BasketDocSelectionDlg : WAFChildWindow
     {
         public BasketDocSelectionDlg(BasketDocSelectionDlgVM vm)

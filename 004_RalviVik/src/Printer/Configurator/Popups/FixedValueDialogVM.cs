@@ -13,7 +13,6 @@ using TextBoxAddins = RalviVik.Silverlight.Controls4.Behaviors.TextBoxAddins;
 using RalviVik.Printer.Configurator.Wrappers;
 using RalviVik.Printer.Configurator.Pages;
 using RalviVik.Printer.Configurator.ViewModel;
-using RalviVik.WAFServices.DataContracts.Login;
 using RalviVik.Jobs.Config;
 
 

@@ -10,6 +10,7 @@ using RalviVik.Silverlight.Controls4;
 
 namespace RalviVik.Printer.Configurator.ViewModel
 {
+    using FileCabinet = RalviVik.Platform.Contracts.Model.FileCabinet;
     /// <summary>
     /// Fetches the organization's baskets, shows the selection dialog, and always ends by invoking
     /// the callback, whether the dialog closes or an error dialog closes.

@@ -1,5 +1,4 @@
 using RalviVik.Jobs.Config;
-using RalviVik.WAFServices.SLDataContracts.SettingsService;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;

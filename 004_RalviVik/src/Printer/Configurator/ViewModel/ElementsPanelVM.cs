@@ -29,6 +29,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 
 	using GalaSoft.MvvmLight.Messaging;
 	using RalviVik.WAFServices.DataContracts.Common;
+	using Anchor = RalviVik.Jobs.Config.Anchor;
 
 	public class ElementsPanelVM : VM
 	{
@@ -89,7 +90,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 			ModelVM _editorVM,
 			ObservableCollection<RecognitionField> fields,
 			Func<IList, IEnumerable<PCElementBaseVM>> wrapElementsMethod,
-			Action<PCElementBaseVM> removeElementMethod)
+			Action<PCElementBaseVM> removeElementMethod = null)
 		{
 			this.RemoveElementMethod = removeElementMethod;
 			this.WrapElementsMethod = wrapElementsMethod;
@@ -524,7 +525,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 				// The panel is disabled only for web capture when more than one document type is
 				// imported, or when the single imported type is not "Pdf".
 				return !(Locator.CurrentMode.Config.SourceType ==
-					RalviVik.Printer.Configurator.Infrastructure.Modes.DocumentSourceType.WebCapture
+					RalviVik.WAFServices.DataContracts.Common.DocumentSourceType.WebCapture
 					&& (Locator.CurrentMode.CurrentImportDocTypes.Count > 1
 					|| Locator.CurrentMode.CurrentImportDocTypes.Contains("Pdf") == false));
 			}

@@ -392,7 +392,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         {
                             // A new configuration is created on first enable so the text
                             // properties have something to write to.
-                            this.BusinessProcessAccessor.AddNewConfig(EmailActConfigFactory.Create(), ProcessType.PostArchiving);
+                            this.BusinessProcessAccessor.AddNewConfig(EmailActConfigFactory.Create(), ProcessType.Email);
                         }
                         if (this.EmailActConfig.Enabled == false)
                         {
@@ -402,7 +402,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                             this.EmailActConfig.EnabledSpecified = true;
                         }
                         // Enabling withdraws an earlier request to clear the activity on save.
-                        Locator.CurrentMode.RemoveActivityToBeCleared(PrinterProcessDef, ProcessType.PostArchiving);
+                        Locator.CurrentMode.RemoveActivityToBeCleared(PrinterProcessDef, ProcessType.Email);
                     }
                     else
                     {
@@ -415,7 +415,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     }
                     // Switches the post-archiving step that follows separation to match the new
                     // value.
-                    Transformer.EnableActivity(this.PrinterConfig, ProcessType.Separation, ProcessType.PostArchiving, value);
+                    Transformer.EnableActivity(this.PrinterConfig, ProcessType.PrinterProcess, ProcessType.Email, value);
                 }
                 else
                 {

@@ -13,6 +13,7 @@ using RalviVik.Printer.Configurator.Wrappers;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.WAFServices.DataContracts.Common;
 using GalaSoft.MvvmLight.Messaging;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.ViewModel
 {

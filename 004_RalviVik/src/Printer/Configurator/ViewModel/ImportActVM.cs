@@ -14,6 +14,7 @@ using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Jobs.Config;
 using RalviVik.WAFServices.DataContracts.Common;
+using Duration = RalviVik.WAFServices.DataContracts.Common.Duration;
 
 namespace RalviVik.Printer.Configurator.ViewModel
 {

@@ -5,14 +5,12 @@ using RalviVik.Printer.Configurator.Popups;
 using RalviVik.Printer.Configurator.Wrappers;
 using RalviVik.Silverlight.Common;
 using System.Windows;
-using RalviVik.WAFServices.ClientInterfaces;
 using System.Windows.Navigation;
 using RalviVik.Printer.Configurator.Model;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Printer.Configurator.Infrastructure.Modes;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Jobs.Config.Extensions;
-using RalviVik.WAFServices.SLClients;
 
 
 namespace RalviVik.Printer.Configurator.ViewModel

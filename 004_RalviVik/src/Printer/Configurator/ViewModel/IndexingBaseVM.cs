@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Printer.Configurator.Wrappers;
-using RalviVik.Printer.Configurator.Region;
 using RalviVik.Printer.Configurator.Popups;
 using System.Windows.Threading;
 using RalviVik.Silverlight.Controls4;
@@ -112,7 +111,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 // The tab message goes out before the property change is raised. Listeners
                 // therefore see the new tab type while bindings still update. Index 0 maps to the
                 // activity tab and any other value maps to the elements tab.
-                Messenger.Default.Send<TabSelectedEventArgs>(new TabSelectedEventArgs { Sender = this, EditorModelVM = this.ModelVM, SelectedTabType = value == 0 ? TabsheetTabType.ActivityTab : TabsheetTabType.ElementsTab });
+                Messenger.Default.Send<TabSelectedEventArgs>(new TabSelectedEventArgs { Sender = this, EditorModelVM = this.ModelVM, SelectedTabType = value == 0 ? TabsheetTabType.Fields : TabsheetTabType.Elements });
                 RaisePropertyChanged("SelectedTabIndex");
                 //EPanelVM cannot be created here since the laout isn't yet done. So activate it in the dispatcher and then scroll it into view. 
                 Deployment.Current.Dispatcher.BeginInvoke(() =>

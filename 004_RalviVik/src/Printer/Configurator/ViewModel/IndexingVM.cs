@@ -11,7 +11,6 @@ using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure;
-using RalviVik.Printer.Configurator.Infrastructure.Tools;
 using RalviVik.Printer.Configurator.Model;
 using RalviVik.Printer.Configurator.ViewModel.GraphicalEditor;
 using RalviVik.Printer.Configurator.Wrappers;
@@ -21,6 +20,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Printer.Configurator.Popups;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.ViewModel
 {

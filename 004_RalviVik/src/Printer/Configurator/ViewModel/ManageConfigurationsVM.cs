@@ -23,7 +23,6 @@ using System.ServiceModel;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Printer.Configurator.Model.ServiceModels;
 using RalviVik.Silverlight.Common;
-using RalviVik.Printer.Configurator.Extensions;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.WAFServices.DataContracts.Locks;
@@ -1413,7 +1412,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 {
                     // ExpectedSourceType is read, but the message is formatted with the model's
                     // SourceType.
-                    Int32 expectedSourceType = (importConfigM.LastError as Jobs.Config.Exceptions.InvalidConfigurationTypeException).ExpectedSourceType;
+                    Int32 expectedSourceType = (Int32)(importConfigM.LastError as Jobs.Config.Exceptions.InvalidConfigurationTypeException).ExpectedSourceType;
                     additionalInfo = App.Instance.Localization.GetLocalizedString(
                         "DWPC_Dialogs_Error_InvalidConfigurationType", 
                         importConfigM.SourceType);

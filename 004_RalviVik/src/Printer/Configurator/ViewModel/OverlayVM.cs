@@ -13,7 +13,6 @@ using GalaSoft.MvvmLight.Messaging;
 
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure;
-using RalviVik.Printer.Configurator.Infrastructure.Settings;
 using RalviVik.Printer.Configurator.Model;
 using RalviVik.Printer.Configurator.Model.PlatformServices;
 using RalviVik.Printer.Configurator.Popups;
@@ -169,7 +168,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 if (processDefAccessor.AddOverlayActConfig == null)
                 {
                     var addOverlayActConfig = AddOverlayActConfigFactory.Create();
-                    processDefAccessor.AddNewConfig<AddOverlayActConfig>(addOverlayActConfig, ProcessType.Undefined);
+                    processDefAccessor.AddNewConfig<AddOverlayActConfig>(addOverlayActConfig, ProcessType.AddOverlay);
                 }
 
                 this.OverlayConfig = processDefAccessor.AddOverlayActConfig;
@@ -331,7 +330,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 PopulateTempValues(firstPage);
 
                 // A stored overlay always enables the processing activity.
-                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, true);
+                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                 RaisePropertiesChanged(firstPage);
             });
         }
@@ -430,7 +429,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
             {
                 Deployment.Current.Dispatcher.BeginInvoke(() =>
                 {
-                    Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, true);
+                    Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                     PopulateTempValues(result.ForFirstPage);
                     RaisePropertiesChanged(result.ForFirstPage);
                 });
@@ -628,9 +627,9 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     if (FollowingPagesHasOverlay == false)
                         ForFirstPageOnly = false;
                     if (FollowingPagesHasOverlay == false)
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, false);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, false);
                     else
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, true);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                 }
                 RaisePropertyChanged("FollowingPagesHasOverlay");
                 RaisePropertyChanged("AddOverlayForFollowingPagesEnabled");
@@ -670,7 +669,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     }
                     else
                         OverlayConfig.Overlays.Add(tmpFollowingPagesOverlay);
-                    Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, true);
+                    Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                 }
                 else
                 {
@@ -681,9 +680,9 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         OverlayConfig.Overlays.Remove(overlay);
                     }
                     if (FirstPageHasOverlay == false)
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, false);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, false);
                     else
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.DocAdd, ProcessType.Undefined, true);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                 }
                 RaisePropertyChanged("Overlay2Thumbnail");
                 RaisePropertyChanged("Overlay2ThumbnailVisibility");

@@ -8,7 +8,6 @@ using System.Windows.Navigation;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.Model;
-using RalviVik.Printer.Configurator.ModelServices;
 using RalviVik.Printer.Configurator.Popups;
 using RalviVik.Printer.Configurator.ViewModel.GraphicalEditor;
 using RalviVik.Printer.Configurator.Wrappers;
@@ -16,7 +15,6 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Jobs.Config.Extensions;
 using GalaSoft.MvvmLight.Messaging;
-using RalviVik.Silverlight.GraphicalEditing4.Interfaces;
 
 
 namespace RalviVik.Printer.Configurator.ViewModel

@@ -121,8 +121,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
             this.UnassignTooltip = BTN_UNASSIGN_TEXT;
             this.UnassignAllTooltip = BTN_UNASSIGN_ALL_TEXT;
 
-            this.RegisterSourceCategory(SOURCE_USERS_TEXT, SOURCE_USERS_KEY);
-            this.RegisterSourceCategory(SOURCE_ROLES_TEXT, SOURCE_ROLES_KEY);
+            this.RegisterSourceCategory(SOURCE_USERS_TEXT, SOURCE_USERS_KEY, new System.Collections.Generic.List<string> { TARGET_USING_KEY, TARGET_ADMIN_KEY });
+            this.RegisterSourceCategory(SOURCE_ROLES_TEXT, SOURCE_ROLES_KEY, new System.Collections.Generic.List<string> { TARGET_USING_KEY, TARGET_ADMIN_KEY });
             // The using category is kept so it can be selected by default at the end.
             var usings = this.RegisterTargetCategory(TARGET_USINGS_TEXT, TARGET_USING_KEY);
             var administrators = this.RegisterTargetCategory(TARGET_ADMINS_TEXT, TARGET_ADMIN_KEY);

@@ -207,7 +207,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     // Enables or disables both the print-job and the redirect-to-queue activities
                     // together with this one flag.
                     Transformer.EnableActivity(
-                        this.PrinterConfig, ProcessType.baCreatePrintJob, ProcessType.baRedirectToPrintQueue, value);
+                        this.PrinterConfig, ProcessType.PrinterProcess, ProcessType.Print, value);
                     this.RaisePropertyChanged("IsOpenAdditionalDocEnabled");
                     this.RaisePropertyChanged("RedirectToPrinter");
                 }

@@ -4,17 +4,12 @@ namespace RalviVik.Printer.Configurator.ViewModel
     using System.Linq;
     using System.Windows;
     using RalviVik.Printer.Configurator.Infrastructure;
-    using RalviVik.Silverlight.Common.Controls;
     using System.Windows.Navigation;
     using RalviVik.Jobs.Config;
     using RalviVik.Jobs.Config.Extensions;
     using System.Linq.Expressions;
     using IBusinessProcess = RalviVik.Jobs.Config.ProcessDef;
     using GalaSoft.MvvmLight.Messaging;
-    using RalviVik.Printer.Configurator.Infrastructure.Extensions;
-    using RalviVik.WAFServices.DataContracts.Recognition;
-    using RalviVik.Silverlight.Common.Collections;
-    using RalviVik.WAFServices.DataContracts.Mapping;
     using RalviVik.Silverlight.Common;
     using RalviVik.Silverlight.Controls4;
 

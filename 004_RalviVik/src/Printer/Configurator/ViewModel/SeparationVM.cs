@@ -12,6 +12,7 @@ using RalviVik.Printer.Configurator.Wrappers;
 using RalviVik.WAFServices.DataContracts.Common;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.Jobs.Config.Extensions;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.ViewModel
 {
@@ -227,7 +228,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
             if (SeparateActConfig == null)
             {
                 SeparateActConfig config = SeparateActConfigFactory.Create();
-                accessor.AddNewConfig(config, ProcessType.SEPARATE);
+                accessor.AddNewConfig(config, ProcessType.Separate);
                 SeparateActConfig = accessor.SeparateActConfig;
             }
 
@@ -309,8 +310,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 // Creating the first text rule switches on both the recognize and the separate
                 // activities. Recognition must run so the zone text exists when the rule is
                 // evaluated.
-                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SEPARATEPROCESS, ProcessType.RECOGNIZE, true);
-                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SEPARATEPROCESS, ProcessType.SEPARATE, true);
+                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SeparatePrinterProcess, ProcessType.Recognize, true);
+                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SeparatePrinterProcess, ProcessType.Separate, true);
 
             }
 
@@ -366,11 +367,11 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     var textRules = SeparateActConfig.GetTextRules();
                     if (textRules.Count == 0)
                     {
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SEPARATEPROCESS, ProcessType.RECOGNIZE, false);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SeparatePrinterProcess, ProcessType.Recognize, false);
                     }
                     if (SeparateActConfig.GetAtomicRuleCount() == 0)
                     {
-                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SEPARATEPROCESS, ProcessType.SEPARATE, false);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SeparatePrinterProcess, ProcessType.Separate, false);
                         // Setting SeparateDocument to false also sets the type to None and
                         // registers the config to be cleared on save, so the explicit None that
                         // follows is only a repeat.
@@ -473,10 +474,10 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     SeparateType = SeparationTypeEnum.None;
                 }
 
-                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SEPARATEPROCESS, ProcessType.SEPARATE, value);
+                Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.SeparatePrinterProcess, ProcessType.Separate, value);
                 if (value)
                 {
-                    Locator.CurrentMode.RemoveActivityToBeCleared(SeparateProcess, ProcessType.SEPARATE);
+                    Locator.CurrentMode.RemoveActivityToBeCleared(SeparateProcess, ProcessType.Separate);
                 }
                 else
                 {

@@ -212,7 +212,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         {
                             // This call is expected to make SignActConfig non-null; the check that
                             // follows reads it at once.
-                            BusinessProcessAccessor.AddNewConfig(SignActConfigFactory.Create(), ProcessType.SignAction);
+                            BusinessProcessAccessor.AddNewConfig(SignActConfigFactory.Create(), ProcessType.Sign);
                         }
                         if (SignActConfig.Certificate == null || SignActConfig.Certificate.Binary == null)
                         {
@@ -223,13 +223,13 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         }
                         // When signing is on, the sign config must not be among the activities
                         // cleared on save; when it is off, it is marked for clearing.
-                        Locator.CurrentMode.RemoveActivityToBeCleared(PrinterProcessDef, ProcessType.SignAction);
+                        Locator.CurrentMode.RemoveActivityToBeCleared(PrinterProcessDef, ProcessType.Sign);
                     }
                     else
                     {
                         Locator.CurrentMode.AddActivityToBeClearedOnSave(PrinterConfig.BusinessProcess, BusinessProcessAccessor.SignActConfig);
                     }
-                    Transformer.EnableActivity(PrinterConfig, ProcessType.PrintProcess, ProcessType.SignAction, value);
+                    Transformer.EnableActivity(PrinterConfig, ProcessType.PrinterProcess, ProcessType.Sign, value);
                 }
                 RaisePropertyChanged("SignDocument");
             }

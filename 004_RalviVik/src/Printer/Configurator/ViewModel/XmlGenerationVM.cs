@@ -18,6 +18,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
     using GalaSoft.MvvmLight.Messaging;
     using RalviVik.Silverlight.Localization; 
     using System.Windows.Navigation;
+    using Anchor = RalviVik.Jobs.Config.Anchor;
 
     /// <summary>
     /// XmlGenerationVM

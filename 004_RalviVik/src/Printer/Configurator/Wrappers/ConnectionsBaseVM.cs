@@ -12,6 +12,7 @@ using RalviVik.WAFServices.DataContracts.Common;
 using System.Windows.Controls;
 using RalviVik.Printer.Configurator.Controls.Dialog;
 using GalaSoft.MvvmLight.Messaging;
+using VM = RalviVik.Printer.Configurator.ViewModel.VM;
 using RalviVik.Silverlight.GraphicalEditing4;
 namespace RalviVik.Printer.Configurator.Wrappers
 {

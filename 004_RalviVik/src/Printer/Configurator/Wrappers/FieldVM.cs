@@ -10,7 +10,6 @@ using RalviVik.Jobs.Config;
 using System.Linq;
 using RalviVik.Jobs.Config.Extensions;
 using RalviVik.Printer.Configurator.Infrastructure;
-using RalviVik.Jobs.Common;
 
 namespace RalviVik.Printer.Configurator.Wrappers 
 {

@@ -1,4 +1,3 @@
-using Silverlight.Common.Localization;
 using GalaSoft.MvvmLight;
 using RalviVik.Jobs.Config;
 

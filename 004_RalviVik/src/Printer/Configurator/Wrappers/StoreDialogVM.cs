@@ -1,7 +1,6 @@
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Printer.Configurator.ViewModel;
-using RalviVik.WAFServices.SLClients.FileCabinet;
 
 namespace RalviVik.Printer.Configurator.Wrappers {
 	public class StoreDialogVM : VM {

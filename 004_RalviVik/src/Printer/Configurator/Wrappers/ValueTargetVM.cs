@@ -10,8 +10,6 @@ using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.Printer.Configurator.Helpers;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.ViewModel;
-using Silverlight.Common.Localization;
-using RalviVik.WAFServices.SLClients.FileCabinet;
 
 namespace RalviVik.Printer.Configurator.Wrappers {
 	public class ValueTargetVM : VM {
@@ -326,7 +324,7 @@ namespace RalviVik.Printer.Configurator.Wrappers {
 				} else if( Connection.Source is DateValue ) {
 					return ( ( DateValue )Connection.Source ).Value.ToShortDateString();
 				} else if( Connection.Source is NumericValue ) {
-					float value = ( ( NumericValue )Connection.Source ).Value;
+					float value = ( float )( ( NumericValue )Connection.Source ).Value;
 					if( ParentField == null ) {
 						return value.ToString();
 					}

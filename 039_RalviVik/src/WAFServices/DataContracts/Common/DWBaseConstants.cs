@@ -43,6 +43,44 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ImportParentDirectoryName,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ApplicationName,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ApplicationVersion,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AttachmentName,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        AttachmentsCount,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentUserId,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DocumentCount,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastBasketGuidUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastBasketNameUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastDocTypeUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastFileCabinetGuidUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastRawTextDocumentWithBWGuid,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastRawTextDocumentWithDBGuid,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastStoredDocumentGuid,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastStoredDocumentName,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastUserIdUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastUserNameUsed,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Sendername,
+        UserLongName = CurrentUserLongName,
+        Username = CurrentUserShortName,
+        SourceAppName = SourceApplication,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -318,6 +318,8 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SmartConnectManage,
+        // Members the Printer Configurator (004) names.
+        UserRights = USERMANAGEMENT,
     }
     
     /// <summary>
@@ -599,6 +601,17 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         FileModificationDateTime,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CardDate,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CurrentTime,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LocalDateTime,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Time,
+        Date = CurrentDate,
+        DateTime = CurrentDateTime,
     }
     
     /// <summary>
@@ -701,6 +714,8 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         pdf,
+        // Members the Printer Configurator (004) names.
+        JPG = jpg,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -736,6 +751,14 @@ namespace RalviVik.WAFServices.DataContracts.Common {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         twips,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Millimeter,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Absolute,
+        Inch = inches,
+        Twip = twips,
+        DeviceIndependentUnit = pixels,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -804,6 +827,8 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         [System.Xml.Serialization.XmlEnumAttribute("text/rtf")]
         [System.Runtime.Serialization.EnumMemberAttribute()]
         textrtf,
+        // Members the Printer Configurator (004) names.
+        PDF = applicationpdf,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
@@ -815,6 +840,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         PageNumber,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LastStoredDocumentID,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

@@ -99,6 +99,11 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         CollaborationServer = 29,
+        // Members the Printer Configurator (004) names.
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FileCabinet = 30,
+        Configuration = PrinterConfiguration,
+        PrintConfiguration = PrinterConfiguration,
     }
     #endregion RelationSettingsType
 
@@ -125,7 +130,9 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
         GroupRight = 4,
         // The configurator's names for the same rights.
         Read = Usage,
-        Manage = Admin
+        Manage = Admin,
+        // Members the Printer Configurator (004) names.
+        Execute = Usage,
     }
     #endregion RelationRight
 }

@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight.Messaging;
 
 using RalviVik.Printer.Configurator.ViewModel;
-using RalviVik.Printer.Configurator.Common;
 
 namespace RalviVik.Printer.Configurator.Controls.Dialog
 {

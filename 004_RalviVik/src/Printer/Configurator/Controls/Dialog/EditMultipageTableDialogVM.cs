@@ -13,6 +13,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.Controls.Dialog
 {
@@ -931,7 +932,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         private void OnApplyFinished(FindTableResult result)
         {
             VerifyAndSaveResult(result);
-            Deployment.Current.Dispatcher.BeginInvoke(delegate
+            Deployment.Current.Dispatcher.BeginInvoke(delegate()
             {
                 if (result.Error != null)
                 {

@@ -8,9 +8,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 
-using RalviVik.DocumentAccess.Client.Serialization;
 using RalviVik.Printer.Configurator.ViewModel;
-using RalviVik.Printer.Configurator.Common;
 using RalviVik.Printer.Configurator.ViewModel.Metadata;
 using RalviVik.Printer.Configurator.Wrappers;
 

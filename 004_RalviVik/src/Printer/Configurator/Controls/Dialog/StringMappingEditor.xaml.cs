@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using RalviVik.Jobs.Config;
-using RalviVik.Printer.Configurator.DmPdfPrinterConfig;
 using RalviVik.Printer.Configurator.Resources;
 
 namespace RalviVik.Printer.Configurator.Controls.Dialog
@@ -24,7 +23,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
 			mappingTable.Columns[1].Header = PrinterLanguages.DWPC_StringMapping_ValueHeader;
 		}
 
-		private void mappingTable_RowEditEnded(object sender, DataGridRowEditEndedEventArgs e)
+		private void mappingTable_RowEditEnded(object sender, DataGridRowEditEndingEventArgs e)
 		{
 			var vm = this.DataContext as StringMappingEditorVM;
 			if (vm != null)

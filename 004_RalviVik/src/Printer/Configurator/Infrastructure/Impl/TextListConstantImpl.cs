@@ -11,7 +11,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         public override TextListConstant Create()
         {
             var item = base.Create();
-            item.Value = new ObservableCollection<string>();
+            item.Value = new TextList();
             return item;
         }
     }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using RalviVik.Jobs.Config;
+using RalviVik.WAFServices.DataContracts.Common;
 
 namespace RalviVik.Printer.Configurator.Infrastructure.Modes {
     [GeneratedCode("XMLSchemaImporter", "0.5.5043.34144")]

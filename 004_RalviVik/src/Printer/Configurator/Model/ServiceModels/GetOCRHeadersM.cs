@@ -3,7 +3,6 @@ using RalviVik.Silverlight.WAFClient;
 using RalviVik.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts.OCR;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Jobs.Config.Converter;
 using System;
 
 namespace RalviVik.Printer.Configurator.Model.ServiceModels

@@ -3,7 +3,6 @@ using System.IO;
 using System.Threading;
 using System.Windows;
 using RalviVik.Jobs.Config;
-using RalviVik.Jobs.Config.Converter;
 using RalviVik.Printer.Configurator.Infrastructure;
 using RalviVik.Printer.Configurator.ViewModel;
 using RalviVik.Silverlight.WAFClient;

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows;
 using GalaSoft.MvvmLight.Messaging;
 using RalviVik.WAFServices.DataContracts.Common;
+using Anchor = RalviVik.Jobs.Config.Anchor;
 
 namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
 {

@@ -5,17 +5,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using RalviVik.Components.GraphicalEditing.Contracts;
 using RalviVik.Jobs.Config;
 using RalviVik.Printer.Configurator.Model;
-using RalviVik.Printer.Configurator.ViewModel.Tools;
-using RalviVik.Silverlight.Controls;
-using RalviVik.Silverlight.GraphicalEditing2.ElementProperties;
 using RalviVik.Silverlight.GraphicalEditing4;
-using RalviVik.Silverlight.SLClient.Common;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using RalviVik.Printer.Configurator.ViewModel.FieldPicker;
 using RalviVik.Silverlight.Common;
 
 #endregion

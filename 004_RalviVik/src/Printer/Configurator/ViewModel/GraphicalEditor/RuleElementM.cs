@@ -2,7 +2,6 @@ using System.ComponentModel;
 using GalaSoft.MvvmLight.Command;
 using RalviVik.Jobs.Config;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.WAFServices.SLClients;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Printer.Configurator.Infrastructure;
 

@@ -736,7 +736,7 @@ namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
                     // dispatcher. The node has to take its new canvas position before Top is read
                     // back from the bounding box. MaxHeight depends on Top and is refreshed along
                     // with it.
-                    Deployment.Current.Dispatcher.BeginInvoke(delegate
+                    Deployment.Current.Dispatcher.BeginInvoke(delegate()
                     {
                         Node.RaiseLayoutChanged();
                         RaisePropertyChanged("Top");
@@ -821,7 +821,7 @@ namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
                     this.Node.CanvasLeft = p.Width + xPx;
                     // These notifications are deferred so that Left is read back after the node
                     // has moved. MaxWidth depends on Left and is refreshed along with it.
-                    Deployment.Current.Dispatcher.BeginInvoke(delegate
+                    Deployment.Current.Dispatcher.BeginInvoke(delegate()
                     {
                         Node.RaiseLayoutChanged();
                         this.RaisePropertyChanged("Left");
@@ -897,7 +897,7 @@ namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
                     Node.Width = widthPx;
                     // Deferred like the other setters. A column's width also moves its
                     // neighbouring columns, so every sibling is asked to relayout as well.
-                    Deployment.Current.Dispatcher.BeginInvoke(delegate
+                    Deployment.Current.Dispatcher.BeginInvoke(delegate()
                     {
                         Node.RaiseLayoutChanged();
                         if (Node is ColumnNodeVM)
@@ -982,7 +982,7 @@ namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
                     double typedHeightPx = LengthUnitConvertor.ConvertToPix(this.Unit, value, 150d);
                     double heightPx = Node.Node.Graph.CalculateEffectiveHeightPx(Node.Node, typedHeightPx);
                     Node.Height = heightPx;
-                    Deployment.Current.Dispatcher.BeginInvoke(delegate
+                    Deployment.Current.Dispatcher.BeginInvoke(delegate()
                     {
                         Node.RaiseLayoutChanged();
                         this.RaisePropertyChanged("Height");

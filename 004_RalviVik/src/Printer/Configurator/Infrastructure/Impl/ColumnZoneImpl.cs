@@ -1,0 +1,21 @@
+using System;
+using System.Collections.ObjectModel;
+using RalviVik.Jobs.Config;
+using RalviVik.WAFServices.DataContracts.Common;
+
+namespace RalviVik.Printer.Configurator.Infrastructure.Impl
+{
+    /// <summary>
+    /// New ColumnZone objects get fresh identifiers and empty collections.
+    /// </summary>
+    public class ColumnZoneImpl : ColumnZoneFactoryImpl
+    {
+        public override ColumnZone Create()
+        {
+            var res = base.Create();
+            res.Guid = Guid.NewGuid();
+            res.BoundingBox = new MeasuredRectangle();
+            return res;
+        }
+    }
+}

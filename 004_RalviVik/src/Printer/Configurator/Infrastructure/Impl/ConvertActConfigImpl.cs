@@ -1,0 +1,20 @@
+using System;
+using System.Collections.ObjectModel;
+using RalviVik.Jobs.Config;
+using RalviVik.WAFServices.DataContracts.Common;
+
+namespace RalviVik.Printer.Configurator.Infrastructure.Impl
+{
+    /// <summary>
+    /// New ConvertActConfig objects get fresh identifiers and empty collections.
+    /// </summary>
+    public class ConvertActConfigImpl : ConvertActConfigFactoryImpl
+    {
+        public override ConvertActConfig Create()
+        {
+            var res = base.Create();
+            res.Id = Guid.NewGuid();
+            return res;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.ObjectModel;
+using RalviVik.Jobs.Config;
+using RalviVik.WAFServices.DataContracts.Common;
+
+namespace RalviVik.Printer.Configurator.Infrastructure.Impl
+{
+    /// <summary>
+    /// New MetaZoneDef objects get fresh identifiers and empty collections.
+    /// </summary>
+    public class MetaZoneDefImpl : MetaZoneDefFactoryImpl
+    {
+        public override MetaZoneDef Create()
+        {
+            var res = base.Create();
+            res.SearchStrategy = SearchOnPageFactory.Create();
+            res.Guid = Guid.NewGuid();
+            return res;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.ObjectModel;
+using RalviVik.Jobs.Config;
+using RalviVik.WAFServices.DataContracts.Common;
+
+namespace RalviVik.Printer.Configurator.Infrastructure.Impl
+{
+    /// <summary>
+    /// New StoreActConfig objects get fresh identifiers and empty collections.
+    /// </summary>
+    public class StoreActConfigImpl : StoreActConfigFactoryImpl
+    {
+        public override StoreActConfig Create()
+        {
+            var res = base.Create();
+            res.Id = Guid.NewGuid();
+            return res;
+        }
+    }
+}

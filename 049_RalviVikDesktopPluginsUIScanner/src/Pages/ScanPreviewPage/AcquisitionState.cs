@@ -1,0 +1,11 @@
+namespace RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage
+{
+    /// <summary>
+    /// How an acquisition ended.
+    /// </summary>
+    public enum AcquisitionState
+    {
+        Completed,
+        Canceled,
+    }
+}

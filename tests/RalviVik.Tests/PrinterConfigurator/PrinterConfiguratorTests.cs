@@ -1,0 +1,106 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using RalviVik.Jobs.Config;
+using RalviVik.Jobs.Config.Extensions;
+using RalviVik.Printer.Configurator.Infrastructure;
+using RalviVik.Recognition;
+using RalviVik.WAFServices.DataContracts.Common;
+using Xunit;
+
+namespace RalviVik.Tests.PrinterConfigurator
+{
+    // J26: the Printer Configurator's (004) code that needs no WPF type at run time.
+    public class PrinterConfiguratorTests
+    {
+        private static Connection Conn(ConnectionSource source)
+        {
+            var c = new Connection();
+            c.Source = source;
+            return c;
+        }
+
+        // An SP2-era configuration: a fixed index value per field and a zone connection with a prefix.
+        private static PrinterConfiguration OldConfiguration(out RecognitionField field, out IndexActConfig index, out Connection zoneConnection)
+        {
+            var config = new PrinterConfiguration();
+            config.Header = new PrinterConfigurationHeader { ConfiguredActivities = new ObservableCollection<ConfiguredActivity> { new ConfiguredActivity { Type = ProcessType.Recognize, Configured = true } } };
+            config.BusinessProcess = new PrinterProcessDef { Activities = new ObservableCollection<ActivityDef>(), Configs = new ObservableCollection<ProcessConfig>() };
+            var recognize = new RecognizeActConfig { Id = Guid.NewGuid() };
+            recognize.Header = new RecognitionHeader { Target = new RecognitionTarget { Fields = new ObservableCollection<RecognitionField>() } };
+            recognize.Body = new RecognitionBody { FaceLayouts = new ObservableCollection<FaceLayout>(), ZoneDefs = new ObservableCollection<ZoneDef>(), AnchorDefs = new ObservableCollection<AnchorDef>() };
+            field = new RecognitionField { Guid = Guid.NewGuid(), DBFieldName = "COMPANY", DWFieldType = DWFieldType.Text, ValueTargets = new ObservableCollection<ObservableCollection<Connection>>() };
+            zoneConnection = Conn(new ItemZoneSource { Prefix = "Inv-" });
+            field.ValueTargets.Add(new ObservableCollection<Connection> { zoneConnection });
+            recognize.Header.Target.Fields.Add(field);
+            index = new IndexActConfig { Id = Guid.NewGuid(), Assignments = new ObservableCollection<IndexAssignment>() };
+            index.Assignments.Add(new IndexAssignment { TargetFieldName = "COMPANY", FieldType = DWFieldType.Text, ValueBin = new TextConstant { Value = "ACME" } });
+            index.Assignments.Add(new IndexAssignment { TargetFieldName = "GONE", FieldType = DWFieldType.Text, ValueBin = new TextConstant { Value = "x" } });
+            var accessor = new ProcessDefAccessor(config.BusinessProcess);
+            accessor.AddNewConfig(recognize, ProcessType.Recognize);
+            accessor.AddNewConfig(index, ProcessType.Index);
+            return config;
+        }
+
+        [Fact]
+        public void TransformerMovesOldFixedValuesAndPrefixesIntoConnectionsOnceAndKeepsTheRest()
+        {
+            RecognitionField field; IndexActConfig index; Connection zoneConnection;
+            var config = OldConfiguration(out field, out index, out zoneConnection);
+
+            Assert.True(Transformer.TransformConfigurationToCurrentVersion(config, null));
+
+            var assignment = index.Assignments.Single();
+            var variable = Assert.IsType<TextVariable>(assignment.ValueBin);
+            Assert.Equal(field.Guid.ToString(), variable.Key);
+            Assert.Equal("COMPANY", variable.Name);
+            var sources = field.ValueTargets[0].Select(c => c.Source).ToList();
+            Assert.Equal(3, sources.Count);
+            Assert.Equal("Inv-", Assert.IsType<StringValue>(sources[0]).Value);
+            Assert.Same(zoneConnection.Source, sources[1]);
+            Assert.Equal(string.Empty, zoneConnection.Source.Prefix);
+            Assert.Equal("ACME", Assert.IsType<StringValue>(sources[2]).Value);
+            Assert.NotNull(config.Header.ConfiguratorVersion);
+
+            // A configuration already at the current version stays as it is.
+            Assert.False(Transformer.TransformConfigurationToCurrentVersion(config, null));
+            Assert.Equal(3, field.ValueTargets[0].Count);
+            Assert.Single(index.Assignments);
+        }
+
+        [Fact]
+        public void EnableActivitySwitchesTheBusinessActivityAndItsHeaderStatus()
+        {
+            RecognitionField field; IndexActConfig index; Connection zoneConnection;
+            var config = OldConfiguration(out field, out index, out zoneConnection);
+            var recognizeActivity = new ProcessDefAccessor(config.BusinessProcess).RecognizeActivityDef;
+            recognizeActivity.Enabled = true;
+
+            Transformer.EnableActivity(config, ProcessType.PrinterProcess, ProcessType.Recognize, false);
+
+            Assert.False(recognizeActivity.Enabled);
+            Assert.False(config.GetActivityStatus(ProcessType.Recognize));
+            // The recognize step of the separate process is not one of the header's activities.
+            Assert.False(Transformer.IsActivityReflectedInHeaderActivities(ProcessType.SeparatePrinterProcess, ProcessType.Recognize));
+        }
+
+        [Fact]
+        public void SubstringProcessorExtractsTheSelectedTextAndListItems()
+        {
+            var processor = new SubstringProcessor();
+            const string text = "Invoice No: 4711 Date: 01.02.2020";
+
+            Assert.Equal("4711", processor.Get(text, new SubstringBetween { Prefix = "No:", Postfix = "Date" }));
+            Assert.Equal("01.02.2020", processor.Get(text, new SubstringAfter { Prefix = "Date:", CharCount = -1 }));
+            Assert.Equal("4711", processor.Get(text, new SubstringBefore { Postfix = " Date", CharCount = 4 }));
+            Assert.Equal("No", processor.Get(text, new SubstringAt { CharIndex = 8, CharCount = 2 }));
+            Assert.Equal(string.Empty, processor.Get(text, new SubstringBetween { Prefix = "Total:", Postfix = "Date" }));
+
+            string[] items;
+            Assert.Equal("b", processor.Get(" a ; b ;c", new SeparatedListItem { Infix = ";", ItemIndex = 1 }, out items));
+            Assert.Equal(new[] { "a", "b", "c" }, items);
+            Assert.Equal(new[] { "b", "c" }, processor.GetRange("a;b;c", new SeparatedListItemRange { Infix = ";", ItemIndex = 1, ItemCount = 5 }, out items));
+            Assert.Empty(processor.GetRange("a;b;c", new SeparatedListItemRange { Infix = ";", ItemIndex = 3, ItemCount = 1 }, out items));
+        }
+    }
+}
