@@ -73,7 +73,8 @@ namespace RalviVik.Desktop.CaptureService.Twain
         /// <summary>
         /// Transfers page after page on the hidden window's thread until the source has no sheet left
         /// or isCanceled says stop; each page is written as a BMP into a folder of its own under
-        /// OutputPath and handed to imageAcquired.
+        /// OutputPath and handed to imageAcquired. The folder's name is the page id and the file is the
+        /// page's source image, as the Scanner app's document producer reads them: {OutputPath}/{id:N}/sourceImage.bmp.
         /// </summary>
         public static void Acquire(DeviceInformation device, AcquisitionProperties properties, Action<AcquiredImage> imageAcquired, Func<bool> isCanceled)
         {
@@ -96,9 +97,9 @@ namespace RalviVik.Desktop.CaptureService.Twain
                             break;
                         }
                         bool isFront = !duplex || page % 2 == 1;
-                        var folder = Path.Combine(properties.OutputPath ?? Path.GetTempPath(), Guid.NewGuid().ToString());
+                        var folder = Path.Combine(properties.OutputPath ?? Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                         Directory.CreateDirectory(folder);
-                        var path = Path.Combine(folder, Helper.GetTempFileName());
+                        var path = Path.Combine(folder, "sourceImage.bmp");
                         bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
                         var image = new AcquiredImage
                         {

@@ -84,7 +84,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
 		/// <param name="fileName">Path to where the data is saved to</param>
 		private void SaveData(String data, String fileName) {
 			try {
-				using (IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForDomain()) {
+				using (IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForApplication()) {
 					FileMode mode = FileMode.CreateNew;
 
 					// CreateNew fails when the file already exists, so an existing file is opened
@@ -121,7 +121,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
 			Dictionary<Guid, RecentHeader> headers = new Dictionary<Guid, RecentHeader>();
 			try {
 
-				using (IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForDomain()) {
+				using (IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForApplication()) {
 
 					System.IO.IsolatedStorage.IsolatedStorageFile.GetUserStoreForSite();
 					if (isoStore.FileExists(this.filename)) {

@@ -25,6 +25,9 @@ namespace Telerik.Windows.Controls
         public event EventHandler<RowUnloadedEventArgs> RowUnloaded;
         public new event EventHandler<GridViewSelectedCellsChangedEventArgs> SelectedCellsChanged;
 
+        /// <summary>Raised when the grid has taken a new items source.</summary>
+        public event EventHandler<EventArgs> DataLoaded;
+
         public void ScrollIntoView(GridViewCellInfo cell)
         {
             ScrollIntoView(cell.Item, cell.Column);
@@ -33,6 +36,12 @@ namespace Telerik.Windows.Controls
         protected override DependencyObject GetContainerForItemOverride()
         {
             return new GridViewRow();
+        }
+
+        protected override void OnItemsSourceChanged(System.Collections.IEnumerable oldValue, System.Collections.IEnumerable newValue)
+        {
+            base.OnItemsSourceChanged(oldValue, newValue);
+            DataLoaded?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnLoadingRow(DataGridRowEventArgs e)

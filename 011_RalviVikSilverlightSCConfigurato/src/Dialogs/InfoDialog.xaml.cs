@@ -15,6 +15,14 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Dialogs
         ChildWindow window;
         WarningLevel warningLevel;
 
+        // WPF gives named resources no fields: the brushes are read from the resources by their keys.
+        private System.Windows.Media.Brush infoBorderBrush { get { return (System.Windows.Media.Brush)Resources["infoBorderBrush"]; } }
+        private System.Windows.Media.Brush infoBackgroundBrush { get { return (System.Windows.Media.Brush)Resources["infoBackgroundBrush"]; } }
+        private System.Windows.Media.Brush warningBorderBrush { get { return (System.Windows.Media.Brush)Resources["warningBorderBrush"]; } }
+        private System.Windows.Media.Brush warningBackgroundBrush { get { return (System.Windows.Media.Brush)Resources["warningBackgroundBrush"]; } }
+        private System.Windows.Media.Brush errorBorderBrush { get { return (System.Windows.Media.Brush)Resources["errorBorderBrush"]; } }
+        private System.Windows.Media.Brush errorBackgroundBrush { get { return (System.Windows.Media.Brush)Resources["errorBackgroundBrush"]; } }
+
         public InfoDialog(string Msg, ChildWindow wnd)
         {
             InitializeComponent();

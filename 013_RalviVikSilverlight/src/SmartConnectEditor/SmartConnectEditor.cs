@@ -12,7 +12,6 @@ namespace RalviVik.Silverlight.SmartConnectEditor
     using Common;
     using GraphicalEditing;
     using RalviVik.WAFServices.DataContracts.SmartConnect;
-    using Definition;
     using RalviVik.Silverlight.SCConfigurator.Common.Enums;
     using System.Text;
     using RalviVik.Silverlight.SCConfigurator.Common;
@@ -178,10 +177,10 @@ namespace RalviVik.Silverlight.SmartConnectEditor
         {
             SCGraphView graphView = CurrentGraphView as SCGraphView;
 
-            if (e.SelectedTabType == TabsheetTabType.FIELDS)
+            if (e.SelectedTabType == TabsheetTabType.Fields)
             {
                 graphView.ShowTargetSymbols();
-                SelectedEditorTabsheetType = TabsheetTabType.FIELDS;
+                SelectedEditorTabsheetType = TabsheetTabType.Fields;
                 // ActiveTabIsFields is only set on a return from Elements, which arms the
                 // re-registration in OnExternalNodeViewsAvailableReceived.
                 if (LastTabWasElements)
@@ -198,7 +197,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
                 // Target symbols right of the scroll viewer's right edge plus an 11 pixel margin
                 // are hidden while the Elements tab is active.
                 graphView.HideTargetSymbols(scrollViewerRect.Right + 11);
-                SelectedEditorTabsheetType = TabsheetTabType.ELEMENTS;
+                SelectedEditorTabsheetType = TabsheetTabType.Elements;
             }
             RefreshLinkViewStub();
         }
@@ -207,7 +206,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
 
         public override bool CanUpdateTargetAnchorTerminalPoints()
         {
-            return SelectedEditorTabsheetType == TabsheetTabType.FIELDS;
+            return SelectedEditorTabsheetType == TabsheetTabType.Fields;
         }
 
         /// <summary>
@@ -246,7 +245,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             SmartConnectionView linkViewStub = new SmartConnectionView(CurrentGraphView, new Point(0, 0));
             // The stub starts hidden and unconnected; it only appears once a zone gains focus.
             linkViewStub.Visibility = System.Windows.Visibility.Collapsed;
-            linkViewStub.ConnectionState = ConnectionState.NONE;
+            linkViewStub.ConnectionState = ConnectionState.Unconnected;
 
             GraphVM graphVM = CurrentGraphView.DataContext as GraphVM;
             
@@ -299,7 +298,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
                     }
 
                     LinkViewStub.Visibility = Visibility.Collapsed;
-                    LinkViewStub.ConnectionState = ConnectionState.NONE;
+                    LinkViewStub.ConnectionState = ConnectionState.Unconnected;
 
                     GraphVM graphVM = CurrentGraphView.DataContext as GraphVM;
                     CurrentGraphView.DraggedLinkType = graphVM.Model.ModelType.GetLinkType("SmartConnection");
@@ -317,7 +316,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
                 else
                 {
                     // An inspected stub stays visible and draggable when the zone loses focus.
-                    if (LinkViewStub.ConnectionState != ConnectionState.INSPECTED)
+                    if (LinkViewStub.ConnectionState != ConnectionState.Connecting)
                     {
                         CurrentGraphView.DraggedLinkView = null;
                         LinkViewStub.Visibility = Visibility.Collapsed;
@@ -339,7 +338,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             if ( ((TypeDefinition) e.NodeType.TypeDefinition).ViewRuntimeType == typeof(SmartButtonView))
             {
                 EventService.Aggregator.GetEvent<ShowMessageBox>().Publish(
-                    new ShowMessageBoxEventArgs(this, MessageType.WARNING, LangWrapper.GetString("SmartConnectEditor_PopupMessages_CouldNotAddButton")));
+                    new ShowMessageBoxEventArgs(this, MessageType.Warning, LangWrapper.GetString("SmartConnectEditor_PopupMessages_CouldNotAddButton")));
             }
             else
             {
@@ -367,7 +366,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             string formattedMessage = LangWrapper.GetFormattedString("SmartConnectEditor_PopupMessages_AnchorsNotFound", stringBuilder.ToString());
 
             EventService.Aggregator.GetEvent<ShowMessageBox>().Publish(
-                new ShowMessageBoxEventArgs(this, MessageType.INFO, 
+                new ShowMessageBoxEventArgs(this, MessageType.Info, 
                     LangWrapper.GetString("SmartConnectEditor_PopupMessages_AnchorsNotFound_MI"), formattedMessage));
         }
 
@@ -383,7 +382,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             string formattedMessage = LangWrapper.GetFormattedString("SmartConnectEditor_PopupMessages_ElementsOutsideWindow", stringBuilder.ToString());
 
             EventService.Aggregator.GetEvent<ShowMessageBox>().Publish(
-                new ShowMessageBoxEventArgs(this, MessageType.INFO, 
+                new ShowMessageBoxEventArgs(this, MessageType.Info, 
                     LangWrapper.GetString("SmartConnectEditor_PopupMessages_ElementsOutsideWindow_MI"), formattedMessage));
         }
 

@@ -46,6 +46,8 @@ namespace RalviVik.Tests.Scanning
                         Resolution = Resolution.DPI150, Chromaticity = Chromaticity.Grayscale, OutputPath = output };
                     facade.AcquireAsync(device, properties).Wait();
                     Assert.Equal(new[] { 1, 2 }, images.Select(i => i.TotalOrdinal));
+                    // 049 takes the page id from the page's folder and reads the page at {OutputPath}/{id:N}/sourceImage.bmp.
+                    Assert.Equal(Path.Combine(output, Guid.Parse(new FileInfo(images[1].Path).Directory.Name).ToString("N"), "sourceImage.bmp"), images[1].Path);
                     using (var page = new Bitmap(images[1].Path))
                     {
                         Assert.Equal(new Size(874, 1240), page.Size);

@@ -141,7 +141,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl
         private string GetPathForTempImages()
         {
             string roamingAppData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            string pathToTemp     = System.IO.Path.Combine(roamingAppData, @"RalviVik\Desktop\DWScannerTemp");
+            string pathToTemp     = System.IO.Path.Combine(roamingAppData, @"RalviVik\Desktop\ValmeMexTemp");
             return pathToTemp;
         }
 

@@ -8,6 +8,7 @@ using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using System.Collections.Generic;
+using RalviVik.Jobs.Config.Extensions;
 
 #endregion // End NAMESPACES.
 

@@ -7,7 +7,6 @@ using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.Localization;
 using System.Reflection;
-using RalviVik.WAFServices.SLDataContracts;
 using Microsoft.Practices.Prism.Commands;
 using Telerik.Windows.Controls.GridView;
 

@@ -1,0 +1,9 @@
+namespace RalviVik.Silverlight.SmartConnectEditor
+{
+    using RalviVik.Silverlight.GraphicalEditing;
+
+    /// <summary>The screenshot node beneath all other elements.</summary>
+    public class ScreenshotView : NodeView
+    {
+    }
+}

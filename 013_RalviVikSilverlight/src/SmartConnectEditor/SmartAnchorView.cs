@@ -1,0 +1,9 @@
+namespace RalviVik.Silverlight.SmartConnectEditor
+{
+    using RalviVik.Silverlight.GraphicalEditing;
+
+    /// <summary>An anchor on the screenshot that locates the zones.</summary>
+    public class SmartAnchorView : NodeView
+    {
+    }
+}

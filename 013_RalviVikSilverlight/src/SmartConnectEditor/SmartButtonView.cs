@@ -1,0 +1,9 @@
+namespace RalviVik.Silverlight.SmartConnectEditor
+{
+    using RalviVik.Silverlight.GraphicalEditing;
+
+    /// <summary>The SmartConnect button placed on the captured window.</summary>
+    public class SmartButtonView : NodeView
+    {
+    }
+}

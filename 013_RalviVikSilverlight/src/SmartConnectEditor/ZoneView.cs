@@ -1,0 +1,9 @@
+namespace RalviVik.Silverlight.SmartConnectEditor
+{
+    using RalviVik.Silverlight.GraphicalEditing;
+
+    /// <summary>Base of the zone views on the screenshot (item and list zones); a link starts at a zone.</summary>
+    public abstract class ZoneView : NodeView
+    {
+    }
+}

@@ -1,0 +1,144 @@
+namespace RalviVik.Tests.SCConfigurator
+{
+    using System;
+    using System.Globalization;
+    using System.Linq;
+    using System.ServiceModel;
+    using System.Threading;
+    using Microsoft.Practices.Prism.Events;
+    using RalviVik.Silverlight.Common;
+    using RalviVik.Silverlight.Localization;
+    using RalviVik.Silverlight.SCConfigurator.Common.Wrappers;
+    using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
+    using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
+    using RalviVik.Silverlight.SCConfigurator.Common.Events;
+    using RalviVik.Silverlight.SCConfigurator.Model;
+    using RalviVik.Tests.WafSettings;
+    using RalviVik.WAFServices;
+    using RalviVik.WAFServices.Clients;
+    using RalviVik.WAFServices.DataContracts.Common;
+    using RalviVik.WAFServices.DataContracts.FileCabinet;
+    using RalviVik.WAFServices.DataContracts.Locks;
+    using RalviVik.WAFServices.DataContracts.SettingsService;
+    using RalviVik.WAFServices.DataContracts.SmartConnect;
+    using Xunit;
+
+    public class SCModelProviderTests : IClassFixture<SettingsServerFixture>
+    {
+        private readonly SettingsServerFixture fixture;
+
+        public SCModelProviderTests(SettingsServerFixture fixture)
+        {
+            this.fixture = fixture;
+            SynchronizationContext.SetSynchronizationContext(null);
+        }
+
+        /// <summary>The provider as the application builds it: with the language wrapper (no strings loaded: keys stand for texts).</summary>
+        private static SCModelProvider NewProvider(SettingsServiceClient client)
+        {
+            return new SCModelProvider(new LanguageWrapper(new LocalizationHandler(null, null, "RalviVik.Silverlight.SCConfigurator", "en-US")), client, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Starts an operation and waits for the configurator event it ends with.</summary>
+        private static TPayload Next<TEvent, TPayload>(Action start, Func<TPayload, bool> match = null)
+            where TEvent : CompositePresentationEvent<TPayload>, new()
+        {
+            TPayload result = default(TPayload);
+            var done = new ManualResetEvent(false);
+            Action<TPayload> handler = p => { if (match == null || match(p)) { result = p; done.Set(); } };
+            EventService.Aggregator.GetEvent<TEvent>().Subscribe(handler);
+            try
+            {
+                start();
+                Assert.True(done.WaitOne(30000), typeof(TEvent).Name + " not published");
+            }
+            finally
+            {
+                EventService.Aggregator.GetEvent<TEvent>().Unsubscribe(handler);
+            }
+            return result;
+        }
+
+        /// <summary>Tries the lock from another session (and gives it back when granted).</summary>
+        private DWLockedResponse LockFromOtherSession(ClientServiceSession other, Guid guid)
+        {
+            var client = fixture.NewClient();
+            var item = new LockItem { SettingType = DWLockedSettings.SmartConnect, SettingID = guid };
+            LockSettingsCompletedEventArgs result = null;
+            var done = new ManualResetEvent(false);
+            client.LockSettingsCompleted += (s, e) => { result = e; done.Set(); };
+            client.LockSettingsAsync(other, new System.Collections.ObjectModel.ObservableCollection<LockItem> { item });
+            Assert.True(done.WaitOne(30000), "no lock answer");
+            Assert.Null(result.Error);
+            var response = result.Result.Single().Response;
+            if (response == DWLockedResponse.Okay) client.ClearLockAsync(other, item);
+            return response;
+        }
+
+        [Fact]
+        public void LogsIn_LoadsCabinetsAndDialogs_SavesLocksReadsBackAndUnlocks()
+        {
+            var client = fixture.NewClient();
+            var session = client.LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
+            var other = fixture.NewClient().LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
+            var provider = NewProvider(client);
+            EventService.Aggregator.GetEvent<LoginFinished>().Publish(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = session } });
+
+            Assert.NotNull(Next<FileCabinetHeadersLoaded, FileCabinetHeadersLoadedEventArgs>(provider.StartLoadingFileCabinetHeaders).Headers);
+            Assert.NotNull(Next<DialogHeadersLoaded, DialogHeadersLoadedEventArgs>(() => provider.StartLoadingDialogHeaders(DialogTypes.Search)).SearchDialogHeaders);
+
+            provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndex);
+            var guid = provider.CurrentConfiguration.Header.Guid;
+            provider.CurrentConfiguration.Header.Name = "Invoices";
+            Next<SmartConnectHeadersLoaded, SmartConnectHeadersLoadedEventArgs>(() => provider.SaveCurrentConfiguration(SaveFlags.New), e => e.Headers.Any(h => h.Guid == guid));
+            Assert.False(provider.IsCurrentConfigurationChanged);
+
+            provider.CloseCurrentConfiguration(false);
+            var loaded = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => provider.StartLoadingSmartConnectConfiguration(guid));
+            Assert.Equal("Invoices", loaded.LoadedConfiguration.Header.Name);
+            Assert.Equal(guid, provider.CurrentConfiguration.Header.Guid);
+            Assert.Equal(DWLockedResponse.LockedByOther, LockFromOtherSession(other, guid));
+
+            provider.UnLockConfiguration(guid);
+            var deadline = DateTime.UtcNow.AddSeconds(30);
+            while (LockFromOtherSession(other, guid) != DWLockedResponse.Okay)
+            {
+                Assert.True(DateTime.UtcNow < deadline, "the configuration stayed locked");
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void SaveValidator_RefusesSaveAsUnderAnotherConfigurationsName()
+        {
+            var provider = NewProvider(new SettingsServiceClient(new BasicHttpBinding(), new EndpointAddress(fixture.Url)));
+            var stored = new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Orders" };
+            provider.Headers.Add(stored);
+            provider.CurrentConfiguration = new SmartConnectConfiguration(SmartConnectType.SmartIndex);
+            provider.CurrentConfiguration.Header.Guid = Guid.NewGuid();
+            provider.CurrentConfiguration.Header.Name = "Orders";
+            var validator = new SaveValidator(provider);
+
+            var refused = validator.ValidateOperation(SaveType.SaveAs);
+            Assert.Equal(SaveResultType.DuplicateName, refused.ResultType);
+            Assert.Same(stored, refused.ResultObject);
+
+            provider.CurrentConfiguration.Header.Name = "Orders 2";
+            Assert.Equal(SaveResultType.OK, validator.ValidateOperation(SaveType.SaveAs).ResultType);
+        }
+
+        [Fact]
+        public void DialogChanger_TakesTheNewDialogsLockAndTheCabinetsFixedText()
+        {
+            var field = new RecognitionField { Locked = false, FixedEntry = "old" };
+            var dialogField = new DialogField { Locked = true, FixedEntry = "from dialog" };
+            var cabinetField = new Field { FixedEntry = FixedEntryTypes.Text, FixedValue = "from cabinet" };
+
+            Assert.True(DialogChanger.EnrichRecognitionField(field, dialogField, cabinetField));
+            Assert.True(field.Locked);
+            Assert.Equal("from cabinet", field.FixedEntry);
+            Assert.Equal(FixedEntryTypes.Text.ToString(), field.FCFixedEntryType);
+            Assert.False(DialogChanger.EnrichRecognitionField(field, dialogField, cabinetField));
+        }
+    }
+}
