@@ -25,15 +25,6 @@ namespace RalviVik.Tests.DesktopClients
 
     public class DesktopClientsTests
     {
-        private static string FreeUrl(string path)
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return "http://127.0.0.1:" + port + "/" + path;
-        }
-
         private static string B64(string s)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(s));
@@ -55,7 +46,7 @@ namespace RalviVik.Tests.DesktopClients
         [Fact]
         public void HostedServiceIsReachedByTheInternalManagerClientWithTheWindowsUser()
         {
-            var url = FreeUrl("ServicesManager");
+            var url = ProgramRunner.FreeUrl("ServicesManager");
             var service = new ServicesManager();
             var host = HttpServiceHostFactory.Create(service, new[] { new Uri(url) }, "http://dev.ralvivik.com/desktopConfig",
                 typeof(IServicesManagerComplete).FullName, false, null, false);
@@ -91,7 +82,7 @@ namespace RalviVik.Tests.DesktopClients
         [Fact]
         public void EveryClientFactoryReachesALocalServiceWithTheAuthenticationHeaders()
         {
-            var url = FreeUrl("svc");
+            var url = ProgramRunner.FreeUrl("svc");
             var calls = new Dictionary<string, NameValueCollection>();
             var listener = new HttpListener();
             listener.Prefixes.Add(url + "/");
@@ -164,7 +155,7 @@ namespace RalviVik.Tests.DesktopClients
         [Fact]
         public void HypermediaClientFollowsRelationsWithGetAndXmlPost()
         {
-            var baseUrl = FreeUrl("");
+            var baseUrl = ProgramRunner.FreeUrl("");
             var listener = new HttpListener();
             listener.Prefixes.Add(baseUrl);
             listener.Start();

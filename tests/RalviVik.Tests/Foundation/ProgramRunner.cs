@@ -2,6 +2,8 @@ namespace RalviVik.Tests
 {
     using System.Diagnostics;
     using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
 
     /// <summary>Runs one of the tree's programs under Mono, as its README command does.</summary>
     public static class ProgramRunner
@@ -16,6 +18,21 @@ namespace RalviVik.Tests
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(info);
+        }
+
+        /// <summary>A loopback port that no listener holds now.</summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static string FreeUrl(string path)
+        {
+            return "http://127.0.0.1:" + FreePort() + "/" + path;
         }
 
         public static string Run(string exe, string arguments, out string error)

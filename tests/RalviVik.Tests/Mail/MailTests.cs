@@ -73,7 +73,7 @@ namespace RalviVik.Tests.Mail
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "attached content");
-            int port = FreePort();
+            int port = ProgramRunner.FreePort();
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/ews/");
             listener.Start();
@@ -114,14 +114,6 @@ namespace RalviVik.Tests.Mail
             }
         }
 
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
 
         /// <summary>The server side of one SMTP session; returns the DATA it received.</summary>
         private static string Converse(TcpListener listener, List<string> recipients)

@@ -23,7 +23,7 @@ namespace RalviVik.Tests.OCR
         [Fact]
         public void ProviderWorkerReadsAPrintedLineAndEndsWithItsParent()
         {
-            string url = Url("DwOCR/ProviderService");
+            string url = ProgramRunner.FreeUrl("DwOCR/ProviderService");
             using (var parent = Process.Start(new ProcessStartInfo("sleep", "120") { UseShellExecute = false }))
             using (var worker = ProgramRunner.Start("RalviVik.OCR.Services.ProviderServiceConsole.exe", parent.Id + " " + url))
             {
@@ -44,8 +44,8 @@ namespace RalviVik.Tests.OCR
         {
             string work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
             File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
-                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", Url("DwOCR/ProviderService")));
-            string serviceUrl = Url("DwOCR/Service"), httpUrl = Url("DwOCR/Http");
+                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", ProgramRunner.FreeUrl("DwOCR/ProviderService")));
+            string serviceUrl = ProgramRunner.FreeUrl("DwOCR/Service"), httpUrl = ProgramRunner.FreeUrl("DwOCR/Http");
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + httpUrl)
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
@@ -97,15 +97,6 @@ namespace RalviVik.Tests.OCR
                 bitmap.Save(file, ImageFormat.Png);
             }
             return file;
-        }
-
-        private static string Url(string path)
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return "http://127.0.0.1:" + port + "/" + path;
         }
 
         private static void WaitForLine(Process process, string text)

@@ -22,7 +22,7 @@ namespace RalviVik.Tests.Scanning
         [Fact]
         public void HostListsCapabilitiesAcquiresCancelsAndShutsDownWhenAsked()
         {
-            var url = "http://127.0.0.1:" + FreePort() + "/CaptureService";
+            var url = "http://127.0.0.1:" + ProgramRunner.FreePort() + "/CaptureService";
             var output = Path.Combine(Path.GetTempPath(), "scanning-" + Guid.NewGuid().ToString("N"));
             using (var host = StartHost(Process.GetCurrentProcess().Id + " " + url))
             {
@@ -114,13 +114,5 @@ namespace RalviVik.Tests.Scanning
             throw new TimeoutException("the capture service host did not come up");
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
     }
 }

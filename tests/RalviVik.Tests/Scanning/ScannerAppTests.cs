@@ -35,7 +35,7 @@ namespace RalviVik.Tests.Scanning
         [Fact]
         public void ScannedPagesBecomeASearchablePdfQueuedAsAJob()
         {
-            var jobUrl = Url("RalviVik/JobManager");
+            var jobUrl = ProgramRunner.FreeUrl("RalviVik/JobManager");
             string ocrUrl;
             using (StartOcrService(out ocrUrl))
             using (JobManager.Instance.Open(jobUrl))
@@ -109,9 +109,9 @@ namespace RalviVik.Tests.Scanning
         {
             string work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
             File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
-                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", Url("DwOCR/ProviderService")));
-            serviceUrl = Url("DwOCR/Service");
-            var host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + Url("DwOCR/Http"))
+                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", ProgramRunner.FreeUrl("DwOCR/ProviderService")));
+            serviceUrl = ProgramRunner.FreeUrl("DwOCR/Service");
+            var host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + ProgramRunner.FreeUrl("DwOCR/Http"))
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
             });
@@ -127,15 +127,6 @@ namespace RalviVik.Tests.Scanning
                     host.Kill();
                 }
             });
-        }
-
-        private static string Url(string path)
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return "http://127.0.0.1:" + port + "/" + path;
         }
 
         private class Stopper : IDisposable

@@ -25,11 +25,7 @@ namespace RalviVik.Tests.WafSettings
 
         public SettingsServerFixture()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Url = "http://127.0.0.1:" + port + "/SettingsService";
+            Url = ProgramRunner.FreeUrl("SettingsService");
             server = ProgramRunner.Start("RalviVik.WAFServices.SettingsServer.exe", Url + " admin secret Org");
             Assert.Contains("listening", server.StandardOutput.ReadLine());
         }
