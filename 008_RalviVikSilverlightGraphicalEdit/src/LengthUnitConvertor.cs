@@ -20,6 +20,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             {
                 case LengthUnit.cms:
                     return value / 2.54 * dpi;
+                case LengthUnit.Millimeter:
+                    return value / 25.4 * dpi;
                 case LengthUnit.inches:
                     return value * dpi;
                 case LengthUnit.pixels:
@@ -45,6 +47,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             {
                 case LengthUnit.cms:
                     return pixels / dpi * 2.54;
+                case LengthUnit.Millimeter:
+                    return pixels / dpi * 25.4;
                 case LengthUnit.inches:
                     return pixels / dpi;
                 case LengthUnit.pixels:

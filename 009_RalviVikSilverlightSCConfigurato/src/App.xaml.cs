@@ -39,7 +39,7 @@ namespace RalviVik.Silverlight.SCConfigurator
             // Handlers are attached before InitializeComponent so that startup and errors raised
             // while loading App.xaml are caught.
             this.Startup += this.Application_Startup;
-            this.UnhandledException += this.Application_UnhandledException;
+            this.DispatcherUnhandledException += (s, a) => { var e = new ApplicationUnhandledExceptionEventArgs(a.Exception, a.Handled); this.Application_UnhandledException(s, e); a.Handled = e.Handled; };
 
             // Setting the theme
             StyleManager.ApplicationTheme = new BlueTheme();
@@ -73,7 +73,7 @@ namespace RalviVik.Silverlight.SCConfigurator
             this.SCC.LoadLocalizedStrings(args);
 
             // Show the main view.
-            RootVisual = this.SCC.View;
+            this.RootVisual = this.SCC.View;
         }
 
         /// <summary>

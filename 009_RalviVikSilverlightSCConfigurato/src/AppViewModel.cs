@@ -1628,7 +1628,7 @@ Model.CurrentConfiguration.Body.Sample.FaceSamples.FaceSample.Image.Data.Length 
         /// </summary>
         private void OnAskForUnlockConfirmed(ConfirmDialogArgs e)
         {
-            if (e.DialogResult == NotificationWindowButtonType.OK)
+            if (e.DialogResult == NotificationWindowButtonType.Yes)
             {
                 AskForUnlockEventArgs args = e.Tag as AskForUnlockEventArgs;
                 Guid confID = Guid.Empty;

@@ -17,6 +17,7 @@ namespace RalviVik.Silverlight.SCConfigurator
     using Controls4;
     using SCConfigurator.Resources;
     using ViewModels;
+    using RalviVik.Settings;
 
     /// <summary>
     /// MainView model core container. All main view modules and models receive a reference to this object.
@@ -77,7 +78,7 @@ namespace RalviVik.Silverlight.SCConfigurator
                     this.CurrentCulture = new CultureInfo(initParams["culture"]);
                 }
 
-                string proxyAddress = "http://127.0.0.1:8889/RalviVik/Settings/SettingsService.svc";
+                string proxyAddress = initParams.ContainsKey("settingsService") ? initParams["settingsService"] : "http://127.0.0.1:8889/RalviVik/Settings/SettingsService.svc";
 
                 this.SettingsService = new SettingsServiceManager(proxyAddress);
             }
@@ -281,7 +282,7 @@ namespace RalviVik.Silverlight.SCConfigurator
         /// Resources are swapped and helpers re-initialised before the event is published, so
         /// subscribers read the new strings.
         /// </summary>
-        internal void LoadLocalizedStrings(Localization.LocalizedStringsChangedArgs args)
+        internal void LoadLocalizedStrings(RalviVik.Silverlight.Localization.LocalizedStringsChangedArgs args)
         {
             (App.Current.Resources["LocStrings"] as CustomResources).LocalizedStrings = args.Resources.LocalizedStrings;
             Common.CommonHelper.InitializeResources(LanguageHandler);

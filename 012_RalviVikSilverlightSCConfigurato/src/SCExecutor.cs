@@ -475,7 +475,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
       {
         EventService.Aggregator.GetEvent<ShowMessageBox>()
         .Publish(new ShowMessageBoxEventArgs(this,
-                 MessageType.Info,
+                 MessageType.TestResults,
                  serviceModel.Result));
       }
 

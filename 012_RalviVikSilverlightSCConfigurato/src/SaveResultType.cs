@@ -20,7 +20,10 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
         /// <summary>
         /// No need to save
         /// </summary>
-        NoNeedToSave
+        NoNeedToSave,
+        // The save manager's (009) names for the same outcomes.
+        Deny = DuplicateName,
+        DoSave = OK
     }
 
     /// <summary>
@@ -34,6 +37,16 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
         SaveAndClose,
         StartNew,
         Close,
-        None
+        None,
+        // The save manager's (009) names for the same requests.
+        SaveCurrent = Save,
+        AskToSaveClose = SaveFromClose,
+        AskToSaveNew = StartNew,
+        CloseAfterSave = SaveAndClose,
+        // The application view model's (009) names, each the request the save manager handles.
+        NoInfo = Save,
+        NameInfo = SaveAs,
+        CloseInfo = Close,
+        Modify = SaveFromClose
     }
 }

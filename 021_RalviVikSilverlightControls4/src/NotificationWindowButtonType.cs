@@ -14,10 +14,10 @@ namespace RalviVik.Silverlight.Controls4
         /// Don't show buttons: use window for your own GUI and functionality
         /// </summary>
         None,
-        // Members the Printer Configurator (004) names.
-        Right,
-        Apply,
+        // Members the Printer Configurator (004) names: other names for the Yes and No buttons the dialog reports.
+        Right = Yes,
+        Apply = No,
         Negative = No,
-        Button2 = No,
+        Button2 = Yes,
     }
 }

@@ -11,5 +11,10 @@ namespace RalviVik.Desktop.SmartConnect.Common
          ,editconfigfromscr
          ,duplicateconfigfromscr
          ,none
+         // The configurator's (009) start actions.
+         ,CaptureAndImport
+         ,Open
+         ,StartPage
+         ,None
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.WAFServices.DataContracts.Common.Workflow;
 using System.Windows;
 
 namespace RalviVik.Silverlight.SCConfigurator.Infrastructure

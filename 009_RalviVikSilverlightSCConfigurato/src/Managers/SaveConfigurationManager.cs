@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
-using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects.SmartConnect;
 using RalviVik.Silverlight.SCConfigurator.Common.MessageBoxArgs;
 using RalviVik.Silverlight.SCConfigurator.Model;
 using RalviVik.Silverlight.SCConfigurator.ViewModels;

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Practices.Prism.Regions;
 using RalviVik.Silverlight.SCConfigurator.Common;
-using RalviVik.Silverlight.SCConfigurator.Controls.GraphicalEditor.PreScanning;
-using RalviVik.Silverlight.SCConfigurator.Controls.UserControls;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.WAFServices.DataContracts.SettingsService;
 using RalviVik.WAFServices.DataContracts.Common;

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Resources;
 using RalviVik.Silverlight.SCConfigurator.Resources;
 using RalviVik.Silverlight.Common;
-using ControlResources =RalviVik.Silverlight.SCConfigurator.Controls.Resources;
 
 namespace RalviVik.Silverlight.SCConfigurator.Resources
 {

@@ -2,7 +2,6 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {
     using System;
     using Microsoft.Practices.Prism.Commands;
-    using SiteNavigation;
     using Common.EventArgs;
 
     public class CapturePageViewModel : BaseViewModel

@@ -14,6 +14,8 @@ using RalviVik.Silverlight.SCConfigurator.Infrastructure;
 using RalviVik.WAFServices.DataContracts.OCR;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using EventService = RalviVik.Silverlight.Common.EventService;
+using Events = RalviVik.Silverlight.SCConfigurator.Common.Events;
+using Enums = RalviVik.Silverlight.SCConfigurator.Common.Enums;
 
 #endregion
 

@@ -7,8 +7,6 @@ using System.Linq;
 using System.Windows;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.Silverlight.Common;
-using RalviVik.Silverlight.Common.Events;
-using RalviVik.Silverlight.Common.Resources;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.Silverlight.GraphicalEditing;
 using RalviVik.Silverlight.Localization;
@@ -18,8 +16,6 @@ using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.SCConfigurator.Common.FormatDialogs;
-using RalviVik.Silverlight.SCConfigurator.Common.ResourceFiles;
-using RalviVik.Silverlight.SCConfigurator.Common.Utilities;
 using RalviVik.Silverlight.SCConfigurator.Controls;
 using RalviVik.Silverlight.SCConfigurator.Controls.DefineFormatDialogs;
 using RalviVik.Silverlight.SCConfigurator.Controls.FixedValueDialogs;
@@ -498,7 +494,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         /// </summary>
         public void OnSelectedElementChanged(SelectElementEventArgs e)
         {
-            if (e.ToSelectionState == SelectionState.Selected || e.ToSelectionState == SelectionState.PositionedAndSelected)
+            if (e.ToSelectionState == SelectionState.Selected || e.ToSelectionState == SelectionState.SelectedDragged)
             {
                 PropPanelVM.Element = SelectedElement;
                 OnPropertyChanged("SelectedElement");

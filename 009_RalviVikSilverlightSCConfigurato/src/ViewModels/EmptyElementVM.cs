@@ -2,13 +2,12 @@ using System.Windows.Controls;
 
 using RalviVik.Silverlight.SCConfigurator.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
-using RalviVik.Silverlight.SCConfigurator.Model.Data.DataProxies;
-using RalviVik.WAFServices.DataContracts.IndexData;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 
 
 using RalviVik.Silverlight.GraphicalEditing;
 using RalviVik.Silverlight.SCConfigurator.Common.MessageBoxArgs;
+using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
 	/// <summary>
@@ -43,7 +42,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
 		#region Public Properties
 		public override ElementType ElementType
 		{
-			get { return ElementType.Empty; }
+			get { return ElementType.None; }
 		}
 		public override string VMType {
 			get {

@@ -6,10 +6,7 @@ using System.Windows;
 using System.ComponentModel;
 
 using System.Windows.Controls;
-using RalviVik.WAFServices.DataContracts.IndexData;
-using RalviVik.Silverlight.DesktopClient.Common.Enums;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Silverlight.SCConfigurator.View.DataControls;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.Silverlight.SCConfigurator.Common;
@@ -17,6 +14,7 @@ using RalviVik.Silverlight.SCConfigurator.Common.MessageBoxArgs;
 
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SCConfigurator.ViewModels;
+using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
 
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels {

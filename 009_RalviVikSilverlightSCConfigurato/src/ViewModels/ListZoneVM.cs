@@ -4,6 +4,7 @@ using System.Windows;
 using RalviVik.Silverlight.GraphicalEditing;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
+using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {
@@ -62,7 +63,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         {
             get
             {
-                return ElementType.LISTZONE;
+                return ElementType.ListZone;
             }
         }
 

@@ -3,7 +3,6 @@ using System.Windows;
 using RalviVik.Silverlight.SCConfigurator.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using System.Linq.Expressions;
-using RalviVik.Silverlight.SCConfigurator.View.Pages;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
-using RalviVik.Silverlight.SCConfigurator.Model.Data.DataProxies;
-using RalviVik.Silverlight.SCConfigurator.View.Controls;
-using RalviVik.Silverlight.SCConfigurator.View.Pages;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels

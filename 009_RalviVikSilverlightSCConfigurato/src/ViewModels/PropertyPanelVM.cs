@@ -8,7 +8,6 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
     using System.Windows.Input;
     using RalviVik.Desktop.SmartConnect.Common;
     using RalviVik.Silverlight.Common;
-    using RalviVik.Silverlight.Common.Mvvm;
     using RalviVik.Silverlight.GraphicalEditing;
     using RalviVik.Silverlight.SCConfigurator.Common.Events;
     using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
@@ -18,6 +17,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
     using RalviVik.WAFServices.DataContracts.Common;
     using RalviVik.WAFServices.DataContracts.OCR;
     using RalviVik.WAFServices.DataContracts.SmartConnect;
+    using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
     using global::Microsoft.Practices.Prism.Commands;
 
     /// <summary>

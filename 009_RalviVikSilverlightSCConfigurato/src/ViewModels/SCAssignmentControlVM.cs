@@ -1,16 +1,11 @@
 using System;
 
-using RalviVik.Silverlight.Controls4.DataControls;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.WAFServices.DataContracts.UserManagement;
-using RalviVik.WAFServices.DataContracts.IndexData;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts;
-using RalviVik.Silverlight.DesktopClient.Common.Enums;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.Silverlight.SCConfigurator.Model.Data.DataProxies;
-using RalviVik.Silverlight.SCConfigurator.View.DataControls;
 using System.Linq.Expressions;
 using RalviVik.Silverlight.SCConfigurator.Model;
 using RalviVik.Silverlight.SCConfigurator.Common.MessageBoxArgs;
@@ -114,7 +109,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
 			AssignmentTargetItemVM created = base.Assign(sourceItem, targetCategory);
 			// The signed-in user's own admin entry is created disabled, so it cannot be picked for
 			// removal afterwards.
-			if (created.Context.Guid == App.Instance.SCC.SettingsService.loginInfo.Session.UserGuid && targetCategory.ID == "Admins")
+			if (((SettingsHeader)created.Context).Guid == App.Instance.SCC.SettingsService.loginInfo.Session.UserGuid && targetCategory.ID == "Admins")
 				created.IsEnabled = false;
 			// Notified only after the base assignment is complete, so listeners see the new state.
 			if (AssignmentsChanged != null)

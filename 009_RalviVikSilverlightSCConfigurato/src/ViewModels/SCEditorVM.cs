@@ -10,16 +10,12 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.Silverlight.Common;
-using RalviVik.Silverlight.Common.Commands;
 using RalviVik.Silverlight.Controls4;
 using RalviVik.Silverlight.GraphicalEditing;
-using RalviVik.Silverlight.GraphicalEditing.Helper;
-using RalviVik.Silverlight.GraphicalEditing.ToolButtons;
 using RalviVik.Silverlight.Localization;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
-using RalviVik.Silverlight.SCConfigurator.Common.Settings;
-using RalviVik.Silverlight.SCConfigurator.Controls.ViewObjects;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
+using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {
@@ -240,30 +236,30 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
             {
 
-                case StringName.SelectToolMainText:
+                case StringName.SelectTooltip:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Select");
-                case StringName.SelectToolSecText:
+                case StringName.SelectTooltip_SecondRow:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Select_Tooltip_SecondRow");
-                case StringName.DeleteToolMainText:
+                case StringName.DeleteTooltip:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Delete");
-                case StringName.DeleteToolSecText:
+                case StringName.DeleteTooltip_SecondRow:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Delete_Tooltip_SecondRow");
-                case StringName.ZoomOutToolMainText:
+                case StringName.ZoomOutTooltip:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_ZoomOut");
-                case StringName.ZoomOutToolSecText:
+                case StringName.ZoomOutTooltip_SecondRow:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_ZoomOut_Tooltip_SecondRow");
-                case StringName.ZoomInToolMainText:
+                case StringName.ZoomInTooltip:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_ZoomIn");
-                case StringName.ZoomInToolSecText:
+                case StringName.ZoomInTooltip_SecondRow:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_ZoomIn_Tooltip_SecondRow");
-                case StringName.PanToolMainText:
+                case StringName.PanTooltip:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Pan");
-                case StringName.PanToolSecText:
+                case StringName.PanTooltip_SecondRow:
                     return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_Tools_Pan_Tooltip_SecondRow");
 
                 #region Configurator strings
 
-                case StringName.RunToolElementText:
+                case StringName.AddNodeTooltip:
                     string elementTooltipSecond = string.Empty;
                     string type = string.Empty;
                     string name = args[0].ToString();

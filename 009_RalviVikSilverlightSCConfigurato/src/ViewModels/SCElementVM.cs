@@ -6,10 +6,7 @@ using RalviVik.WAFServices.DataContracts.SmartConnect;
 using System.Windows;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using RalviVik.WAFServices.DataContracts.IndexData;
-using RalviVik.Silverlight.DesktopClient.Common.Enums;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Silverlight.SCConfigurator.View.DataControls;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.Silverlight.SCConfigurator.Common;
@@ -17,6 +14,7 @@ using RalviVik.Silverlight.Localization;
 using RalviVik.Silverlight.SCConfigurator.ViewModels;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.Common;
+using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
 
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels {

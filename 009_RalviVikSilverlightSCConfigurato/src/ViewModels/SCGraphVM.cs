@@ -5,6 +5,7 @@ using System.Windows;
 using System.Collections.ObjectModel;
 using RalviVik.Silverlight.GraphicalEditing;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
+using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
 using RalviVik.Desktop.SmartConnect.Common;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.Silverlight.SCConfigurator.Common;
@@ -339,7 +340,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         // GetField also returns which of the field's value targets this connection collection is,
         // and targetIndex is used below to inspect that target's existing connections.
         RecognitionField field = Configuration.GetField(connection, out targetIndex);
-        ConfiguratorModel model = (Model as SCEditorVM).Model;
+        ISCModelProvider model = (Model as SCEditorVM).Model;
 
         // find FormField by Guid
         Field fcField = model.GetFileCabinetField(field.Guid);
@@ -523,7 +524,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
           ProcessIndicatorCanvasTop = Math.Max(e.CanvasTop - 8.0, 0.0);
           ProcessIndicatorVisibility = Visibility.Visible;
 
-          e.CreationAnimation = NodeCreationAnimationType.ZoomInCenter;
+          e.CreationAnimation = NodeCreationAnimationType.InflateFromCenter;
           e.CreationOrigin = new Point(e.CanvasLeft, e.CanvasTop);
 
           string errorNoZoneDetected = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_NoZoneDetected");
@@ -848,7 +849,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
         if (foundVM != null && foundVM is ZoneVM)
         {
-          foundVM.ProcessingState = ProcessingState.Active;
+          foundVM.ProcessingState = ProcessingState.Processing;
         }
       }
       else if (e.Element is Anchor)
@@ -859,7 +860,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         if (foundVM != null && foundVM is SmartAnchorVM)
         {
           SmartAnchorVM smartAnchorVM = foundVM as SmartAnchorVM;
-          smartAnchorVM.ProcessingState = ProcessingState.Active;
+          smartAnchorVM.ProcessingState = ProcessingState.Processing;
         }
       }
     }
@@ -877,13 +878,13 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
         // Only elements that OnElementProcessingStarted marked Active are updated, so late or
         // unrelated finish events leave the state unchanged.
-        if (foundVM != null && foundVM.ProcessingState == ProcessingState.Active)
+        if (foundVM != null && foundVM.ProcessingState == ProcessingState.Processing)
         {
           // A successful recognition is still reported as an error when the element now lies
           // outside the screenshot, for example after being moved.
           if (e.Success && !ElementIsOutsideScreenshot(e.Element))
           {
-            foundVM.ProcessingState = ProcessingState.None;
+            foundVM.ProcessingState = ProcessingState.Idle;
             foundVM.ErrorMessage = string.Empty;
           }
           else
@@ -983,7 +984,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
       if (e.NewNodeVM is ScreenshotVM)
       {
         // Reset the zoom to default
-        EventService.Aggregator.GetEvent<ZoomEvent>().Publish(new ZoomEventArgs(ZoomType.DefaultZoom));
+        EventService.Aggregator.GetEvent<ZoomEvent>().Publish(new ZoomEventArgs(ZoomType.ZoomToDefault));
       }
     }
 
@@ -1077,7 +1078,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
           foreach (ZoneVM zoneVM in zones)
           {
-            zoneVM.SelectionState = SelectionState.HighlightedTarget;
+            zoneVM.SelectionState = SelectionState.Highlighted;
           }
         }
         else if (newSelectedElement is ZoneVM)
@@ -1087,7 +1088,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
           SmartAnchorVM smartAnchorVM = GetAnchorOfZone(zoneVM, out anchorType);
           if (smartAnchorVM != null)
           {
-            smartAnchorVM.SelectionState = SelectionState.HighlightedTarget;
+            smartAnchorVM.SelectionState = SelectionState.Highlighted;
           }
 
         }

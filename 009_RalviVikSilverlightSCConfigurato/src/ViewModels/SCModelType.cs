@@ -3,6 +3,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 	using RalviVik.Silverlight.GraphicalEditing;
 	using RalviVik.Silverlight.SmartConnectEditor;
 	using RalviVik.WAFServices.DataContracts.SmartConnect;
+	using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
 
 	/// <summary>
 	/// Model type for the SmartConnect editor; all editor structure comes from the definition built
@@ -34,15 +35,15 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			// This key must match one of the NodeToolDefinition keys added below ("ItemZone").
 			modelTypeDefinition.EditorToolsDef.DefaultElementToolTypeKey = "ItemZone";
 			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ToolDefinition(ToolType.Select, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_select.png"));
-			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("SmartButton", NodeCreationMode.DragCreate, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createButton.png"));
-			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("ItemZone", NodeCreationMode.DragCreate, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createZone.png"));
-			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("ListZone", NodeCreationMode.DragCreate, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createTableZone.png"));
-			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("SmartAnchor", NodeCreationMode.DragCreate, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createAnchor.png"));
+			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("SmartButton", NodeCreationMode.Draw, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createButton.png"));
+			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("ItemZone", NodeCreationMode.Draw, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createZone.png"));
+			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("ListZone", NodeCreationMode.Draw, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createTableZone.png"));
+			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new NodeToolDefinition("SmartAnchor", NodeCreationMode.Draw, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_createAnchor.png"));
 			// The two zoom tools share the same arguments except the last flag, which selects
 			// zooming in versus out.
 			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ZoomToolDefinition(ToolType.ZoomIn, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_zoomin.png", true, 500, true));
 			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ZoomToolDefinition(ToolType.ZoomOut, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_zoomout.png", true, 500, false));
-			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ToolDefinition(ToolType.Scroll, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_hand.png"));
+			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ToolDefinition(ToolType.Pan, "/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_hand.png"));
 			modelTypeDefinition.EditorToolsDef.ToolDefs.Add(new ToolDefinition(ToolType.Delete, "/RalviVik.Silverlight.SCConfigurator;component/Icons/delete_32.png"));
 
 
@@ -77,7 +78,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdModel.PositionOffsetY = 0;
 			// Root-hosted at ZLevel 0, so the screenshot stays beneath every zone, anchor and
 			// button.
-			ntdModel.HostType = DrawingHostType.Root;
+			ntdModel.HostType = DrawingHostType.DrawingCanvas;
 			ntdModel.ZLevel = 0;
 			ntdModel.ZLevelWhenSelected = 0;
 			
@@ -98,7 +99,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdItemZone.PlacementOffsetY = -12;
 			ntdItemZone.PositionOffsetX = 0;
 			ntdItemZone.PositionOffsetY = 0;
-			ntdItemZone.HostType = DrawingHostType.Root;
+			ntdItemZone.HostType = DrawingHostType.DrawingCanvas;
 			// Zones sit above the screenshot, anchors at 200 and the button at 300; any selected
 			// element rises to 500.
 			ntdItemZone.ZLevel = 100;
@@ -120,7 +121,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdListZone.PlacementOffsetY = -26;
 			ntdListZone.PositionOffsetX = 0;
 			ntdListZone.PositionOffsetY = 0;
-			ntdListZone.HostType = DrawingHostType.Root;
+			ntdListZone.HostType = DrawingHostType.DrawingCanvas;
 			ntdListZone.ZLevel = 100;
 			ntdListZone.ZLevelWhenSelected = 500;
 
@@ -139,7 +140,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdSmartAnchor.PlacementOffsetY = -30;
 			ntdSmartAnchor.PositionOffsetX = -25;
 			ntdSmartAnchor.PositionOffsetY = -30;
-			ntdSmartAnchor.HostType = DrawingHostType.Root;
+			ntdSmartAnchor.HostType = DrawingHostType.DrawingCanvas;
 			ntdSmartAnchor.ZLevel = 200;
 			ntdSmartAnchor.ZLevelWhenSelected = 500;
 
@@ -161,7 +162,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdSmartButton.PlacementOffsetY = -16;
 			ntdSmartButton.PositionOffsetX = 0;
 			ntdSmartButton.PositionOffsetY = 0;
-			ntdSmartButton.HostType = DrawingHostType.Root;
+			ntdSmartButton.HostType = DrawingHostType.DrawingCanvas;
 			ntdSmartButton.ZLevel = 300;
 			ntdSmartButton.ZLevelWhenSelected = 500;
 
@@ -174,7 +175,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ntdValueTarget.ViewModelRuntimeType = typeof(Common.ValueTargetVM);
 			ntdValueTarget.ViewRuntimeType = typeof(ValueTargetView);
 			ntdValueTarget.ModelRuntimeType = typeof(System.Collections.ObjectModel.ObservableCollection<Connection>);
-			ntdValueTarget.HostType = DrawingHostType.Normal;
+			ntdValueTarget.HostType = DrawingHostType.External;
 			ntdValueTarget.PositionOffsetX = 0;
 			ntdValueTarget.PositionOffsetY = 0;
 
@@ -199,9 +200,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			ltdConnection.ViewModelRuntimeType = typeof(SmartConnectionVM);
 			ltdConnection.ViewRuntimeType = typeof(SmartConnectionView);
 			ltdConnection.ModelRuntimeType = typeof(Connection);
-			ltdConnection.HostType = DrawingHostType.Link;
-			ltdConnection.CreationLayoutType = LinkLayoutType.LayoutAware;
-			ltdConnection.RenderingLayoutType = LinkLayoutType.LayoutAware;
+			ltdConnection.HostType = DrawingHostType.RootCanvas;
+			ltdConnection.CreationLayoutType = LinkLayoutType.Orthogonal;
+			ltdConnection.RenderingLayoutType = LinkLayoutType.Orthogonal;
 			ltdConnection.LayouterKey = "OrthogonalEastLinkLayouter";
 			// Links are drawn above every node, including selected ones at 500.
 			ltdConnection.ZLevel = 1000;

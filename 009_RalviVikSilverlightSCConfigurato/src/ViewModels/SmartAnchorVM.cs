@@ -11,6 +11,8 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 	using RalviVik.WAFServices.DataContracts.SmartConnect;
 	using RalviVik.Silverlight.SCConfigurator.Resources;
 	using System.Windows.Threading;
+	using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
+	using Anchor = RalviVik.WAFServices.DataContracts.SmartConnect.Anchor;
 
 	/// <summary>
 	/// View model for an anchor text: position and size come from the Anchor, while name, search

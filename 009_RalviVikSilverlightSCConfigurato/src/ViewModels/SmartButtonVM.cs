@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using RalviVik.Silverlight.GraphicalEditing;
-using RalviVik.Silverlight.SCConfigurator.Common.Consts;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using RalviVik.Silverlight.SmartConnectEditor;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.WAFServices.DataContracts.SmartConnect.Utils;
+using ElementType = RalviVik.Silverlight.SCConfigurator.Common.Enums.ElementType;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {
@@ -213,7 +212,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
     {
       get
       {
-        return ElementType.SmartConnectButton;
+        return ElementType.Button;
       }
     }
 

@@ -5,8 +5,6 @@ using Microsoft.Practices.Prism.Commands;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
-using RalviVik.Silverlight.SCConfigurator.Common.Resources;
-using RalviVik.Silverlight.Controls;
 using RalviVik.Silverlight.SCConfigurator.Controls;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
 using RalviVik.WAFServices.DataContracts.SmartConnect;

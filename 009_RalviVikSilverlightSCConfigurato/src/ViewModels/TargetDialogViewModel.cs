@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Media;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects;
-using RalviVik.Silverlight.SCConfigurator.Common.Controls;
 using RalviVik.Silverlight.SCConfigurator.Common.Converters;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;

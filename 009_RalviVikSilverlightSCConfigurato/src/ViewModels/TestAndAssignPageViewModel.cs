@@ -10,24 +10,15 @@ using System.Windows;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
-using RalviVik.WAFServices.DataContracts.Indexing;
-using RalviVik.WAFServices.DataContracts.Indexing.RepositoryService.CollaborationServiceType;
-using RalviVik.WAFServices.Infrastructure.Common;
 using RalviVik.Silverlight.Controls4;
-using RalviVik.WAFServices.SLClients.Clients;
 using RalviVik.WAFServices.DataContracts.Relations;
 using RalviVik.Silverlight.Common;
 using System.Collections.ObjectModel;
 using RalviVik.Silverlight.SCConfigurator.Common.Events;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
-using RalviVik.WAFServices.Infrastructure.DesktopClient;
 using System.Windows.Controls.Primitives;
-using RalviVik.Silverlight.SCConfigurator.ViewModels.ModelObjects;
-using RalviVik.Silverlight.SCConfigurator.Common.Utility;
 using RalviVik.Silverlight.SCConfigurator.Common.Enums;
 using Microsoft.Practices.Prism.Commands;
-using RalviVik.Settings;
-using RalviVik.Desktop.SmartConnect.Common.SL;
 
 namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 {

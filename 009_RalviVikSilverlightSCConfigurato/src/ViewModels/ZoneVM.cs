@@ -5,10 +5,7 @@ using System.Windows;
 
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
-using RalviVik.WAFServices.DataContracts.IndexData;
-using RalviVik.Silverlight.DesktopClient.Common.Enums;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Silverlight.SCConfigurator.View.DataControls;
 using RalviVik.WAFServices.DataContracts.UserManagement;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.Silverlight.SCConfigurator.Common;

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Page = System.Windows.Controls.Navigation.Page;
 using RalviVik.Silverlight.SCConfigurator.Common;
 using System.Windows.Navigation;
 

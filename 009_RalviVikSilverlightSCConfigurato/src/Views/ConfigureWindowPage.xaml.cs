@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using Page = System.Windows.Controls.Navigation.Page;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;

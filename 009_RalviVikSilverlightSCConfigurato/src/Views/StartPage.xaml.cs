@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Page = System.Windows.Controls.Navigation.Page;
 using System.Windows.Navigation;
 
 namespace RalviVik.Silverlight.SCConfigurator.Views

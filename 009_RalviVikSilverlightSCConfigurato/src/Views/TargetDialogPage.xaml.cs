@@ -12,6 +12,7 @@ using Microsoft.Practices.Prism.Events;
 using System.Linq;
 using System.Windows.Navigation;
 using System.Windows.Controls;
+using Page = System.Windows.Controls.Navigation.Page;
 using System.Windows.Media;
 using System.Collections.Generic;
 using System;

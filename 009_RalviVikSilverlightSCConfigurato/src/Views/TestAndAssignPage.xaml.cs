@@ -1,10 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
+using Page = System.Windows.Controls.Navigation.Page;
 using System.Windows.Media.Animation;
 using RalviVik.Silverlight.SCConfigurator.Common;
 using RalviVik.Silverlight.SCConfigurator.Model;
 using System.Windows.Navigation;
-using RalviVik.WAFServices.SLDataContracts;
 using RalviVik.Silverlight.SCConfigurator.Views;
 
 namespace RalviVik.Silverlight.SCConfigurator.Views

@@ -466,6 +466,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                 OnPropertyChanged(SummaryIconTooltipPropertyName);
             }
         }
+        /// <summary>The language resources the connect page (009) hands each wrapper.</summary>
+        public CustomResources Resources { get; set; }
+
         public LocalizationHandler LocHandler
         {
             get

@@ -40,7 +40,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
     Warning,
     TestResults,
     Sytem,
-    Bad
+    Bad,
+    // The configurator pages' (009) names: Changed is their own; the others name the same test results and info.
+    Changed,
+    TestConfigurationResults = TestResults,
+    Information = Info
   }
 
   public enum AfterLoadOperation
@@ -66,6 +70,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
   {
     From,
     To,
-    None
+    None,
+    // The connect page's (009) names: the first and second value target of a field with two,
+    // and the only one of a field with one.
+    NoPrefix = From,
+    System = To,
+    Dialog = None
   }
 }

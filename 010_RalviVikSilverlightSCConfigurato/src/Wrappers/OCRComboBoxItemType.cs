@@ -7,6 +7,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Wrappers
     /// </summary>
     Standart,
     Empty,
-    Splitter
+    Splitter,
+    // The configure page's (009) names for the same item types.
+    ValidItem = Standart,
+    NoOCRItem = Empty
   }
 }

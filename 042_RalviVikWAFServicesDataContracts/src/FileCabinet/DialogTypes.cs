@@ -23,6 +23,10 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     InfoDialog =    5,
     [EnumMember]
     TaskList =      6,
-    StoreAndInfo = 7
+    StoreAndInfo = 7,
+    // The configurator's (009) names; StoreDialogs | InfoDialogs is StoreAndInfo.
+    SearchDialogs = Search,
+    StoreDialogs = Store,
+    InfoDialogs = InfoDialog
     }
 }

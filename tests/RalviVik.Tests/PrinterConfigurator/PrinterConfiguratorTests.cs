@@ -84,6 +84,35 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.False(Transformer.IsActivityReflectedInHeaderActivities(ProcessType.SeparatePrinterProcess, ProcessType.Recognize));
         }
 
+        // J26: each page a mode names is a compiled page where MainPage navigates ("/X" -> Pages/XPage.xaml);
+        // only the start page is open before a configuration is.
+        [Theory]
+        [InlineData("Printer")]
+        [InlineData("Import")]
+        public void ModePagesAreCompiledPagesAndOnlyTheStartPageIsOpenWithoutAConfiguration(string modeName)
+        {
+            var assembly = typeof(RalviVik.Printer.Configurator.Infrastructure.Modes.Mode).Assembly;
+            var keys = new System.Collections.Generic.List<string>();
+            using (var reader = new System.Resources.ResourceReader(assembly.GetManifestResourceStream("RalviVik.Printer.Configurator.g.resources")))
+                foreach (System.Collections.DictionaryEntry entry in reader) keys.Add((string)entry.Key);
+            var pages = new RalviVik.Printer.Configurator.Infrastructure.Modes.Mode(modeName).Config.Pages;
+
+            Assert.All(pages, p => Assert.Contains(("pages" + p.Uri + "Page.baml").ToLowerInvariant(), keys));
+            Assert.Equal(new[] { "/Start" }, pages.Where(p => p.InitiallyEnabled).Select(p => p.Uri));
+            Assert.Contains(pages, p => p.Uri == "/XmlGeneration");
+        }
+
+        // The desktop recognition hands zones over in millimetres (DesktopAdapter.CreateZone).
+        [Fact]
+        public void ZoneBoxesInPixelsConvertToMillimetresAndBack()
+        {
+            var box = new MeasuredRectangle { Unit = LengthUnit.Pixel, Left = 150, Top = 300, Width = 75, Height = 15 };
+            var mm = RalviVik.Silverlight.GraphicalEditing4.LengthUnitExtensions.Convert(box, LengthUnit.Millimeter, 150);
+
+            Assert.Equal(new[] { 25.4, 50.8, 12.7, 2.54 }, new[] { mm.Left, mm.Top, mm.Width, mm.Height }.Select(v => Math.Round(v, 3)));
+            Assert.Equal(150, RalviVik.Silverlight.GraphicalEditing4.LengthUnitConvertor.ConvertToPix(LengthUnit.Millimeter, 25.4, 150), 6);
+        }
+
         [Fact]
         public void SubstringProcessorExtractsTheSelectedTextAndListItems()
         {

@@ -95,6 +95,8 @@ namespace RalviVik.Printer.Configurator
             NavigationPanelItem navPanelItem = args.SelectedObject as NavigationPanelItem;
             if (navPanelItem != null)
             {
+                // The mode's page URI "/X" names the page Pages/XPage.xaml (Silverlight's frame mapped it with a
+                // UriMapper; WPF's Frame has none, so the mapping is made where the frame navigates).
                 string navPointUrl = navPanelItem.Tag as string;
                 if (navPointUrl != null)
                 {
@@ -104,7 +106,7 @@ namespace RalviVik.Printer.Configurator
                     if (pageVM != null)
                         pageVM.FlushChanges(OnPageChangesFlushed, FlushType.Navigate, navPointUrl);
                     else
-                        ContentFrame.Navigate(new System.Uri(navPointUrl, System.UriKind.Relative));
+                        ContentFrame.Navigate(new System.Uri("/RalviVik.Printer.Configurator;component/Pages" + navPointUrl + "Page.xaml", System.UriKind.Relative));
                 }
             }
         }
@@ -113,7 +115,7 @@ namespace RalviVik.Printer.Configurator
         {
             string navPointUrl = tag as string;
             if (commit)
-                ContentFrame.Navigate(new System.Uri(navPointUrl, System.UriKind.Relative));
+                ContentFrame.Navigate(new System.Uri("/RalviVik.Printer.Configurator;component/Pages" + navPointUrl + "Page.xaml", System.UriKind.Relative));
             else
                 navPanel.RollbackSelection();
         }

@@ -271,8 +271,8 @@ namespace RalviVik.Printer.Configurator.Model
                     strBtnYesName, strBtnNoName, "",
                     (e) =>
                     {
-                        // Only the Ok button confirms; any other result keeps the node.
-                        request.DoDelete = e.DialogResult == NotificationWindowButtonType.Ok;
+                        // Only the Yes button confirms; any other result keeps the node.
+                        request.DoDelete = e.DialogResult == NotificationWindowButtonType.Yes;
                         callback(request);
                     });
             }

@@ -233,9 +233,9 @@ namespace RalviVik.Printer.Configurator.Model
                 Locator.DialogService.ShowConfirmation(titleMessage, msg, msg2, btnLabelYes, btnLabelNo, "",
                     delegate(INotificationMessageArgs e)
                     {
-                        // Only the OK result confirms deletion. Closing the dialog any other way
+                        // Only the Yes result confirms deletion. Closing the dialog any other way
                         // counts as a refusal.
-                        request.DoDelete = (e.DialogResult == NotificationWindowButtonType.Ok);
+                        request.DoDelete = (e.DialogResult == NotificationWindowButtonType.Yes);
                         callback(request);
                     });
             }

@@ -209,12 +209,12 @@ namespace RalviVik.Printer.Configurator.Model
                 string no = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnNo");
 
                 // The callback runs only after the user answers, and DoDelete is true only for an
-                // Ok result.
+                // Yes result.
                 Locator.DialogService.ShowConfirmation(title, mainMessage, secondaryMessage, yes, no, "",
                     (e) =>
                     {
                         //set to true if user clicked OK
-                        request.DoDelete = e.DialogResult == NotificationWindowButtonType.Ok;
+                        request.DoDelete = e.DialogResult == NotificationWindowButtonType.Yes;
                         callback(request);
 
                     });

@@ -738,9 +738,6 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         twip,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Pixel,
-
-        [System.Runtime.Serialization.EnumMemberAttribute()]
         cms,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -759,6 +756,7 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         Inch = inches,
         Twip = twips,
         DeviceIndependentUnit = pixels,
+        Pixel = pixels,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]

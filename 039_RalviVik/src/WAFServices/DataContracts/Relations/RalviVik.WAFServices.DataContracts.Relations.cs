@@ -104,6 +104,8 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
         FileCabinet = 30,
         Configuration = PrinterConfiguration,
         PrintConfiguration = PrinterConfiguration,
+        // The configurator's (009) spelling.
+        Smartconnect = SmartConnect,
     }
     #endregion RelationSettingsType
 
@@ -133,6 +135,8 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
         Manage = Admin,
         // Members the Printer Configurator (004) names.
         Execute = Usage,
+        // The configurator's (009) name for the usage right.
+        Trigger = Usage,
     }
     #endregion RelationRight
 }

@@ -18,7 +18,11 @@ namespace RalviVik.WAFServices.DataContracts.SettingsService {
         OverwriteExisting = 1,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        Default
+        Default,
+
+        // The configurator's (009) names for the same flags.
+        INSERT = New,
+        UPDATE = OverwriteExisting
     }
     #endregion SaveFlags
 
