@@ -14,7 +14,6 @@ using RalviVik.Desktop.Plugins.SmartConnect.Configurations;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract.Grabber;
 using RalviVik.Desktop.Plugins.SmartConnect.Grabber;
 using RalviVik.Desktop.Plugins.SmartConnect.IconStore;
-using RalviVik.Desktop.Plugins.SmartConnect.Mime;
 using RalviVik.Desktop.Plugins.SmartConnect.Utils;
 using RalviVik.Desktop.Plugins.SmartConnect.Views;
 using RalviVik.Desktop.SmartConnect.Common.Validator;

@@ -20,7 +20,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.Desktop.SmartConnect.Grabber;
-using RalviVik.Desktop.SmartConnect.Grabber.Configurations;
 using RalviVik.Desktop.SmartConnect.Grabber.Utils;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract;
 using RalviVik.Desktop.Plugins.SmartConnect.Common;
@@ -30,7 +29,6 @@ using RalviVik.Desktop.Plugins.SmartConnect.Views;
 using RalviVik.WindowsApi;
 using RalviVik.WindowsApi.Utils;
 using RalviVik.Desktop.Logging;
-using Res = RalviVik.Desktop.SmartConnect.Localization.Resources;
 
 namespace RalviVik.Desktop.Plugins.SmartConnect
 {
@@ -392,7 +390,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
                     }
                     foreach (var stringBox in faceSample.Textshot.StringBoxes)
                     {
-                        graphics.DrawString(stringBox.Text, font, brush, stringBox.BoundingBox.Left, stringBox.BoundingBox.Top);
+                        graphics.DrawString(stringBox.Text, font, brush, (float)stringBox.BoundingBox.Left, (float)stringBox.BoundingBox.Top);
                     }
                     SaveUsingDialog("PNG Image|*.png",
                         (path) => { bmp.Save(path, ImageFormat.Png); }
@@ -746,7 +744,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
                 graphics.DrawRectangle(penRed, box.BoundingBox.ToRectangle());
                 // The text area is moved one pixel left and made one pixel larger, so that the
                 // text is not clipped by the red box drawn on top of it.
-                graphics.DrawString(box.Text, fontDefault, brushBlack, new RectangleF(new PointF(box.BoundingBox.Left - 1, box.BoundingBox.Top), new SizeF(box.BoundingBox.Width + 1, box.BoundingBox.Height + 1)));
+                graphics.DrawString(box.Text, fontDefault, brushBlack, new RectangleF(new PointF((float)box.BoundingBox.Left - 1, (float)box.BoundingBox.Top), new SizeF((float)box.BoundingBox.Width + 1, (float)box.BoundingBox.Height + 1)));
             }
         }
 

@@ -14,7 +14,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
 		public ISmartConnectService Create()
 		{
 			string serviceUrl = GetServiceUrl();
-			Security.UserInfo userInfo;
+			RalviVik.Security.UserInfo userInfo;
             return RalviVik.Wcf.ClientFactory.CreatePoxClient<ISmartConnectService>(serviceUrl, out userInfo);
 		}
 

@@ -53,6 +53,10 @@ namespace RalviVik.WAFServices.SettingsServer
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRolesDWSessionExceptionFault")]
         GetRolesResponse GetRoles(GetRolesRequest request);
 
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItems", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItemsResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItemsDWSessionExceptionFault")]
+        GetLastChangedItemsResponse GetLastChangedItems(GetLastChangedItemsRequest request);
+
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSmartConnectHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSmartConnectHeadersResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSmartConnectHeadersDWSessionExceptionFault")]
         GetSmartConnectHeadersResponse GetSmartConnectHeaders(GetSmartConnectHeadersRequest request);

@@ -1,6 +1,7 @@
 // Stands in for the WAF settings server (the product's server, not in the tree): sessions for one
 // configured user, file cabinets, dialogs, users and roles to read, SmartConnect and printer
-// configurations to list, get, save, lock and delete, all kept in memory. The licence operation
+// configurations to list, get, save, lock and delete, all kept in memory, and when SmartConnect
+// configurations last changed. The licence operation
 // always answers that no licence is installed.
 using System;
 using System.Collections.Generic;
@@ -158,6 +159,14 @@ namespace RalviVik.WAFServices.SettingsServer
             return new GetRolesResponse(roles.Items(request.query));
         }
 
+        private DateTime smartConnectsChanged = DateTime.UtcNow;
+
+        public GetLastChangedItemsResponse GetLastChangedItems(GetLastChangedItemsRequest request)
+        {
+            CheckSession(request.session);
+            return new GetLastChangedItemsResponse(new Dictionary<RalviVik.WAFServices.DataContracts.SettingsService.RensaRex, DateTime> { { RalviVik.WAFServices.DataContracts.SettingsService.RensaRex.SmartConnect, smartConnectsChanged } });
+        }
+
         public GetSmartConnectHeadersResponse GetSmartConnectHeaders(GetSmartConnectHeadersRequest request)
         {
             CheckSession(request.session);
@@ -180,6 +189,7 @@ namespace RalviVik.WAFServices.SettingsServer
         {
             CheckSession(request.session);
             smartConnects.Save(request.config);
+            smartConnectsChanged = DateTime.UtcNow;
             return new SaveSmartConnectResponse();
         }
 
@@ -187,6 +197,7 @@ namespace RalviVik.WAFServices.SettingsServer
         {
             CheckSession(request.session);
             smartConnects.Delete(request.query);
+            smartConnectsChanged = DateTime.UtcNow;
             return new DeleteSmartConnectsResponse();
         }
 

@@ -53,7 +53,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
                     {
                         using (MemoryStream ms = new MemoryStream())
                         {
-                            bmp.Save(ms, ImageFormat.Png);
+                            bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                             imagedata = ms.ToArray();
                         }
                         initialized = true;

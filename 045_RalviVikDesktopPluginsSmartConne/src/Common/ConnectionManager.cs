@@ -23,12 +23,12 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
   /// retried on the thread pool, and Logged, LogginFailed or Disconnected is raised as the state
   /// changes.
   /// </summary>
-  public class ConnectionManager : RalviVik.Desktop.Plugins.SmartConnect.Common.Implementations.IConnectionManager
+  public class ConnectionManager : IConnectionManager
   {
     private static ILogger logger = Logger.GetLogger(typeof(ConnectionManager));
     private readonly RalviVik.Desktop.Configuration.UserConfig.IUpdater userConfigUpdater;
     private ClientServiceSession settingServiceSession = (ClientServiceSession) null;
-    private RalviVik.Desktop.Plugins.Contract.IServiceClientFactory<SettingsServiceClient> settingsFactory;
+    private IServiceClientFactory<SettingsServiceClient> settingsFactory;
     private SettingsServiceClient serviceClient;
     private ConnectionStatus status = ConnectionStatus.Disconected;
     private TargetSystem currentTargetSystem;
@@ -67,7 +67,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
 
     public System.Exception LastLoginException { get; set; }
 
-    public RalviVik.Desktop.Plugins.Contract.IServiceClientFactory<SettingsServiceClient> SettingsServiceClientFactory
+    public IServiceClientFactory<SettingsServiceClient> SettingsServiceClientFactory
     {
       get
       {
@@ -79,7 +79,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
       }
     }
 
-    public ConnectionManager(RalviVik.Desktop.Plugins.Contract.IServiceClientFactory<SettingsServiceClient> settingsFactory, RalviVik.Desktop.Configuration.UserConfig.IUpdater userConfigUpdater)
+    public ConnectionManager(IServiceClientFactory<SettingsServiceClient> settingsFactory, RalviVik.Desktop.Configuration.UserConfig.IUpdater userConfigUpdater)
     {
       this.settingsFactory = settingsFactory;
       this.userConfigUpdater = userConfigUpdater;
@@ -280,7 +280,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
       ConnectionManager.logger.Debug(string.Format("Logged status: {0}", (object) b));
     }
 
-    public static ConnectionManager Create(RalviVik.Desktop.Plugins.Contract.IServiceClientFactory<SettingsServiceClient> settingsServiceClientFactory)
+    public static ConnectionManager Create(IServiceClientFactory<SettingsServiceClient> settingsServiceClientFactory)
     {
       return new ConnectionManager(settingsServiceClientFactory, RalviVik.Desktop.Configuration.UserConfig.Updater);
     }

@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using RalviVik.WAFServices.DataContracts.Common;
-using RalviVik.Desktop.Plugins.Extensions;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.Wcf;
 using RalviVik.Desktop.Plugins.SmartConnect.Models;
 using RalviVik.Desktop.Plugins.SmartConnect.Utils;
 using RalviVik.Desktop.Logging;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract.Grabber;
-using RalviVik.Desktop.SmartConnect.Grabber.Configurations;
 using RalviVik.Desktop.SmartConnect.Common;
 
 namespace RalviVik.Desktop.Plugins.SmartConnect.Common

@@ -217,7 +217,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Communication
                 string singleUsageToken = client.CreateLoginToken(session,
                     new TokenDetails
                     {
-                        Usage = TokenType.TokenForSingleUsage
+                        Usage = TokenType.SingleUsage
                     });
                 return singleUsageToken;
             }

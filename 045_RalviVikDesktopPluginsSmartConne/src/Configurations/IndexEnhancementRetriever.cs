@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using RalviVik.Desktop.Contract;
 using RalviVik.Desktop.Logging;
 using RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract;

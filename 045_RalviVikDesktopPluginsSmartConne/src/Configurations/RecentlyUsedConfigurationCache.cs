@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalviVik.Desktop.Configuration.UserConfig;
+using static RalviVik.Desktop.Configuration.UserConfig;
 
 namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
 {

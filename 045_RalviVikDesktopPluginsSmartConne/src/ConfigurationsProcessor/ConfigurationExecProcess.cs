@@ -104,7 +104,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
             IEnumerable<ExecutionMessageType> validatorMessages = result.Steps.SelectMany(step => step.Messages);
             this.executionMessages.AddRange(validatorMessages);
 
-            if (result.Result != ValidationResultSeverity.Error)
+            if (result.Result != ValidationResultSeverity.Failed)
             {
                 RunConfiguration(combination.WindowInfo.hWnd, combination.SCConfig);
             }
@@ -157,7 +157,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
 
             // Any selected combination that still carries an error, including a resolution
             // mismatch chosen by the user, is refused here.
-            if (selectedCombin.ErrMessage != ConfigurationWindowCombination.ErrorDescription.NoError)
+            if (selectedCombin.ErrMessage != ConfigurationWindowCombination.ErrorDescription.None)
             {
                 throw new ConfigurationsPreExecException($"Cannot run a match with an error.");
             }

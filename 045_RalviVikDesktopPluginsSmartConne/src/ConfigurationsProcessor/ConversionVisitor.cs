@@ -6,7 +6,6 @@ using System.Windows;
 using RalviVik.Desktop.Logging;
 using RalviVik.Desktop.Plugins.SmartConnect.Common;
 using RalviVik.Desktop.Plugins.SmartConnect.Exceptions;
-using RalviVik.Globalization.Localization;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 
@@ -96,6 +95,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                  AddSimpleFieldErrorMessage( "CannotConvertNumericToString", value.Value );
             }
         }
+
+        public override void Visit(ConnectionSource value) { }
 
         public override void Visit(DecimalValue value)
         {
@@ -282,15 +283,15 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                     this.Result = new[] {new ValueTargetOutput(DateTime.Now, true)};
                     break;
 
-                case DWSystemVariableName.CurrentDWUserName:
+                case DWSystemVariableName.CurrentUserLongName:
                     this.Result = new[] { new ValueTargetOutput(userNameInfo.LongUsername) };
                     break;
 
-                case DWSystemVariableName.ShortDWUserName:
+                case DWSystemVariableName.CurrentUserShortName:
                     this.Result = new[] { new ValueTargetOutput(userNameInfo.ShortUsername) };
                     break;
 
-                case DWSystemVariableName.CurrentDWUserMail:
+                case DWSystemVariableName.CurrentUserEmail:
                     this.Result = new[] { new ValueTargetOutput(userNameInfo.Email) };
                     break;
 

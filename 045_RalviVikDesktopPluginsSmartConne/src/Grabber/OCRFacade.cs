@@ -9,7 +9,6 @@ using RalviVik.Desktop.Plugins.SmartConnect.Contract.Grabber;
 using RalviVik.Desktop.Logging;
 using RalviVik.OCR.Services;
 using RalviVik.Desktop.Plugins.SmartConnect.Contract;
-using RalviVik.WAFServices.Clients.SettingsWAFService;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.OCR;
 using RalviVik.WAFServices.DataContracts.SmartConnect;

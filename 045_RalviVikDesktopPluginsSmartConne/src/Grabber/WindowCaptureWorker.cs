@@ -99,7 +99,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 
 				sample.Image = new DWImage
 				{
-					Format = RalviVik.WAFServices.DataContracts.Common.ImageFormat.PNG,
+					Format = RalviVik.WAFServices.DataContracts.Common.ImageFormat.png,
 					Height = (uint)captureResult.Bitmap.Height,
 					Width = (uint)captureResult.Bitmap.Width,
 					HeightSpecified = true,

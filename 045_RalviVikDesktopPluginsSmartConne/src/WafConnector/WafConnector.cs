@@ -104,7 +104,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.WafConnector
 
                 // The token is single use, so a new builder is needed for each page opened with
                 // it.
-                token = connManager.SettingsServiceClient.CreateLoginToken(connManager.SettingServiceSession, new TokenDetails { Usage = TokenType.SingleUse });
+                token = connManager.SettingsServiceClient.CreateLoginToken(connManager.SettingServiceSession, new TokenDetails { Usage = TokenType.SingleUsage });
             }
             catch (Exception ex)
             {
