@@ -35,7 +35,10 @@ namespace RalviVik.Silverlight.SCConfigurator
         /// </summary>
         private void ContentFrame_Navigating( object sender, NavigatingCancelEventArgs e )
         {
-            switch( e.Uri.ToString() )
+            // WPF's frame raises Navigating also for the page instances set as Content below (no Uri), and gives a
+            // Uri relative to the application, without the leading "/" that AppViewModel's page Uris have.
+            if( e.Uri == null ) return;
+            switch( "/" + e.Uri.OriginalString.TrimStart('/') )
             {
                 case "/StartPage":
                     ContentFrame.Content = this.StartPage;

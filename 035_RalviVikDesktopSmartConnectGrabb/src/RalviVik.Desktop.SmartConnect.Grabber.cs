@@ -23,6 +23,11 @@ using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.WindowsApi;
 using RalviVik.WindowsApi.Utils;
 using UiPath;
+// Older generation of the client, left out of the build (OLDER_SCREEN_SCRAPER_CLIENT is never
+// defined): it calls ScreenScraperOptionsFactory.Create(ValueCollection), .Native and .Fulltext,
+// which the factory in ScreenScraperSDK/ no longer has, and their option presets are not in the
+// tree. The ScreenScraperSDK/ client is built. The extractor and culture map below are built.
+#if OLDER_SCREEN_SCRAPER_CLIENT
 namespace RalviVik.Desktop.SmartConnect.Grabber
 {
 	public class ScreenScraperClient
@@ -200,6 +205,7 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 		}
 	}
 }
+#endif
 namespace RalviVik.Desktop.SmartConnect.Grabber
 {
 	public class ScreenScrapingFilesExtractor
@@ -378,6 +384,9 @@ namespace RalviVik.Desktop.SmartConnect.Grabber.ScreenScraperSDK
 
 
 
+// Older generation, left out as the client above: these grabbers use that client (in the SDK
+// namespace the name binds to the newer client, whose members they do not fit).
+#if OLDER_SCREEN_SCRAPER_CLIENT
 namespace RalviVik.Desktop.SmartConnect.Grabber.ScreenScraperSDK
 {
 	public class ScreenScraperSDKAutomatic : IGrabber
@@ -520,3 +529,4 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 		#endregion
 	}
 }
+#endif
