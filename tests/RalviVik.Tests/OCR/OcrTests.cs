@@ -42,19 +42,11 @@ namespace RalviVik.Tests.OCR
         [Fact]
         public void ServiceHostRunsDocumentsThroughItsPoolOfWorkers()
         {
-            string work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
-            File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
-                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", ProgramRunner.FreeUrl("DwOCR/ProviderService")));
-            string serviceUrl = ProgramRunner.FreeUrl("DwOCR/Service"), httpUrl = ProgramRunner.FreeUrl("DwOCR/Http");
-            var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + httpUrl)
-            {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
-            };
-            using (var host = Process.Start(info))
+            string work, serviceUrl;
+            using (var host = StartServiceHost(out work, out serviceUrl))
             {
                 try
                 {
-                    WaitForLine(host, "Press Enter");
                     IService ocr = ClientFactory.Create(serviceUrl);
                     string image = TextImage();
 
@@ -76,12 +68,32 @@ namespace RalviVik.Tests.OCR
                 }
                 finally
                 {
-                    host.StandardInput.WriteLine();
-                    if (!host.WaitForExit(30000))
-                    {
-                        host.Kill();
-                    }
+                    StopServiceHost(host);
                 }
+            }
+        }
+
+        /// <summary>Starts the OCR service host example on free loopback ports, its worker pool too, in a folder of its own.</summary>
+        internal static Process StartServiceHost(out string work, out string serviceUrl)
+        {
+            work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
+            File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
+                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", ProgramRunner.FreeUrl("DwOCR/ProviderService")));
+            serviceUrl = ProgramRunner.FreeUrl("DwOCR/Service");
+            var host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + ProgramRunner.FreeUrl("DwOCR/Http"))
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
+            });
+            WaitForLine(host, "Press Enter");
+            return host;
+        }
+
+        internal static void StopServiceHost(Process host)
+        {
+            host.StandardInput.WriteLine();
+            if (!host.WaitForExit(30000))
+            {
+                host.Kill();
             }
         }
 

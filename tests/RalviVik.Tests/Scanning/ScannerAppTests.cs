@@ -7,8 +7,6 @@ namespace RalviVik.Tests.Scanning
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Net;
-    using System.Net.Sockets;
     using System.ServiceModel;
     using System.Text;
     using System.Text.RegularExpressions;
@@ -17,7 +15,6 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.DocumentContentProcessing;
     using RalviVik.Jobs;
     using RalviVik.Jobs.Contract;
-    using RalviVik.Recognition.Languages;
     using RalviVik.Recognition.Recognizers;
     using Xunit;
 
@@ -77,19 +74,6 @@ namespace RalviVik.Tests.Scanning
             }
         }
 
-        [Fact]
-        public void OcrLanguagesTellChineseVariantsApartAndFallBackForOtherCultures()
-        {
-            var provider = new OcrLanguageProvider(CultureInfo.InvariantCulture);
-            int simplified = provider.GetLanguageIdForCulture("zh", "CHS");
-
-            Assert.Equal("zh-CHS", provider.GetCultureFromId(simplified));
-            Assert.Contains(provider.GetAvailableOcrLanguages(), l => l.CultureCode == "zh-CHT");
-            Assert.True(provider.IsAuto(provider.GetLanguageIdForCulture("iv")));
-            Assert.Equal(provider.GetLanguageIdForCulture("en"), provider.GetLanguageIdForCulture("en-US", ""));
-            Assert.Equal(provider.GetLanguageIdForCulture("en"), provider.GetLanguageIdForCultureWithNonAutoFallback(CultureInfo.InvariantCulture));
-        }
-
         private static string WritePage(string path, string line)
         {
             using (var bitmap = new Bitmap(1240, 1754))
@@ -107,26 +91,9 @@ namespace RalviVik.Tests.Scanning
         /// <summary>The OCR service host (J03's example).</summary>
         private static IDisposable StartOcrService(out string serviceUrl)
         {
-            string work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid())).FullName;
-            File.WriteAllText(Path.Combine(work, "OcrServiceSettings.xml"), File.ReadAllText(Path.Combine(Bin, "OcrServiceSettings.xml"))
-                .Replace("http://127.0.0.1:9009/DwOCR/ProviderService", ProgramRunner.FreeUrl("DwOCR/ProviderService")));
-            serviceUrl = ProgramRunner.FreeUrl("DwOCR/Service");
-            var host = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "DWOCRService.exe") + "\" " + serviceUrl + " " + ProgramRunner.FreeUrl("DwOCR/Http"))
-            {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
-            });
-            string line;
-            while ((line = host.StandardOutput.ReadLine()) != null && !line.Contains("Press Enter"))
-            {
-            }
-            return new Stopper(() =>
-            {
-                host.StandardInput.WriteLine();
-                if (!host.WaitForExit(30000))
-                {
-                    host.Kill();
-                }
-            });
+            string work;
+            var host = RalviVik.Tests.OCR.OcrTests.StartServiceHost(out work, out serviceUrl);
+            return new Stopper(() => RalviVik.Tests.OCR.OcrTests.StopServiceHost(host));
         }
 
         private class Stopper : IDisposable

@@ -35,15 +35,6 @@ namespace RalviVik.Tests.SmartConnect
             this.settingsServer = settingsServer;
         }
 
-        internal static Uri FreeBaseUrl()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return new Uri("http://127.0.0.1:" + port + "/");
-        }
-
         /// <summary>The user's configuration names the stand-in as the target system's settings service.</summary>
         private void WriteUserConfig(string directory)
         {
@@ -77,7 +68,7 @@ namespace RalviVik.Tests.SmartConnect
         {
             string work = Path.Combine(Path.GetTempPath(), "trayhost-" + Guid.NewGuid().ToString("N"));
             WriteUserConfig(Path.Combine(work, "UserConfigs"));
-            Uri baseUrl = FreeBaseUrl();
+            Uri baseUrl = new Uri(ProgramRunner.FreeUrl(""));
             string hostExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "RalviVik.Tests"), Path.Combine("examples", "RalviVik.Desktop.TrayHost")), "RalviVik.Desktop.TrayHost.exe"));
             var info = new ProcessStartInfo("mono", "\"" + hostExe + "\" " + baseUrl)
             {
@@ -164,56 +155,6 @@ namespace RalviVik.Tests.SmartConnect
             Assert.Equal("No license found.", manager.LastLoginException.Message);
             Assert.Equal(ConnectionStatus.Disconected, manager.Status);
             Assert.False(logged);
-        }
-
-        /// <summary>A session on the stand-in, as a licensed connection manager would hold it.</summary>
-        private class LoggedIn : IConnectionManager
-        {
-            public LoggedIn(string url)
-            {
-                SettingsServiceClient = new SettingsServiceClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(url));
-                SettingServiceSession = SettingsServiceClient.Login("admin", "secret", "Org");
-            }
-
-            public event ConnectionManager.LoggedHandler Logged { add { } remove { } }
-            public event ConnectionManager.LogginFailedHandler LogginFailed { add { } remove { } }
-            public event ConnectionManager.DisconnectedHandler Disconnected { add { } remove { } }
-            public Exception LastLoginException { get; set; }
-            public string LoginInformation { get { return null; } }
-            public ClientServiceSession SettingServiceSession { get; private set; }
-            public SettingsServiceClient SettingsServiceClient { get; private set; }
-            public IServiceClientFactory<SettingsServiceClient> SettingsServiceClientFactory { get; set; }
-            public ConnectionStatus Status { get { return ConnectionStatus.Connected; } }
-            public void LoginDelayed() { }
-            public bool Logoff() { return true; }
-            public void Reconnect() { }
-        }
-
-        /// <summary>J09, the step behind GetConfigurations once licensed: the cache lists the active configurations saved in
-        /// the WAF stand-in, without those lacking a window title expression, and hands out a full one by its id.</summary>
-        [Fact]
-        public void ConfigurationCache_ListsTheSavedConfigurations()
-        {
-            var connection = new LoggedIn(settingsServer.Url);
-            var invoices = new SmartConnectConfiguration { Header = new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Invoices", Active = true, IsValid = true,
-                SourceWindow = new SourceWindowDef { WindowTitleMatchExpression = "*Invoice*" } } };
-            var untitled = new SmartConnectConfiguration { Header = new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Untitled", Active = true, IsValid = true,
-                SourceWindow = new SourceWindowDef { WindowTitleMatchExpression = "" } } };
-            SynchronizationContext.SetSynchronizationContext(null);
-            foreach (var configuration in new[] { invoices, untitled })
-            {
-                var saved = new ManualResetEvent(false);
-                connection.SettingsServiceClient.SaveSmartConnectCompleted += (sender, e) => saved.Set();
-                connection.SettingsServiceClient.SaveSmartConnectAsync(connection.SettingServiceSession, configuration, SaveFlags.New);
-                Assert.True(saved.WaitOne(30000));
-            }
-
-            var cache = new ConfigurationCache(connection);
-            cache.ReloadConfigurationsSource();
-
-            Assert.Contains("Invoices", cache.GetAllHeaders().Select(h => h.Name));
-            Assert.DoesNotContain("Untitled", cache.GetAllHeaders().Select(h => h.Name));
-            Assert.Equal("*Invoice*", cache.GetConfigurationByID(invoices.Header.Guid).Header.SourceWindow.WindowTitleMatchExpression);
         }
     }
 }

@@ -65,7 +65,7 @@ namespace RalviVik.Tests.SmartConnect
             try
             {
                 var run = (DebugPluginRun)domain.CreateInstanceAndUnwrap(typeof(DebugPluginRun).Assembly.FullName, typeof(DebugPluginRun).FullName);
-                Assert.Equal(expected, run.Run(new Uri(SmartConnectHostTests.FreeBaseUrl(), SmartConnectDbgServicePlugin.id).ToString()));
+                Assert.Equal(expected, run.Run(new Uri(new Uri(ProgramRunner.FreeUrl("")), SmartConnectDbgServicePlugin.id).ToString()));
             }
             finally
             {
@@ -130,7 +130,7 @@ namespace RalviVik.Tests.SmartConnect
             };
             var host = new TrayHost();
             host.Register("SmartConnectService", service);
-            host.Start(new[] { typeof(SmartSearchesCommand).Assembly }, SmartConnectHostTests.FreeBaseUrl());
+            host.Start(new[] { typeof(SmartSearchesCommand).Assembly }, new Uri(ProgramRunner.FreeUrl("")));
 
             Assert.Equal(new[] { "Manage SmartConnect apps", "Launch SmartConnect apps" }, host.Menu.Select(item => item.Text));
             ToolStripMenuItem submenu = host.Menu[1];

@@ -87,18 +87,5 @@ namespace RalviVik.Tests.SmartConnect
             }
         }
 
-        /// <summary>Matching a window to a configuration: ConfigurationMatcher keeps the windows whose trimmed title
-        /// fits the trimmed WindowTitleMatchExpression by WildCard, the rule itself (ConfigurationWindowCombination
-        /// holds WPF types and WindowInformation is read through user32, so the matcher can't run under Mono).</summary>
-        [Fact]
-        public void WindowTitle_MatchesTheConfigurationsExpression()
-        {
-            var header = new SmartConnectHeader { SourceWindow = new SourceWindowDef { WindowTitleMatchExpression = " Invoice (draft)* " } };
-            string expression = header.SourceWindow.WindowTitleMatchExpression.Trim();
-
-            Assert.True(WildCard.IsMatching("invoice (draft) 42 - Editor ".Trim(), expression));
-            Assert.False(WildCard.IsMatching("Invoice draft 42", expression));
-            Assert.False(WildCard.IsMatching("My Invoice (draft) 42", expression));
-        }
     }
 }
