@@ -24,6 +24,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     return value / 25.4 * dpi;
                 case LengthUnit.inches:
                     return value * dpi;
+                case LengthUnit.Pixel:
                 case LengthUnit.pixels:
                     return value;
                 // 1440 twips per inch, so 7500 twips at 150 dpi is 781.25 px.
@@ -51,6 +52,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     return pixels / dpi * 25.4;
                 case LengthUnit.inches:
                     return pixels / dpi;
+                case LengthUnit.Pixel:
                 case LengthUnit.pixels:
                     return pixels;
                 case LengthUnit.twips:
@@ -75,6 +77,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             // and asking for pixels as the target throws.
             switch (sourceUnit)
             {
+                case LengthUnit.Pixel:
                 case LengthUnit.pixels:
                     return ConvertFromPix(targetUnit, value, dpi);
                 case LengthUnit.cms:
@@ -141,6 +144,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     return "cm";
                 case LengthUnit.inches:
                     return "in";
+                case LengthUnit.Pixel:
                 case LengthUnit.pixels:
                     return "px";
                 case LengthUnit.twips:

@@ -115,15 +115,15 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         {
             // Pixel to pixel is copied directly, because ConvertAbsToAbs would throw on a pixel
             // target.
-            if (rectangle.Unit == LengthUnit.pixels && targetUnit == LengthUnit.pixels)
+            if ((rectangle.Unit == LengthUnit.pixels || rectangle.Unit == LengthUnit.Pixel) && (targetUnit == LengthUnit.pixels || targetUnit == LengthUnit.Pixel))
             {
                 return new MeasuredRectangle { Unit = rectangle.Unit, Top = rectangle.Top, Left = rectangle.Left, Width = rectangle.Width, Height = rectangle.Height };
             }
-            else if (rectangle.Unit == LengthUnit.pixels)
+            else if (rectangle.Unit == LengthUnit.pixels || rectangle.Unit == LengthUnit.Pixel)
             {
                 return rectangle.ConvertPixToAbs(targetUnit, resolutionDpi);
             }
-            else if (targetUnit == LengthUnit.pixels)
+            else if (targetUnit == LengthUnit.pixels || targetUnit == LengthUnit.Pixel)
             {
                 return rectangle.ConvertAbsToPix(resolutionDpi);
             }

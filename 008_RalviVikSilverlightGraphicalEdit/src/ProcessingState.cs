@@ -8,10 +8,6 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// <summary>
         /// Error is a separate state, apart from Idle.
         /// </summary>
-        Idle, Processing, Error,
-        // Members the Printer Configurator (004) names.
-        None,
-        InProgress,
-        Ok,
+        Idle, Processing, Error
     }
 }

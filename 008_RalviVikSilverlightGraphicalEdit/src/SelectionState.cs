@@ -11,9 +11,6 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// <summary>
         /// Dragging returns to Selected before Unselected.
         /// </summary>
-        Unselected, Highlighted, Selected, SelectedDragged,
-        // Members the Printer Configurator (004) names.
-        None,
-        Focused,
+        Unselected, Highlighted, Selected, SelectedDragged
     }
 }

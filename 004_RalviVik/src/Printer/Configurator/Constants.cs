@@ -20,12 +20,12 @@ namespace RalviVik.Printer.Configurator
 
         public static Area DocumentThumbnailSize
         {
-            get { return new Area { Unit = LengthUnit.pixels, Width = 150, Height = 212 }; }
+            get { return new Area { Unit = LengthUnit.Pixel, Width = 150, Height = 212 }; }
         }
 
         public static Area OverlayThumbnailSize
         {
-            get { return new Area { Unit = LengthUnit.pixels, Width = 150, Height = 212 }; }
+            get { return new Area { Unit = LengthUnit.Pixel, Width = 150, Height = 212 }; }
         }
 
         /// <summary>Upper-case names of source applications the identification does not support.</summary>

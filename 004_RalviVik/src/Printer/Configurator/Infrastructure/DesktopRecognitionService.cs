@@ -116,7 +116,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
             {
                 RecognizeZoneResult result = zonesResult.ZoneResults.Count > 0
                     ? zonesResult.ZoneResults[0]
-                    : new RecognizeZoneResult { ZoneId = recZone.ZoneId, IsBarcodeZone = recZone.IsBarcodeZone, Error = new NoZoneFoundException("No zone was found.") };
+                    : new RecognizeZoneResult { ZoneId = recZone.ZoneId, IsBarcodeZone = recZone.IsBarcodeZone, Error = new NoZoneFoundException(Resources.PrinterLanguages.DWPC_RecognitionError_NoZoneFound) };
                 if (result.Error == null)
                     result.Error = zonesResult.Error;
                 callback(result);
@@ -162,7 +162,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                     if (found != null && found.Items != null && found.Items.Length > 0)
                         result = DesktopAdapter.CreateFindAnchorResult(found.Items[0]);
                     else
-                        result = new FindAnchorResult { Error = new RecognitionServiceException("The anchor text was not found.") };
+                        result = new FindAnchorResult { Error = new RecognitionServiceException(Resources.PrinterLanguages.DWPC_RecognitionError_NoRecognitionResult) };
                 }
                 catch (Exception ex)
                 {
@@ -211,11 +211,11 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                     ZoneSearchResults results = client.EndRecognizeAndFindTexts(ar);
                     ZoneSearchResult found = results != null && results.Results != null && results.Results.Length > 0 ? results.Results[0] : null;
                     if (found == null)
-                        result = new FindAnchorResult { Error = new RecognitionServiceException("The zone was not recognized.") };
+                        result = new FindAnchorResult { Error = new RecognitionServiceException(Resources.PrinterLanguages.DWPC_RecognitionError_NoRecognitionResult) };
                     else if (!string.IsNullOrEmpty(found.Error))
                         result = new FindAnchorResult { Error = new RecognitionServiceException(found.Error), AnchorText = found.Text };
                     else if (found.Zones == null || found.Zones.Items == null || found.Zones.Items.Length == 0)
-                        result = new FindAnchorResult { Error = new RecognitionServiceException("The anchor text was not found."), AnchorText = found.Text };
+                        result = new FindAnchorResult { Error = new RecognitionServiceException(Resources.PrinterLanguages.DWPC_RecognitionError_NoRecognitionResult), AnchorText = found.Text };
                     else
                     {
                         result = DesktopAdapter.CreateFindAnchorResult(found.Zones.Items[0]);

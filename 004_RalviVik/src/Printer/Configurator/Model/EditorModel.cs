@@ -474,7 +474,7 @@ namespace RalviVik.Printer.Configurator.Model
 				Deployment.Current.Dispatcher.BeginInvoke(
 					delegate()
 					{
-						result.NodeVM.ProcessingState = ProcessingState.None;
+						result.NodeVM.ProcessingState = ProcessingState.Idle;
 						result.NodeVM.ErrorMessage = string.Empty;
 					}
 				);

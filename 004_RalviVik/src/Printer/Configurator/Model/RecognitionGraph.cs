@@ -254,7 +254,7 @@ namespace RalviVik.Printer.Configurator.Model
 
 					// Recognition is skipped while the table is already in progress. When several
 					// columns are added in a row, this starts only one request.
-					if (tableZoneNode.NodeVM.ProcessingState != RalviVik.Silverlight.GraphicalEditing4.ProcessingState.InProgress)
+					if (tableZoneNode.NodeVM.ProcessingState != RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Processing)
 					{
 						// Now we can recognize the text of the whole table.
 						RecognizeZone(tableZoneNode.NodeVM, false);
@@ -338,7 +338,7 @@ namespace RalviVik.Printer.Configurator.Model
 							if (newSelectedNode == null ||
 								zoneNode != newSelectedNode.Node)
 							{
-								zoneNode.NodeVM.SelectionState = SelectionState.None;
+								zoneNode.NodeVM.SelectionState = SelectionState.Unselected;
 							}
 						}
 					}
@@ -353,7 +353,7 @@ namespace RalviVik.Printer.Configurator.Model
 							if (newSelectedNode == null ||
 								anchorNode != newSelectedNode.Node)
 							{
-								anchorNode.NodeVM.SelectionState = SelectionState.None;
+								anchorNode.NodeVM.SelectionState = SelectionState.Unselected;
 							}
 						}
 					}
@@ -368,7 +368,7 @@ namespace RalviVik.Printer.Configurator.Model
 						List<ZoneNode> anchoredZoneNodes = GetAnchoredZoneNodes(anchorNode);
 						foreach (ZoneNode zoneNode in anchoredZoneNodes)
 						{
-							zoneNode.NodeVM.SelectionState = SelectionState.Focused;
+							zoneNode.NodeVM.SelectionState = SelectionState.Highlighted;
 						}
 					}
 					else if (newSelectedNode.Node is ZoneNode)
@@ -377,7 +377,7 @@ namespace RalviVik.Printer.Configurator.Model
 						RalviVik.Silverlight.GraphicalEditing4.Node anchorNode = GetAnchorNode(zoneNode);
 						if (anchorNode != null)
 						{
-							anchorNode.NodeVM.SelectionState = SelectionState.Focused;
+							anchorNode.NodeVM.SelectionState = SelectionState.Highlighted;
 						}
 					}
 				}
@@ -402,7 +402,7 @@ namespace RalviVik.Printer.Configurator.Model
 					List<ZoneNode> anchoredZoneNodes = GetAnchoredZoneNodes(anchorNode);
 					foreach (ZoneNode zoneNode in anchoredZoneNodes)
 					{
-						zoneNode.NodeVM.SelectionState = SelectionState.None;
+						zoneNode.NodeVM.SelectionState = SelectionState.Unselected;
 					}
 				}
 				else if (oldSelectedNode.Node is ZoneNode)
@@ -411,7 +411,7 @@ namespace RalviVik.Printer.Configurator.Model
 					RalviVik.Silverlight.GraphicalEditing4.Node anchorNode = GetAnchorNode(zoneNode);
 					if (anchorNode != null)
 					{
-						anchorNode.NodeVM.SelectionState = SelectionState.None;
+						anchorNode.NodeVM.SelectionState = SelectionState.Unselected;
 					}
 				}
 			}
@@ -452,7 +452,7 @@ namespace RalviVik.Printer.Configurator.Model
 				SmartAnchorNode oldAnchorNode = GetSmartAnchorNode(oldAnchor);
 				if (oldAnchorNode != null)
 				{
-					oldAnchorNode.NodeVM.SelectionState = SelectionState.None;
+					oldAnchorNode.NodeVM.SelectionState = SelectionState.Unselected;
 				}
 			}
 
@@ -461,7 +461,7 @@ namespace RalviVik.Printer.Configurator.Model
 				SmartAnchorNode newAnchorNode = GetSmartAnchorNode(newAnchor);
 				if (newAnchorNode != null)
 				{
-					newAnchorNode.NodeVM.SelectionState = SelectionState.Focused;
+					newAnchorNode.NodeVM.SelectionState = SelectionState.Highlighted;
 				}
 			}
 		}
@@ -487,7 +487,7 @@ namespace RalviVik.Printer.Configurator.Model
 					Locator.Main.RecognitionServiceProcessingIndicatorVisibility = Visibility.Visible;
 
 					// Using the ElementVM property triggers the notifications!
-					zoneNodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.InProgress;
+					zoneNodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Processing;
 
 				});
 
@@ -577,7 +577,7 @@ namespace RalviVik.Printer.Configurator.Model
 			{
 				Deployment.Current.Dispatcher.BeginInvoke(delegate()
 				{
-					result.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Ok;
+					result.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Idle;
 					result.NodeVM.ErrorMessage = string.Empty;
 
 					if (zone != null)
@@ -635,7 +635,7 @@ namespace RalviVik.Printer.Configurator.Model
 								ShowAutoSwitchedBarcodeTypeMessage(oldBarcodeType, barcodeZoneDef, /* recognizedBarcodesCount */  0);
 							}
 						}
-						result.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Ok;
+						result.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Idle;
 						result.NodeVM.ErrorMessage = string.Empty;
 					}
 					else
@@ -992,7 +992,7 @@ namespace RalviVik.Printer.Configurator.Model
 						{
 							// This runs on the calling thread, unlike RecognizeZone, and only
 							// zones that produce a RecZone are marked in progress.
-							zoneNodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.InProgress;
+							zoneNodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Processing;
 							recZones.Add(recZone);
 						}
 					}
@@ -1037,7 +1037,7 @@ namespace RalviVik.Printer.Configurator.Model
 						if (node is ZoneNode &&
 							node.NodeVM != null)
 						{
-							node.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Ok;
+							node.NodeVM.ProcessingState = RalviVik.Silverlight.GraphicalEditing4.ProcessingState.Idle;
 							node.NodeVM.ErrorMessage = string.Empty;
 						}
 					}
@@ -2468,9 +2468,9 @@ namespace RalviVik.Printer.Configurator.Model
 					// need it.
 					if (anchorNode != null)
 					{
-						if (anchorNode.NodeVM.SelectionState == SelectionState.Focused)
+						if (anchorNode.NodeVM.SelectionState == SelectionState.Highlighted)
 						{
-							anchorNode.NodeVM.SelectionState = SelectionState.None;
+							anchorNode.NodeVM.SelectionState = SelectionState.Unselected;
 						}
 					}
 
@@ -2532,9 +2532,9 @@ namespace RalviVik.Printer.Configurator.Model
 					List<ZoneNode> anchoredZoneNodes = this.GetAnchoredZoneNodes(anchorNode);
 					foreach (ZoneNode anchoredZoneNode in anchoredZoneNodes)
 					{
-						if (anchoredZoneNode.NodeVM.SelectionState == SelectionState.Focused)
+						if (anchoredZoneNode.NodeVM.SelectionState == SelectionState.Highlighted)
 						{
-							anchoredZoneNode.NodeVM.SelectionState = SelectionState.None;
+							anchoredZoneNode.NodeVM.SelectionState = SelectionState.Unselected;
 						}
 					}
 

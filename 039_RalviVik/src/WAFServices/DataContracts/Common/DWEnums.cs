@@ -738,6 +738,9 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         twip,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
+        Pixel,
+
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         cms,
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -756,7 +759,6 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         Inch = inches,
         Twip = twips,
         DeviceIndependentUnit = pixels,
-        Pixel = pixels,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XMLSchemaImporter", "0.5.5043.34144")]
