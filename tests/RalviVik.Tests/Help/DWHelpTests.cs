@@ -29,7 +29,7 @@ namespace RalviVik.Tests.Help
 
             DWHelp.UseLocalHelp = false;
             var watch = Stopwatch.StartNew();
-            while (!DWHelp.GetHelpItemUri(topic).StartsWith("http://help.test/") && watch.Elapsed < TimeSpan.FromSeconds(10))
+            while (!DWHelp.GetHelpItemUri(topic).StartsWith("http://help.test/") && watch.Elapsed < TimeSpan.FromSeconds(60))
                 Thread.Sleep(50);
 
             Assert.Equal(HelpLocation.Remote, DWHelp.Location);

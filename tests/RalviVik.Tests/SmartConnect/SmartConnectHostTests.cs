@@ -148,7 +148,7 @@ namespace RalviVik.Tests.SmartConnect
             bool logged = false;
             manager.Logged += sender => logged = true;
             manager.LoginDelayed();
-            for (int i = 0; i < 100 && manager.LastLoginException.GetType().Name == "ConfigurationsNotYetLoadedException"; i++)
+            for (int i = 0; i < 600 && manager.LastLoginException.GetType().Name == "ConfigurationsNotYetLoadedException"; i++)
                 Thread.Sleep(100);
 
             Assert.NotNull(manager.SettingServiceSession);

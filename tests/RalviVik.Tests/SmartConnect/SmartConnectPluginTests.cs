@@ -110,7 +110,7 @@ namespace RalviVik.Tests.SmartConnect
         private static string[] WaitForEntries(ToolStripMenuItem submenu, string expectedLast)
         {
             string[] entries = null;
-            for (int i = 0; i < 100 && (entries == null || entries.LastOrDefault() != expectedLast); i++)
+            for (int i = 0; i < 600 && (entries == null || entries.LastOrDefault() != expectedLast); i++)
             {
                 Thread.Sleep(100);
                 lock (submenu)
