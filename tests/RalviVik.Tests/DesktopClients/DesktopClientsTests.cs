@@ -50,20 +50,14 @@ namespace RalviVik.Tests.DesktopClients
             var service = new ServicesManager();
             var host = HttpServiceHostFactory.Create(service, new[] { new Uri(url) }, "http://dev.ralvivik.com/desktopConfig",
                 typeof(IServicesManagerComplete).FullName, false, null, false);
-            try
-            {
-                var client = RalviVik.Desktop.Services.ClientFactory.CreateInternalManagerClient(url);
-                var answer = client.RetrieveServiceUrl("ConfigService");
+            // The host stays open until the test run ends: closing a listener can crash Mono's WCF.
+            var client = RalviVik.Desktop.Services.ClientFactory.CreateInternalManagerClient(url);
+            var answer = client.RetrieveServiceUrl("ConfigService");
 
-                Assert.Equal("http://127.0.0.1/ConfigService", answer);
-                Assert.Equal(B64(WindowsUserInfo.Current.UserName), service.Headers[HttpHeaders.DwUserName]);
-                Assert.Equal(Process.GetCurrentProcess().SessionId.ToString(), service.Headers[HttpHeaders.DwSession]);
-                Assert.Equal(((int)ErrorMode.SilverlightMode).ToString(), service.Headers[HttpHeaders.DwErrorMode]);
-            }
-            finally
-            {
-                host.Abort();
-            }
+            Assert.Equal("http://127.0.0.1/ConfigService", answer);
+            Assert.Equal(B64(WindowsUserInfo.Current.UserName), service.Headers[HttpHeaders.DwUserName]);
+            Assert.Equal(Process.GetCurrentProcess().SessionId.ToString(), service.Headers[HttpHeaders.DwSession]);
+            Assert.Equal(((int)ErrorMode.SilverlightMode).ToString(), service.Headers[HttpHeaders.DwErrorMode]);
         }
 
         /// <summary>The reply fits no operation's return type under every runtime; what is checked is that the call arrived.</summary>

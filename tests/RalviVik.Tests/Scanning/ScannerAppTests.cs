@@ -40,8 +40,9 @@ namespace RalviVik.Tests.Scanning
             var jobUrl = ProgramRunner.FreeUrl("RalviVik/JobManager");
             string ocrUrl;
             using (StartOcrService(out ocrUrl))
-            using (JobManager.Instance.Open(jobUrl))
             {
+                // The job manager stays open until the test run ends: closing a listener can crash Mono's WCF.
+                JobManager.Instance.Open(jobUrl);
                 var work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N"))).FullName;
                 var ocrClients = Internal("ImageProcessing.OcrClientFactory");
                 RuntimeHelpers.RunClassConstructor(ocrClients.TypeHandle);
