@@ -13,6 +13,7 @@ namespace RalviVik.Tests.SCConfigurator
     using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
     using RalviVik.Silverlight.SCConfigurator.Common.Events;
     using RalviVik.Silverlight.SCConfigurator.Model;
+    using RalviVik.Silverlight.SCConfigurator.Resources;
     using RalviVik.Tests.WafSettings;
     using RalviVik.WAFServices;
     using RalviVik.WAFServices.Clients;
@@ -33,10 +34,10 @@ namespace RalviVik.Tests.SCConfigurator
             SynchronizationContext.SetSynchronizationContext(null);
         }
 
-        /// <summary>The provider as the application builds it: with the language wrapper (no strings loaded: keys stand for texts).</summary>
+        /// <summary>The provider as the application builds it: with the language wrapper over the configurator's own resources.</summary>
         private static SCModelProvider NewProvider(SettingsServiceClient client)
         {
-            return new SCModelProvider(new LanguageWrapper(new LocalizationHandler(null, null, "RalviVik.Silverlight.SCConfigurator", "en-US")), client, CultureInfo.InvariantCulture);
+            return new SCModelProvider(new LanguageWrapper(new LocalizationHandler(null, LanguageResources.ResourceManager, "RalviVik.Silverlight.SCConfigurator", "en-US")), client, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Starts an operation and waits for the configurator event it ends with.</summary>
