@@ -126,8 +126,15 @@ namespace RalviVik.Silverlight.Controls4
         }
         #endregion
 
+        /// <summary>
+        /// WPF applies the template in the constructor, before XAML sets the items: they are joined to the
+        /// menu when they come. Items set before the template was applied are joined by OnApplyTemplate.
+        /// </summary>
         public static void OnContextMenuItemsChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
+            DropDownButton dropDownButton = obj as DropDownButton;
+            if (dropDownButton != null && dropDownButton.btnLeftPart != null)
+                dropDownButton.InitializeMenuItems(args.NewValue as DropDownButtonItemCollection);
         }
 
         #region Properties

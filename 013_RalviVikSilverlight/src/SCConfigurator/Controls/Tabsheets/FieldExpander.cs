@@ -2,6 +2,7 @@
 
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using RalviVik.Silverlight.Common;
 using RalviVik.Silverlight.SCConfigurator.Common.EventArgs;
@@ -19,11 +20,19 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Tabsheets
     public class FieldExpander : Expander
     {
         private bool valueTargetViewButtonDown;
+        private ToggleButton expanderButton;
 
         public FieldExpander()
         {
             Expanded += FieldExpander_Changed;
             Collapsed += FieldExpander_Changed;
+        }
+
+        /// <summary>WPF's Expander template names its expander button HeaderSite.</summary>
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+            expanderButton = GetTemplateChild("HeaderSite") as ToggleButton;
         }
 
         private void FieldExpander_Changed(object sender, RoutedEventArgs e)
@@ -46,16 +55,32 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Tabsheets
             }
         }
 
+        /// <summary>
+        /// Mouse enter, leave and move on the value target view are passed to the expander button, so it can
+        /// show its hover state although the pointer is not over the button itself.
+        /// </summary>
         internal void ValueTargetViewMouseEnter(object sender, MouseEventArgs e)
         {
+            RaiseOnExpanderButton(Mouse.MouseEnterEvent, e);
         }
 
         internal void ValueTargetViewMouseLeave(object sender, MouseEventArgs e)
         {
+            RaiseOnExpanderButton(Mouse.MouseLeaveEvent, e);
         }
 
         internal void ValueTargetViewMouseMove(object sender, MouseEventArgs e)
         {
+            RaiseOnExpanderButton(Mouse.MouseMoveEvent, e);
+        }
+
+        /// <summary>Without the button part (another template) the mouse events are not passed on.</summary>
+        private void RaiseOnExpanderButton(RoutedEvent routedEvent, MouseEventArgs e)
+        {
+            if (expanderButton != null)
+            {
+                expanderButton.RaiseEvent(new MouseEventArgs(e.MouseDevice, e.Timestamp) { RoutedEvent = routedEvent });
+            }
         }
     }
 }
