@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace RalviVik.Desktop.TrayHost
 {
     /// <summary>
     /// Usage: RalviVik.Desktop.TrayHost.exe [baseUrl]. Loads the plug-ins beside it, hosts their services under
-    /// baseUrl, prints the hosted endpoints and the tray menu, and runs until its input ends.
+    /// baseUrl, prints the hosted endpoints and the tray menu, and runs until its input ends. A line naming a menu
+    /// entry runs it as a click would, and prints the entry's submenu.
     /// </summary>
     public static class Program
     {
@@ -28,10 +31,35 @@ namespace RalviVik.Desktop.TrayHost
             string line;
             while ((line = Console.ReadLine()) != null && line != "quit")
             {
+                var item = Find(host.Menu, line);
+                if (item == null)
+                {
+                    Console.WriteLine("no menu entry " + line);
+                    continue;
+                }
+                host.Dispatcher.Invoke(new Action(item.PerformClick));
+                lock (item)
+                    foreach (ToolStripItem child in item.DropDownItems)
+                        Console.WriteLine("menu " + item.Text + " > " + child.Text);
             }
             host.Stop();
             // The plug-ins' own threads would keep the process alive.
             Environment.Exit(0);
+        }
+
+        private static ToolStripMenuItem Find(IEnumerable<ToolStripMenuItem> items, string text)
+        {
+            foreach (var item in items)
+            {
+                if (item.Text == text)
+                    return item;
+                ToolStripMenuItem found;
+                lock (item)
+                    found = Find(item.DropDownItems.OfType<ToolStripMenuItem>().ToList(), text);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
     }
 }

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
+using RalviVik.Desktop.Plugins.Base;
 using RalviVik.Desktop.Plugins.Contract;
 using RalviVik.Desktop.Plugins.SmartConnect;
 using RalviVik.Wcf;
@@ -15,13 +17,17 @@ namespace RalviVik.Desktop.TrayHost
     /// <summary>
     /// The tray application's part: finds the plug-in classes by their attributes, gives them this tray
     /// application and service instance cache, starts the service plug-ins, hosts the services that
-    /// installation-info plug-ins name, and builds the tray menu from the command plug-ins.
+    /// installation-info plug-ins name, creates the view plug-ins with its framework facade, shows them when a
+    /// command asks, and builds the tray menu from the command plug-ins.
     /// </summary>
     public class TrayHost : ITrayApplication, IServiceInstanceCache
     {
         private readonly ConcurrentDictionary<string, object> instances = new ConcurrentDictionary<string, object>();
         private readonly List<IServicePlugin> servicePlugins = new List<IServicePlugin>();
         private readonly List<ServiceHost> serviceHosts = new List<ServiceHost>();
+        private readonly Dictionary<string, BaseViewPlugin> viewPlugins = new Dictionary<string, BaseViewPlugin>();
+        private IFrameworkFacade frameworkFacade;
+        private BaseViewPlugin shownView;
 
         public TrayHost()
         {
@@ -86,6 +92,22 @@ namespace RalviVik.Desktop.TrayHost
                 Endpoints[attribute.ServiceName] = url;
             }
 
+            foreach (var type in types)
+            {
+                var attribute = Attribute<ViewPluginAttribute>(type);
+                if (attribute == null)
+                    continue;
+                try
+                {
+                    AddViewPlugin(attribute.Id, type);
+                }
+                catch (Exception ex) when (ex is TypeLoadException || ex is FileNotFoundException)
+                {
+                    // A view plug-in and the framework facade use WPF types, which Mono lacks.
+                    Console.WriteLine("view " + attribute.Id + " cannot be created here, WPF is missing: " + ex.Message);
+                }
+            }
+
             foreach (var type in types.Where(t => Attribute<CommandPluginAttribute>(t) != null)
                 .OrderBy(t => Attribute<CommandPluginAttribute>(t).GroupOrder).ThenBy(t => Attribute<CommandPluginAttribute>(t).Order))
             {
@@ -127,8 +149,40 @@ namespace RalviVik.Desktop.TrayHost
             return item;
         }
 
+        private void AddViewPlugin(string id, Type type)
+        {
+            var plugin = (BaseViewPlugin)Activator.CreateInstance(type);
+            plugin.FrameworkFacade = frameworkFacade ?? (frameworkFacade = new FrameworkFacade());
+            plugin.ServiceInstanceCache = this;
+            viewPlugins[id] = plugin;
+            Console.WriteLine("view " + id + ": " + plugin.Label + " (icon " + plugin.Icon + ")");
+        }
+
+        /// <summary>
+        /// This host has no main window: on the UI thread it closes the view shown before, then reads the view
+        /// asked for and prints what it shows.
+        /// </summary>
+        public void Show(string viewName)
+        {
+            Console.WriteLine("show " + viewName);
+            if (!viewPlugins.ContainsKey(viewName))
+            {
+                Console.WriteLine("view " + viewName + " is not loaded");
+                return;
+            }
+            Dispatcher.Invoke(new Action(() =>
+            {
+                if (shownView != null)
+                    shownView.Unload();
+                shownView = viewPlugins[viewName];
+                Console.WriteLine("view " + shownView.Label + " shows " + shownView.View);
+            }));
+        }
+
         public void Stop()
         {
+            if (shownView != null)
+                Dispatcher.Invoke(new Action(() => shownView.Unload()));
             foreach (var plugin in servicePlugins)
                 plugin.Stop();
             foreach (var host in serviceHosts)
@@ -169,11 +223,6 @@ namespace RalviVik.Desktop.TrayHost
         {
             object instance;
             return instances.TryGetValue(id, out instance) ? instance : null;
-        }
-
-        public void Show(string viewName)
-        {
-            Console.WriteLine("show " + viewName);
         }
 
         public void Notify(string title, string message, int displayMilliseconds, ToolTipIcon toolTipIcon)

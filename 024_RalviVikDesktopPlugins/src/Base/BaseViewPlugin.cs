@@ -1,5 +1,6 @@
 using System.Windows.Controls;
 using RalviVik.Desktop.Logging;
+using RalviVik.Desktop.Plugins.Contract;
 
 namespace RalviVik.Desktop.Plugins.Base
 {
@@ -12,6 +13,11 @@ namespace RalviVik.Desktop.Plugins.Base
         protected static ILogger logger = Logger.GetLogger(typeof(BaseViewPlugin));
 
         public IFrameworkFacade FrameworkFacade { get; set; }
+
+        /// <summary>
+        /// Set by the host, as for command plug-ins: where the service plug-ins register the services they started.
+        /// </summary>
+        public IServiceInstanceCache ServiceInstanceCache { get; set; }
 
         protected abstract Control MainViewSection { get; }
 

@@ -25,7 +25,7 @@ namespace RalviVik.Tests.SmartConnect
     using RalviVik.Tests.WafSettings;
     using Xunit;
 
-    /// <summary>J09: the example tray host, started as the README starts it, hosts SmartConnectService.</summary>
+    /// <summary>J09, J11: the example tray host, started as the README starts it, hosts SmartConnectService and runs its menu.</summary>
     public class SmartConnectHostTests : IClassFixture<SettingsServerFixture>
     {
         private readonly SettingsServerFixture settingsServer;
@@ -62,9 +62,10 @@ namespace RalviVik.Tests.SmartConnect
             Message GetConfigurations();
         }
 
-        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept.</summary>
+        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept. J11: a line naming a
+        /// menu entry runs it as a click would.</summary>
         [Fact]
-        public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations()
+        public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations_AndTheMenuRunsFromTheInput()
         {
             string work = Path.Combine(Path.GetTempPath(), "trayhost-" + Guid.NewGuid().ToString("N"));
             WriteUserConfig(Path.Combine(work, "UserConfigs"));
@@ -87,10 +88,14 @@ namespace RalviVik.Tests.SmartConnect
                 try
                 {
                     string line;
+                    var startup = new System.Collections.Generic.List<string>();
                     while ((line = host.StandardOutput.ReadLine()) != null && line != "ready")
-                    {
-                    }
+                        startup.Add(line);
                     Assert.True(line == "ready", errors.ToString());
+                    // Mono has no WPF: the host cannot create 026's and 049's view plug-ins, says so and goes on.
+                    Assert.Contains(startup, l => l.StartsWith("view SmartConnect cannot be created here"));
+                    Assert.Contains(startup, l => l.StartsWith("view Scanner cannot be created here"));
+                    Assert.Contains("menu Manage SmartConnect apps", startup);
 
                     var factory = new ChannelFactory<ISmartConnectService>(
                         new CustomBinding(new WebMessageEncodingBindingElement(), new HttpTransportBindingElement { ManualAddressing = true }),
@@ -111,6 +116,11 @@ namespace RalviVik.Tests.SmartConnect
                     var reader = plain.GetConfigurations().GetReaderAtBodyContents();
                     reader.MoveToContent();
                     Assert.Equal("Fault", reader.LocalName);
+
+                    host.StandardInput.WriteLine("Manage SmartConnect apps");
+                    host.StandardInput.WriteLine("Manage apps");
+                    Assert.Equal(new[] { "show SmartConnect", "view SmartConnect is not loaded", "no menu entry Manage apps" },
+                        new[] { host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine() });
                 }
                 finally
                 {

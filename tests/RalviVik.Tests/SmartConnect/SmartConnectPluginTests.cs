@@ -119,6 +119,27 @@ namespace RalviVik.Tests.SmartConnect
             return entries;
         }
 
+        /// <summary>J10: the SmartConnect page's model, made as 026's view plug-in makes it, from the host's service instance
+        /// cache, lists the service's smart searches and its smart indexes (the runtime's dialog enhancements) by name.
+        /// Mono cannot create the view plug-in (its view is WPF), so the model is made by reflection.</summary>
+        [Fact]
+        public void SmartConnectPage_ListsTheServiceSmartSearchesAndSmartIndexes()
+        {
+            var service = new SmartConnectService
+            {
+                Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.DialogEnchancement), Configuration("Store", SmartConnectType.SmartStore), Configuration("Invoices", SmartConnectType.SmartSearch) }
+            };
+            var host = new TrayHost();
+            host.Register("SmartConnectService", service);
+            var type = typeof(SmartSearchesCommand).Assembly.GetType("RalviVik.Desktop.Plugins.UI.SmartConnect.ViewModels.PluginMainVM");
+            var model = Activator.CreateInstance(type, new Func<string, object>(host.Retrieve), null);
+            type.GetMethod("Initialize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(model, null);
+
+            Func<string, string[]> names = list => ((IEnumerable<SmartConnectConfigurationEssentials>)type.GetProperty(list).GetValue(model)).Select(c => c.Name).ToArray();
+            Assert.Equal(new[] { "Invoices", "Orders" }, names("SmartSearches"));
+            Assert.Equal(new[] { "Index" }, names("SmartIndexes"));
+        }
+
         /// <summary>J11: through the host's tray menu, the Smart searches submenu lists the service's smart searches, follows
         /// ConfigurationsChanged, and an entry runs its smart search.</summary>
         [Fact]
