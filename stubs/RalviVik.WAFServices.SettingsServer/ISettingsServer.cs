@@ -13,6 +13,14 @@ namespace RalviVik.WAFServices.SettingsServer
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWLoginException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/LoginDWLoginExceptionFault")]
         LoginResponse Login(LoginRequest request);
 
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/LoginWithToken", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/LoginWithTokenResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWLoginException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/LoginWithTokenDWLoginExceptionFault")]
+        LoginWithTokenResponse LoginWithToken(LoginWithTokenRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/CreateLoginToken", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/CreateLoginTokenResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/CreateLoginTokenDWSessionExceptionFault")]
+        CreateLoginTokenResponse CreateLoginToken(CreateLoginTokenRequest request);
+
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/Logoff", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/LogoffResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/LogoffDWSessionExceptionFault")]
         LogoffResponse Logoff(LogoffRequest request);
@@ -29,6 +37,13 @@ namespace RalviVik.WAFServices.SettingsServer
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetFileCabinetsDWSessionExceptionFault")]
         GetFileCabinetsResponse GetFileCabinets(GetFileCabinetsRequest request);
 
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinet", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetDWSessionExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWNotFoundInDatabaseException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetDWNotFoundInDatabaseExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.LockException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetLockExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWRightException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetDWRightExceptionFault")]
+        SaveFileCabinetResponse SaveFileCabinet(SaveFileCabinetRequest request);
+
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeadersResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeadersDWSessionExceptionFault")]
         GetSearchDialogHeadersResponse GetSearchDialogHeaders(GetSearchDialogHeadersRequest request);
@@ -36,6 +51,38 @@ namespace RalviVik.WAFServices.SettingsServer
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogs", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogsDWSessionExceptionFault")]
         GetSearchDialogsResponse GetSearchDialogs(GetSearchDialogsRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialog", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogDWSessionExceptionFault")]
+        GetSearchDialogResponse GetSearchDialog(GetSearchDialogRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveSearchDialog", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveSearchDialogResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveSearchDialogDWSessionExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWRightException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveSearchDialogDWRightExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWNotFoundInDatabaseException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveSearchDialogDWNotFoundInDatabaseExceptionFault")]
+        SaveSearchDialogResponse SaveSearchDialog(SaveSearchDialogRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogHeadersResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogHeadersDWSessionExceptionFault")]
+        GetStoreDialogHeadersResponse GetStoreDialogHeaders(GetStoreDialogHeadersRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialog", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetStoreDialogDWSessionExceptionFault")]
+        GetStoreDialogResponse GetStoreDialog(GetStoreDialogRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveStoreDialog", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveStoreDialogResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveStoreDialogDWSessionExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWRightException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveStoreDialogDWRightExceptionFault")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWNotFoundInDatabaseException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveStoreDialogDWNotFoundInDatabaseExceptionFault")]
+        SaveStoreDialogResponse SaveStoreDialog(SaveStoreDialogRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogHeadersResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogHeadersDWSessionExceptionFault")]
+        GetInfoDialogHeadersResponse GetInfoDialogHeaders(GetInfoDialogHeadersRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialog", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetInfoDialogDWSessionExceptionFault")]
+        GetInfoDialogResponse GetInfoDialog(GetInfoDialogRequest request);
 
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetUserHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetUserHeadersResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetUserHeadersDWSessionExceptionFault")]

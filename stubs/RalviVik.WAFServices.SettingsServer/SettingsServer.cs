@@ -1,5 +1,6 @@
 // Stands in for the WAF settings server (the product's server, not in the tree): sessions for one
-// configured user, file cabinets, dialogs, users and roles to read, SmartConnect and printer
+// configured user, opened with the credentials or with a login token it issued, file cabinets and
+// search and store dialogs to save and read, info dialogs, users and roles to read, SmartConnect and printer
 // configurations to list, get, save, lock and delete, all kept in memory, and when SmartConnect
 // configurations last changed. The licence operation
 // always answers that no licence is installed.
@@ -61,6 +62,10 @@ namespace RalviVik.WAFServices.SettingsServer
         private readonly Dictionary<Guid, string> locks = new Dictionary<Guid, string>();
         private readonly Store<DWFileCabinet, FileCabinetHeader> fileCabinets = new Store<DWFileCabinet, FileCabinetHeader>();
         private readonly Store<SearchDialog, SearchDialogHeader> searchDialogs = new Store<SearchDialog, SearchDialogHeader>();
+        private readonly Store<StoreDialog, StoreDialogHeader> storeDialogs = new Store<StoreDialog, StoreDialogHeader>();
+        private readonly Store<InfoDialog, InfoDialogHeader> infoDialogs = new Store<InfoDialog, InfoDialogHeader>();
+        // Login tokens issued by CreateLoginToken: a single-usage token is gone once used, any token once its lifetime (when given) is over.
+        private readonly Dictionary<string, Tuple<TokenType, DateTime>> tokens = new Dictionary<string, Tuple<TokenType, DateTime>>();
         private readonly Store<DWUser, UserHeader> users = new Store<DWUser, UserHeader>();
         private readonly Store<Role, RoleHeader> roles = new Store<Role, RoleHeader>();
         private readonly Store<SmartConnectConfiguration, SmartConnectHeader> smartConnects = new Store<SmartConnectConfiguration, SmartConnectHeader>();
@@ -86,12 +91,42 @@ namespace RalviVik.WAFServices.SettingsServer
 
         public LoginResponse Login(LoginRequest request)
         {
-            if (request.userName != userName || request.password != password || (request.organization ?? organization) != organization)
-                throw DWLoginException.GetException(request.userName, LoginFailedReason.Unknown);
+            if (request.userName != userName)
+                throw DWLoginException.GetException(request.userName, LoginFailedReason.UserNotFound);
+            if (request.password != password || (request.organization ?? organization) != organization)
+                throw DWLoginException.GetException(request.userName, LoginFailedReason.MistypedCredentials);
+            return new LoginResponse(OpenSession());
+        }
+
+        private ClientServiceSession OpenSession()
+        {
             var session = new ClientServiceSession(Guid.NewGuid().ToString("N"), organization, organizationGuid, userName, userGuid);
             lock (sessions)
                 sessions[session.SessionID] = session;
-            return new LoginResponse(session);
+            return session;
+        }
+
+        public LoginWithTokenResponse LoginWithToken(LoginWithTokenRequest request)
+        {
+            Tuple<TokenType, DateTime> token;
+            lock (tokens)
+            {
+                if (request.token == null || !tokens.TryGetValue(request.token, out token) || token.Item2 < DateTime.UtcNow)
+                    throw DWLoginException.GetException("token", LoginFailedReason.MistypedCredentials);
+                if (token.Item1 == TokenType.SingleUsage)
+                    tokens.Remove(request.token);
+            }
+            return new LoginWithTokenResponse(OpenSession());
+        }
+
+        public CreateLoginTokenResponse CreateLoginToken(CreateLoginTokenRequest request)
+        {
+            CheckSession(request.session);
+            var details = request.details ?? new TokenDetails();
+            string token = Guid.NewGuid().ToString("N");
+            lock (tokens)
+                tokens[token] = Tuple.Create(details.Usage, details.Lifetime > TimeSpan.Zero ? DateTime.UtcNow + details.Lifetime : DateTime.MaxValue);
+            return new CreateLoginTokenResponse(token);
         }
 
         public LogoffResponse Logoff(LogoffRequest request)
@@ -123,6 +158,13 @@ namespace RalviVik.WAFServices.SettingsServer
             return new GetFileCabinetsResponse(fileCabinets.Items(request.query));
         }
 
+        public SaveFileCabinetResponse SaveFileCabinet(SaveFileCabinetRequest request)
+        {
+            CheckSession(request.session);
+            fileCabinets.Save(request.settings);
+            return new SaveFileCabinetResponse();
+        }
+
         public GetSearchDialogHeadersResponse GetSearchDialogHeaders(GetSearchDialogHeadersRequest request)
         {
             CheckSession(request.session);
@@ -133,6 +175,50 @@ namespace RalviVik.WAFServices.SettingsServer
         {
             CheckSession(request.session);
             return new GetSearchDialogsResponse(searchDialogs.Items(request.query));
+        }
+
+        public GetSearchDialogResponse GetSearchDialog(GetSearchDialogRequest request)
+        {
+            CheckSession(request.session);
+            return new GetSearchDialogResponse(searchDialogs.Items(null).FirstOrDefault(d => d.Header.Guid == request.guid));
+        }
+
+        public SaveSearchDialogResponse SaveSearchDialog(SaveSearchDialogRequest request)
+        {
+            CheckSession(request.session);
+            searchDialogs.Save(request.settings);
+            return new SaveSearchDialogResponse();
+        }
+
+        public GetStoreDialogHeadersResponse GetStoreDialogHeaders(GetStoreDialogHeadersRequest request)
+        {
+            CheckSession(request.session);
+            return new GetStoreDialogHeadersResponse(storeDialogs.Headers(request.query));
+        }
+
+        public GetStoreDialogResponse GetStoreDialog(GetStoreDialogRequest request)
+        {
+            CheckSession(request.session);
+            return new GetStoreDialogResponse(storeDialogs.Items(null).FirstOrDefault(d => d.Header.Guid == request.guid));
+        }
+
+        public SaveStoreDialogResponse SaveStoreDialog(SaveStoreDialogRequest request)
+        {
+            CheckSession(request.session);
+            storeDialogs.Save(request.settings);
+            return new SaveStoreDialogResponse();
+        }
+
+        public GetInfoDialogHeadersResponse GetInfoDialogHeaders(GetInfoDialogHeadersRequest request)
+        {
+            CheckSession(request.session);
+            return new GetInfoDialogHeadersResponse(infoDialogs.Headers(request.query));
+        }
+
+        public GetInfoDialogResponse GetInfoDialog(GetInfoDialogRequest request)
+        {
+            CheckSession(request.session);
+            return new GetInfoDialogResponse(infoDialogs.Items(null).FirstOrDefault(d => d.Header.Guid == request.guid));
         }
 
         public GetUserHeadersResponse GetUserHeaders(GetUserHeadersRequest request)

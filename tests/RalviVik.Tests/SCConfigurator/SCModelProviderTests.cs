@@ -1,6 +1,8 @@
 namespace RalviVik.Tests.SCConfigurator
 {
     using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
     using System.Globalization;
     using System.Linq;
     using System.ServiceModel;
@@ -81,17 +83,32 @@ namespace RalviVik.Tests.SCConfigurator
             var client = fixture.NewClient();
             var session = client.LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
             var other = fixture.NewClient().LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
+            // A store dialog, given to the stand-in through its save operation (file cabinets cross the wire only
+            // where WPF's PresentationCore is, which their header's colour methods name: not under Mono).
+            var fcHeader = new FileCabinetHeader { Guid = Guid.NewGuid(), Name = "Archive" };
+            var dialog = new StoreDialog { Header = new StoreDialogHeader { Guid = Guid.NewGuid(), Name = "Store invoice", FileCabinetGuid = fcHeader.Guid },
+                                           Fields = new List<DialogField> { new DialogField(Guid.NewGuid(), DWFieldType.Text, "INVOICE_NO") { Visible = true, IsUserDefinedField = true } } };
+            Assert.Null(SettingsServiceClientTests.Await<AsyncCompletedEventArgs>(h => client.SaveStoreDialogCompleted += h, () => client.SaveStoreDialogAsync(session, dialog, SaveFlags.New)).Error);
             var provider = NewProvider(client);
             EventService.Aggregator.GetEvent<LoginFinished>().Publish(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = session } });
 
             Assert.NotNull(Next<FileCabinetHeadersLoaded, FileCabinetHeadersLoadedEventArgs>(provider.StartLoadingFileCabinetHeaders).Headers);
-            Assert.NotNull(Next<DialogHeadersLoaded, DialogHeadersLoadedEventArgs>(() => provider.StartLoadingDialogHeaders(DialogTypes.Search)).SearchDialogHeaders);
+            var dlgHeader = Next<DialogHeadersLoaded, DialogHeadersLoadedEventArgs>(() => provider.StartLoadingDialogHeaders(DialogTypes.StoreAndInfo), e => e.StoreDialogHeaders != null)
+                .StoreDialogHeaders.Single(h => h.FileCabinetGuid == fcHeader.Guid);
 
             provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndex);
             var guid = provider.CurrentConfiguration.Header.Guid;
+            var picked = Next<DialogLoaded<StoreDialogHeader>, DialogLoadedArgs<StoreDialogHeader>>(() => provider.StartLoadingDialog(dlgHeader)).LoadedDialog;
+            Assert.Equal("INVOICE_NO", picked.Fields.Single().DBName);
+            provider.ChangeDialog(picked, fcHeader);
+            Assert.Equal(dialog.Header.Guid, provider.CurrentConfiguration.Header.Target.DialogGuid);
+            Assert.Equal(DWDialogTypes.Store, provider.CurrentConfiguration.Header.Target.DialogType);
             provider.CurrentConfiguration.Header.Name = "Invoices";
             Next<SmartConnectHeadersLoaded, SmartConnectHeadersLoadedEventArgs>(() => provider.SaveCurrentConfiguration(SaveFlags.New), e => e.Headers.Any(h => h.Guid == guid));
             Assert.False(provider.IsCurrentConfigurationChanged);
+            var refused = new SaveValidator(provider).ValidateOperation(SaveType.SaveAs, new PrivateHeader(new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Invoices" }));
+            Assert.Equal(SaveResultType.DuplicateName, refused.ResultType);
+            Assert.Equal(guid, ((SmartConnectHeader)refused.ResultObject).Guid);
 
             provider.CloseCurrentConfiguration(false);
             var loaded = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => provider.StartLoadingSmartConnectConfiguration(guid));

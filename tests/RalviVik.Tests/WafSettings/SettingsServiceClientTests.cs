@@ -12,6 +12,7 @@ namespace RalviVik.Tests.WafSettings
     using RalviVik.WAFServices;
     using RalviVik.WAFServices.Clients;
     using RalviVik.WAFServices.DataContracts.Common;
+    using RalviVik.WAFServices.DataContracts.FileCabinet;
     using RalviVik.WAFServices.DataContracts.Locks;
     using RalviVik.WAFServices.DataContracts.SettingsService;
     using RalviVik.WAFServices.DataContracts.SmartConnect;
@@ -54,7 +55,7 @@ namespace RalviVik.Tests.WafSettings
             SynchronizationContext.SetSynchronizationContext(null);
         }
 
-        private static T Await<T>(Action<EventHandler<T>> subscribe, Action call) where T : AsyncCompletedEventArgs
+        internal static T Await<T>(Action<EventHandler<T>> subscribe, Action call) where T : AsyncCompletedEventArgs
         {
             T result = null;
             var done = new ManualResetEvent(false);
@@ -79,6 +80,9 @@ namespace RalviVik.Tests.WafSettings
             var printer = new PrinterConfiguration { Header = new PrinterConfigurationHeader { Guid = Guid.NewGuid(), Name = "Scan to archive" } };
             Succeeded(Await<AsyncCompletedEventArgs>(h => client.SaveSmartConnectCompleted += h, () => client.SaveSmartConnectAsync(session, smartConnect, SaveFlags.New)));
             Succeeded(Await<AsyncCompletedEventArgs>(h => client.SavePrinterConfigurationCompleted += h, () => client.SavePrinterConfigurationAsync(session, printer, SaveFlags.New)));
+            var search = new SearchDialog { Header = new SearchDialogHeader { Guid = Guid.NewGuid(), Name = "Find invoices" } };
+            Succeeded(Await<AsyncCompletedEventArgs>(h => client.SaveSearchDialogCompleted += h, () => client.SaveSearchDialogAsync(session, search, SaveFlags.New)));
+            Assert.Equal("Find invoices", Await<GetSearchDialogCompletedEventArgs>(h => client.GetSearchDialogCompleted += h, () => client.GetSearchDialogAsync(session, search.Header.Guid, SearchDialogContentFilterFlag.Whole)).Result.Header.Name);
 
             var scHeaders = Await<GetSmartConnectHeadersCompletedEventArgs>(h => client.GetSmartConnectHeadersCompleted += h, () => client.GetSmartConnectHeadersAsync(session, new SmartConnectQuery { Guid = smartConnect.Header.Guid })).Result;
             Assert.Equal("Invoices", scHeaders.Single().Name);
@@ -108,6 +112,12 @@ namespace RalviVik.Tests.WafSettings
             Assert.Equal("Orders", client.GetSmartConnectHeaders(session, query).Single().Name);
             Assert.Equal(smartConnect.Header.Guid, client.GetSmartConnects(session, query).Single().Header.Guid);
             Assert.False(client.HasLicenseInstalled(session, DWProductTypes.SmartConnect));
+
+            // The token the plug-in creates opens the configurator's session once.
+            string token = client.CreateLoginToken(session, new TokenDetails { Usage = TokenType.SingleUsage });
+            var configurator = fixture.NewClient();
+            Assert.NotNull(Await<LoginWithTokenCompletedEventArgs>(h => configurator.LoginWithTokenCompleted += h, () => configurator.LoginWithTokenAsync(token)).Result.SessionID);
+            Assert.Throws<FaultException<DWLoginException>>(() => configurator.LoginWithToken(token));
             client.Logoff(session);
 
             Assert.Throws<FaultException<DWSessionException>>(() => client.GetSmartConnectHeaders(session, query));
@@ -122,7 +132,7 @@ namespace RalviVik.Tests.WafSettings
         {
             var client = fixture.NewClient();
             var failed = Await<LoginCompletedEventArgs>(h => client.LoginCompleted += h, () => client.LoginAsync("admin", "wrong", "Org"));
-            Assert.IsType<FaultException<DWLoginException>>(failed.Error);
+            Assert.Equal(LoginFailedReason.MistypedCredentials, Assert.IsType<FaultException<DWLoginException>>(failed.Error).Detail.Reason);
             Assert.Throws<FaultException<DWLoginException>>(() => client.LoginWithAutoRelogin(new DWCredentials("admin", "wrong", "Org")));
         }
     }
