@@ -56,12 +56,12 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             if (fcFld != null)
             {
                 // A file-cabinet fixed entry overrides the dialog: the dynamic entry is cleared,
-                // and only a Text type keeps a fixed value.
+                // and only a FixedValue type keeps a fixed value.
                 if (fcFld.FixedEntry != FixedEntryTypes.None)
                 {
                     dynamicEntry = DWSystemVariableName.Invalid;
                     fcFixedEntry = fcFld.FixedEntry.ToString();
-                    if (fcFld.FixedEntry == FixedEntryTypes.Text)
+                    if (fcFld.FixedEntry == FixedEntryTypes.FixedValue)
                         fixedEntry = fcFld.FixedValue;
                     else
                         fixedEntry = null;

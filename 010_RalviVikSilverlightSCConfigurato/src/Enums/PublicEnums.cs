@@ -57,7 +57,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Enums
     Load = None,
     LoadAndSave,
     LoadAndDuplicate,
-    LoadDuplicate
+    // DuplicateConfiguration's name for the load its completion duplicates.
+    LoadDuplicate = LoadAndDuplicate
   }
   
   public enum DisplayIconEnum

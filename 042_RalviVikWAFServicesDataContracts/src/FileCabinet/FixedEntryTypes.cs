@@ -68,11 +68,8 @@ namespace RalviVik.WAFServices.DataContracts.FileCabinet
     /// </summary>
     [EnumMember]
     AccessDate = 12,
-    // The configurator's name for the fixed text value.
-    Text = FixedValue,
     // Members the Printer Configurator (004) names.
     [EnumMember]
     ReadOnly = 13,
-    ConstantValue = FixedValue,
     }
 }

@@ -123,6 +123,10 @@ namespace RalviVik.Tests.SCConfigurator
                 Assert.True(DateTime.UtcNow < deadline, "the configuration stayed locked");
                 Thread.Sleep(100);
             }
+
+            var copy = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => provider.DuplicateConfiguration(guid)).LoadedConfiguration;
+            Assert.NotEqual(guid, copy.Header.Guid);
+            Assert.Same(copy, provider.CurrentConfiguration);
         }
 
         [Fact]
@@ -149,12 +153,12 @@ namespace RalviVik.Tests.SCConfigurator
         {
             var field = new RecognitionField { Locked = false, FixedEntry = "old" };
             var dialogField = new DialogField { Locked = true, FixedEntry = "from dialog" };
-            var cabinetField = new Field { FixedEntry = FixedEntryTypes.Text, FixedValue = "from cabinet" };
+            var cabinetField = new Field { FixedEntry = FixedEntryTypes.FixedValue, FixedValue = "from cabinet" };
 
             Assert.True(DialogChanger.EnrichRecognitionField(field, dialogField, cabinetField));
             Assert.True(field.Locked);
             Assert.Equal("from cabinet", field.FixedEntry);
-            Assert.Equal(FixedEntryTypes.Text.ToString(), field.FCFixedEntryType);
+            Assert.Equal("FixedValue", field.FCFixedEntryType);
             Assert.False(DialogChanger.EnrichRecognitionField(field, dialogField, cabinetField));
         }
     }

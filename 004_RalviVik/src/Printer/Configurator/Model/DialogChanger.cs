@@ -652,13 +652,13 @@ namespace RalviVik.Printer.Configurator.Model
             if (fcFld != null)
             {
                 // Any fixed-entry type other than ReadOnly overrides the dialog: the dynamic entry
-                // is dropped, and the fixed value comes from the cabinet only for ConstantValue,
+                // is dropped, and the fixed value comes from the cabinet only for FixedValue,
                 // otherwise it is cleared.
                 if (fcFld.FixedEntry != FixedEntryTypes.ReadOnly)
                 {
                     dynamicEntry = DWSystemVariableName.Nothing;
                     fcFixedEntry = fcFld.FixedEntry.ToString();
-                    if (fcFld.FixedEntry == FixedEntryTypes.ConstantValue)
+                    if (fcFld.FixedEntry == FixedEntryTypes.FixedValue)
                         fixedEntry = fcFld.FixedValue;
                     else
                         fixedEntry = null;
