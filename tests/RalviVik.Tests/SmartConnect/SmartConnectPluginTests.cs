@@ -77,6 +77,7 @@ namespace RalviVik.Tests.SmartConnect
         private class SmartConnectService : ISmartConnectService
         {
             public SmartConnectConfigurationEssentials[] Configurations;
+            public RuntimeMode Mode;
             public readonly List<Guid> Executed = new List<Guid>();
 
             public event EventHandler<ConfigurationsChangedEventArgs> ConfigurationsChanged;
@@ -90,8 +91,8 @@ namespace RalviVik.Tests.SmartConnect
             public SmartConnectConfigurationEssentials[] GetConfigurations() { return Configurations; }
             public SmartConnectConfigurationEssentials[] GetRecentlyUsedConfigurations() { return new SmartConnectConfigurationEssentials[0]; }
             public void ExecuteSmartSearch(Guid configurationId) { Executed.Add(configurationId); }
-            public void SetRuntimeMode(RuntimeMode mode) { throw new NotSupportedException(); }
-            public RuntimeMode GetRuntimeMode() { throw new NotSupportedException(); }
+            public void SetRuntimeMode(RuntimeMode mode) { Mode = mode; }
+            public RuntimeMode GetRuntimeMode() { return Mode; }
             public void PrepareFeedbackMail(Guid configurationId) { throw new NotSupportedException(); }
             public SmartIndexResult ExecuteSmartIndexJS(string dialogGuid, string culture) { throw new NotSupportedException(); }
             public FaceSampleEx CaptureWindow(bool isClipboardOnly) { throw new NotSupportedException(); }
@@ -120,13 +121,15 @@ namespace RalviVik.Tests.SmartConnect
         }
 
         /// <summary>J10: the SmartConnect page's model, made as 026's view plug-in makes it, from the host's service instance
-        /// cache, lists the service's smart searches and its smart indexes (the runtime's dialog enhancements) by name.
-        /// Mono cannot create the view plug-in (its view is WPF), so the model is made by reflection.</summary>
+        /// cache, lists the service's smart searches and its smart indexes (the runtime's dialog enhancements) by name,
+        /// and its diagnostic-mode box reads and sets the service's runtime mode. Mono cannot create the view plug-in
+        /// (its view is WPF), so the model is made by reflection.</summary>
         [Fact]
-        public void SmartConnectPage_ListsTheServiceSmartSearchesAndSmartIndexes()
+        public void SmartConnectPage_ListsTheServiceSmartSearchesAndSmartIndexes_AndSwitchesItsRuntimeMode()
         {
             var service = new SmartConnectService
             {
+                Mode = RuntimeMode.Diagnostic,
                 Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.DialogEnchancement), Configuration("Store", SmartConnectType.SmartStore), Configuration("Invoices", SmartConnectType.SmartSearch) }
             };
             var host = new TrayHost();
@@ -138,6 +141,12 @@ namespace RalviVik.Tests.SmartConnect
             Func<string, string[]> names = list => ((IEnumerable<SmartConnectConfigurationEssentials>)type.GetProperty(list).GetValue(model)).Select(c => c.Name).ToArray();
             Assert.Equal(new[] { "Invoices", "Orders" }, names("SmartSearches"));
             Assert.Equal(new[] { "Index" }, names("SmartIndexes"));
+
+            var diagnosticMode = type.GetProperty("IsDiagnosticModeEnabled");
+            Assert.True((bool)diagnosticMode.GetValue(model));
+            diagnosticMode.SetValue(model, false);
+            Assert.Equal(RuntimeMode.Normal, service.Mode);
+            Assert.False((bool)diagnosticMode.GetValue(model));
         }
 
         /// <summary>J11: through the host's tray menu, the Smart searches submenu lists the service's smart searches, follows
