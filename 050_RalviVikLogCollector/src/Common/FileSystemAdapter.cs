@@ -52,7 +52,7 @@ namespace RalviVik.LogCollector.Common
     /// <param name="content">File content.</param>
     public void CreateFile(string path, string content = null)
     {
-      File.Create(path);
+      File.WriteAllText(path, content ?? string.Empty);
     }
 
     /// <summary>
