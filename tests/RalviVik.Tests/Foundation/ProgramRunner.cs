@@ -40,10 +40,10 @@ namespace RalviVik.Tests
             using (var process = Start(exe, arguments))
             {
                 var errorRead = process.StandardError.ReadToEndAsync();
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                error = errorRead.Result;
-                return output;
+                var outputRead = process.StandardOutput.ReadToEndAsync();
+                process.Exit(exe);
+                error = errorRead.Finish(exe + "'s error output");
+                return outputRead.Finish(exe + "'s output");
             }
         }
     }

@@ -47,6 +47,7 @@ namespace RalviVik.Tests.Mail
 
                 DWMailFactory.GetMailSender(new DWSmtpMailConnection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, false, Credentials)).Send(msg);
 
+                Assert.Same(server, await Task.WhenAny(server, Task.Delay(Bounded.Limit)));
                 string data = await server;
                 Assert.Equal(new[] { "<anna@example.com>", "<bert@example.com>" }, recipients);
                 Assert.Contains("Subject: Invoice 42", data);

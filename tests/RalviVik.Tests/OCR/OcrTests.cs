@@ -27,7 +27,7 @@ namespace RalviVik.Tests.OCR
             using (var parent = Process.Start(new ProcessStartInfo("sleep", "120") { UseShellExecute = false }))
             using (var worker = ProgramRunner.Start("RalviVik.OCR.Services.ProviderServiceConsole.exe", parent.Id + " " + url))
             {
-                WaitForLine(worker, "listening");
+                Assert.NotNull(worker.WaitForLine("listening"));
                 var client = new ProviderServiceClient(new BasicHttpBinding(), new EndpointAddress(url));
                 client.InitProvider(Guid.NewGuid());
 
@@ -84,7 +84,7 @@ namespace RalviVik.Tests.OCR
             {
                 UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = work
             });
-            WaitForLine(host, "Press Enter");
+            Assert.NotNull(host.WaitForLine("Press Enter"));
             return host;
         }
 
@@ -109,15 +109,6 @@ namespace RalviVik.Tests.OCR
                 bitmap.Save(file, ImageFormat.Png);
             }
             return file;
-        }
-
-        private static void WaitForLine(Process process, string text)
-        {
-            string line;
-            while ((line = process.StandardOutput.ReadLine()) != null && !line.Contains(text))
-            {
-            }
-            Assert.NotNull(line);
         }
     }
 }

@@ -31,8 +31,8 @@ namespace RalviVik.Tests.Scanning
                 CaptureServiceFacadeSingleton.Resolve(client);
                 var facade = CaptureServiceFacadeSingleton.Instance;
 
-                var device = facade.GetConnectedDevicesAsync().Result.Single();
-                var capabilities = facade.GetCapabilitiesAsync(device).Result;
+                var device = facade.GetConnectedDevicesAsync().Finish("listing the devices").Single();
+                var capabilities = facade.GetCapabilitiesAsync(device).Finish("reading the capabilities");
                 Assert.Contains(Source.Feeder, capabilities.Sources);
                 Assert.Contains(Resolution.DPI150, capabilities.Resolutions);
 
@@ -44,7 +44,7 @@ namespace RalviVik.Tests.Scanning
                 {
                     var properties = new AcquisitionProperties { Source = Source.Feeder, Mode = Mode.Simplex, PaperFormat = PaperFormat.A5,
                         Resolution = Resolution.DPI150, Chromaticity = Chromaticity.Grayscale, OutputPath = output };
-                    facade.AcquireAsync(device, properties).Wait();
+                    facade.AcquireAsync(device, properties).Finish("the simplex scan");
                     Assert.Equal(new[] { 1, 2 }, images.Select(i => i.TotalOrdinal));
                     // 049 takes the page id from the page's folder and reads the page at {OutputPath}/{id:N}/sourceImage.bmp.
                     Assert.Equal(Path.Combine(output, Guid.Parse(new FileInfo(images[1].Path).Directory.Name).ToString("N"), "sourceImage.bmp"), images[1].Path);
@@ -59,8 +59,8 @@ namespace RalviVik.Tests.Scanning
                     properties.Mode = Mode.Duplex;
                     var scan = facade.AcquireAsync(device, properties);
                     Assert.True(first.Wait(TimeSpan.FromSeconds(30)));
-                    facade.CancelAcquisitionAsync().Wait();
-                    scan.Wait();
+                    facade.CancelAcquisitionAsync().Finish("the cancel");
+                    scan.Finish("the cancelled duplex scan");
                     Assert.InRange(images.Count, 1, 3);
                 }
                 finally

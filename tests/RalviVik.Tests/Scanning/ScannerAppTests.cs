@@ -58,7 +58,7 @@ namespace RalviVik.Tests.Scanning
                     document.PageIDs.Add(id);
                     var page = Call(jobFactory, "CreateRecognitionJob", new PageProperties(id, null, true, 0, 0), new ProcessingSettings { IsOcrEnabled = true }, work);
                     Call(page, "StartProcessing");
-                    ((Task)Get(page, "RecognitionStep")).Wait();
+                    ((Task)Get(page, "RecognitionStep")).Finish("a page's recognition");
                     return page;
                 }).ToArray();
 

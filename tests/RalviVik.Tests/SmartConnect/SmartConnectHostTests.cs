@@ -12,6 +12,7 @@ namespace RalviVik.Tests.SmartConnect
     using System.ServiceModel.Channels;
     using System.ServiceModel.Description;
     using System.Threading;
+    using System.Threading.Tasks;
     using RalviVik.Desktop;
     using RalviVik.Desktop.Configuration;
     using RalviVik.Desktop.Plugins.SmartConnect;
@@ -86,11 +87,15 @@ namespace RalviVik.Tests.SmartConnect
                 host.BeginErrorReadLine();
                 try
                 {
-                    string line;
-                    while ((line = host.StandardOutput.ReadLine()) != null && line != "ready")
+                    var ready = Task.Run(() =>
                     {
-                    }
-                    Assert.True(line == "ready", errors.ToString());
+                        string line;
+                        while ((line = host.StandardOutput.ReadLine()) != null && line != "ready")
+                        {
+                        }
+                        return line;
+                    });
+                    Assert.True(ready.Finish("the tray host's start") == "ready", errors.ToString());
 
                     var factory = new ChannelFactory<ISmartConnectService>(
                         new CustomBinding(new WebMessageEncodingBindingElement(), new HttpTransportBindingElement { ManualAddressing = true }),

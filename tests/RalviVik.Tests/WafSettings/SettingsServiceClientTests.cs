@@ -27,7 +27,7 @@ namespace RalviVik.Tests.WafSettings
         {
             Url = ProgramRunner.FreeUrl("SettingsService");
             server = ProgramRunner.Start("RalviVik.WAFServices.SettingsServer.exe", Url + " admin secret Org");
-            Assert.Contains("listening", server.StandardOutput.ReadLine());
+            Assert.NotNull(server.WaitForLine("listening"));
         }
 
         public string Url { get; }
