@@ -12,6 +12,7 @@ namespace RalviVik.Tests.SmartConnect
     using System.ServiceModel.Channels;
     using System.ServiceModel.Description;
     using System.Threading;
+    using System.Threading.Tasks;
     using RalviVik.Desktop;
     using RalviVik.Desktop.Configuration;
     using RalviVik.Desktop.Plugins.SmartConnect;
@@ -87,11 +88,15 @@ namespace RalviVik.Tests.SmartConnect
                 host.BeginErrorReadLine();
                 try
                 {
-                    string line;
                     var startup = new System.Collections.Generic.List<string>();
-                    while ((line = host.StandardOutput.ReadLine()) != null && line != "ready")
-                        startup.Add(line);
-                    Assert.True(line == "ready", errors.ToString());
+                    var ready = Task.Run(() =>
+                    {
+                        string line;
+                        while ((line = host.StandardOutput.ReadLine()) != null && line != "ready")
+                            startup.Add(line);
+                        return line;
+                    });
+                    Assert.True(ready.Finish("the tray host's start") == "ready", errors.ToString());
                     // Mono has no WPF: the host cannot create 026's and 049's view plug-ins, says so and goes on.
                     Assert.Contains(startup, l => l.StartsWith("view SmartConnect cannot be created here"));
                     Assert.Contains(startup, l => l.StartsWith("view Scanner cannot be created here"));
@@ -120,7 +125,7 @@ namespace RalviVik.Tests.SmartConnect
                     host.StandardInput.WriteLine("Manage SmartConnect apps");
                     host.StandardInput.WriteLine("Manage apps");
                     Assert.Equal(new[] { "show SmartConnect", "view SmartConnect is not loaded", "no menu entry Manage apps" },
-                        new[] { host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine() });
+                        Task.Run(() => new[] { host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine(), host.StandardOutput.ReadLine() }).Finish("the menu entries"));
                 }
                 finally
                 {
