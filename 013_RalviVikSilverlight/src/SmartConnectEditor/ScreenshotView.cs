@@ -5,5 +5,9 @@ namespace RalviVik.Silverlight.SmartConnectEditor
     /// <summary>The screenshot node beneath all other elements.</summary>
     public class ScreenshotView : NodeView
     {
+        public ScreenshotView()
+        {
+            this.DefaultStyleKey = typeof(ScreenshotView);
+        }
     }
 }

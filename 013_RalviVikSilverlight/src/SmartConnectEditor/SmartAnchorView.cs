@@ -5,5 +5,9 @@ namespace RalviVik.Silverlight.SmartConnectEditor
     /// <summary>An anchor on the screenshot that locates the zones.</summary>
     public class SmartAnchorView : NodeView
     {
+        public SmartAnchorView()
+        {
+            this.DefaultStyleKey = typeof(SmartAnchorView);
+        }
     }
 }

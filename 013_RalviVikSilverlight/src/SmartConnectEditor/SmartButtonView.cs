@@ -5,5 +5,9 @@ namespace RalviVik.Silverlight.SmartConnectEditor
     /// <summary>The SmartConnect button placed on the captured window.</summary>
     public class SmartButtonView : NodeView
     {
+        public SmartButtonView()
+        {
+            this.DefaultStyleKey = typeof(SmartButtonView);
+        }
     }
 }
