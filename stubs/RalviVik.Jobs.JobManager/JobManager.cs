@@ -1,7 +1,9 @@
 // Stands in for the job manager of the desktop service (not in the tree): it runs no job, it keeps each job it is
-// handed so that a caller can see what reached it.
+// handed so that a caller can see what reached it, and takes the files it is told to move into the job's own folder.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using RalviVik.Desktop;
 
@@ -22,6 +24,13 @@ namespace RalviVik.Jobs
         public void EnqueueJob(string userSecurityIdentifier, TargetSystemId targetSystemId, string activity,
             string[] documents, string[] pieces, Parameters parameters, bool moveFiles)
         {
+            if (moveFiles)
+            {
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "RalviVik", "Jobs", Guid.NewGuid().ToString("N"))).FullName;
+                documents = documents.Select(file => Move(file, folder)).ToArray();
+                pieces = pieces.Select(file => Move(file, folder)).ToArray();
+            }
+
             lock (jobs)
             {
                 jobs.Add(new Job
@@ -34,6 +43,13 @@ namespace RalviVik.Jobs
                     Parameters = parameters
                 });
             }
+        }
+
+        private static string Move(string file, string folder)
+        {
+            string moved = Path.Combine(folder, Path.GetFileName(file));
+            File.Move(file, moved);
+            return moved;
         }
 
         /// <summary>

@@ -14,7 +14,8 @@ namespace RalviVik.Tests.ImportWatcher
 
     /// <summary>
     /// The import folder watcher (J22): a user's import folder, laid out as target system\activity, turns a dropped PDF
-    /// into an import job; the base watcher's polling fallback raises a file again on each pass.
+    /// into an import job whose files the job manager takes; the base watcher's polling fallback raises a file again on
+    /// each pass.
     /// </summary>
     public class ImportWatcherTests : IDisposable
     {
@@ -53,10 +54,18 @@ namespace RalviVik.Tests.ImportWatcher
                 Assert.NotNull(job);
                 Assert.Equal(target, job.TargetSystemId);
                 Assert.Equal("Scan", job.Activity);
-                Assert.Equal(new[] { Path.Combine(activity, "invoice.pdf") }, job.Documents);
-                Assert.Equal(new[] { Path.Combine(activity, "invoice.xml") }, job.Pieces);
+                Assert.Equal(new[] { "invoice.pdf" }, job.Documents.Select(Path.GetFileName));
+                Assert.Equal(new[] { "invoice.xml" }, job.Pieces.Select(Path.GetFileName));
                 Assert.Equal("Printer", job.Parameters[Parameter.Keys.DocumentSource]);
                 Assert.Contains("invoice.pdf", job.Parameters[Parameter.Keys.FileInfo]);
+
+                // The job manager took the files, so a rescan (a restarted watcher scans its folder at once) queues nothing new.
+                Assert.Empty(Directory.GetFiles(activity));
+                Assert.True(File.Exists(job.Documents[0]));
+                RalviVik.Desktop.FileSystemWatcher.Shutdown();
+                RalviVik.Desktop.FileSystemWatcher.ManageWatchers(new Engine());
+                Thread.Sleep(3000);
+                Assert.Single(JobManager.Instance.Jobs, j => j.UserSecurityIdentifier == "S-1-5-21-7");
             }
             finally
             {

@@ -78,8 +78,10 @@ namespace RalviVik.Tests.Scanning
                 model.GetType().GetField("GetCurrentUserConfig", Any).SetValue(model, new Func<UserConfig>(() => user));
                 Call(model, "EnqueueCreatedDocument", composed.DocumentFile, composed.DocumentContent, document);
 
-                var pdf = composed.DocumentFile.FullName;
-                var job = JobManager.Instance.Jobs.Single(j => j.Documents[0] == pdf);
+                // The job manager took the PDF and its content.
+                var job = JobManager.Instance.Jobs.Single(j => Path.GetFileName(j.Documents[0]) == composed.DocumentFile.Name);
+                var pdf = job.Documents[0];
+                Assert.False(File.Exists(composed.DocumentFile.FullName));
                 Assert.Equal(target.TargetSystemId, job.TargetSystemId);
                 Assert.Equal("WebScan", job.Parameters[Parameter.Keys.DocumentSource]);
                 Assert.Contains(">pdf<", job.Parameters[Parameter.Keys.FileInfo]);
