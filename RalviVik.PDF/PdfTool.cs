@@ -70,16 +70,29 @@ namespace RalviVik.PDF
             }
         }
 
+        /// <summary>
+        /// The words keep the places they were recognized at; SizeX and SizeY are the page's size as it stands, and
+        /// Rotation the clockwise turn that takes the page back to where its words were read. The words are turned the
+        /// other way, onto the page as it stands.
+        /// </summary>
         private static void DrawTextLayer(XGraphics graphics, PageContent pageContent, double pageWidth, double pageHeight)
         {
-            double scaleX = pageContent.SizeX > 0 ? pageWidth / pageContent.SizeX : 1;
-            double scaleY = pageContent.SizeY > 0 ? pageHeight / pageContent.SizeY : 1;
+            int turn = (360 - 90 * (int)pageContent.Rotation) % 360;
+            bool quarter = turn % 180 != 0;
+            double width = quarter ? pageHeight : pageWidth, height = quarter ? pageWidth : pageHeight;
+            int sizeX = quarter ? pageContent.SizeY : pageContent.SizeX, sizeY = quarter ? pageContent.SizeX : pageContent.SizeY;
+            double scaleX = sizeX > 0 ? width / sizeX : 1;
+            double scaleY = sizeY > 0 ? height / sizeY : 1;
+            var state = graphics.Save();
+            graphics.TranslateTransform(turn == 90 || turn == 180 ? pageWidth : 0, turn >= 180 ? pageHeight : 0);
+            graphics.RotateTransform(turn);
             foreach (var word in pageContent.Words.Where(w => !string.IsNullOrEmpty(w.Text)))
             {
-                double height = Math.Max(1, word.Height * scaleY);
-                var font = new XFont("Arial", height, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+                double fontHeight = Math.Max(1, word.Height * scaleY);
+                var font = new XFont("Arial", fontHeight, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
                 graphics.DrawString(word.Text, font, XBrushes.Black, word.Left * scaleX, (word.Top + word.Height) * scaleY);
             }
+            graphics.Restore(state);
         }
 
         private static void VerifyHashes(string[] imagePaths, byte[][] hashes)

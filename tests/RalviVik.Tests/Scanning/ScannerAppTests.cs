@@ -1,8 +1,10 @@
 namespace RalviVik.Tests.Scanning
 {
     using System;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -17,6 +19,8 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.Desktop.Configuration;
     using RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
     using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
+    using RalviVik.DocumentContentProcessing;
+    using RalviVik.Isolation;
     using RalviVik.Jobs;
     using RalviVik.Jobs.Contract;
     using Xunit;
@@ -26,8 +30,9 @@ namespace RalviVik.Tests.Scanning
     /// CreateImagesStep and DocumentProducer, whose IDocumentProducer returns a BitmapImage), which Mono lacks, so the
     /// test writes each page's source and embedded image as that step would; the steps after it are 049's own, joined as
     /// its DocumentProducer and ScanPreviewPageM join them: the recognition job from ProcessingJobFactory reads each page
-    /// through the OCR service, DocumentComposer makes the searchable PDF, and ScanPreviewPageM enqueues it as a web-scan
-    /// job on the job manager. 049's classes are internal, so they are reached by reflection.
+    /// through the OCR service, RotateContentStep turns the words of a turned page, DocumentComposer makes the searchable
+    /// PDF, and ScanPreviewPageM enqueues it as a web-scan job on the job manager. 049's classes are internal, so they are
+    /// reached by reflection.
     /// </summary>
     public class ScannerAppTests
     {
@@ -49,16 +54,24 @@ namespace RalviVik.Tests.Scanning
                 ocrClients.GetField("ocrServiceUrl", Any).SetValue(null, ocrUrl);
                 var jobFactory = Activator.CreateInstance(Internal("ImageProcessing.ProcessingJobFactory"), true);
                 var document = new DocumentM { UsedConfigurationId = RalviVik.Desktop.Plugins.UI.Scanner.Common.Constants.DefaultIndexTemplateId };
-                var pages = Lines.Select(line =>
+                // The first page is turned a quarter, the second half round, after recognition, as the preview turns them.
+                var turns = new[] { RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone };
+                var expected = new PointF[Lines.Length];
+                var pages = Lines.Select((line, i) =>
                 {
                     var id = Guid.NewGuid();
                     var pageDir = Directory.CreateDirectory(Path.Combine(work, id.ToString("N"))).FullName;
-                    WritePage(Path.Combine(pageDir, "sourceImage.bmp"), line, ImageFormat.Bmp);
-                    WritePage(Path.Combine(pageDir, "embeddedImage.jpg"), line, ImageFormat.Jpeg);
+                    WritePage(Path.Combine(pageDir, "sourceImage.bmp"), line, ImageFormat.Bmp, RotateFlipType.RotateNoneFlipNone);
+                    WritePage(Path.Combine(pageDir, "embeddedImage.jpg"), line, ImageFormat.Jpeg, turns[i]);
                     document.PageIDs.Add(id);
                     var page = Call(jobFactory, "CreateRecognitionJob", new PageProperties(id, null, true, 0, 0), new ProcessingSettings { IsOcrEnabled = true }, work);
                     Call(page, "StartProcessing");
                     ((Task)Get(page, "RecognitionStep")).Wait();
+                    var content = DocumentContent.Load(((FileInfo)Get(page, "DocumentContentFile")).FullName).Pages[0];
+                    var word = content.Words.Single(w => w.Text == line.Split(' ').Last());
+                    float x = (word.Left + word.Width / 2f) / content.SizeX, y = (word.Top + word.Height / 2f) / content.SizeY;
+                    expected[i] = i == 0 ? new PointF(1 - y, x) : new PointF(1 - x, 1 - y);
+                    Call(Activator.CreateInstance(Internal("ImageProcessing.Steps.RotateContentStep"), new FilesystemFacade()), "Execute", page, turns[i]);
                     return page;
                 }).ToArray();
 
@@ -91,6 +104,13 @@ namespace RalviVik.Tests.Scanning
                     var text = Encoding.GetEncoding(1252).GetString(pdfDocument.Pages[1].Contents.CreateSingleContent().Stream.UnfilteredValue);
                     Assert.Contains("42002", Regex.Matches(text, @"\((.*?)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value));
                 }
+
+                // Each turned page keeps its number over the number in its turned image (in parts of the page's width and height).
+                for (int i = 0; i < Lines.Length; i++)
+                {
+                    var found = WordCentre(pdf, i + 1, Lines[i].Split(' ').Last());
+                    Assert.True(Math.Abs(found.X - expected[i].X) < 0.04 && Math.Abs(found.Y - expected[i].Y) < 0.04, "page " + (i + 1) + ": " + found + " is not at " + expected[i]);
+                }
             }
         }
 
@@ -109,7 +129,7 @@ namespace RalviVik.Tests.Scanning
             return target.GetType().GetProperty(property, Any).GetValue(target);
         }
 
-        private static void WritePage(string path, string line, ImageFormat format)
+        private static void WritePage(string path, string line, ImageFormat format, RotateFlipType turn)
         {
             using (var bitmap = new Bitmap(1240, 1754))
             using (var graphics = Graphics.FromImage(bitmap))
@@ -117,9 +137,26 @@ namespace RalviVik.Tests.Scanning
             {
                 graphics.Clear(Color.White);
                 graphics.DrawString(line, font, Brushes.Black, 100, 200);
+                bitmap.RotateFlip(turn);
                 bitmap.SetResolution(150, 150);
                 bitmap.Save(path, format);
             }
+        }
+
+        /// <summary>Where the PDF's text layer puts a word of a page, in parts of the page's width and height (poppler's pdftotext).</summary>
+        private static PointF WordCentre(string pdf, int page, string word)
+        {
+            var info = new ProcessStartInfo("pdftotext", "-f " + page + " -l " + page + " -bbox \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            string boxes;
+            using (var run = Process.Start(info))
+            {
+                boxes = run.StandardOutput.ReadToEnd();
+                run.WaitForExit();
+            }
+            var box = Regex.Match(boxes, "width=\"([0-9.]+)\" height=\"([0-9.]+)\".*xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">" + word + "<", RegexOptions.Singleline);
+            Assert.True(box.Success, boxes);
+            Func<int, float> value = group => float.Parse(box.Groups[group].Value, CultureInfo.InvariantCulture);
+            return new PointF((value(3) + value(5)) / 2 / value(1), (value(4) + value(6)) / 2 / value(2));
         }
 
         /// <summary>The OCR service host (J03's example).</summary>
