@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
 using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
 using RalviVik.Jobs.Licenses;
 
@@ -33,22 +32,18 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Clients
     }
 
     /// <summary>
-    /// The config service client of one target system and licence: loads the index templates in the background and
-    /// reports them through GetIndexTemplatesCompleted. The target system's config service itself is not part of the
-    /// desktop: Connect says how to reach it; without it the desktop service counts as unavailable.
+    /// The config service client of one target system and licence: loads the index templates through a
+    /// ConfigServiceClient in the background and reports them through GetIndexTemplatesCompleted. The licence is data
+    /// the target system granted; nothing here checks it.
     /// </summary>
     public class AsyncConfigServiceClient : IAsyncConfigServiceClient
     {
         private readonly TargetSystemId targetSystemId;
-        private readonly LicenseInfo licenseInfo;
 
         public AsyncConfigServiceClient(TargetSystemId targetSystemId, LicenseInfo licenseInfo)
         {
             this.targetSystemId = targetSystemId;
-            this.licenseInfo = licenseInfo;
         }
-
-        public static Func<TargetSystemId, LicenseInfo, IConfigServiceClient> Connect { get; set; }
 
         public event EventHandler<GetIndexTemplatesEventArgs> GetIndexTemplatesCompleted = delegate { };
 
@@ -78,13 +73,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Clients
 
         private IConfigServiceClient CreateClient()
         {
-            var connect = Connect;
-            if (connect == null)
-            {
-                throw new DesktopServiceUnavailableException();
-            }
-
-            return connect(targetSystemId, licenseInfo);
+            return new ConfigServiceClient(targetSystemId);
         }
     }
 }

@@ -1,6 +1,8 @@
 namespace RalviVik.Tests.Scanning
 {
     using System;
+    using System.Collections.Concurrent;
+    using System.Collections.ObjectModel;
     using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -18,11 +20,18 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.Desktop;
     using RalviVik.Desktop.Configuration;
     using RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
     using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
     using RalviVik.DocumentContentProcessing;
     using RalviVik.Isolation;
     using RalviVik.Jobs;
+    using RalviVik.Jobs.Config;
     using RalviVik.Jobs.Contract;
+    using RalviVik.Tests.WafSettings;
+    using RalviVik.WAFServices.Clients;
+    using DocumentSourceType = RalviVik.WAFServices.DataContracts.Common.DocumentSourceType;
+    using RalviVik.WAFServices.DataContracts.SettingsService;
     using Xunit;
 
     /// <summary>
@@ -32,7 +41,7 @@ namespace RalviVik.Tests.Scanning
     /// its DocumentProducer and ScanPreviewPageM join them: the recognition job from ProcessingJobFactory reads each page
     /// through the OCR service, RotateContentStep turns the words of a turned page, DocumentComposer makes the searchable
     /// PDF, and ScanPreviewPageM enqueues it as a web-scan job on the job manager. 049's classes are internal, so they are
-    /// reached by reflection.
+    /// reached by reflection. The index templates load through 049's own retrieval model and config client.
     /// </summary>
     public class ScannerAppTests
     {
@@ -112,6 +121,78 @@ namespace RalviVik.Tests.Scanning
                     Assert.True(Math.Abs(found.X - expected[i].X) < 0.04 && Math.Abs(found.Y - expected[i].Y) < 0.04, "page " + (i + 1) + ": " + found + " is not at " + expected[i]);
                 }
             }
+        }
+
+        /// <summary>
+        /// The scanner's own retrieval model loads a target system's templates (its active printer configurations for
+        /// scanned documents, saved to the WAF settings stand-in) through 049's config client, after the built-in two; an
+        /// unreachable target reports that the settings service is not available.
+        /// </summary>
+        [Fact]
+        public void IndexTemplatesLoadThroughTheScannersOwnConfigClient()
+        {
+            using (var server = new SettingsServerFixture())
+            {
+                ISettingsService settings = server.NewClient();
+                var session = ((SettingsServiceClient)settings).Login("admin", "secret", "Org");
+                var business = new PrinterProcessDef
+                {
+                    Id = Guid.NewGuid(),
+                    Configs = new ObservableCollection<ProcessConfig>
+                    {
+                        new SignActConfig { Certificate = new CertificateConfig { SKI = "0A1B" } },
+                        new RecognizeActConfig { Body = new RecognitionBody { ZoneDefs = new ObservableCollection<ZoneDef> { new BarcodeZoneDef() } } },
+                    },
+                };
+                var scan = new PrinterConfiguration { Header = new PrinterConfigurationHeader { Guid = Guid.NewGuid(), Name = "Invoices", SourceType = DocumentSourceType.Scanner, Active = true }, BusinessProcess = business };
+                var print = new PrinterConfiguration { Header = new PrinterConfigurationHeader { Guid = Guid.NewGuid(), Name = "Letters", SourceType = DocumentSourceType.Printer, Active = true }, BusinessProcess = business };
+                foreach (var configuration in new[] { scan, print })
+                    settings.EndSavePrinterConfiguration(settings.BeginSavePrinterConfiguration(new SavePrinterConfigurationRequest(session, configuration, SaveFlags.New), null, null));
+
+                Func<string, TargetSystem> target = url => new TargetSystem
+                {
+                    TargetSystemId = new TargetSystemId { ServerUrl = url, Organization = "Org", UserName = "admin" },
+                    ServiceUrls = new[] { new ServiceUrl { Name = ServiceNames.SettingsService, Url = url } },
+                    Credentials = new RalviVik.Security.UserInfo { UserName = "admin", Password = "secret", Organization = "Org" },
+                };
+                var reachable = target(server.Url);
+                var unreachable = target(ProgramRunner.FreeUrl("Settings"));
+                UserConfig.Updater = new Updater { CurrentUserConfig = new UserConfig { TargetSystems = { reachable, unreachable } } };
+                try
+                {
+                    var retrieval = new IndexTemplatesRetrievalM();
+                    var results = new BlockingCollection<object>();
+                    retrieval.IndexTemplatesLoaded += (sender, e) => results.Add(e.IndexTemplates);
+                    retrieval.ErrorOccured += (sender, e) => results.Add(e.Exception);
+                    object result;
+
+                    retrieval.Load(reachable.TargetSystemId, reachable.LicenseInfo);
+                    Assert.True(results.TryTake(out result, 60000));
+                    var templates = Assert.IsAssignableFrom<System.Collections.Generic.IEnumerable<IndexTemplateM>>(result).ToList();
+                    Assert.Equal(new[] { IndexTemplateM.DefaulTemplate.Name, IndexTemplateM.IdentificationTemplate.Name, "Invoices" }, templates.Select(t => t.Name));
+                    var invoices = templates[2];
+                    Assert.Equal((scan.Header.Guid, false, true, "0A1B", business.Id + "(B)"),
+                        (invoices.ConfigurationId, invoices.IsOcrEnabled, invoices.IsBarcodeRecognitionEnabled, invoices.CertificateConfig.SKI, invoices.Hotfolder));
+                    Assert.Equal("Invoices", retrieval.GetRefreshedIndexTemplateM(reachable.TargetSystemId, "Invoices", scan.Header.Guid).Name);
+                    Assert.Throws<ActivityMissingException>(() => retrieval.GetRefreshedIndexTemplateM(reachable.TargetSystemId, "Letters", print.Header.Guid));
+
+                    retrieval.Load(unreachable.TargetSystemId, unreachable.LicenseInfo);
+                    Assert.True(results.TryTake(out result, 60000));
+                    Assert.IsType<SettingsServiceNotAvailableException>(result);
+                }
+                finally
+                {
+                    UserConfig.Updater = null;
+                }
+            }
+        }
+
+        private class Updater : UserConfig.IUpdater
+        {
+            public bool IsLoaded { get { return true; } }
+            public UserConfig CurrentUserConfig { get; set; }
+            public TargetSystem CurrentTargetSystem { get { return CurrentUserConfig.CurrentTargetSystem; } }
+            public event Action<UserConfig> UpdateAvailableEvent { add { } remove { } }
         }
 
         private static Type Internal(string name)
