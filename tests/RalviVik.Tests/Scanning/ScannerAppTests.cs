@@ -1,8 +1,12 @@
 namespace RalviVik.Tests.Scanning
 {
     using System;
+    using System.Collections.Concurrent;
+    using System.Collections.ObjectModel;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -16,9 +20,18 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.Desktop;
     using RalviVik.Desktop.Configuration;
     using RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
     using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
+    using RalviVik.DocumentContentProcessing;
+    using RalviVik.Isolation;
     using RalviVik.Jobs;
+    using RalviVik.Jobs.Config;
     using RalviVik.Jobs.Contract;
+    using RalviVik.Tests.WafSettings;
+    using RalviVik.WAFServices.Clients;
+    using DocumentSourceType = RalviVik.WAFServices.DataContracts.Common.DocumentSourceType;
+    using RalviVik.WAFServices.DataContracts.SettingsService;
     using Xunit;
 
     /// <summary>
@@ -26,8 +39,9 @@ namespace RalviVik.Tests.Scanning
     /// CreateImagesStep and DocumentProducer, whose IDocumentProducer returns a BitmapImage), which Mono lacks, so the
     /// test writes each page's source and embedded image as that step would; the steps after it are 049's own, joined as
     /// its DocumentProducer and ScanPreviewPageM join them: the recognition job from ProcessingJobFactory reads each page
-    /// through the OCR service, DocumentComposer makes the searchable PDF, and ScanPreviewPageM enqueues it as a web-scan
-    /// job on the job manager. 049's classes are internal, so they are reached by reflection.
+    /// through the OCR service, RotateContentStep turns the words of a turned page, DocumentComposer makes the searchable
+    /// PDF, and ScanPreviewPageM enqueues it as a web-scan job on the job manager. 049's classes are internal, so they are
+    /// reached by reflection. The index templates load through 049's own retrieval model and config client.
     /// </summary>
     public class ScannerAppTests
     {
@@ -49,16 +63,24 @@ namespace RalviVik.Tests.Scanning
                 ocrClients.GetField("ocrServiceUrl", Any).SetValue(null, ocrUrl);
                 var jobFactory = Activator.CreateInstance(Internal("ImageProcessing.ProcessingJobFactory"), true);
                 var document = new DocumentM { UsedConfigurationId = RalviVik.Desktop.Plugins.UI.Scanner.Common.Constants.DefaultIndexTemplateId };
-                var pages = Lines.Select(line =>
+                // The first page is turned a quarter, the second half round, after recognition, as the preview turns them.
+                var turns = new[] { RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone };
+                var expected = new PointF[Lines.Length];
+                var pages = Lines.Select((line, i) =>
                 {
                     var id = Guid.NewGuid();
                     var pageDir = Directory.CreateDirectory(Path.Combine(work, id.ToString("N"))).FullName;
-                    WritePage(Path.Combine(pageDir, "sourceImage.bmp"), line, ImageFormat.Bmp);
-                    WritePage(Path.Combine(pageDir, "embeddedImage.jpg"), line, ImageFormat.Jpeg);
+                    WritePage(Path.Combine(pageDir, "sourceImage.bmp"), line, ImageFormat.Bmp, RotateFlipType.RotateNoneFlipNone);
+                    WritePage(Path.Combine(pageDir, "embeddedImage.jpg"), line, ImageFormat.Jpeg, turns[i]);
                     document.PageIDs.Add(id);
                     var page = Call(jobFactory, "CreateRecognitionJob", new PageProperties(id, null, true, 0, 0), new ProcessingSettings { IsOcrEnabled = true }, work);
                     Call(page, "StartProcessing");
                     ((Task)Get(page, "RecognitionStep")).Finish("a page's recognition");
+                    var content = DocumentContent.Load(((FileInfo)Get(page, "DocumentContentFile")).FullName).Pages[0];
+                    var word = content.Words.Single(w => w.Text == line.Split(' ').Last());
+                    float x = (word.Left + word.Width / 2f) / content.SizeX, y = (word.Top + word.Height / 2f) / content.SizeY;
+                    expected[i] = i == 0 ? new PointF(1 - y, x) : new PointF(1 - x, 1 - y);
+                    Call(Activator.CreateInstance(Internal("ImageProcessing.Steps.RotateContentStep"), new FilesystemFacade()), "Execute", page, turns[i]);
                     return page;
                 }).ToArray();
 
@@ -78,8 +100,10 @@ namespace RalviVik.Tests.Scanning
                 model.GetType().GetField("GetCurrentUserConfig", Any).SetValue(model, new Func<UserConfig>(() => user));
                 Call(model, "EnqueueCreatedDocument", composed.DocumentFile, composed.DocumentContent, document);
 
-                var pdf = composed.DocumentFile.FullName;
-                var job = JobManager.Instance.Jobs.Single(j => j.Documents[0] == pdf);
+                // The job manager took the PDF and its content.
+                var job = JobManager.Instance.Jobs.Single(j => Path.GetFileName(j.Documents[0]) == composed.DocumentFile.Name);
+                var pdf = job.Documents[0];
+                Assert.False(File.Exists(composed.DocumentFile.FullName));
                 Assert.Equal(target.TargetSystemId, job.TargetSystemId);
                 Assert.Equal("WebScan", job.Parameters[Parameter.Keys.DocumentSource]);
                 Assert.Contains(">pdf<", job.Parameters[Parameter.Keys.FileInfo]);
@@ -89,7 +113,86 @@ namespace RalviVik.Tests.Scanning
                     var text = Encoding.GetEncoding(1252).GetString(pdfDocument.Pages[1].Contents.CreateSingleContent().Stream.UnfilteredValue);
                     Assert.Contains("42002", Regex.Matches(text, @"\((.*?)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value));
                 }
+
+                // Each turned page keeps its number over the number in its turned image (in parts of the page's width and height).
+                for (int i = 0; i < Lines.Length; i++)
+                {
+                    var found = WordCentre(pdf, i + 1, Lines[i].Split(' ').Last());
+                    Assert.True(Math.Abs(found.X - expected[i].X) < 0.04 && Math.Abs(found.Y - expected[i].Y) < 0.04, "page " + (i + 1) + ": " + found + " is not at " + expected[i]);
+                }
             }
+        }
+
+        /// <summary>
+        /// The scanner's own retrieval model loads a target system's templates (its active printer configurations for
+        /// scanned documents, saved to the WAF settings stand-in) through 049's config client, after the built-in two; an
+        /// unreachable target reports that the settings service is not available.
+        /// </summary>
+        [Fact]
+        public void IndexTemplatesLoadThroughTheScannersOwnConfigClient()
+        {
+            using (var server = new SettingsServerFixture())
+            {
+                ISettingsService settings = server.NewClient();
+                var session = ((SettingsServiceClient)settings).Login("admin", "secret", "Org");
+                var business = new PrinterProcessDef
+                {
+                    Id = Guid.NewGuid(),
+                    Configs = new ObservableCollection<ProcessConfig>
+                    {
+                        new SignActConfig { Certificate = new CertificateConfig { SKI = "0A1B" } },
+                        new RecognizeActConfig { Body = new RecognitionBody { ZoneDefs = new ObservableCollection<ZoneDef> { new BarcodeZoneDef() } } },
+                    },
+                };
+                var scan = new PrinterConfiguration { Header = new PrinterConfigurationHeader { Guid = Guid.NewGuid(), Name = "Invoices", SourceType = DocumentSourceType.Scanner, Active = true }, BusinessProcess = business };
+                var print = new PrinterConfiguration { Header = new PrinterConfigurationHeader { Guid = Guid.NewGuid(), Name = "Letters", SourceType = DocumentSourceType.Printer, Active = true }, BusinessProcess = business };
+                foreach (var configuration in new[] { scan, print })
+                    settings.EndSavePrinterConfiguration(settings.BeginSavePrinterConfiguration(new SavePrinterConfigurationRequest(session, configuration, SaveFlags.New), null, null));
+
+                Func<string, TargetSystem> target = url => new TargetSystem
+                {
+                    TargetSystemId = new TargetSystemId { ServerUrl = url, Organization = "Org", UserName = "admin" },
+                    ServiceUrls = new[] { new ServiceUrl { Name = ServiceNames.SettingsService, Url = url } },
+                    Credentials = new RalviVik.Security.UserInfo { UserName = "admin", Password = "secret", Organization = "Org" },
+                };
+                var reachable = target(server.Url);
+                var unreachable = target(ProgramRunner.FreeUrl("Settings"));
+                UserConfig.Updater = new Updater { CurrentUserConfig = new UserConfig { TargetSystems = { reachable, unreachable } } };
+                try
+                {
+                    var retrieval = new IndexTemplatesRetrievalM();
+                    var results = new BlockingCollection<object>();
+                    retrieval.IndexTemplatesLoaded += (sender, e) => results.Add(e.IndexTemplates);
+                    retrieval.ErrorOccured += (sender, e) => results.Add(e.Exception);
+                    object result;
+
+                    retrieval.Load(reachable.TargetSystemId, reachable.LicenseInfo);
+                    Assert.True(results.TryTake(out result, 60000));
+                    var templates = Assert.IsAssignableFrom<System.Collections.Generic.IEnumerable<IndexTemplateM>>(result).ToList();
+                    Assert.Equal(new[] { IndexTemplateM.DefaulTemplate.Name, IndexTemplateM.IdentificationTemplate.Name, "Invoices" }, templates.Select(t => t.Name));
+                    var invoices = templates[2];
+                    Assert.Equal((scan.Header.Guid, false, true, "0A1B", business.Id + "(B)"),
+                        (invoices.ConfigurationId, invoices.IsOcrEnabled, invoices.IsBarcodeRecognitionEnabled, invoices.CertificateConfig.SKI, invoices.Hotfolder));
+                    Assert.Equal("Invoices", retrieval.GetRefreshedIndexTemplateM(reachable.TargetSystemId, "Invoices", scan.Header.Guid).Name);
+                    Assert.Throws<ActivityMissingException>(() => retrieval.GetRefreshedIndexTemplateM(reachable.TargetSystemId, "Letters", print.Header.Guid));
+
+                    retrieval.Load(unreachable.TargetSystemId, unreachable.LicenseInfo);
+                    Assert.True(results.TryTake(out result, 60000));
+                    Assert.IsType<SettingsServiceNotAvailableException>(result);
+                }
+                finally
+                {
+                    UserConfig.Updater = null;
+                }
+            }
+        }
+
+        private class Updater : UserConfig.IUpdater
+        {
+            public bool IsLoaded { get { return true; } }
+            public UserConfig CurrentUserConfig { get; set; }
+            public TargetSystem CurrentTargetSystem { get { return CurrentUserConfig.CurrentTargetSystem; } }
+            public event Action<UserConfig> UpdateAvailableEvent { add { } remove { } }
         }
 
         private static Type Internal(string name)
@@ -107,7 +210,7 @@ namespace RalviVik.Tests.Scanning
             return target.GetType().GetProperty(property, Any).GetValue(target);
         }
 
-        private static void WritePage(string path, string line, ImageFormat format)
+        private static void WritePage(string path, string line, ImageFormat format, RotateFlipType turn)
         {
             using (var bitmap = new Bitmap(1240, 1754))
             using (var graphics = Graphics.FromImage(bitmap))
@@ -115,9 +218,26 @@ namespace RalviVik.Tests.Scanning
             {
                 graphics.Clear(Color.White);
                 graphics.DrawString(line, font, Brushes.Black, 100, 200);
+                bitmap.RotateFlip(turn);
                 bitmap.SetResolution(150, 150);
                 bitmap.Save(path, format);
             }
+        }
+
+        /// <summary>Where the PDF's text layer puts a word of a page, in parts of the page's width and height (poppler's pdftotext).</summary>
+        private static PointF WordCentre(string pdf, int page, string word)
+        {
+            var info = new ProcessStartInfo("pdftotext", "-f " + page + " -l " + page + " -bbox \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            string boxes;
+            using (var run = Process.Start(info))
+            {
+                boxes = run.StandardOutput.ReadToEnd();
+                run.WaitForExit();
+            }
+            var box = Regex.Match(boxes, "width=\"([0-9.]+)\" height=\"([0-9.]+)\".*xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">" + word + "<", RegexOptions.Singleline);
+            Assert.True(box.Success, boxes);
+            Func<int, float> value = group => float.Parse(box.Groups[group].Value, CultureInfo.InvariantCulture);
+            return new PointF((value(3) + value(5)) / 2 / value(1), (value(4) + value(6)) / 2 / value(2));
         }
 
         /// <summary>The OCR service host (J03's example).</summary>
