@@ -25,9 +25,17 @@ namespace RalviVik.WAFServices.SettingsServer
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/LogoffDWSessionExceptionFault")]
         LogoffResponse Logoff(LogoffRequest request);
 
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/Ping", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/PingResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/PingDWSessionExceptionFault")]
+        PingResponse Ping(PingRequest request);
+
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/HasLicenseInstalled", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/HasLicenseInstalledResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/HasLicenseInstalledDWSessionExceptionFault")]
         HasLicenseInstalledResponse HasLicenseInstalled(HasLicenseInstalledRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/HasRight", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/HasRightResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/HasRightDWSessionExceptionFault")]
+        HasRightResponse HasRight(HasRightRequest request);
 
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetFileCabinetHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetFileCabinetHeadersResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetFileCabinetHeadersDWSessionExceptionFault")]
@@ -43,6 +51,10 @@ namespace RalviVik.WAFServices.SettingsServer
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.LockException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetLockExceptionFault")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWRightException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/SaveFileCabinetDWRightExceptionFault")]
         SaveFileCabinetResponse SaveFileCabinet(SaveFileCabinetRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetWebBaskets", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetWebBasketsResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetWebBasketsDWSessionExceptionFault")]
+        GetWebBasketsResponse GetWebBaskets(GetWebBasketsRequest request);
 
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeadersResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetSearchDialogHeadersDWSessionExceptionFault")]
@@ -99,6 +111,18 @@ namespace RalviVik.WAFServices.SettingsServer
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRoles", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRolesResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRolesDWSessionExceptionFault")]
         GetRolesResponse GetRoles(GetRolesRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRelationships", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRelationshipsResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetRelationshipsDWSessionExceptionFault")]
+        GetRelationshipsResponse GetRelationships(GetRelationshipsRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/ReplaceRelationships", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/ReplaceRelationshipsResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/ReplaceRelationshipsDWSessionExceptionFault")]
+        ReplaceRelationshipsResponse ReplaceRelationships(ReplaceRelationshipsRequest request);
+
+        [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetOCRHeaders", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetOCRHeadersResponse")]
+        [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetOCRHeadersDWSessionExceptionFault")]
+        GetOCRHeadersResponse GetOCRHeaders(GetOCRHeadersRequest request);
 
         [OperationContract(Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItems", ReplyAction = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItemsResponse")]
         [FaultContract(typeof(RalviVik.WAFServices.Exceptions.DWSessionException), Action = "http://dev.ralvivik.com/services/settings/ISettingsService/GetLastChangedItemsDWSessionExceptionFault")]

@@ -1,8 +1,9 @@
 // Stands in for the WAF settings server (the product's server, not in the tree): sessions for one
 // configured user, opened with the credentials or with a login token it issued, file cabinets and
 // search and store dialogs to save and read, info dialogs, users and roles to read, SmartConnect and printer
-// configurations to list, get, save, lock and delete, all kept in memory, and when SmartConnect
-// configurations last changed. The licence operation
+// configurations to list, get, save, lock and delete, the relationships that assign settings to users
+// and roles, all kept in memory, and when SmartConnect configurations last changed. The configured user
+// is the organisation's administrator and holds every functional right. The licence operation
 // always answers that no licence is installed.
 using System;
 using System.Collections.Generic;
@@ -14,9 +15,12 @@ using RalviVik.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts;
 using RalviVik.WAFServices.DataContracts.FileCabinet;
 using RalviVik.WAFServices.DataContracts.Locks;
+using RalviVik.WAFServices.DataContracts.OCR;
 using RalviVik.WAFServices.DataContracts.Organization;
+using RalviVik.WAFServices.DataContracts.Relations;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using RalviVik.WAFServices.DataContracts.UserManagement;
+using RalviVik.WAFServices.DataContracts.WebBaskets;
 using RalviVik.WAFServices.Exceptions;
 
 namespace RalviVik.WAFServices.SettingsServer
@@ -70,6 +74,8 @@ namespace RalviVik.WAFServices.SettingsServer
         private readonly Store<Role, RoleHeader> roles = new Store<Role, RoleHeader>();
         private readonly Store<SmartConnectConfiguration, SmartConnectHeader> smartConnects = new Store<SmartConnectConfiguration, SmartConnectHeader>();
         private readonly Store<PrinterConfiguration, PrinterConfigurationHeader> printerConfigurations = new Store<PrinterConfiguration, PrinterConfigurationHeader>();
+        // Who may administer or use which setting, as ReplaceRelationships gives it.
+        private readonly List<Relationship> relationships = new List<Relationship>();
 
         public SettingsServer(string userName, string password, string organization)
         {
@@ -87,6 +93,14 @@ namespace RalviVik.WAFServices.SettingsServer
                 if (!sessions.ContainsKey(session.SessionID))
                     throw DWSessionException.GetNotRegisteredException(session.SessionID);
             return session.SessionID;
+        }
+
+        /// <summary>The user of an open session, else null.</summary>
+        private string UserOf(string sessionID)
+        {
+            ClientServiceSession session;
+            lock (sessions)
+                return sessions.TryGetValue(sessionID, out session) ? session.User : null;
         }
 
         public LoginResponse Login(LoginRequest request)
@@ -140,10 +154,25 @@ namespace RalviVik.WAFServices.SettingsServer
             return new LogoffResponse();
         }
 
+        public PingResponse Ping(PingRequest request)
+        {
+            CheckSession(request.session);
+            return new PingResponse();
+        }
+
         public HasLicenseInstalledResponse HasLicenseInstalled(HasLicenseInstalledRequest request)
         {
             CheckSession(request.session);
             return new HasLicenseInstalledResponse(false);
+        }
+
+        /// <summary>
+        /// The user the stand-in is started with is the organisation's administrator and holds every functional
+        /// right; no operation grants one to anyone else.
+        /// </summary>
+        public HasRightResponse HasRight(HasRightRequest request)
+        {
+            return new HasRightResponse(UserOf(CheckSession(request.session)) == userName);
         }
 
         public GetFileCabinetHeadersResponse GetFileCabinetHeaders(GetFileCabinetHeadersRequest request)
@@ -163,6 +192,13 @@ namespace RalviVik.WAFServices.SettingsServer
             CheckSession(request.session);
             fileCabinets.Save(request.settings);
             return new SaveFileCabinetResponse();
+        }
+
+        /// <summary>No operation saves a web basket here, so there are none.</summary>
+        public GetWebBasketsResponse GetWebBaskets(GetWebBasketsRequest request)
+        {
+            CheckSession(request.session);
+            return new GetWebBasketsResponse(new ObservableCollection<WebBasket>());
         }
 
         public GetSearchDialogHeadersResponse GetSearchDialogHeaders(GetSearchDialogHeadersRequest request)
@@ -245,6 +281,42 @@ namespace RalviVik.WAFServices.SettingsServer
             return new GetRolesResponse(roles.Items(request.query));
         }
 
+        private static bool Matches(RelationshipQuery query, Relationship relation)
+        {
+            if (query == null)
+                return true;
+            List<Guid> sources = query.ExtractSourceFilter(), targets = query.ExtractTargetFilter();
+            return (sources == null || sources.Contains(relation.SourceID)) && (query.SourceType == null || query.SourceType == relation.SourceType)
+                && (targets == null || targets.Contains(relation.TargetID)) && (query.TargetType == null || query.TargetType == relation.TargetType)
+                && (query.Right == null || query.Right == relation.Right);
+        }
+
+        public GetRelationshipsResponse GetRelationships(GetRelationshipsRequest request)
+        {
+            CheckSession(request.session);
+            lock (relationships)
+                return new GetRelationshipsResponse(new ObservableCollection<Relationship>(relationships.Where(r => Matches(request.query, r))));
+        }
+
+        /// <summary>The relationships the query matches give way to the ones given.</summary>
+        public ReplaceRelationshipsResponse ReplaceRelationships(ReplaceRelationshipsRequest request)
+        {
+            CheckSession(request.session);
+            lock (relationships)
+            {
+                relationships.RemoveAll(r => Matches(request.replaceQuery, r));
+                relationships.AddRange(request.relations ?? new ObservableCollection<Relationship>());
+            }
+            return new ReplaceRelationshipsResponse();
+        }
+
+        /// <summary>No operation saves an OCR template here, so there are none.</summary>
+        public GetOCRHeadersResponse GetOCRHeaders(GetOCRHeadersRequest request)
+        {
+            CheckSession(request.session);
+            return new GetOCRHeadersResponse(new ObservableCollection<OCRConfigHeader>());
+        }
+
         private DateTime smartConnectsChanged = DateTime.UtcNow;
 
         public GetLastChangedItemsResponse GetLastChangedItems(GetLastChangedItemsRequest request)
@@ -313,7 +385,10 @@ namespace RalviVik.WAFServices.SettingsServer
             return new DeletePrinterConfigurationsResponse();
         }
 
-        /// <summary>Locks each setting not locked by another session; a setting locked by another session answers LockedByOther.</summary>
+        /// <summary>
+        /// Locks each setting not locked by another session; a setting locked by another session answers LockedByOther
+        /// with the holder's user name, which the configurators compare with their own.
+        /// </summary>
         public LockSettingsResponse LockSettings(LockSettingsRequest request)
         {
             string id = CheckSession(request.session);
@@ -325,17 +400,18 @@ namespace RalviVik.WAFServices.SettingsServer
                     bool other = locks.TryGetValue(item.SettingID, out holder) && holder != id;
                     if (!other)
                         locks[item.SettingID] = id;
-                    responses.Add(new LockResponse { LockSettingID = item.SettingID, Response = other ? DWLockedResponse.LockedByOther : DWLockedResponse.Okay });
+                    responses.Add(new LockResponse { LockSettingID = item.SettingID, Response = other ? DWLockedResponse.LockedByOther : DWLockedResponse.Okay, ServerMessage = other ? UserOf(holder) : null });
                 }
             return new LockSettingsResponse(responses);
         }
 
+        /// <summary>Clears a lock its user holds, from this session or an earlier one that was left open.</summary>
         public ClearLockResponse ClearLock(ClearLockRequest request)
         {
-            string id = CheckSession(request.session);
+            string user = UserOf(CheckSession(request.session));
             string holder;
             lock (locks)
-                if (locks.TryGetValue(request._lock.SettingID, out holder) && holder == id)
+                if (locks.TryGetValue(request._lock.SettingID, out holder) && UserOf(holder) == user)
                     locks.Remove(request._lock.SettingID);
             return new ClearLockResponse();
         }

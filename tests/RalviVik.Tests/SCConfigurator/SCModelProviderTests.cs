@@ -2,6 +2,7 @@ namespace RalviVik.Tests.SCConfigurator
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Globalization;
     using System.Linq;
@@ -22,6 +23,7 @@ namespace RalviVik.Tests.SCConfigurator
     using RalviVik.WAFServices.DataContracts.Common;
     using RalviVik.WAFServices.DataContracts.FileCabinet;
     using RalviVik.WAFServices.DataContracts.Locks;
+    using RalviVik.WAFServices.DataContracts.Relations;
     using RalviVik.WAFServices.DataContracts.SettingsService;
     using RalviVik.WAFServices.DataContracts.SmartConnect;
     using Xunit;
@@ -79,8 +81,11 @@ namespace RalviVik.Tests.SCConfigurator
         }
 
         [Fact]
-        public void LogsIn_LoadsCabinetsAndDialogs_SavesLocksReadsBackAndUnlocks()
+        public void LogsIn_LoadsCabinetsAndDialogs_SavesWithAssignedUsers_ClearsItsStaleLock_ReadsBackAndUnlocks()
         {
+            var errors = new List<Exception>();
+            Action<CommunicationErrorEventArgs> communicationError = e => errors.Add(e.Error);
+            EventService.Aggregator.GetEvent<CommunicationErrorOccured>().Subscribe(communicationError);
             var client = fixture.NewClient();
             var session = client.LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
             var other = fixture.NewClient().LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
@@ -91,7 +96,9 @@ namespace RalviVik.Tests.SCConfigurator
                                            Fields = new List<DialogField> { new DialogField(Guid.NewGuid(), DWFieldType.Text, "INVOICE_NO") { Visible = true, IsUserDefinedField = true } } };
             Assert.Null(SettingsServiceClientTests.Await<AsyncCompletedEventArgs>(h => client.SaveStoreDialogCompleted += h, () => client.SaveStoreDialogAsync(session, dialog, SaveFlags.New)).Error);
             var provider = NewProvider(client);
-            EventService.Aggregator.GetEvent<LoginFinished>().Publish(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = session } });
+            // Both rights the configurator asks for at login come back granted: the administrator configures and manages.
+            Next<RightsChanged, RightsChangedEventArgs>(() => EventService.Aggregator.GetEvent<LoginFinished>().Publish(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = session } }),
+                e => provider.CurrentUserHasRights && provider.CurrentUserCanManage);
 
             Assert.NotNull(Next<FileCabinetHeadersLoaded, FileCabinetHeadersLoadedEventArgs>(provider.StartLoadingFileCabinetHeaders).Headers);
             var dlgHeader = Next<DialogHeadersLoaded, DialogHeadersLoadedEventArgs>(() => provider.StartLoadingDialogHeaders(DialogTypes.StoreAndInfo), e => e.StoreDialogHeaders != null)
@@ -105,15 +112,27 @@ namespace RalviVik.Tests.SCConfigurator
             Assert.Equal(dialog.Header.Guid, provider.CurrentConfiguration.Header.Target.DialogGuid);
             Assert.Equal(DWDialogTypes.Store, provider.CurrentConfiguration.Header.Target.DialogType);
             provider.CurrentConfiguration.Header.Name = "Invoices";
-            Next<SmartConnectHeadersLoaded, SmartConnectHeadersLoadedEventArgs>(() => provider.SaveCurrentConfiguration(SaveFlags.New), e => e.Headers.Any(h => h.Guid == guid));
+            // The users step assigns the configuration as 009's assignment panel does; the save writes the assignment.
+            var assigned = new Relationship(guid, RelationSettingsType.Smartconnect, session.UserGuid, RelationSettingsType.User, RelationRight.Admin);
+            provider.Relationships = new ObservableCollection<Relationship> { assigned };
+            Next<AlertConfigurationChanged, ConfigurationChangedEventArgs>(() =>
+                Next<SmartConnectHeadersLoaded, SmartConnectHeadersLoadedEventArgs>(() => provider.SaveCurrentConfiguration(SaveFlags.New), e => e.Headers.Any(h => h.Guid == guid)));
             Assert.False(provider.IsCurrentConfigurationChanged);
             var refused = new SaveValidator(provider).ValidateOperation(SaveType.SaveAs, new PrivateHeader(new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Invoices" }));
             Assert.Equal(SaveResultType.DuplicateName, refused.ResultType);
             Assert.Equal(guid, ((SmartConnectHeader)refused.ResultObject).Guid);
 
             provider.CloseCurrentConfiguration(false);
-            var loaded = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => provider.StartLoadingSmartConnectConfiguration(guid));
+            // A session the same user left open holds the lock: the configurator asks, and on yes clears it and loads.
+            var otherClient = fixture.NewClient();
+            var item = new LockItem { SettingType = DWLockedSettings.SmartConnect, SettingID = guid };
+            SettingsServiceClientTests.Await<LockSettingsCompletedEventArgs>(h => otherClient.LockSettingsCompleted += h, () => otherClient.LockSettingsAsync(other, new ObservableCollection<LockItem> { item }));
+            var asked = Next<AskForUnlock, AskForUnlockEventArgs>(() => provider.StartLoadingSmartConnectConfiguration(guid));
+            SmartConnectLoadedEventArgs loaded = null;
+            var relations = Next<RelationshipsLoaded, RelationshipsLoadedEventArgs>(() =>
+                loaded = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => EventService.Event<ResponseForUnlock>().Publish(asked)));
             Assert.Equal("Invoices", loaded.LoadedConfiguration.Header.Name);
+            Assert.Equal(assigned, relations.Relationships.Single());
             Assert.Equal(guid, provider.CurrentConfiguration.Header.Guid);
             Assert.Equal(DWLockedResponse.LockedByOther, LockFromOtherSession(other, guid));
 
@@ -128,6 +147,8 @@ namespace RalviVik.Tests.SCConfigurator
             var copy = Next<SmartConnectLoaded, SmartConnectLoadedEventArgs>(() => provider.DuplicateConfiguration(guid)).LoadedConfiguration;
             Assert.NotEqual(guid, copy.Header.Guid);
             Assert.Same(copy, provider.CurrentConfiguration);
+            EventService.Aggregator.GetEvent<CommunicationErrorOccured>().Unsubscribe(communicationError);
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -310,14 +310,11 @@ namespace RalviVik.WAFServices.DataContracts.Common {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ConfigureRalviVikDesktopEnterprise,
 
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        ModifySmartConnect,
-
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        RightsSmartConnect,
-
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        SmartConnectManage,
+        // The SmartConnect Configurator's (009, 012) names for the two rights it asks for at login: to
+        // configure SmartConnect, and to manage who may use a configuration.
+        ModifySmartConnect = ConfigureRalviVikDesktop,
+        RightsSmartConnect = ConfigureRalviVikDesktop,
+        SmartConnectManage = ConfigureRalviVikDesktopEnterprise,
         // Members the Printer Configurator (004) names.
         UserRights = USERMANAGEMENT,
     }

@@ -99,9 +99,9 @@ namespace RalviVik.WAFServices.DataContracts.Relations {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         CollaborationServer = 29,
-        // Members the Printer Configurator (004) names.
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        FileCabinet = 30,
+        // Members the Printer Configurator (004) names; it replaces a configuration's relations, which it
+        // reads as PrintConfiguration ones, under the name FileCabinet.
+        FileCabinet = PrinterConfiguration,
         Configuration = PrinterConfiguration,
         PrintConfiguration = PrinterConfiguration,
         // The configurator's (009) spelling.
