@@ -93,7 +93,7 @@ namespace RalviVik.Desktop.CaptureService.Service
                 }
                 if (acquisitionError != null && result.Count == 0)
                 {
-                    throw new FaultException(acquisitionError.Message);
+                    throw new FaultException(new FaultReason(acquisitionError.Message), new FaultCode(FaultCodes.Localized));
                 }
                 return new AcquisitionResult(result.ToArray()) { IsFinished = images.IsCompleted };
             });

@@ -50,6 +50,7 @@ namespace RalviVik.Wcf
                     DefaultOutgoingResponseFormat = json ? WebMessageFormat.Json : WebMessageFormat.Xml,
                     FaultExceptionEnabled = true
                 });
+                endpoint.Behaviors.Add(new HttpFaultErrorHandler(bindingNamespace));
             }
             if (certificate != null)
                 host.Credentials.ServiceCertificate.SetCertificate(certificate.StoreLocation, certificate.StoreName, X509FindType.FindByThumbprint, certificate.Thumbprint);

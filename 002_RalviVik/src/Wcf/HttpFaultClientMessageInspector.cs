@@ -1,9 +1,12 @@
 using System;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
 using System.Security;
 using System.Net;
 using System.ServiceModel;
+using System.Xml;
 
 
 namespace RalviVik.Wcf
@@ -13,6 +16,7 @@ namespace RalviVik.Wcf
     /// </summary>
     public class HttpFaultClientMessageInspector : IClientMessageInspector
     {
+        private const string NoneEnvelopeNamespace = "http://schemas.microsoft.com/ws/2005/05/envelope/none";
         private ClientRuntime clientRuntime;
 
         public HttpFaultClientMessageInspector(ClientRuntime clientRuntime)
@@ -29,7 +33,10 @@ namespace RalviVik.Wcf
                 HttpResponseMessageProperty httpProp = (HttpResponseMessageProperty)t;
                 if (httpProp != null)
                 {
-                    bool wasFault = reply.IsFault;
+                    // A plain-XML fault that the runtime leaves unread (Mono's does) is read here, and thrown
+                    // once the status codes have had their say.
+                    FaultException fault = ReadPlainXmlFault(ref reply, httpProp);
+                    bool wasFault = reply.IsFault || fault != null;
 
                     // The service's own DwStatusCode header takes precedence over the transport
                     // status; an unparsable value falls back to the real HTTP status.
@@ -43,8 +50,48 @@ namespace RalviVik.Wcf
                     {
                         ThrowExceptionInCaseOfFault(httpProp.StatusCode, httpProp.StatusDescription, wasFault);
                     }
+                    if (fault != null)
+                    {
+                        throw fault;
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads an HTTP 500 reply whose body is a plain-XML fault as WCF does: a FaultException&lt;T&gt; where
+        /// an operation declares the detail's type, else a FaultException. Null for any other reply.
+        /// </summary>
+        private FaultException ReadPlainXmlFault(ref Message reply, HttpResponseMessageProperty httpProp)
+        {
+            if (reply.IsFault || reply.IsEmpty || reply.Version != MessageVersion.None || httpProp.StatusCode != HttpStatusCode.InternalServerError)
+            {
+                return null;
+            }
+            MessageBuffer buffer = reply.CreateBufferedCopy(int.MaxValue);
+            reply = buffer.CreateMessage();
+            using (XmlDictionaryReader body = buffer.CreateMessage().GetReaderAtBodyContents())
+            {
+                if (!body.IsStartElement("Fault", NoneEnvelopeNamespace))
+                {
+                    return null;
+                }
+            }
+            MessageFault fault = MessageFault.CreateFault(buffer.CreateMessage(), int.MaxValue);
+            if (fault.HasDetail)
+            {
+                XmlDictionaryReader detail = fault.GetReaderAtDetailContents();
+                foreach (FaultContractInfo info in clientRuntime.Operations.SelectMany(o => o.FaultContractInfos))
+                {
+                    var serializer = new DataContractSerializer(info.Detail);
+                    if (serializer.IsStartObject(detail))
+                    {
+                        return (FaultException)Activator.CreateInstance(typeof(FaultException<>).MakeGenericType(info.Detail),
+                            serializer.ReadObject(detail), fault.Reason, fault.Code, info.Action);
+                    }
+                }
+            }
+            return new FaultException(fault);
         }
 
         /// <summary>

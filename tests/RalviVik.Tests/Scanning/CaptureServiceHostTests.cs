@@ -9,12 +9,15 @@ namespace RalviVik.Tests.Scanning
     using System.Net;
     using System.Net.Sockets;
     using System.Threading;
+    using System.Threading.Tasks;
     using RalviVik.Desktop.CaptureService.Client;
     using RalviVik.Desktop.CaptureService.Contract;
     using RalviVik.Desktop.CaptureService.Contract.Interfaces;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
     using Xunit;
 
-    /// <summary>J04: the capture service host 041 serves the TWAIN stand-in through the client 049 uses.</summary>
+    /// <summary>J04: the capture service host 041 serves the TWAIN stand-in through the client 049 uses, and outlives a fault.</summary>
     public class CaptureServiceHostTests
     {
         private const string HostExe = "RalviVik.Desktop.CaptureService.Host.exe";
@@ -62,6 +65,19 @@ namespace RalviVik.Tests.Scanning
                     facade.CancelAcquisitionAsync().Wait();
                     scan.Wait();
                     Assert.InRange(images.Count, 1, 3);
+
+                    // A device that is not there: the scanner app's acquisition model gets the host's localized fault,
+                    // and the host goes on answering.
+                    using (var acquisition = new ImageAcquisitionM(facade))
+                    {
+                        var failure = new TaskCompletionSource<string>();
+                        acquisition.ErrorOccured += (s, e) => failure.TrySetResult(e.Exception.Message);
+                        acquisition.BeginAcquisition(new ScanTemplateM { Name = "Ghost",
+                            DeviceInformation = new DeviceInformation("ghost", 9000, 9000, "Ghost Scanner 9000", "Ghost Scanner 9000", device.DeviceType) });
+                        Assert.True(failure.Task.Wait(TimeSpan.FromSeconds(60)));
+                        Assert.Equal("The device Ghost Scanner 9000 is not connected.", failure.Task.Result);
+                    }
+                    Assert.True(client.IsUpAndRunning());
                 }
                 finally
                 {

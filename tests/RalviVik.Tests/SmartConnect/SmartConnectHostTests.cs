@@ -111,6 +111,14 @@ namespace RalviVik.Tests.SmartConnect
                     var reader = plain.GetConfigurations().GetReaderAtBodyContents();
                     reader.MoveToContent();
                     Assert.Equal("Fault", reader.LocalName);
+
+                    // A declared fault (which one depends on how far the refused login has come) reaches the desktop's own
+                    // client as that fault, and the host goes on answering.
+                    var client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISmartConnectService>(new Uri(baseUrl, "SmartConnectService").ToString());
+                    var fault = Assert.ThrowsAny<FaultException>(() => client.ExecuteSmartSearch(Guid.NewGuid()));
+                    Assert.Contains(fault.GetType().GetGenericArguments().Single(), typeof(ISmartConnectService).GetMethod("ExecuteSmartSearch")
+                        .GetCustomAttributes(typeof(FaultContractAttribute), false).Cast<FaultContractAttribute>().Select(f => f.DetailType));
+                    Assert.Equal(RuntimeMode.Normal, client.GetRuntimeMode());
                 }
                 finally
                 {
