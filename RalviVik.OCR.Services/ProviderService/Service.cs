@@ -287,11 +287,7 @@ namespace RalviVik.OCR.Services.ProviderService
         private static T WithPageImage<T>(string file, int pageNumber, Rectangle zone, Func<string, T> action)
         {
             int frame = Math.Max(0, pageNumber - 1);
-            if (frame == 0 && zone.IsEmpty)
-            {
-                return action(file);
-            }
-            string temp = Path.GetTempFileName() + ".png";
+            string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             try
             {
                 using (var image = Image.FromFile(file))

@@ -17,6 +17,7 @@ namespace RalviVik.Tests.OCR
     public class OcrTests
     {
         private const string PrintedLine = "Invoice number 12345";
+        private const string SecondPageLine = "Delivery note 67890";
         private static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly ZoneSettings[] WholePage = { new ZoneSettings(1, Rectangle.Empty, 1, null) };
 
@@ -31,9 +32,11 @@ namespace RalviVik.Tests.OCR
                 var client = new ProviderServiceClient(new BasicHttpBinding(), new EndpointAddress(url));
                 client.InitProvider(Guid.NewGuid());
 
-                var result = client.GetText(new LocalDocument(Guid.NewGuid(), TextImage()), WholePage);
+                var pages = new[] { new ZoneSettings(1, Rectangle.Empty, 1, null), new ZoneSettings(2, Rectangle.Empty, 2, null) };
+                var result = client.GetText(new LocalDocument(Guid.NewGuid(), TwoPageTiff()), pages);
 
-                Assert.Contains(PrintedLine, result.ResultZones[0].Text);
+                Assert.Equal(PrintedLine, result.ResultZones[0].Text.Trim());
+                Assert.Equal(SecondPageLine, result.ResultZones[1].Text.Trim());
                 parent.Kill();
                 Assert.True(worker.WaitForExit(15000));
             }
@@ -48,7 +51,7 @@ namespace RalviVik.Tests.OCR
                 try
                 {
                     IService ocr = ClientFactory.Create(serviceUrl);
-                    string image = TextImage();
+                    string image = TwoPageTiff();
 
                     Guid id = ocr.OpenLocalDocument(new LocalDocument(Guid.Empty, image));
                     Assert.Contains(PrintedLine, ocr.GetTextOfOpenDocument(id, WholePage).ResultZones[0].Text);
@@ -97,16 +100,56 @@ namespace RalviVik.Tests.OCR
             }
         }
 
-        private static string TextImage()
+        /// <summary>
+        /// A TIFF whose first page prints PrintedLine and whose second SecondPageLine: 8-bit grey, uncompressed, each
+        /// page one strip (Mono's GDI+ writes no multi-page TIFF).
+        /// </summary>
+        private static string TwoPageTiff()
         {
-            string file = Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid() + ".png");
-            using (var bitmap = new Bitmap(1400, 200))
-            using (var graphics = Graphics.FromImage(bitmap))
-            using (var font = new Font(FontFamily.GenericSansSerif, 40))
+            string file = Path.Combine(Path.GetTempPath(), "ocr-" + Guid.NewGuid() + ".tif");
+            using (var writer = new BinaryWriter(File.Create(file)))
             {
-                graphics.Clear(Color.White);
-                graphics.DrawString(PrintedLine, font, Brushes.Black, 40, 60);
-                bitmap.Save(file, ImageFormat.Png);
+                writer.Write(new byte[] { (byte)'I', (byte)'I', 42, 0 });
+                long link = writer.BaseStream.Position;
+                writer.Write(0);
+                foreach (string line in new[] { PrintedLine, SecondPageLine })
+                {
+                    int width = 1400, height = 200;
+                    var grey = new byte[width * height];
+                    using (var bitmap = new Bitmap(width, height, PixelFormat.Format24bppRgb))
+                    {
+                        using (var graphics = Graphics.FromImage(bitmap))
+                        using (var font = new Font(FontFamily.GenericSansSerif, 40))
+                        {
+                            graphics.Clear(Color.White);
+                            graphics.DrawString(line, font, Brushes.Black, 40, 60);
+                        }
+                        var data = bitmap.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, bitmap.PixelFormat);
+                        var rgb = new byte[data.Stride * height];
+                        System.Runtime.InteropServices.Marshal.Copy(data.Scan0, rgb, 0, rgb.Length);
+                        bitmap.UnlockBits(data);
+                        for (int i = 0; i < grey.Length; i++)
+                            grey[i] = rgb[(i / width) * data.Stride + (i % width) * 3];
+                    }
+                    int strip = (int)writer.BaseStream.Position;
+                    writer.Write(grey);
+                    int ifd = (int)writer.BaseStream.Position;
+                    writer.Seek((int)link, SeekOrigin.Begin);
+                    writer.Write(ifd);
+                    writer.Seek(ifd, SeekOrigin.Begin);
+                    // Width, length, 8 bits, no compression, black is zero, strip offset, 1 sample, rows per strip, strip bytes.
+                    var tags = new[] { 256, 4, width, 257, 4, height, 258, 3, 8, 259, 3, 1, 262, 3, 1, 273, 4, strip, 277, 3, 1, 278, 4, height, 279, 4, grey.Length };
+                    writer.Write((short)(tags.Length / 3));
+                    for (int i = 0; i < tags.Length; i += 3)
+                    {
+                        writer.Write((short)tags[i]);
+                        writer.Write((short)tags[i + 1]);
+                        writer.Write(1);
+                        writer.Write(tags[i + 2]);
+                    }
+                    link = writer.BaseStream.Position;
+                    writer.Write(0);
+                }
             }
             return file;
         }
