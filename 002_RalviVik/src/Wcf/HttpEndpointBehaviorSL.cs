@@ -15,7 +15,7 @@ namespace RalviVik.Wcf
             // inspectors see the reply.
             clientRuntime.MessageInspectors.Insert(0, new HttpFaultClientMessageInspector(clientRuntime));
             // Mono's WCF has no setter for this (NotImplementedException); there the inspector
-            // above still maps the status codes.
+            // above still maps the status codes, and reads the fault itself.
             try { clientRuntime.MessageVersionNoneFaultsEnabled = true; } catch (System.NotImplementedException) { }
         }
     }

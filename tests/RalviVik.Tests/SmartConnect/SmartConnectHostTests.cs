@@ -9,8 +9,6 @@ namespace RalviVik.Tests.SmartConnect
     using System.Linq;
     using System.Net.Sockets;
     using System.ServiceModel;
-    using System.ServiceModel.Channels;
-    using System.ServiceModel.Description;
     using System.Threading;
     using RalviVik.Desktop;
     using RalviVik.Desktop.Configuration;
@@ -54,14 +52,6 @@ namespace RalviVik.Tests.SmartConnect
             });
         }
 
-        /// <summary>GetConfigurations answered as a plain message: Mono's Web HTTP client reads no fault.</summary>
-        [ServiceContract(Namespace = "RalviVik.Desktop.Plugins.SmartConnect", Name = "ISmartConnectService")]
-        public interface IPlainConfigurations
-        {
-            [OperationContract]
-            Message GetConfigurations();
-        }
-
         /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept.</summary>
         [Fact]
         public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations()
@@ -92,33 +82,23 @@ namespace RalviVik.Tests.SmartConnect
                     }
                     Assert.True(line == "ready", errors.ToString());
 
-                    var factory = new ChannelFactory<ISmartConnectService>(
-                        new CustomBinding(new WebMessageEncodingBindingElement(), new HttpTransportBindingElement { ManualAddressing = true }),
-                        new EndpointAddress(new Uri(baseUrl, "SmartConnectService")));
-                    factory.Endpoint.Behaviors.Add(new WebHttpBehavior());
-                    ISmartConnectService service = factory.CreateChannel();
-                    var plainFactory = new ChannelFactory<IPlainConfigurations>(factory.Endpoint.Binding, factory.Endpoint.Address);
-                    plainFactory.Endpoint.Behaviors.Add(new WebHttpBehavior());
-                    IPlainConfigurations plain = plainFactory.CreateChannel();
+                    // The client as the desktop's own client factory makes it.
+                    var service = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISmartConnectService>(new Uri(baseUrl, "SmartConnectService").ToString());
 
                     service.SetRuntimeMode(RuntimeMode.Diagnostic);
                     Assert.Equal(RuntimeMode.Diagnostic, service.GetRuntimeMode());
                     service.SetRuntimeMode(RuntimeMode.Normal);
                     Assert.Equal(RuntimeMode.Normal, service.GetRuntimeMode());
 
-                    // The configurations are refused with a fault (not yet loaded, then the licence's; Mono's POX
-                    // endpoint hands both on as an internal fault): no list comes back.
-                    var reader = plain.GetConfigurations().GetReaderAtBodyContents();
-                    reader.MoveToContent();
-                    Assert.Equal("Fault", reader.LocalName);
+                    // The configurations are refused with a fault (not yet loaded, then the licence's): no list comes back.
+                    Assert.ThrowsAny<FaultException>(() => service.GetConfigurations());
 
-                    // A declared fault (which one depends on how far the refused login has come) reaches the desktop's own
-                    // client as that fault, and the host goes on answering.
-                    var client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISmartConnectService>(new Uri(baseUrl, "SmartConnectService").ToString());
-                    var fault = Assert.ThrowsAny<FaultException>(() => client.ExecuteSmartSearch(Guid.NewGuid()));
+                    // A declared fault (which one depends on how far the refused login has come) reaches the client as
+                    // that fault, and the host goes on answering.
+                    var fault = Assert.ThrowsAny<FaultException>(() => service.ExecuteSmartSearch(Guid.NewGuid()));
                     Assert.Contains(fault.GetType().GetGenericArguments().Single(), typeof(ISmartConnectService).GetMethod("ExecuteSmartSearch")
                         .GetCustomAttributes(typeof(FaultContractAttribute), false).Cast<FaultContractAttribute>().Select(f => f.DetailType));
-                    Assert.Equal(RuntimeMode.Normal, client.GetRuntimeMode());
+                    Assert.Equal(RuntimeMode.Normal, service.GetRuntimeMode());
                 }
                 finally
                 {
