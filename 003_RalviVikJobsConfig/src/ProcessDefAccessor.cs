@@ -950,6 +950,10 @@ namespace RalviVik.Jobs.Config
             {
                 return ProcessType.Printer;
             }
+            if (id == ProcessType.PrinterProcess.ToString())
+            {
+                return ProcessType.PrinterProcess;
+            }
             if (id == ProcessType.Recognize.ToString())
             {
                 return ProcessType.Recognize;
@@ -962,6 +966,10 @@ namespace RalviVik.Jobs.Config
             {
                 return ProcessType.RecognizePrinter;
             }
+            if (id == ProcessType.RecognizePrinterProcess.ToString())
+            {
+                return ProcessType.RecognizePrinterProcess;
+            }
             if (id == ProcessType.SelectProcess.ToString())
             {
                 return ProcessType.SelectProcess;
@@ -973,6 +981,10 @@ namespace RalviVik.Jobs.Config
             if (id == ProcessType.SeparatePrinter.ToString())
             {
                 return ProcessType.SeparatePrinter;
+            }
+            if (id == ProcessType.SeparatePrinterProcess.ToString())
+            {
+                return ProcessType.SeparatePrinterProcess;
             }
             if (id == ProcessType.Sign.ToString())
             {

@@ -21,6 +21,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string RuntimeTypeName { get; set; }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public System.Type RuntimeType
         {
             get;

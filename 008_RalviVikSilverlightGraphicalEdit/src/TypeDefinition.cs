@@ -28,12 +28,14 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public string ModelRuntimeTypeName { get; set; }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public System.Type ViewRuntimeType
         {
             get;
             internal set;
         }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public System.Type ModelRuntimeType
         {
             get;

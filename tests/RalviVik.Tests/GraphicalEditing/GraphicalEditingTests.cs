@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
 using RalviVik.Silverlight.GraphicalEditing4;
 using RalviVik.Silverlight.GraphicalEditing4.Rules;
 using Xunit;
@@ -47,6 +50,24 @@ namespace RalviVik.Tests.GraphicalEditing
             var withRoom = new RuleSet();
             withRoom.AddRule(new CountedMaxInstancesInGraph(zone, 1));
             Assert.True(withRoom.Validate());
+        }
+
+        // J26: 004's editors read their model types from its embedded definitions, as EditorModel.DeserializeModelTypeDefinition
+        // does; the runtime types are resolved afterwards, so the serializer passes over them.
+        [Fact]
+        public void PrinterConfiguratorEditorDefinitionsReadIntoModelTypes()
+        {
+            var assembly = typeof(RalviVik.Printer.Configurator.Infrastructure.Modes.Mode).Assembly;
+            var names = assembly.GetManifestResourceNames().Where(n => n.Contains(".GraphicalEditors.ModelTypeDefinitions.")).ToList();
+            Assert.Equal(7, names.Count);
+            var serializer = new XmlSerializer(typeof(ModelTypeDefinition));
+            var types = names.ToDictionary(n => n.Split('.').Reverse().Skip(1).First(),
+                n => new ModelType((ModelTypeDefinition)serializer.Deserialize(XmlReader.Create(assembly.GetManifestResourceStream(n)))));
+
+            ModelType xmlGeneration = types["XmlGenerationEditorDef"];
+            Assert.NotNull(xmlGeneration.GetNodeType("TableZone"));
+            Assert.Contains(xmlGeneration.TypeDefinition.EditorToolsDef.ToolDefs.OfType<NodeToolDefinition>(), t => t.ElementTypeKey == "SmartAnchor");
+            Assert.All(types.Values, t => Assert.NotEmpty(t.GraphTypes));
         }
     }
 }

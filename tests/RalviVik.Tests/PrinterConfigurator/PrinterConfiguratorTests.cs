@@ -1,18 +1,97 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using RalviVik.Jobs.Config;
 using RalviVik.Jobs.Config.Extensions;
 using RalviVik.Printer.Configurator.Infrastructure;
+using RalviVik.Printer.Configurator.Infrastructure.Modes;
 using RalviVik.Recognition;
+using RalviVik.Tests.WafSettings;
+using RalviVik.WAFServices.Clients;
 using RalviVik.WAFServices.DataContracts.Common;
+using RalviVik.WAFServices.DataContracts.SettingsService;
 using Xunit;
 
 namespace RalviVik.Tests.PrinterConfigurator
 {
     // J26: the Printer Configurator's (004) code that needs no WPF type at run time.
-    public class PrinterConfiguratorTests
+    public class PrinterConfiguratorTests : IClassFixture<SettingsServerFixture>
     {
+        private readonly SettingsServerFixture fixture;
+
+        public PrinterConfiguratorTests(SettingsServerFixture fixture)
+        {
+            this.fixture = fixture;
+            SynchronizationContext.SetSynchronizationContext(null);
+        }
+
+        // GetNewConfigM, GetConfigM and ImportConfigM adapt every configuration they hand on to the current mode.
+        private static bool AdaptToMode(Mode mode, PrinterConfiguration config)
+        {
+            var adapt = typeof(Mode).GetMethod("AdaptConfigurationToMode", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (bool)adapt.Invoke(mode, new object[] { config });
+        }
+
+        private static T Await<T>(Action<EventHandler<T>> subscribe, Action call) where T : System.ComponentModel.AsyncCompletedEventArgs
+        {
+            T result = null;
+            var done = new ManualResetEvent(false);
+            subscribe((sender, e) => { result = e; done.Set(); });
+            call();
+            Assert.True(done.WaitOne(30000), "no completion");
+            Assert.Null(result.Error);
+            return result;
+        }
+
+        // J26 and J17: the app's start sets up the factories; a new configuration (ConfigSettingsService.GetNewPrinterConfiguration)
+        // is adapted to the printer mode, gets a separate process from 003's helpers, is saved through the WAF settings client
+        // that ConfigSettingsService wraps (its WPF-bound constructor does not run under Mono) and loads back fitting its mode.
+        [Fact]
+        public void ANewConfigurationFromTheFactoriesIsAdaptedSavedAndLoadedBackThroughTheSettingsService()
+        {
+            new FactoryInitializer();
+            var mode = new Mode("Printer");
+            var config = PrinterConfigurationFactory.Create();
+            config.Header.SourceType = DocumentSourceType.Printer;
+            Assert.True(AdaptToMode(mode, config));
+
+            var business = new ProcessDefAccessor(config.BusinessProcess);
+            Assert.Empty(business.RecognizeActConfig.Header.Target.Fields);
+            Assert.NotNull(business.RecognizeMetadataActConfig.Body.FaceLayouts);
+            var select = new ProcessDefAccessor(config.RecognizeProcess).SelectProcessActConfig;
+            Assert.Equal(config.SeparateProcess.Id, select.SelectedProcess.Id);
+            var separate = new ProcessDefAccessor(config.SeparateProcess);
+            Assert.Equal(config.BusinessProcess.Id, separate.SeparateActConfig.ProcessDefForFirstDocument.Id);
+            Assert.False(config.SeparateProcess.IsConfigured());
+
+            // 003 rebuilds the separate process with one face layout for each of the business recognition's; enabling it
+            // keeps it off while it has no separation rule, and the select step goes straight to the business process.
+            config.Header.Name = "Invoices";
+            business.RecognizeActConfig.Body.FaceLayouts.Add(FaceLayoutFactory.Create());
+            config.SetupSeparateProcess();
+            separate = new ProcessDefAccessor(config.SeparateProcess);
+            Assert.Single(separate.RecognizeActConfig.Body.FaceLayouts);
+            Assert.True(AdaptToMode(mode, config));
+            Assert.Equal("Invoices", separate.SeparateActConfig.ProcessDefForFirstDocument.PCName);
+            config.EnableSeparateProcess();
+            Assert.False(config.SeparateProcess.Enabled);
+            Assert.Equal(config.BusinessProcess.Id, select.SelectedProcess.Id);
+
+            // A field of the chosen store dialog, as GeneralVM puts it into the recognition target; without one every load
+            // rebuilds the target from the index step and counts as a change.
+            business.RecognizeActConfig.Header.Target.Fields.Add(RecognitionFieldFactory.Create());
+            var client = fixture.NewClient();
+            var session = Await<LoginCompletedEventArgs>(h => client.LoginCompleted += h, () => client.LoginAsync("admin", "secret", "Org")).Result;
+            Await<System.ComponentModel.AsyncCompletedEventArgs>(h => client.SavePrinterConfigurationCompleted += h, () => client.SavePrinterConfigurationAsync(session, config, SaveFlags.New));
+            var loaded = Await<GetPrinterConfigurationsCompletedEventArgs>(h => client.GetPrinterConfigurationsCompleted += h,
+                () => client.GetPrinterConfigurationsAsync(session, new PrinterConfigurationQuery { Guid = config.Header.Guid })).Result.Single();
+            Assert.Equal("Invoices", loaded.Header.Name);
+            Assert.False(AdaptToMode(new Mode("Printer"), loaded));
+            Assert.Single(new ProcessDefAccessor(loaded.SeparateProcess).RecognizeActConfig.Body.FaceLayouts);
+        }
+
         private static Connection Conn(ConnectionSource source)
         {
             var c = new Connection();

@@ -169,6 +169,8 @@ namespace RalviVik.Printer.Configurator
 
             StyleManager.ApplicationTheme = new BlueTheme();
             LocalizationManager.Manager = new CustomLocalizationManager();
+            // The configuration factories take the configurator's defaults before anything is built.
+            new FactoryInitializer();
             
             if (loadComponents)
 			{

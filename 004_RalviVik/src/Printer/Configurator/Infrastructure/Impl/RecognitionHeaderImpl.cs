@@ -13,7 +13,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         public override RecognitionHeader Create()
         {
             var res = base.Create();
-
+            res.Target = RecognitionTargetFactory.Create();
             return res;
         }
     }

@@ -14,6 +14,8 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         {
             var res = base.Create();
             res.Id = Guid.NewGuid();
+            res.Header = RecognitionHeaderFactory.Create();
+            res.Body = RecognitionBodyFactory.Create();
             return res;
         }
     }

@@ -14,6 +14,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         {
             var res = base.Create();
             res.Id = Guid.NewGuid();
+            res.SelectedProcess = ProcessDefReferenceFactory.Create();
             return res;
         }
     }

@@ -15,6 +15,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
             var res = base.Create();
             res.SeparationRules = new ObservableCollection<SeparationRule>();
             res.Id = Guid.NewGuid();
+            res.ProcessDefForFirstDocument = ProcessDefReferenceFactory.Create();
             return res;
         }
     }

@@ -13,7 +13,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         public override SeparationRule Create()
         {
             var res = base.Create();
-
+            res.ProcessDefForTailingDocument = ProcessDefReferenceFactory.Create();
             return res;
         }
     }
