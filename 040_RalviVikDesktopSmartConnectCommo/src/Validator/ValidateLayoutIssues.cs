@@ -549,6 +549,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		private void LayoutIssueF10(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
 		{
 			var clientArea = configuration.Body.Sample.FaceSamples.FaceSample.ClientArea;
+			// The expected size is the sample image's, the one the configuration matcher compares windows with.
+			var image = configuration.Body.Sample.FaceSamples.FaceSample.Image;
 			// The client area must start at zero or greater and have a positive size. A zero width
 			// or height is already an Error.
 			if (clientArea.Left < 0 || clientArea.Top < 0 || clientArea.Height <= 0 || clientArea.Width <= 0)
@@ -559,7 +561,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					ElementName = "--",
 					ObjectKind = ObjectKind.@Button,
 					Severity = MessageSeverityType.@Error,
-					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F10_InCorrectClientAreaSize", "F10") }
+					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F10_InCorrectClientAreaSize", "F10", configuration.GetFirstFaceLayout().Name,
+						clientArea.Width + "x" + clientArea.Height, image.Width + "x" + image.Height) }
 				});
 			}
 		}
@@ -573,12 +576,13 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		/// <param name="result"></param>
 		private void LayoutIssueF11a(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
 		{
-			// Any number of bad text boxes produces a single Information message, with no
-			// identifier for which box was bad.
-			if (configuration.Body.Sample.FaceSamples.FaceSample.Textshot.StringBoxes.Count(sBox =>
+			// Any number of bad text boxes produces a single Information message, naming the first
+			// bad box's label but with no identifier for it.
+			var stringBox = configuration.Body.Sample.FaceSamples.FaceSample.Textshot.StringBoxes.FirstOrDefault(sBox =>
 			{
 				return !checkIfPositionsAreIntegers(sBox.BoundingBox) || sBox.BoundingBox.Height <= 0 || sBox.BoundingBox.Width <= 0;
-			}) > 0)
+			});
+			if (stringBox != null)
 			{
 				result.AddValidationMessage(new ExecutionMessageType
 				{
@@ -586,7 +590,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					ElementName = "--",
 					ObjectKind = ObjectKind.@Button,
 					Severity = MessageSeverityType.@Information,
-					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11a") }
+					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11a", stringBox.Text) }
 				});
 			}
 		}
@@ -601,10 +605,11 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		{
 			// Only the top-left corner is checked here. A text box that runs past the right or
 			// bottom edge is not reported.
-			if (configuration.Body.Sample.FaceSamples.FaceSample.Textshot.StringBoxes.Count(sBox =>
+			var stringBox = configuration.Body.Sample.FaceSamples.FaceSample.Textshot.StringBoxes.FirstOrDefault(sBox =>
 			{
 				return sBox.BoundingBox.Left < 0 || sBox.BoundingBox.Top < 0;
-			}) > 0)
+			});
+			if (stringBox != null)
 			{
 				result.AddValidationMessage(new ExecutionMessageType
 				{
@@ -612,7 +617,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					ElementName = "--",
 					ObjectKind = ObjectKind.@Button,
 					Severity = MessageSeverityType.@Information,
-					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11b") }
+					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11b", stringBox.Text) }
 				});
 			}
 		}

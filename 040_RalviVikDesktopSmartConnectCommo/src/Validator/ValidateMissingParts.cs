@@ -157,7 +157,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     ElementName = "--",
                     Text = new ObservableCollection<string>
                                         {
-                                            resources.GetFormattedString("Validate_D05_ConnectionSourceIsNotCurrect", "D05")
+                                            resources.GetFormattedString("Validate_D05_ConnectionSourceIsNotCurrect", "D05", "--")
                                         }
 
                 });
@@ -178,7 +178,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     ElementName = "--",
                     Text = new ObservableCollection<string>
                                {
-                                   messageProvider.GetFormattedString("Validate_D06_SourceWindowIsMissingOrWindowTitleMatchIsNotCorrect", "D06")
+                                   messageProvider.GetFormattedString("Validate_D06_SourceWindowIsMissingOrWindowTitleMatchIsNotCorrect", "D06", configuration.Header.Name)
                                }
                 });
         }

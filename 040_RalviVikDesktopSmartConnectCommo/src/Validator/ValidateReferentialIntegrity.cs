@@ -61,7 +61,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 								ElementName = "--",
 								ObjectKind = ObjectKind.Connection,
 								Text = new ObservableCollection<string> {
-                                            messageProvider.GetFormattedString("Validate_A01_ConnectionZoneSourceWithIncorrectZoneDef", "A01", zoneSource.ZoneDefGuid)
+                                            messageProvider.GetFormattedString("Validate_A01_ConnectionZoneSourceWithIncorrectZoneDef", "A01", conn.Guid, zoneSource.ZoneDefGuid)
                                         }
 							});
 					}

@@ -53,7 +53,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                         ObjectIdentifier = configuration.Header.Guid.ToString(),
                         ElementName = "--",
                         ObjectKind = ObjectKind.Configuration,
-                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H01_ConfigurationHasHotkey", "H01") }
+                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H01_ConfigurationHasHotkey", "H01", configuration.Header.Name) }
                     });
             }
 		}
@@ -70,7 +70,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                         ObjectIdentifier = configuration.Header.Guid.ToString(),
                         ElementName = "--",
                         ObjectKind = ObjectKind.Configuration,
-                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H02_ConfigurationHasButton", "H02") }
+                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H02_ConfigurationHasButton", "H02", configuration.Header.Name) }
                     });
             }
 		}
@@ -87,7 +87,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                         ObjectIdentifier = configuration.Header.Guid.ToString(),
                         ElementName = "--",
                         ObjectKind = ObjectKind.Configuration,
-                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H03_ProcessConfigIsNotSmartIndexEnhancement", "H03") }
+                        Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_H03_ProcessConfigIsNotSmartIndexEnhancement", "H03", configuration.Header.Name) }
                     });
 			}
 		}

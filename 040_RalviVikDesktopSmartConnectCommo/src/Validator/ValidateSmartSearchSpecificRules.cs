@@ -41,7 +41,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     ElementName = "--",
                     ObjectKind = ObjectKind.Configuration,
                     Text = new System.Collections.ObjectModel.ObservableCollection<string>() { 
-                        messageProvider.GetFormattedString(nameof(DesktopSmartConnectCommon.Validate_G01_SmartSearchHasNoHotkeyOrButton), "G01") }
+                        messageProvider.GetFormattedString(nameof(DesktopSmartConnectCommon.Validate_G01_SmartSearchHasNoHotkeyOrButton), "G01", configuration.Header.Name) }
                 });
         }
 
@@ -57,7 +57,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     ElementName = "--",
                     ObjectKind = ObjectKind.Configuration,
                     Text = new System.Collections.ObjectModel.ObservableCollection<string>() {
-                        messageProvider.GetFormattedString(nameof(DesktopSmartConnectCommon.Validate_G02_ProcessConfigIsNotSmartSearch), "G02") }
+                        messageProvider.GetFormattedString(nameof(DesktopSmartConnectCommon.Validate_G02_ProcessConfigIsNotSmartSearch), "G02", configuration.Header.Name) }
                 });
         }
     }

@@ -44,6 +44,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			foreach (var field in invalidRecognitionFields)
 			{
+				var source = FirstZoneSource(field);
 				result.AddValidationMessage(
 					new ExecutionMessageType()
 					{
@@ -56,7 +57,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 									messageProvider.GetFormattedString(
 											"Validate_C01_FieldContansNumberFormatDescriptionDWFieldTypeIsNotNumeric",
 											"C01",
-											field.Guid)
+											field.DBFieldName, source?.NumberFormatDescription?.Culture, source?.ZoneDefGuid)
 							}
 					});
 			}
@@ -68,6 +69,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			foreach (var field in invalidRecognitionFields)
 			{
+				var source = FirstZoneSource(field);
 				result.AddValidationMessage(
 					new ExecutionMessageType()
 					{
@@ -80,7 +82,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 									messageProvider.GetFormattedString(
 											"Validate_C02_FieldContansDateTimeFormatDescriptionDWFieldTypeIsNotDateTime",
 											"C02",
-											field.Guid)
+											field.DBFieldName, source?.DateTimeFormat?.DateFormat, source?.ZoneDefGuid)
 							}
 					});
 			}
@@ -95,6 +97,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			foreach (var field in invalidRecognitionFields)
 			{
+				var source = FirstZoneSource(field);
 				result.AddValidationMessage(
 					new ExecutionMessageType()
 					{
@@ -107,10 +110,18 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 									messageProvider.GetFormattedString(
 											"Validate_C03_ListZoneSourceElementWithNumericFormatOrDateFormatDescription",
 											"C03",
-											field.Guid)
+											field.Guid, field.DBFieldName, source?.ZoneDefGuid)
 							}
 					});
 			}
+		}
+
+		/// <summary>
+		/// The zone source of the first connection into the field; null when none comes from a zone.
+		/// </summary>
+		private static ZoneSource FirstZoneSource(RecognitionField field)
+		{
+			return field.ValueTargets.SelectMany(vt => vt.IncomingConnection).Select(ic => ic.Source).OfType<ZoneSource>().FirstOrDefault();
 		}
 
 		private static void SuperflousC04(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
@@ -133,7 +144,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 								messageProvider.GetFormattedString(
 										"Validate_C04_ControlDefWithMoreThenOneButton",
 										"C04",
-										controlDef.Guid)
+										controlDef.Guid, controlDef.Name)
 							}
 					});
 				}
@@ -175,7 +186,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 						Severity = MessageSeverityType.Warning,
 						Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 						{
-							messageProvider.GetFormattedString("Validate_C07_ZoneDefDoesNotHaveAnyOutgoingConnection", "C07", zoneDef.Guid)
+							messageProvider.GetFormattedString("Validate_C07_ZoneDefDoesNotHaveAnyOutgoingConnection", "C07", zoneDef.Guid, zoneDef.Name)
 						}
 					});
 				}
@@ -215,6 +226,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				// this anchor has no outgoing connection; one such zone is enough to raise the
 				// message, even if others are connected.
 				var isUsed = false;
+				ZoneDef unconnectedZoneDef = null;
 				foreach (var zoneDef in configuration.Body.ZoneDefs.Where(zoneDef => ((SourceZoneDef)zoneDef).AnchorDefGuid == customAnchor.Guid &&
 					((SourceZoneDef)zoneDef).AnchorType == AnchorType.CustomAnchor))
 				{
@@ -222,6 +234,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					// of every anchor, so the cost grows with anchors × zones × connections.
 					if (configuration.GetAllConnections().Count(item => item.Source is ZoneSource && ((ZoneSource)item.Source).ZoneDefGuid == zoneDef.Guid) == 0)					{
 						isUsed = true;
+						unconnectedZoneDef = zoneDef;
 					}
 				}
 
@@ -235,7 +248,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 						Severity = MessageSeverityType.Info,
 						Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 						{
-							messageProvider.GetFormattedString("Validate_C09_CustomAnchorIsReferencedByUnconnectedZone", "C09", customAnchor.Guid)
+							messageProvider.GetFormattedString("Validate_C09_CustomAnchorIsReferencedByUnconnectedZone", "C09", customAnchor.Guid, customAnchor.Name, unconnectedZoneDef.Name)
 						}
 					});
 				}

@@ -3,6 +3,7 @@ namespace RalviVik.Tests.SmartConnectLibs
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;
+    using RalviVik.Desktop.Plugins.SmartConnect;
     using RalviVik.Desktop.SmartConnect.Common;
     using RalviVik.Desktop.SmartConnect.Common.Validator;
     using RalviVik.WAFServices.DataContracts.Common;
@@ -11,36 +12,38 @@ namespace RalviVik.Tests.SmartConnectLibs
 
     public class ConfigurationCheckTests
     {
+        /// <summary>J14, with the SmartConnect plug-in's own message texts.</summary>
         [Fact]
-        public void ASoundConfigurationGivesNoError()
+        public void ASoundConfigurationGivesNoErrorOrWarning()
         {
             var result = Validate(Sound());
             Assert.Equal(8, result.Steps.Length);
             Assert.Equal(ValidationResultSeverity.Ok, result.Result);
-            Assert.DoesNotContain(result.Steps.SelectMany(s => s.Messages), m => m.Severity == MessageSeverityType.Error);
+            Assert.DoesNotContain(result.Steps.SelectMany(s => s.Messages), m => m.Severity == MessageSeverityType.Error || m.Severity == MessageSeverityType.Warning);
         }
 
         [Theory]
-        [InlineData("ValidateReferentialIntegrity", "A03")]
-        [InlineData("ValidateTypeInconsistencies", "B01")]
-        [InlineData("ValidateSuperfluousParts", "C07")]
-        [InlineData("ValidateMissingParts", "D06")]
-        [InlineData("ValidateContentIssues", "E01")]
-        [InlineData("ValidateLayoutIssues", "F10")]
-        [InlineData("ValidateSmartIndexSpecificRules", "H03")]
-        [InlineData("ValidateSmartSearchSpecificRules", "G02")]
-        public void EachStepReportsItsFault(string step, string code)
+        [InlineData("ValidateReferentialIntegrity", "A03", "a3a3a3a3")]
+        [InlineData("ValidateTypeInconsistencies", "B01", "Amount")]
+        [InlineData("ValidateSuperfluousParts", "C07", "Total")]
+        [InlineData("ValidateMissingParts", "D06", "Invoices")]
+        [InlineData("ValidateContentIssues", "E01", "Date")]
+        [InlineData("ValidateLayoutIssues", "F10", "0x600")]
+        [InlineData("ValidateSmartIndexSpecificRules", "H03", "Invoices")]
+        [InlineData("ValidateSmartSearchSpecificRules", "G02", "Invoices")]
+        public void EachStepReportsItsFault_NamingIt(string step, string code, string named)
         {
             var configuration = Sound();
             switch (code)
             {
                 case "A03": // a zone whose definition does not exist
-                    configuration.GetFirstFaceLayout().Zones.Add(new ItemZone { Guid = Guid.NewGuid(), DefGuid = Guid.NewGuid(), BoundingBox = new DWRectangle { Width = 5, Height = 5 } });
+                    configuration.GetFirstFaceLayout().Zones.Add(new ItemZone { Guid = Guid.NewGuid(), DefGuid = new Guid("a3a3a3a3-0000-0000-0000-000000000000"), BoundingBox = new DWRectangle { Width = 5, Height = 5 } });
                     break;
                 case "B01": // a text field fed with a date
                     var target = new ConnectionTarget { IncomingConnection = new ObservableCollection<Connection> { new Connection { Output = new ConnectionOutput { Item = DateTime.Now } } } };
                     var field = RecognitionField.Create();
                     field.DWFieldType = DWFieldType.String;
+                    field.DBFieldName = "Amount";
                     field.ValueTargets.Add(target);
                     configuration.Header.Target.Fields.Add(field);
                     break;
@@ -66,18 +69,19 @@ namespace RalviVik.Tests.SmartConnectLibs
             }
 
             var messages = Validate(configuration).Steps.Single(s => s.Name == step).Messages;
-            Assert.Contains(messages, m => m.Text.Single().Split(' ')[0] == code);
+            Assert.Contains(messages, m => m.Text.Single().StartsWith("Line " + code) && m.Text.Single().Contains(named));
         }
 
         private static ValidationResult Validate(SmartConnectConfiguration configuration)
         {
-            return new DefaultValidatorFacade().Validate(configuration, new Texts());
+            return new DefaultValidatorFacade().Validate(configuration, ApplicationHolder.ValidationMessagesProvider);
         }
 
         /// <summary>A configuration that only its face sample, window title and target describe.</summary>
         private static SmartConnectConfiguration Sound()
         {
             var configuration = new SmartConnectConfiguration();
+            configuration.Header.Name = "Invoices";
             configuration.Header.DefaultExtractionEngine = ExtractionEngine.DwtrainDotNet;
             configuration.Header.SourceWindow.WindowTitleMatchExpression = "Invoice*";
             configuration.Header.Target.DialogGuid = Guid.NewGuid();
@@ -87,20 +91,6 @@ namespace RalviVik.Tests.SmartConnectLibs
             sample.ClientArea = new DWRectangle { Width = 800, Height = 600 };
             configuration.GetFirstFaceLayout().FaceSampleGuid = sample.Guid;
             return configuration;
-        }
-
-        /// <summary>Message texts as the code and the arguments, e.g. "E01 Date".</summary>
-        private class Texts : IStringsProvider
-        {
-            public string GetString(string stringId)
-            {
-                return stringId;
-            }
-
-            public string GetFormattedString(string stringId, params object[] args)
-            {
-                return string.Join(" ", args);
-            }
         }
     }
 }
