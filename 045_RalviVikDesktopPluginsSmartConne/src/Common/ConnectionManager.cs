@@ -183,7 +183,9 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
         }
         catch (NoLincenseException)
         {
-          // A missing licence is reported with a translated message and is not retried.
+          // A missing licence is reported with a translated message and is not retried; the
+          // session it was checked with is not kept, so nothing can read settings through it.
+          this.settingServiceSession = (ClientServiceSession) null;
           SmartConnectException ex2 = SmartConnectException.CreateTranslated("NoLicenseFound");
           this.LoginFailedHandler((System.Exception) ex2);
         }

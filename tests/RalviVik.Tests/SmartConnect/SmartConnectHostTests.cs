@@ -54,18 +54,49 @@ namespace RalviVik.Tests.SmartConnect
             });
         }
 
-        /// <summary>GetConfigurations answered as a plain message: Mono's Web HTTP client reads no fault.</summary>
+        /// <summary>Answers read as plain messages: Mono's Web HTTP client reads no fault.</summary>
         [ServiceContract(Namespace = "RalviVik.Desktop.Plugins.SmartConnect", Name = "ISmartConnectService")]
         public interface IPlainConfigurations
         {
             [OperationContract]
             Message GetConfigurations();
+
+            [OperationContract]
+            Message NotifyConfigurationChanged(Guid configurationId);
         }
 
-        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept.</summary>
+        /// <summary>An active smart search of the user's, saved in the stand-in.</summary>
+        private Guid SaveSmartSearch()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            var client = settingsServer.NewClient();
+            var configuration = new SmartConnectConfiguration();
+            configuration.Header.Name = "Invoice lookup";
+            configuration.Header.Active = true;
+            configuration.Header.IsValid = true;
+            configuration.Header.SmartConnectType = SmartConnectType.SmartSearch;
+            configuration.Header.SourceWindow.WindowTitleMatchExpression = "Invoice*";
+            var saved = new ManualResetEvent(false);
+            Exception error = null;
+            client.SaveSmartConnectCompleted += (s, e) => { error = e.Error; saved.Set(); };
+            client.SaveSmartConnectAsync(client.Login("admin", "secret", "Org"), configuration, SaveFlags.New);
+            Assert.True(saved.WaitOne(30000) && error == null, error?.ToString());
+            return configuration.Header.Guid;
+        }
+
+        private static bool IsFault(Message answer)
+        {
+            var reader = answer.GetReaderAtBodyContents();
+            reader.MoveToContent();
+            return reader.LocalName == "Fault";
+        }
+
+        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept; without a licence
+        /// the user's configurations are refused, also after a configuration change is announced.</summary>
         [Fact]
         public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations()
         {
+            SaveSmartSearch();
             string work = Path.Combine(Path.GetTempPath(), "trayhost-" + Guid.NewGuid().ToString("N"));
             WriteUserConfig(Path.Combine(work, "UserConfigs"));
             Uri baseUrl = new Uri(ProgramRunner.FreeUrl(""));
@@ -107,10 +138,15 @@ namespace RalviVik.Tests.SmartConnect
                     Assert.Equal(RuntimeMode.Normal, service.GetRuntimeMode());
 
                     // The configurations are refused with a fault (not yet loaded, then the licence's; Mono's POX
-                    // endpoint hands both on as an internal fault): no list comes back.
-                    var reader = plain.GetConfigurations().GetReaderAtBodyContents();
-                    reader.MoveToContent();
-                    Assert.Equal("Fault", reader.LocalName);
+                    // endpoint hands both on as an internal fault): no list comes back, neither before the login
+                    // is refused nor after, when an announced change would reload them. (ExecuteSmartSearch
+                    // answers with a typed fault, which Mono's POX endpoint fails to write, ending the host: the test below
+                    // covers its step.)
+                    for (int i = 0; i < 16; i++, Thread.Sleep(500))
+                    {
+                        Assert.True(IsFault(plain.NotifyConfigurationChanged(Guid.Empty)));
+                        Assert.True(IsFault(plain.GetConfigurations()));
+                    }
                 }
                 finally
                 {
@@ -140,10 +176,12 @@ namespace RalviVik.Tests.SmartConnect
             public event Action<UserConfig> UpdateAvailableEvent { add { } remove { } }
         }
 
-        /// <summary>J09, the step behind GetConfigurations: the login reaches the licence check, which stops it.</summary>
+        /// <summary>J09, the steps behind the service: the login reaches the licence check, which stops it, and leaves no
+        /// session through which a reload (NotifyConfigurationChanged) or a smart search could read the configurations.</summary>
         [Fact]
-        public void ConnectionManager_LogsIn_ThenTheRefusedLicenceKeepsItDisconnected()
+        public void ConnectionManager_LogsIn_ThenTheRefusedLicenceLeavesNoSessionToReadWith()
         {
+            Guid smartSearch = SaveSmartSearch();
             var manager = new ConnectionManager(ApplicationHolder.SettingsServiceClientFactory, new Updater { CurrentTargetSystem = TargetSystem() });
             bool logged = false;
             manager.Logged += sender => logged = true;
@@ -151,10 +189,16 @@ namespace RalviVik.Tests.SmartConnect
             for (int i = 0; i < 600 && manager.LastLoginException.GetType().Name == "ConfigurationsNotYetLoadedException"; i++)
                 Thread.Sleep(100);
 
-            Assert.NotNull(manager.SettingServiceSession);
+            Assert.Null(manager.SettingServiceSession);
             Assert.Equal("No license found.", manager.LastLoginException.Message);
             Assert.Equal(ConnectionStatus.Disconected, manager.Status);
             Assert.False(logged);
+
+            var cache = new ConfigurationCache(manager);
+            Assert.Throws<EntryPointNotFoundException>(() => cache.ReloadConfigurationsSource());
+            Assert.Empty(cache.GetAllHeaders());
+            Assert.ThrowsAny<FaultException>(() => cache.GetConfigurationByID(smartSearch));
+            Assert.Equal("No license found.", manager.LastLoginException.Message);
         }
     }
 }
