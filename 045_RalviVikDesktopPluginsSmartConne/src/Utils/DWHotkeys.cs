@@ -65,7 +65,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Utils
             public MessageWindow(DWHotkeys owner)
             {
                 this.owner = owner;
-                CreateHandle(new CreateParams());
+                CreateHandle(new CreateParams { Caption = string.Empty });
             }
 
             protected override void WndProc(ref Message m)
