@@ -140,8 +140,8 @@ namespace RalviVik.Tests.SmartConnect
                     // The configurations are refused with a fault (not yet loaded, then the licence's; Mono's POX
                     // endpoint hands both on as an internal fault): no list comes back, neither before the login
                     // is refused nor after, when an announced change would reload them. (ExecuteSmartSearch
-                    // answers with a typed fault, which Mono's POX endpoint fails to write, ending the host: the test below
-                    // covers its step.)
+                    // answers with a typed fault, which Mono's POX endpoint fails to write, ending the host: the
+                    // test below covers its step.)
                     for (int i = 0; i < 16; i++, Thread.Sleep(500))
                     {
                         Assert.True(IsFault(plain.NotifyConfigurationChanged(Guid.Empty)));
