@@ -53,11 +53,32 @@ namespace RalviVik.Tests.SmartConnect
             });
         }
 
-        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept. J11: a line naming a
+        /// <summary>An active smart search of the user's, saved in the stand-in.</summary>
+        private Guid SaveSmartSearch()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            var client = settingsServer.NewClient();
+            var configuration = new SmartConnectConfiguration();
+            configuration.Header.Name = "Invoice lookup";
+            configuration.Header.Active = true;
+            configuration.Header.IsValid = true;
+            configuration.Header.SmartConnectType = SmartConnectType.SmartSearch;
+            configuration.Header.SourceWindow.WindowTitleMatchExpression = "Invoice*";
+            var saved = new ManualResetEvent(false);
+            Exception error = null;
+            client.SaveSmartConnectCompleted += (s, e) => { error = e.Error; saved.Set(); };
+            client.SaveSmartConnectAsync(client.Login("admin", "secret", "Org"), configuration, SaveFlags.New);
+            Assert.True(saved.WaitOne(30000) && error == null, error?.ToString());
+            return configuration.Header.Guid;
+        }
+
+        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept; without a licence
+        /// the user's configurations are refused, also after a configuration change is announced. J11: a line naming a
         /// menu entry runs it as a click would.</summary>
         [Fact]
         public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations_AndTheMenuRunsFromTheInput()
         {
+            Guid smartSearch = SaveSmartSearch();
             string work = Path.Combine(Path.GetTempPath(), "trayhost-" + Guid.NewGuid().ToString("N"));
             WriteUserConfig(Path.Combine(work, "UserConfigs"));
             Uri baseUrl = new Uri(ProgramRunner.FreeUrl(""));
@@ -100,12 +121,17 @@ namespace RalviVik.Tests.SmartConnect
                     service.SetRuntimeMode(RuntimeMode.Normal);
                     Assert.Equal(RuntimeMode.Normal, service.GetRuntimeMode());
 
-                    // The configurations are refused with a fault (not yet loaded, then the licence's): no list comes back.
-                    Assert.ThrowsAny<FaultException>(() => service.GetConfigurations());
+                    // The configurations are refused with a fault (not yet loaded, then the licence's): no list comes back,
+                    // neither before the login is refused nor after, when an announced change would reload them.
+                    for (int i = 0; i < 16; i++, Thread.Sleep(500))
+                    {
+                        Assert.ThrowsAny<FaultException>(() => service.NotifyConfigurationChanged(Guid.Empty));
+                        Assert.ThrowsAny<FaultException>(() => service.GetConfigurations());
+                    }
 
-                    // A declared fault (which one depends on how far the refused login has come) reaches the client as
-                    // that fault, and the host goes on answering.
-                    var fault = Assert.ThrowsAny<FaultException>(() => service.ExecuteSmartSearch(Guid.NewGuid()));
+                    // The saved smart search stops at the refused login with a declared fault (which one depends on how far
+                    // the refused login has come), which reaches the client as that fault, and the host goes on answering.
+                    var fault = Assert.ThrowsAny<FaultException>(() => service.ExecuteSmartSearch(smartSearch));
                     Assert.Contains(fault.GetType().GetGenericArguments().Single(), typeof(ISmartConnectService).GetMethod("ExecuteSmartSearch")
                         .GetCustomAttributes(typeof(FaultContractAttribute), false).Cast<FaultContractAttribute>().Select(f => f.DetailType));
                     Assert.Equal(RuntimeMode.Normal, service.GetRuntimeMode());
@@ -143,10 +169,12 @@ namespace RalviVik.Tests.SmartConnect
             public event Action<UserConfig> UpdateAvailableEvent { add { } remove { } }
         }
 
-        /// <summary>J09, the step behind GetConfigurations: the login reaches the licence check, which stops it.</summary>
+        /// <summary>J09, the steps behind the service: the login reaches the licence check, which stops it, and leaves no
+        /// session through which a reload (NotifyConfigurationChanged) or a smart search could read the configurations.</summary>
         [Fact]
-        public void ConnectionManager_LogsIn_ThenTheRefusedLicenceKeepsItDisconnected()
+        public void ConnectionManager_LogsIn_ThenTheRefusedLicenceLeavesNoSessionToReadWith()
         {
+            Guid smartSearch = SaveSmartSearch();
             var manager = new ConnectionManager(ApplicationHolder.SettingsServiceClientFactory, new Updater { CurrentTargetSystem = TargetSystem() });
             bool logged = false;
             manager.Logged += sender => logged = true;
@@ -154,10 +182,16 @@ namespace RalviVik.Tests.SmartConnect
             for (int i = 0; i < 600 && manager.LastLoginException.GetType().Name == "ConfigurationsNotYetLoadedException"; i++)
                 Thread.Sleep(100);
 
-            Assert.NotNull(manager.SettingServiceSession);
+            Assert.Null(manager.SettingServiceSession);
             Assert.Equal("No license found.", manager.LastLoginException.Message);
             Assert.Equal(ConnectionStatus.Disconected, manager.Status);
             Assert.False(logged);
+
+            var cache = new ConfigurationCache(manager);
+            Assert.Throws<EntryPointNotFoundException>(() => cache.ReloadConfigurationsSource());
+            Assert.Empty(cache.GetAllHeaders());
+            Assert.ThrowsAny<FaultException>(() => cache.GetConfigurationByID(smartSearch));
+            Assert.Equal("No license found.", manager.LastLoginException.Message);
         }
     }
 }
