@@ -291,7 +291,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
     {
       get
       {
-        return this.settingServiceSession;
+        // The session opened by a login is usable only once its licence check has passed.
+        return this.status == ConnectionStatus.Connected ? this.settingServiceSession : (ClientServiceSession) null;
       }
     }
 

@@ -32,14 +32,16 @@ namespace RalviVik.Tests.ImportWatcher
             string import = Path.Combine(this.root, "Import");
             string activity = Directory.CreateDirectory(Path.Combine(import, "12", "Scan")).FullName;
             var target = new TargetSystemId { ServerUrl = "http://127.0.0.1:1/", Organization = "Org", UserName = "anna" };
-            var systemConfig = new SystemConfig(Path.Combine(this.root, "Users"));
-            typeof(SystemConfig).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, systemConfig);
-            systemConfig.SaveUserConfig(new UserConfig
+            // The user's file is written before the system configuration watches its folder: a late "added" event would
+            // replace the user's watcher while it handles the file, or start one after Shutdown that nothing stops.
+            string users = Directory.CreateDirectory(Path.Combine(this.root, "Users")).FullName;
+            new UserConfig
             {
                 User = new WindowsUserInfo("S-1-5-21-7", "anna"),
                 ImportRootPath = import,
                 TargetSystems = { new TargetSystem { Id = 12, TargetSystemId = target } },
-            });
+            }.Save(Path.Combine(users, "S-1-5-21-7.xml"));
+            typeof(SystemConfig).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new SystemConfig(users));
             RalviVik.Desktop.FileSystemWatcher.ManageWatchers(new Engine());
             try
             {
