@@ -170,7 +170,7 @@ namespace RalviVik.Tests.DesktopClients
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();
                 }
-            });
+            }) { IsBackground = true };
             server.Start();
             try
             {
