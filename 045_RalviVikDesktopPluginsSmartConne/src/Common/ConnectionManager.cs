@@ -183,9 +183,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
         }
         catch (NoLincenseException)
         {
-          // A missing licence is reported with a translated message and is not retried; the
-          // session it was checked with is not kept, so nothing can read settings through it.
-          this.settingServiceSession = (ClientServiceSession) null;
+          // A missing licence is reported with a translated message and is not retried.
           SmartConnectException ex2 = SmartConnectException.CreateTranslated("NoLicenseFound");
           this.LoginFailedHandler((System.Exception) ex2);
         }
