@@ -58,10 +58,11 @@ namespace RalviVik.Printer.Configurator.ViewModel
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
             base.OnNavigatedTo(e);
-            // Print and Sign state is reloaded from the model on each visit so the page reflects
+            // Print, Sign and Email state is reloaded from the model on each visit so the page reflects
             // the current configuration.
             Locator.Print.InitializeFromModel();
             Locator.Sign.InitializeFromModel();
+            Locator.Email.InitializeFromModel();
         }
 
         public Visibility PrintActivityVisibility
