@@ -1,6 +1,6 @@
 // Stand-in for Telerik.Windows.Controls.RadDataPager and PageIndexChangedEventArgs: pages its Source
 // through a QueryableCollectionView (PagedSource) with previous/next buttons and a "page x of n" text
-// taken from LocalizationManager.
+// taken from LocalizationManager; PageIndex is a bindable property, as in Telerik's.
 using System;
 using System.Collections;
 using System.Windows;
@@ -31,6 +31,10 @@ namespace Telerik.Windows.Controls
 
         public static readonly DependencyProperty PagedSourceProperty =
             DependencyProperty.Register("PagedSource", typeof(IEnumerable), typeof(RadDataPager), null);
+
+        public static readonly DependencyProperty PageIndexProperty =
+            DependencyProperty.Register("PageIndex", typeof(int), typeof(RadDataPager),
+                new FrameworkPropertyMetadata(0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPageIndexChanged));
 
         private readonly TextBlock pageText = new TextBlock { Margin = new Thickness(6, 0, 6, 0), VerticalAlignment = VerticalAlignment.Center };
 
@@ -68,17 +72,25 @@ namespace Telerik.Windows.Controls
 
         public int PageIndex
         {
-            get { QueryableCollectionView view = PagedSource as QueryableCollectionView; return view == null ? -1 : view.PageIndex; }
+            get { return (int)GetValue(PageIndexProperty); }
+            set { SetValue(PageIndexProperty, value); }
         }
 
         private void MoveToPage(int index)
         {
             QueryableCollectionView view = PagedSource as QueryableCollectionView;
-            int old = PageIndex;
-            if (view != null && view.MoveToPage(index))
+            if (view != null && index >= 0 && index < view.PageCount)
+                PageIndex = index;
+        }
+
+        private static void OnPageIndexChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            RadDataPager pager = (RadDataPager)d;
+            QueryableCollectionView view = pager.PagedSource as QueryableCollectionView;
+            if (view != null && view.MoveToPage((int)e.NewValue))
             {
-                ShowPage();
-                PageIndexChanged?.Invoke(this, new PageIndexChangedEventArgs(old, index));
+                pager.ShowPage();
+                pager.PageIndexChanged?.Invoke(pager, new PageIndexChangedEventArgs((int)e.OldValue, (int)e.NewValue));
             }
         }
 
@@ -98,6 +110,7 @@ namespace Telerik.Windows.Controls
             {
                 view = e.NewValue as QueryableCollectionView ?? new QueryableCollectionView((IEnumerable)e.NewValue);
                 view.PageSize = pager.PageSize;
+                view.MoveToPage(pager.PageIndex);
             }
             pager.SetValue(PagedSourceProperty, view);
             pager.ShowPage();
