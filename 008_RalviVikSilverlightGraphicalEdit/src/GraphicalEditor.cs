@@ -444,10 +444,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
 			dataPagerPart = GetTemplateChild("DataPagerPART") as RadDataPager;
 			// Items come from the pager's paged view, so CurrentGraphVM can read the pager's
-			// current item.
+			// current item; the binding follows the pager to a new view when its source changes.
 			if (dataPagerPart != null)
 			{
-				ItemsSource = dataPagerPart.PagedSource as QueryableCollectionView;
+				SetBinding(ItemsSourceProperty, new Binding("PagedSource") { Source = dataPagerPart });
 			}
 
 			itemsPresenterPart = GetTemplateChild("ItemsPresenterPART") as ItemsPresenter;
