@@ -116,7 +116,7 @@ namespace System.Windows.Controls
     {
         private static readonly DependencyProperty passwordProperty =
             DependencyProperty.RegisterAttached("Password", typeof(string), typeof(PasswordBoxSilverlightExtensions),
-                new FrameworkPropertyMetadata(string.Empty, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPasswordChanged));
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnPasswordChanged));
 
         private static readonly DependencyProperty hookedProperty =
             DependencyProperty.RegisterAttached("PasswordHooked", typeof(bool), typeof(PasswordBoxSilverlightExtensions), null);
@@ -125,6 +125,11 @@ namespace System.Windows.Controls
         {
             public static DependencyProperty PasswordProperty { get { return passwordProperty; } }
         }
+
+        /// <summary>XAML's accessors of the property, as Silverlight's PasswordBox.Password binds.</summary>
+        public static string GetPassword(DependencyObject d) { return (string)d.GetValue(passwordProperty); }
+
+        public static void SetPassword(DependencyObject d, string value) { d.SetValue(passwordProperty, value); }
 
         private static void OnPasswordChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
