@@ -908,7 +908,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             {
                 return m_SelectedTabIndex;
             }
-            // Index 0 maps to ConfigureElements and any other value to MapFields. SelectedElement
+            // Index 0 (the Fields tab) maps to MapFields and any other value to ConfigureElements. SelectedElement
             // changed is raised later through the dispatcher, so the view has already switched
             // tabs when it rebinds.
             set
@@ -917,7 +917,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
                 // Publish Event, that the TabSheet tab was selected
                 RalviVik.Silverlight.Common.EventService.Aggregator.GetEvent<EditorTabsheetTabSelected>().
-                        Publish(new TabSelectedEventArgs() { SelectedTabType = value == 0 ? TabsheetTabType.ConfigureElements : TabsheetTabType.MapFields });
+                        Publish(new TabSelectedEventArgs() { SelectedTabType = value == 0 ? TabsheetTabType.MapFields : TabsheetTabType.ConfigureElements });
                 OnPropertyChanged("SelectedTabIndex");
                 
                 // This reads PropPanelVM, which creates the panel if it does not exist yet, so
