@@ -86,6 +86,12 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Commands
             item.ButtonClicked += new DropDownButton.ButtonClickedDelegate(item_ButtonClicked);
         }
 
+        /// <summary>
+        /// The button's IsEnabled stays with its own binding (an open configuration and the modify right);
+        /// the base would overwrite it with the command's CanExecute, which this command does not have.
+        /// </summary>
+        protected override void UpdateEnabledState() { }
+
         void item_ButtonClicked(object sender, RoutedEventArgs args)
         {
             base.CommandParameter = args;
