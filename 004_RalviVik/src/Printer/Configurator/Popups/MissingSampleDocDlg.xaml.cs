@@ -23,6 +23,12 @@ namespace RalviVik.Printer.Configurator.Popups
             this.DataContext = vm;
         }
 
+        // The compiled MissingSampleDocDlgVM has no cancel command: Cancel closes the window and leaves the
+        // sample document unset, as the "no sample document" option does.
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = false;
+        }
     }
 
     // Older copy of MissingSampleDocDlgVM, left out (OLDER_VM_COPY is never defined): the full copy in MissingSampleDocDlgVM.cs is built.
