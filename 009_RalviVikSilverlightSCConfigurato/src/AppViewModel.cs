@@ -1260,11 +1260,11 @@ namespace RalviVik.Silverlight.SCConfigurator
                 {
                     case "itemNewSearch":
                         ProcessingIndicatorVisibility = Visibility.Visible;
-                        StartNewConfiguration(SmartConnectType.Search);
+                        StartNewConfiguration(SmartConnectType.SmartSearch);
                         break;
                     case "itemNewIndex":
                         ProcessingIndicatorVisibility = Visibility.Visible;
-                        StartNewConfiguration(SmartConnectType.Index);
+                        StartNewConfiguration(SmartConnectType.SmartIndexEnhancement);
                         break;
                     case "itemSave":
                         SaveManager.PerformSave(SaveType.NoInfo);

@@ -202,7 +202,7 @@ namespace RalviVik.Silverlight.SCConfigurator
                 case SmartConnectType.SmartSearch:
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_EditConfigurationDialog_TitleSmartSearch");
                     break;
-                case SmartConnectType.SmartIndex:
+                case SmartConnectType.SmartIndexEnhancement:
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_EditConfigurationDialog_TitleSmartIndex");
                     break;
                 case SmartConnectType.SmartStore:
@@ -225,7 +225,7 @@ namespace RalviVik.Silverlight.SCConfigurator
                     // Save As reuses the ask-to-save title keys, not the edit-dialog keys.
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_AskToSaveDialog_TitleSmartSearch");
                     break;
-                case SmartConnectType.SmartIndex:
+                case SmartConnectType.SmartIndexEnhancement:
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_AskToSaveDialog_TitleSmartIndex");
                     break;
                 case SmartConnectType.SmartStore:
@@ -245,7 +245,7 @@ namespace RalviVik.Silverlight.SCConfigurator
                 case SmartConnectType.SmartSearch:
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_AskToSaveDialog_TitleSmartSearch");
                     break;
-                case SmartConnectType.SmartIndex:
+                case SmartConnectType.SmartIndexEnhancement:
                     e.Title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_AskToSaveDialog_TitleSmartIndex");
                     break;
                 case SmartConnectType.SmartStore:

@@ -358,8 +358,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             }
         }
         /// <summary>
-        /// The profile type selects which flag is written. Search maps to ShowSearchDialog, Store
-        /// to ShowStoreDialog and Import to StoreChangesImmediately. If ProcessConfig is not the
+        /// The profile type selects which flag is written. SmartSearch maps to ShowSearchDialog, SmartStore
+        /// to ShowStoreDialog and SmartIndexEnhancement to StoreChangesImmediately. If ProcessConfig is not the
         /// subtype matching the type, nothing is written.
         /// </summary>
         void SetProcessConfigStep(RecognitionProcessConfig recognitionProcessConfig, bool value)
@@ -368,19 +368,19 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             {
                 switch (CurrentConfiguration.Header.SmartConnectType)
                 {
-                    case SmartConnectType.Search:
+                    case SmartConnectType.SmartSearch:
                         SmartSearchConfig countConfig = recognitionProcessConfig as SmartSearchConfig;
                         if (countConfig != null)
                             countConfig.ShowSearchDialog = value;
 
                         break;
-                    case SmartConnectType.Store:
+                    case SmartConnectType.SmartStore:
                         SmartStoreConfig charConfig = recognitionProcessConfig as SmartStoreConfig;
                         if (charConfig != null)
                             charConfig.ShowStoreDialog = value;
 
                         break;
-                    case SmartConnectType.Import:
+                    case SmartConnectType.SmartIndexEnhancement:
                         SmartIndexEnhancementConfig barCodeConfig = recognitionProcessConfig as SmartIndexEnhancementConfig;
                         if (barCodeConfig != null)
                             barCodeConfig.StoreChangesImmediately = value;
@@ -397,19 +397,19 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             {
                 switch (CurrentConfiguration.Header.SmartConnectType)
                 {
-                    case SmartConnectType.Search:
+                    case SmartConnectType.SmartSearch:
                         SmartSearchConfig countConfig = recognitionProcessConfig as SmartSearchConfig;
                         if (countConfig != null)
                             return countConfig.ShowSearchDialog;
 
                         break;
-                    case SmartConnectType.Store:
+                    case SmartConnectType.SmartStore:
                         SmartStoreConfig charConfig = recognitionProcessConfig as SmartStoreConfig;
                         if (charConfig != null)
                             return charConfig.ShowStoreDialog;
 
                         break;
-                    case SmartConnectType.Import:
+                    case SmartConnectType.SmartIndexEnhancement:
                         SmartIndexEnhancementConfig barCodeConfig = recognitionProcessConfig as SmartIndexEnhancementConfig;
                         if (barCodeConfig != null)
                             return barCodeConfig.StoreChangesImmediately;

@@ -1466,12 +1466,12 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             get
             {
                 string title = String.Empty;
-                // Types other than Smartindex and Smartview get an empty title.
-                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Smartindex)
+                // Types other than SmartIndexEnhancement and SmartSearch get an empty title.
+                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
                 {
                     title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TabsheetHelp_SmartIndex_txtTitle");
                 }
-                else if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Smartview)
+                else if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TabsheetHelp_txtTitle");
                 }
@@ -1485,11 +1485,11 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             get
             {
                 string title = String.Empty;
-                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Smartindex)
+                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
                 {
                     title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TabsheetHelp_SmartIndex_txtTitle_SecondPart");
                 }
-                else if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Smartview)
+                else if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     title = App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TabsheetHelp_txtTitle_SecondPart");
                 }
@@ -1499,14 +1499,14 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// The help element is visible only for Smartview configurations.
+        /// The help element is visible only for SmartSearch configurations.
         /// </summary>
         public Visibility HelpElementVisible
         {
             get
             {
                 Visibility ret = Visibility.Collapsed;
-                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Smartview)
+                if (Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     ret = Visibility.Visible;
                 }

@@ -160,7 +160,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                                                     new SmartConnectConfigurationStartingEventArgs
                                                       {
                                                         LoadingStartTime = DateTime.Now,
-                                                        SCType = SmartConnectType.Search
+                                                        SCType = SmartConnectType.SmartSearch
                                                       });
             }
             break;
@@ -171,7 +171,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                                                     new SmartConnectConfigurationStartingEventArgs
                                                     {
                                                       LoadingStartTime = DateTime.Now,
-                                                      SCType = SmartConnectType.Indexing
+                                                      SCType = SmartConnectType.SmartIndexEnhancement
                                                     });
             }
             break;

@@ -350,7 +350,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// An Index connection targets store and info dialogs. Every other type, and the case with
+        /// A SmartIndexEnhancement connection targets store and info dialogs. Every other type, and the case with
         /// no configuration, loads search dialogs. The running-load flag is cleared here, so
         /// ReloadData may request the headers again.
         /// </summary>
@@ -359,7 +359,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             var dialogTypesToLoad = DialogTypes.SearchDialogs;
 
             if (this.Model.CurrentConfiguration != null
-                    && this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Index)
+                    && this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
             {
                 dialogTypesToLoad = DialogTypes.StoreDialogs | DialogTypes.InfoDialogs;
             }
@@ -672,9 +672,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 {
                     switch (this.Model.CurrentConfiguration.Header.SmartConnectType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAvailableDWDialogsSearch");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAvailableDWDialogsIndex");
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -696,9 +696,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
                     switch (smType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSelectInfoSearch");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSelectInfoIndex", assignText);
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -717,9 +717,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 {
                     switch (this.Model.CurrentConfiguration.Header.SmartConnectType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtOpenRalviVikSearchDialog");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtStoreChangesImmediately");
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -748,7 +748,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             get
             {
                 if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Search)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     return new Uri("/RalviVik.Silverlight.SCConfigurator;component/Icons/file_cabinet_search_blue.png", UriKind.RelativeOrAbsolute);
                 }
@@ -760,14 +760,14 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// The task icon shows only for Index connections. Otherwise it is fully transparent.
+        /// The task icon shows only for SmartIndexEnhancement connections. Otherwise it is fully transparent.
         /// </summary>
         public double TaskIconOpacity
         {
             get
             {
                 if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Index)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
                 {
                     return 1.0;
                 }
@@ -1013,14 +1013,14 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// The after-execute option is hidden for Search connections.
+        /// The after-execute option is hidden for SmartSearch connections.
         /// </summary>
         public  Visibility AfterExecuteResultVisibility
         {
             get
              {
                  if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Search)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     return Visibility.Collapsed;
                 }

@@ -571,7 +571,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     {
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtSmartSearchType");
-                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndex:
+                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtSmartIndexType");                            
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartStore:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtSmartStoreType");                            
@@ -597,7 +597,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     {
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtTestSmartSearch_MI");
-                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndex:
+                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtTestSmartIndex_MI");
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartStore:
                             return String.Empty;
@@ -622,7 +622,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     {
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtTestSmartSearch_SI");
-                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndex:
+                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_txtTestSmartIndex_SI");
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartStore:
                             return String.Empty;
@@ -662,7 +662,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     {
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_btnTestSmartSearch");                            
-                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndex:
+                        case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TestAndAssignPage_btnTestSmartIndex");                            
                         case WAFServices.DataContracts.SmartConnect.SmartConnectType.SmartStore:
                             return String.Empty;

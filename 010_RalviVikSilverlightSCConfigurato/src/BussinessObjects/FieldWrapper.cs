@@ -609,7 +609,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
         }
 
         /// <summary>
-        /// Every configuration type except SmartAssist counts as smart-index. With no configuration
+        /// Every configuration type except SmartSearch counts as smart-index. With no configuration
         /// loaded this is false.
         /// </summary>
         public bool IsSmartIndexField
@@ -618,7 +618,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
             {
                 bool isSmartIndex = false;
                 if (ModelProvider.CurrentConfiguration != null)
-                    isSmartIndex = ModelProvider.CurrentConfiguration.Header.SmartConnectType != SmartConnectType.SmartAssist;
+                    isSmartIndex = ModelProvider.CurrentConfiguration.Header.SmartConnectType != SmartConnectType.SmartSearch;
                 return isSmartIndex;
             }
         }
@@ -988,7 +988,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                 Visibility visible = Visibility.Collapsed;
                 DWFieldType fieldType = FieldDefinition.DWFieldType;
                 SmartConnectType appType = ModelProvider.CurrentConfiguration.Header.SmartConnectType;
-                if (appType == SmartConnectType.SmartAssist)
+                if (appType == SmartConnectType.SmartSearch)
                 {
                     if (fieldType == DWFieldType.Section || fieldType == DWFieldType.Keywords)
                     {

@@ -38,7 +38,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Converters
 
             switch (smartConnectType)
             {
-                case SmartConnectType.SmartIndex:
+                case SmartConnectType.SmartIndexEnhancement:
                     if (validation)
                     {
                         result.UriSource = new Uri(
@@ -74,9 +74,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Converters
                     }
 
                     break;
-                // The SmartTrain icon ignores validity and header kind, always using the 16 pixel
+                // The SmartStore icon ignores validity and header kind, always using the 16 pixel
                 // file.
-                case SmartConnectType.SmartTrain:
+                case SmartConnectType.SmartStore:
                     result.UriSource = new Uri(
                         "/RalviVik.Silverlight.SCConfigurator;component/Icons/smart_file_storage_16.png",
                         UriKind.Relative);

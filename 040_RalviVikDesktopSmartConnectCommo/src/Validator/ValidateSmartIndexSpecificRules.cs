@@ -27,9 +27,9 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		{
 			var result = ValidationStepResult.Create(this, messageProvider);
 
-		    // These rules apply only to the SmartIndex type; for any other type the result comes
+		    // These rules apply only to the SmartIndexEnhancement type; for any other type the result comes
 		    // back empty.
-		    if (configuration.Header.SmartConnectType == SmartConnectType.SmartIndex)
+		    if (configuration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
 		    {
 		        SmartIndexSpecRulesH01(configuration, messageProvider, result);
 		        SmartIndexSpecRulesH02(configuration, messageProvider, result);

@@ -19,9 +19,9 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             ValidationStepResult result = ValidationStepResult.Create(this, messageProvider);
             // The result is created before the type check, so every other kind of setup still gets
             // a result, just with no messages.
-            if (configuration.Header.SmartConnectType != SmartConnectType.Recognition) return result;
+            if (configuration.Header.SmartConnectType != SmartConnectType.SmartSearch) return result;
 
-            // Both rules always run on a Recognition setup, so one setup can carry both the
+            // Both rules always run on a SmartSearch setup, so one setup can carry both the
             // warning and the error.
             SmartSearchSpecRulesG01(configuration, messageProvider, result);
             SmartSearchSpecRulesG02(configuration, messageProvider, result);
@@ -30,7 +30,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
         private void SmartSearchSpecRulesG01(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
         {
-            // The cast to RecognitionHeader depends on the Recognition check in Validate. The
+            // The cast to RecognitionHeader depends on the SmartSearch check in Validate. The
             // warning fires only when there is no hotkey and no button at all; either one alone is
             // enough to pass.
             if (((RecognitionHeader)configuration.Header).Hotkey.Key == Key.None && configuration.GetAllControls().OfType<SmartConnectButton>().Count() == 0)

@@ -688,27 +688,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        DialogEnchancement,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Import,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Index,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Indexing,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         None,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Recognition,
         
         /// <remarks/>
         [EnumMemberAttribute()]
@@ -716,35 +696,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        Search,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        SmartAssist,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         SmartConnectButtonOnly,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        SmartIndex,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        SmartTrain,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Smartindex,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Smartview,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Store,
         
         /// <remarks/>
         [EnumMemberAttribute()]

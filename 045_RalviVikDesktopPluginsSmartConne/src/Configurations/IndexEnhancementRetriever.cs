@@ -43,7 +43,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
 					// matched against the same set of windows.
 					var savedWindows = WindowsHelper.GetCaptionedWindowsDeep(IntPtr.Zero).ToArray();
 					var configs = ApplicationHolder.ConfigurationsCachingManager.ConfigurationCache.GetAllHeaders()
-						.Where(config => config.SmartConnectType == SmartConnectType.DialogEnchancement &&
+						.Where(config => config.SmartConnectType == SmartConnectType.SmartIndexEnhancement &&
 						           ((RecognitionHeader) config).Target.DialogGuid == dialogGuid)
 						.ToArray();
 					// No matching config is reported as a translated error, and the catch below

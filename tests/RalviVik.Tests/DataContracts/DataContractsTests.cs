@@ -40,7 +40,7 @@ namespace RalviVik.Tests.DataContracts
         [Fact]
         public void SmartConnectConfigurationKeepsItsContent()
         {
-            var config = new SmartConnectConfiguration(SmartConnectType.SmartIndex);
+            var config = new SmartConnectConfiguration(SmartConnectType.SmartIndexEnhancement);
             config.Header.Name = "Invoice lookup";
             config.Header.Hotkey.Key = Key.F5;
             config.Header.Hotkey.Modifiers = ModifierKeys.Control;
@@ -51,7 +51,7 @@ namespace RalviVik.Tests.DataContracts
             {
                 Assert.Equal(config.Header.Guid, copy.Header.Guid);
                 Assert.Equal("Invoice lookup", copy.Header.Name);
-                Assert.Equal(SmartConnectType.SmartIndex, copy.Header.SmartConnectType);
+                Assert.Equal(SmartConnectType.SmartIndexEnhancement, copy.Header.SmartConnectType);
                 Assert.Equal(Key.F5, copy.Header.Hotkey.Key);
                 Assert.Equal(ModifierKeys.Control, copy.Header.Hotkey.Modifiers);
                 Assert.Equal(new byte[] { 1, 2, 3 }, copy.Body.Sample.FaceSamples.FaceSample.Image.Data);

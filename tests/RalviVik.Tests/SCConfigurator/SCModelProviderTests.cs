@@ -104,7 +104,7 @@ namespace RalviVik.Tests.SCConfigurator
             var dlgHeader = Next<DialogHeadersLoaded, DialogHeadersLoadedEventArgs>(() => provider.StartLoadingDialogHeaders(DialogTypes.StoreAndInfo), e => e.StoreDialogHeaders != null)
                 .StoreDialogHeaders.Single(h => h.FileCabinetGuid == fcHeader.Guid);
 
-            provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndex);
+            provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndexEnhancement);
             var guid = provider.CurrentConfiguration.Header.Guid;
             var picked = Next<DialogLoaded<StoreDialogHeader>, DialogLoadedArgs<StoreDialogHeader>>(() => provider.StartLoadingDialog(dlgHeader)).LoadedDialog;
             Assert.Equal("INVOICE_NO", picked.Fields.Single().DBName);
@@ -151,13 +151,32 @@ namespace RalviVik.Tests.SCConfigurator
             Assert.Empty(errors);
         }
 
+        /// <summary>Issue 26: each kind the configurator starts is the kind 040's validator checks as such, with the process
+        /// configuration of that kind (a smart index's is the one 045's runtime reads).</summary>
+        [Fact]
+        public void NewSmartSearchAndSmartIndex_AreTheKindsTheValidatorChecks()
+        {
+            var client = fixture.NewClient();
+            var provider = NewProvider(client);
+            provider.OnLoginCompleted(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = client.LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org")) } });
+            Func<string[]> kindCodes = () => new RalviVik.Desktop.SmartConnect.Common.Validator.DefaultValidatorFacade()
+                .Validate(provider.CurrentConfiguration, RalviVik.Desktop.Plugins.SmartConnect.ApplicationHolder.ValidationMessagesProvider).Steps
+                .Where(s => s.Name.StartsWith("ValidateSmart")).SelectMany(s => s.Messages).Select(m => m.Text.Single().Substring(5, 3)).ToArray();
+
+            provider.StartLoadingNewConfiguration(SmartConnectType.SmartSearch);
+            Assert.Equal(new[] { "G01" }, kindCodes()); // no hotkey or button; no G02: its process configuration is a search's
+            provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndexEnhancement);
+            provider.CurrentConfiguration.Header.Hotkey.Key = System.Windows.Input.Key.F2;
+            Assert.Equal(new[] { "H01" }, kindCodes()); // the hotkey noted; no H03: its process configuration is an index's
+        }
+
         [Fact]
         public void SaveValidator_RefusesSaveAsUnderAnotherConfigurationsName()
         {
             var provider = NewProvider(new SettingsServiceClient(new BasicHttpBinding(), new EndpointAddress(fixture.Url)));
             var stored = new SmartConnectHeader { Guid = Guid.NewGuid(), Name = "Orders" };
             provider.Headers.Add(stored);
-            provider.CurrentConfiguration = new SmartConnectConfiguration(SmartConnectType.SmartIndex);
+            provider.CurrentConfiguration = new SmartConnectConfiguration(SmartConnectType.SmartIndexEnhancement);
             provider.CurrentConfiguration.Header.Guid = Guid.NewGuid();
             provider.CurrentConfiguration.Header.Name = "Orders";
             var validator = new SaveValidator(provider);

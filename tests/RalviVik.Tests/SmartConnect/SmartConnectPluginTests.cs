@@ -130,7 +130,7 @@ namespace RalviVik.Tests.SmartConnect
             var service = new SmartConnectService
             {
                 Mode = RuntimeMode.Diagnostic,
-                Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.DialogEnchancement), Configuration("Store", SmartConnectType.SmartStore), Configuration("Invoices", SmartConnectType.SmartSearch) }
+                Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.SmartIndexEnhancement), Configuration("Store", SmartConnectType.SmartStore), Configuration("Invoices", SmartConnectType.SmartSearch) }
             };
             var host = new TrayHost();
             host.Register("SmartConnectService", service);
@@ -156,7 +156,7 @@ namespace RalviVik.Tests.SmartConnect
         {
             var service = new SmartConnectService
             {
-                Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.DialogEnchancement), Configuration("Invoices", SmartConnectType.SmartSearch) }
+                Configurations = new[] { Configuration("Orders", SmartConnectType.SmartSearch), Configuration("Index", SmartConnectType.SmartIndexEnhancement), Configuration("Invoices", SmartConnectType.SmartSearch) }
             };
             var host = new TrayHost();
             host.Register("SmartConnectService", service);

@@ -61,10 +61,10 @@ namespace RalviVik.Tests.SmartConnectLibs
                     configuration.Body.Sample.FaceSamples.FaceSample.ClientArea.Width = 0;
                     break;
                 case "H03": // a smart index without its process configuration
-                    configuration.Header.SmartConnectType = SmartConnectType.SmartIndex;
+                    configuration.Header.SmartConnectType = SmartConnectType.SmartIndexEnhancement;
                     break;
-                case "G02": // a recognition without a smart search process configuration
-                    configuration.Header.SmartConnectType = SmartConnectType.Recognition;
+                case "G02": // a smart search without its process configuration
+                    configuration.Body.ProcessConfig = null;
                     break;
             }
 
@@ -77,7 +77,7 @@ namespace RalviVik.Tests.SmartConnectLibs
             return new DefaultValidatorFacade().Validate(configuration, ApplicationHolder.ValidationMessagesProvider);
         }
 
-        /// <summary>A configuration that only its face sample, window title and target describe.</summary>
+        /// <summary>A smart search that only its face sample, window title, hotkey, process configuration and target describe.</summary>
         private static SmartConnectConfiguration Sound()
         {
             var configuration = new SmartConnectConfiguration();
@@ -85,6 +85,8 @@ namespace RalviVik.Tests.SmartConnectLibs
             configuration.Header.DefaultExtractionEngine = ExtractionEngine.DwtrainDotNet;
             configuration.Header.SourceWindow.WindowTitleMatchExpression = "Invoice*";
             configuration.Header.Target.DialogGuid = Guid.NewGuid();
+            configuration.Header.Hotkey.Key = System.Windows.Input.Key.F2;
+            configuration.Body.ProcessConfig = new SmartSearchConfig();
             var sample = configuration.Body.Sample.FaceSamples.FaceSample;
             sample.Guid = Guid.NewGuid();
             sample.RecognizedTitle = "Invoice 42";

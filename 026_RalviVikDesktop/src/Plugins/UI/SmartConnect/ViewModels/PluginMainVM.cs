@@ -119,7 +119,7 @@ namespace RalviVik.Desktop.Plugins.UI.SmartConnect.ViewModels
                 {
                     if (configuration.Type == SmartConnectType.SmartSearch)
                         SmartSearches.Add(configuration);
-                    else if (configuration.Type == SmartConnectType.DialogEnchancement)
+                    else if (configuration.Type == SmartConnectType.SmartIndexEnhancement)
                         SmartIndexes.Add(configuration);
                 }
             }
