@@ -61,7 +61,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                         StartLoadingDialog<StoreDialogHeader>(((RecognitionHeader)config.Header).Target.Header as StoreDialogHeader, args);
                         break;
 
-                    case DWDialogTypes.Info:
+                    case DWDialogTypes.InfoDialog:
                         StartLoadingDialog<InfoDialogHeader>(((RecognitionHeader)config.Header).Target.Header as InfoDialogHeader, args);
                         break;
 

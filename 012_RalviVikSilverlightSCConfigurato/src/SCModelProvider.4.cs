@@ -619,7 +619,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             // The source is read without taking a lock; the completion builds the copy and loads
             // its relationships too.
             packageArgs = new LoadConfigEventArgs { AfterLoad = AfterLoadOperation.LoadDuplicate, ConfigID = guid , LoadRelations = true };
-            serviceClient.GetSmartConnectAsync(loginInfo.Session, guid, SmartConnectContentFilterFlags.Default, packageArgs);
+            serviceClient.GetSmartConnectAsync(loginInfo.Session, guid, SmartConnectContentFilterFlags.None, packageArgs);
         }
 
         /// <summary>

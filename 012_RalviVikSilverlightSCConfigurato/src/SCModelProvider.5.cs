@@ -47,7 +47,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             eventArgs.LoadRelations = false;
             // Only the Basic content is requested. The call is asynchronous, so its result arrives
             // through the service completion event.
-            serviceClient.GetSmartConnectAsync(loginInfo.Session, header.Guid, SmartConnectContentFilterFlags.Basic, eventArgs);
+            serviceClient.GetSmartConnectAsync(loginInfo.Session, header.Guid, SmartConnectContentFilterFlags.ExcludeSamples, eventArgs);
         }
 
 

@@ -70,7 +70,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
         }
 
         /// <summary>
-        /// Returns ExtractionEngine.None when no matching settings file exists or when any step
+        /// Returns ExtractionEngine.Undefined when no matching settings file exists or when any step
         /// fails, including an unparsable value, because every exception is caught and logged here.
         /// </summary>
         public ExtractionEngine RetrieveSelectedExtractionToolkit()
@@ -118,7 +118,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
                 logger.Warning("Unable to retrieve selected extraction toolkit of SmartConnect legacy runtime version.", e);
             }
 
-            return ExtractionEngine.None;
+            return ExtractionEngine.Undefined;
         }
 
         /// <summary>

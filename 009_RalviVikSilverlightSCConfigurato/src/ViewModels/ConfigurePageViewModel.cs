@@ -60,7 +60,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 tempResolution = Model.CurrentConfiguration.Body.Sample.FaceSamples.FaceSample.HorizontalResolutionDpi;
                 ExtractionToolkit = Model.CurrentConfiguration.Header.DefaultExtractionEngine.ToString();
                 // check the extraction engine for configurator and select checkbox IsClipboardOnly
-                isClipboardOnly = Model.CurrentConfiguration.Header.DefaultExtractionEngine == ExtractionEngine.Clipboard;
+                isClipboardOnly = Model.CurrentConfiguration.Header.DefaultExtractionEngine == ExtractionEngine.ClipboardOnly;
                 OnPropertyChanged("IsClipboardOnly");
             }
 

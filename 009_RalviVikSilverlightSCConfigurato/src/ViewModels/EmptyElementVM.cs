@@ -59,16 +59,16 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
 			{
 				switch (AType)
 				{
-					case AnchorType.UpperLeft:
+					case AnchorType.TopLeft:
 						return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_ElementsTabsheet_txtUpperLeftCorner");
 
-					case AnchorType.UpperRight:
+					case AnchorType.TopRight:
 						return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_ElementsTabsheet_txtUpperRightCorner");
 
-					case AnchorType.LowerLeft:
+					case AnchorType.BottomLeft:
 						return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_ElementsTabsheet_txtLowerLeftCorner");
 
-					case AnchorType.LowerRight:
+					case AnchorType.BottomRight:
 						return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_ConnectPage_ElementsTabsheet_txtLowerRightCorner");
 
 					default:

@@ -147,7 +147,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
             get {
                 if (ItemZoneDef != null)
                 {
-                    if (ItemZoneDef.RecognitionTechnology == RecognitionTechnology.CharacterRecognition)
+                    if (ItemZoneDef.RecognitionTechnology == RecognitionTechnology.OCR)
                         return 0;
                     else
                         return 1;
@@ -161,9 +161,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
                 {
                     // Values other than 0 and 1 are ignored.
                     if (value == 0)
-                        ItemZoneDef.RecognitionTechnology = RecognitionTechnology.CharacterRecognition;
+                        ItemZoneDef.RecognitionTechnology = RecognitionTechnology.OCR;
                     else if (value == 1)
-                        ItemZoneDef.RecognitionTechnology = RecognitionTechnology.BarcodeRecognition;
+                        ItemZoneDef.RecognitionTechnology = RecognitionTechnology.Barcode;
                 }
             }
         }

@@ -98,7 +98,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     }
                     else if (value == 1)
                     {
-                        ListZoneDef.RecognitionTechnology = RecognitionTechnology.BARCODE;
+                        ListZoneDef.RecognitionTechnology = RecognitionTechnology.Barcode;
                     }
                 }
             }

@@ -346,7 +346,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 {
                     SourceZoneDef zd = this.Element.ElementDefinition as SourceZoneDef;
                     ObservableCollection<SCElementVM> anchors = this.wrappedAnchors;
-                    if (zd.AnchorType != AnchorType.DefinedAnchor)
+                    if (zd.AnchorType != AnchorType.Custom)
                     {
                         // Indexes 0 to 4 of the anchor list are assumed to hold EmptyElementVM
                         // entries, one per built-in anchor type; a non-empty type that matches
@@ -402,7 +402,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                         ((Zone)this.Element.WrappedNode).RelativeElement = zd.AnchorDefGuid != Guid.Empty ? sourceElement.WrappedNode as Anchor : null;
 
                         // set the anchortype on the sourceZoneDef
-                        zd.AnchorType = (sourceElement is EmptyElementVM) ? ((EmptyElementVM)sourceElement).AType : AnchorType.DefinedAnchor;
+                        zd.AnchorType = (sourceElement is EmptyElementVM) ? ((EmptyElementVM)sourceElement).AType : AnchorType.Custom;
                         // Layout change notification comes after all three fields (Guid, relative
                         // element, anchor type) are written, so listeners see a consistent anchor.
                         this.Element.RaiseLayoutPropertiesChanged();

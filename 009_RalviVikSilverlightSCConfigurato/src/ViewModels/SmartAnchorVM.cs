@@ -267,11 +267,11 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 			{
 				if (this.SmartAnchorDef != null)
 				{
-					// The index maps ZonalOCR to 0 and every other technology to 1; setting 1
+					// The index maps OCR to 0 and every other technology to 1; setting 1
 					// always stores Barcode.
 					switch (this.SmartAnchorDef.RecognitionTechnology)
 					{
-						case RecognitionTechnology.ZonalOCR:
+						case RecognitionTechnology.OCR:
 							{
 								return 0;
 							}
@@ -292,7 +292,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 					{
 						case (0):
 						{
-							this.SmartAnchorDef.RecognitionTechnology = RecognitionTechnology.ZonalOCR;
+							this.SmartAnchorDef.RecognitionTechnology = RecognitionTechnology.OCR;
 							break;
 						}
 						case (1):

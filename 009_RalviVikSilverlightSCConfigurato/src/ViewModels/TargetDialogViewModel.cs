@@ -816,9 +816,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     DWDialogTypes selectedDialogType = this.Model.CurrentConfiguration.Header.Target.DialogType;
                     switch (selectedDialogType)
                     {
-                        case DWDialogTypes.SearchDialog:
+                        case DWDialogTypes.Search:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedSearchDialog");
-                        case DWDialogTypes.StoreDialog:
+                        case DWDialogTypes.Store:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedStoreDialog");
                         case DWDialogTypes.InfoDialog:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedInfoDialog");
@@ -840,9 +840,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     DWDialogTypes selectedDialogType = this.Model.CurrentConfiguration.Header.Target.DialogType;
                     switch (selectedDialogType)
                     {
-                        case DWDialogTypes.SearchDialog:
+                        case DWDialogTypes.Search:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSearchDialogLbl");
-                        case DWDialogTypes.StoreDialog:
+                        case DWDialogTypes.Store:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtStoreDialogLbl");
                         case DWDialogTypes.InfoDialog:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtInfoDialogLbl");
@@ -977,7 +977,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 if (this.Model.CurrentConfiguration != null &&
                     !this.Model.CurrentConfiguration.Header.Target.DialogName.Equals(string.Empty))
                 {
-                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.StoreDialog)
+                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.Store)
                     {
                         this.Model.ProcessConfigAfterExecutionStep = false;
                     }
@@ -1002,7 +1002,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 if (this.Model.CurrentConfiguration != null &&
                     !this.Model.CurrentConfiguration.Header.Target.DialogName.Equals(string.Empty))
                 {
-                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.StoreDialog)
+                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.Store)
                     {
                         return false;
                     }

@@ -37,8 +37,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
         }
 
         /// <summary>
-        /// Resource key is built from the enum type and member name, e.g. WildCardSearch.WithStart
-        /// gives "SCC_Enum_WildCardSearch_WithStart"; renaming either changes the key.
+        /// Resource key is built from the enum type and member name, e.g. WildCardSearch.PrefixSearch
+        /// gives "SCC_Enum_WildCardSearch_PrefixSearch"; renaming either changes the key.
         /// </summary>
         public string Name
         {
@@ -72,10 +72,10 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
         {
             return new List<OperandWrapper>()
             {
-                new OperandWrapper(WildCardSearch.FullText),
-                new OperandWrapper(WildCardSearch.WithStart),
-                new OperandWrapper(WildCardSearch.WithEnd),
-                new OperandWrapper(WildCardSearch.NoWildCard)
+                new OperandWrapper(WildCardSearch.InfixSearch),
+                new OperandWrapper(WildCardSearch.PrefixSearch),
+                new OperandWrapper(WildCardSearch.SuffixSearch),
+                new OperandWrapper(WildCardSearch.ExtactSearch)
             };
         }
     }

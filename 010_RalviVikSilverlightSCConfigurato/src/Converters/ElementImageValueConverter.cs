@@ -46,14 +46,14 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Converters
 
                 switch (objectType)
                 {
-                    case ObjectKind.Anchor1:
+                    case ObjectKind.Anchor:
                         bitmap.UriSource = new Uri("/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_Anchor_16.png", UriKind.Relative);
                         break;
                     case ObjectKind.Zone:
                         bitmap.UriSource = new Uri("/RalviVik.Silverlight.SCConfigurator;component/Icons/tp_Zone_16.png", UriKind.Relative);
                         break;
-                    case ObjectKind.Label1:
-                        // Label1 reuses the connected icon instead of a type icon.
+                    case ObjectKind.Connection:
+                        // A connection shows the connected icon.
                         bitmap.UriSource = new Uri("/RalviVik.Silverlight.SCConfigurator;component/Icons/connected.png", UriKind.Relative);
                         break;
                 }

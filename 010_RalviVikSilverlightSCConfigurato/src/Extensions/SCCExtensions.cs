@@ -44,7 +44,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Extensions
                         Name = ((RecognitionHeader)config.Header).Target.DialogName,
                     };
                     break;
-                case DWDialogTypes.Info:
+                case DWDialogTypes.InfoDialog:
                     ((RecognitionHeader)config.Header).Target.Header = new InfoDialogHeader
                     {
                         Guid = ((RecognitionHeader)config.Header).Target.DialogGuid, 

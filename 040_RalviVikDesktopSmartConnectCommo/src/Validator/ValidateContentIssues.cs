@@ -26,8 +26,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
     private void ContentIssueE01(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
     {
-      CheckE01(configuration.GetAllAnchorDefs(), "Validate_E01_AnchorNameIsUsedMoreThenOnes", ObjectKind.AnchorDef, messageProvider, result);
-      CheckE01(configuration.GetAllZoneDefs(), "Validate_E01_ZoneNameIsUsedMoreThenOnes", ObjectKind.ZoneDef, messageProvider, result);
+      CheckE01(configuration.GetAllAnchorDefs(), "Validate_E01_AnchorNameIsUsedMoreThenOnes", ObjectKind.Anchor, messageProvider, result);
+      CheckE01(configuration.GetAllZoneDefs(), "Validate_E01_ZoneNameIsUsedMoreThenOnes", ObjectKind.Zone, messageProvider, result);
       CheckE01(configuration.GetAllControlDefs(), "Validate_E01_ControlNameIsUsedMoreThenOnes", ObjectKind.ControlDef, messageProvider, result);
     }
 
@@ -54,7 +54,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             {
               ObjectIdentifier = anchorDef.Guid.ToString(),
               ElementName = anchorDef.Name,
-              ObjectKind = ObjectKind.AnchorDef,
+              ObjectKind = ObjectKind.Anchor,
               Severity = MessageSeverityType.Error,
               Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_E02_AnchorSearchStringIsUsedMoreThenOnes", "E02", anchorDef.SearchString) }
             });

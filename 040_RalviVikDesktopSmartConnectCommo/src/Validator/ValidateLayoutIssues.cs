@@ -187,7 +187,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			// Only left-anchored zones are checked against the right edge. Right-anchored zones
 			// are handled by F06, which measures from the right.
-			foreach (SourceZoneDef currentZoneDef in configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.@AnchorTopLeft || item.AnchorType == AnchorType.@AnchorBottomLeft))
+			foreach (SourceZoneDef currentZoneDef in configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.BottomLeft))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
 				// A zone definition with no matching zone is skipped without a message.
@@ -204,7 +204,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			// Only top-anchored zones are checked against the bottom edge. A top-left zone can get
 			// two F04 messages, one for each edge.
-			foreach (SourceZoneDef currentZoneDef in configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.@AnchorTopLeft || item.AnchorType == AnchorType.@AnchorTopRight))
+			foreach (SourceZoneDef currentZoneDef in configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.TopRight))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
 				if (zone != null)
@@ -252,7 +252,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			var list = configuration.GetAllZoneDefs().OfType<SourceZoneDef>();
 			foreach (SourceZoneDef currentZoneDef in list.Where(
-				item => item.AnchorType == AnchorType.@AnchorTopLeft || item.AnchorType == AnchorType.@AnchorBottomLeft))
+				item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.BottomLeft))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
 				var boundingBox = zone.BoundingBox;
@@ -263,7 +263,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				}
 			}
 
-			foreach (SourceZoneDef currentZoneDef in list.Where(item => item.AnchorType == AnchorType.@AnchorTopLeft || item.AnchorType == AnchorType.@AnchorTopRight))
+			foreach (SourceZoneDef currentZoneDef in list.Where(item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.TopRight))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
 				var boundingBox = zone.BoundingBox;
@@ -285,7 +285,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				ObjectIdentifier = zone.Guid.ToString(),
 				ElementName = zoneDef.Name,
 				ObjectKind = ObjectKind.@Zone,
-				Severity = MessageSeverityType.@Information,
+				Severity = MessageSeverityType.Info,
 				Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F08_ZoneExtendsTheClientArea", "F05", zoneDef.Name) }
 			});
 		}
@@ -320,7 +320,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			// which is flagged. Left -300 gives 500, which passes.
 			var clientArea = configuration.Body.Sample.FaceSamples.FaceSample.ClientArea;
 			// This uses a direct cast instead of the OfType filter that F04 and F05 use.
-			var zoneDefs = configuration.GetAllZoneDefs().Where(item => ((SourceZoneDef)item).AnchorType == AnchorType.@AnchorTopRight || ((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomRight);
+			var zoneDefs = configuration.GetAllZoneDefs().Where(item => ((SourceZoneDef)item).AnchorType == AnchorType.TopRight || ((SourceZoneDef)item).AnchorType == AnchorType.BottomRight);
 
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
@@ -335,7 +335,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
 			// Bottom-anchored zones are checked vertically in the same way, with Top measured from
 			// the bottom edge.
-			zoneDefs = configuration.GetAllZoneDefs().Where(item => ((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomLeft || ((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomRight);
+			zoneDefs = configuration.GetAllZoneDefs().Where(item => ((SourceZoneDef)item).AnchorType == AnchorType.BottomLeft || ((SourceZoneDef)item).AnchorType == AnchorType.BottomRight);
 
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
@@ -356,7 +356,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				ObjectIdentifier = zone.Guid.ToString(),
 				ElementName = zoneDef.Name,
 				ObjectKind = ObjectKind.@Zone,
-				Severity = MessageSeverityType.@Information,
+				Severity = MessageSeverityType.Info,
 				Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F08_ZoneExtendsTheClientArea", "F06", zoneDef.Name) }
 			});
 		}
@@ -390,7 +390,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			// area's Left and Top offset.
 			var clientArea = configuration.Body.Sample.FaceSamples.FaceSample.ClientArea;
 			var zoneDefs = configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(
-				item => item.AnchorType == AnchorType.@AnchorTopRight || item.AnchorType == AnchorType.@AnchorBottomRight);
+				item => item.AnchorType == AnchorType.TopRight || item.AnchorType == AnchorType.BottomRight);
 
 			foreach (SourceZoneDef currentZoneDef in zoneDefs)
 			{
@@ -405,7 +405,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				}
 			}
 
-			zoneDefs = configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.@AnchorBottomLeft || item.AnchorType == AnchorType.@AnchorBottomRight);
+			zoneDefs = configuration.GetAllZoneDefs().OfType<SourceZoneDef>().Where(item => item.AnchorType == AnchorType.BottomLeft || item.AnchorType == AnchorType.BottomRight);
 
 			foreach (SourceZoneDef currentZoneDef in zoneDefs)
 			{
@@ -445,8 +445,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			// F08 runs for every template. It checks that left-anchored zones do not start before
 			// the left edge.
 			var zoneDefs = configuration.GetAllZoneDefs().Where(item =>
-							((SourceZoneDef)item).AnchorType == AnchorType.@AnchorTopLeft ||
-							((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomLeft);
+							((SourceZoneDef)item).AnchorType == AnchorType.TopLeft ||
+							((SourceZoneDef)item).AnchorType == AnchorType.BottomLeft);
 			var clientArea = configuration.Body.Sample.FaceSamples.FaceSample.ClientArea;
 
 			foreach (ZoneDef currentZoneDef in zoneDefs)
@@ -467,8 +467,8 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			// This second pass checks bottom-anchored zones. It uses the same measurement from the
 			// bottom edge as F06 and ignores the client area's Top.
 			zoneDefs = configuration.GetAllZoneDefs().Where(item =>
-							((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomLeft ||
-							((SourceZoneDef)item).AnchorType == AnchorType.@AnchorBottomRight);
+							((SourceZoneDef)item).AnchorType == AnchorType.BottomLeft ||
+							((SourceZoneDef)item).AnchorType == AnchorType.BottomRight);
 
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
@@ -498,7 +498,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		private void LayoutIssueF09(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
 		{
 			var clientArea = configuration.Body.Sample.FaceSamples.FaceSample.ClientArea;
-			var zoneDefs = configuration.GetAllZoneDefs().Where(zoneDef => ((SourceZoneDef)zoneDef).AnchorType == AnchorType.@AnchorCustom);
+			var zoneDefs = configuration.GetAllZoneDefs().Where(zoneDef => ((SourceZoneDef)zoneDef).AnchorType == AnchorType.Custom);
 			// A custom-anchored zone outside the area is only a Warning when the window can be
 			// resized, and an Error when it is fixed.
 			var issueSeverity = configuration.IsResizable() ? MessageSeverityType.@Warning : MessageSeverityType.@Error;
@@ -589,7 +589,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					ObjectIdentifier = Guid.Empty.ToString(),
 					ElementName = "--",
 					ObjectKind = ObjectKind.@Button,
-					Severity = MessageSeverityType.@Information,
+					Severity = MessageSeverityType.Info,
 					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11a", stringBox.Text) }
 				});
 			}
@@ -616,7 +616,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					ObjectIdentifier = Guid.Empty.ToString(),
 					ElementName = "--",
 					ObjectKind = ObjectKind.@Button,
-					Severity = MessageSeverityType.@Information,
+					Severity = MessageSeverityType.Info,
 					Text = new ObservableCollection<string> { messageProvider.GetFormattedString("Validate_F11a_StringBoxIncorrectSizeOrPosition", "F11b", stringBox.Text) }
 				});
 			}

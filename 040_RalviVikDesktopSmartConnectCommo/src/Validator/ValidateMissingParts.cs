@@ -104,11 +104,11 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
         private void MissPartD04(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
         {
             
-            // Only zone definitions using OCRControl are counted, so zones with other recognition
+            // Only zone definitions using OCR are counted, so zones with other recognition
             // technologies never trigger this. A single message is added however many zones match,
             // and it carries no ObjectIdentifier.
             int cntZoneWithoutSettings=
-                configuration.GetAllZoneDefs().Count(zoneDef => zoneDef.RecognitionTechnology == RecognitionTechnology.OCRControl &&
+                configuration.GetAllZoneDefs().Count(zoneDef => zoneDef.RecognitionTechnology == RecognitionTechnology.OCR &&
                     zoneDef.OCRSettingsGuid == Guid.Empty);
             if (cntZoneWithoutSettings > 0)
                 result.AddValidationMessage(new ExecutionMessageType()
@@ -126,7 +126,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             // Anchors are counted separately from zones, so each kind can add at most one message
             // of its own.
             int cntAnchordefWithoutSettings =
-                configuration.GetAllAnchorDefs().Count(anchorDef => anchorDef.RecognitionTechnology == RecognitionTechnology.OCRControl &&
+                configuration.GetAllAnchorDefs().Count(anchorDef => anchorDef.RecognitionTechnology == RecognitionTechnology.OCR &&
                     anchorDef.OCRSettingsGuid == Guid.Empty);
             if (cntAnchordefWithoutSettings > 0)
                 result.AddValidationMessage(new ExecutionMessageType()
@@ -152,7 +152,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             if (configuration.GetAllConnections().Count() == 0)
                 result.AddValidationMessage(new ExecutionMessageType()
                 {
-                    ObjectKind = ObjectKind.ZoneDef,
+                    ObjectKind = ObjectKind.Zone,
                     Severity = MessageSeverityType.Info,
                     ElementName = "--",
                     Text = new ObservableCollection<string>
@@ -210,7 +210,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                 result.AddValidationMessage(new ExecutionMessageType
                                                 {
                                                     ObjectIdentifier = anchorDef.Guid.ToString(),
-                                                    ObjectKind = ObjectKind.AnchorDef,
+                                                    ObjectKind = ObjectKind.Anchor,
                                                     Severity = MessageSeverityType.Warning,
                                                     ElementName = anchorDef.Name,
                                                     Text = new ObservableCollection<string>

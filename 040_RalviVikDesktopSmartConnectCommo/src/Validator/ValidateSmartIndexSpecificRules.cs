@@ -49,7 +49,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             {
                 result.AddValidationMessage(new ExecutionMessageType
                     {
-                        Severity = MessageSeverityType.OK,
+                        Severity = MessageSeverityType.Info,
                         ObjectIdentifier = configuration.Header.Guid.ToString(),
                         ElementName = "--",
                         ObjectKind = ObjectKind.Configuration,
@@ -66,7 +66,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             {
                 result.AddValidationMessage(new ExecutionMessageType
                     {
-                        Severity = MessageSeverityType.OK,
+                        Severity = MessageSeverityType.Info,
                         ObjectIdentifier = configuration.Header.Guid.ToString(),
                         ElementName = "--",
                         ObjectKind = ObjectKind.Configuration,

@@ -182,7 +182,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					result.AddValidationMessage(new ExecutionMessageType()
 					{
 						ElementName = "--",
-						ObjectKind = ObjectKind.ZoneDef,
+						ObjectKind = ObjectKind.Zone,
 						Severity = MessageSeverityType.Warning,
 						Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 						{
@@ -202,12 +202,12 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				// entry throws NullReferenceException, unlike the null check in SuperflousC07.
 				if (configuration.Body.ZoneDefs.Count(zoneDef =>
 					((SourceZoneDef)zoneDef).AnchorDefGuid == customAnchor.Guid &&
-					((SourceZoneDef)zoneDef).AnchorType == AnchorType.CustomAnchor) < 1)
+					((SourceZoneDef)zoneDef).AnchorType == AnchorType.Custom) < 1)
 				{
 					result.AddValidationMessage(new ExecutionMessageType()
 					{
 						ElementName = "--",
-						ObjectKind = ObjectKind.AnchorDef,
+						ObjectKind = ObjectKind.Anchor,
 						Severity = MessageSeverityType.Warning,
 						Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 						{
@@ -228,7 +228,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				var isUsed = false;
 				ZoneDef unconnectedZoneDef = null;
 				foreach (var zoneDef in configuration.Body.ZoneDefs.Where(zoneDef => ((SourceZoneDef)zoneDef).AnchorDefGuid == customAnchor.Guid &&
-					((SourceZoneDef)zoneDef).AnchorType == AnchorType.CustomAnchor))
+					((SourceZoneDef)zoneDef).AnchorType == AnchorType.Custom))
 				{
 					// The full connection list is scanned again for every matching zone definition
 					// of every anchor, so the cost grows with anchors × zones × connections.
@@ -244,7 +244,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					result.AddValidationMessage(new ExecutionMessageType()
 					{
 						ElementName = "--",
-						ObjectKind = ObjectKind.AnchorDef,
+						ObjectKind = ObjectKind.Anchor,
 						Severity = MessageSeverityType.Info,
 						Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 						{

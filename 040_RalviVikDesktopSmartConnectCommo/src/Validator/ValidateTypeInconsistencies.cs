@@ -45,7 +45,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             ) {
                 // The field Guid identifies the field and is also passed into the message text
                 // alongside the rule code.
-                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.RecognitionField, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B01_FieldOfTextTypeContansDateTimeOrNumberOutput", "B01", ZoneOf(indexField, item => item is DateTime || item is decimal), indexField.DBFieldName, indexField.Guid) } });
+                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.Field, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B01_FieldOfTextTypeContansDateTimeOrNumberOutput", "B01", ZoneOf(indexField, item => item is DateTime || item is decimal), indexField.DBFieldName, indexField.Guid) } });
             }
         }
 
@@ -61,7 +61,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     && field.ValueTargets.Count(vt => vt.IncomingConnection.Count(ic => ic.Output != null && (ic.Output.Item is string || ic.Output.Item is decimal)) > 0) > 0
                 ).ToArray()
             ) {
-                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.RecognitionField, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B02_FieldOfDateTypeContansStringOrNumberOutput", "B02", ZoneOf(indexField, item => item is string || item is decimal), indexField.DBFieldName, indexField.Guid) } });
+                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.Field, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B02_FieldOfDateTypeContansStringOrNumberOutput", "B02", ZoneOf(indexField, item => item is string || item is decimal), indexField.DBFieldName, indexField.Guid) } });
             }
         }
 
@@ -86,7 +86,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     && field.ValueTargets.Count(vt => vt.IncomingConnection.Count(ic => ic.Output != null && (ic.Output.Item is string || ic.Output.Item is DateTime)) > 0) > 0
                 ).ToArray()
             ) {
-                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.RecognitionField, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B03_FieldOfNumericTypeContansStringOrDateTimeOutput", "B03", ZoneOf(indexField, item => item is string || item is DateTime), indexField.DBFieldName, indexField.Guid) } });
+                result.AddValidationMessage(new ExecutionMessageType() { ObjectIdentifier = indexField.Guid.ToString(), Severity = MessageSeverityType.Warning, ElementName = "--", ObjectKind = ObjectKind.Field, Text = new ObservableCollection<string>() { messageProvider.GetFormattedString("Validate_B03_FieldOfNumericTypeContansStringOrDateTimeOutput", "B03", ZoneOf(indexField, item => item is string || item is DateTime), indexField.DBFieldName, indexField.Guid) } });
             }
         }
     }

@@ -40,23 +40,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        CustomAnchor,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        DefinedAnchor,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         EmailListItem,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        LowerLeft,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        LowerRight,
         
         /// <remarks/>
         [EnumMemberAttribute()]
@@ -77,34 +61,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Target,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        UpperLeft,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        UpperRight,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorTopLeft,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorTopRight,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorBottomLeft,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorBottomRight,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorCustom,
     }
 
     
@@ -141,19 +97,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        Info,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        SearchDialog,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         StandardSearch,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        StoreDialog,
     }
     
     /// <remarks/>
@@ -270,10 +214,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        Clipboard,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         DwtrainDotNet,
         
         /// <remarks/>
@@ -299,14 +239,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         NativePlusWindowsOcr,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        None,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        NotSet,
         
         /// <remarks/>
         [EnumMemberAttribute()]
@@ -371,18 +303,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         ClearType,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        CleartypeSmoothing,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        StandardSmoothing,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        UnDefined,
     }
     
     /// <remarks/>
@@ -437,10 +357,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         [EnumMemberAttribute()]
         [System.Xml.Serialization.XmlEnumAttribute("Empty  Field")]
         EmptyField,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        ValueTargetEmptyErrMsg,
     }
     
     /// <remarks/>
@@ -461,14 +377,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         Error,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Information,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        OK,
     }
     
     /// <remarks/>
@@ -505,14 +413,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        Anchor1,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        AnchorDef,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         Configuration,
         
         /// <remarks/>
@@ -525,27 +425,11 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        FIELD,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Label1,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         Recognition,
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        RecognitionField,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         Transformation,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        ZoneDef,
         
         /// <remarks/>
         [EnumMemberAttribute()]
@@ -589,19 +473,7 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         
         /// <remarks/>
         [EnumMemberAttribute()]
-        BARCODE,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
         Barcode,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        BarcodeRecognition,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        CharacterRecognition,
         
         /// <remarks/>
         [EnumMemberAttribute()]
@@ -610,18 +482,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         None,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        OCRControl,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        RalviVik,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        ZonalOCR,
     }
 
     
@@ -649,14 +509,6 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         ExcludeBody = 4294967295,
-        
-        /// <remarks>All content: no exclusion flag set.</remarks>
-        [EnumMemberAttribute()]
-        Default = 0,
-        
-        /// <remarks>The configuration without its samples.</remarks>
-        [EnumMemberAttribute()]
-        Basic = 7,
     }
     
     /// <remarks/>
@@ -725,37 +577,5 @@ namespace RalviVik.WAFServices.DataContracts.SmartConnect {
         /// <remarks/>
         [EnumMemberAttribute()]
         InfixSearch,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Contains,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        EndsWith,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        Exact,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        FullText,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        NoWildCard,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        StartWith,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        WithEnd,
-        
-        /// <remarks/>
-        [EnumMemberAttribute()]
-        WithStart,
     }
 }

@@ -43,7 +43,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
                 // Each request gets a fresh rectangle container, so results from an earlier
                 // exchange never carry over.
                 anchorRequest.Rectangles = new ExchangeRectanglesType();
-                if (anchorDef.RecognitionTechnology == RecognitionTechnology.RalviVik)
+                if (anchorDef.RecognitionTechnology == RecognitionTechnology.Native)
                 {
                     detectedRectangles = ContentGrabber.DetectAnchorNatively(txtShot, anchorDef, messages).ToObservableCollection<DWRectangle>();
                 }

@@ -38,7 +38,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Common
             foreach (var region in regions)
             {
                 var zoneDef = (region.ZoneDef as SourceZoneDef) ?? defaultZoneDef ?? new ItemZoneDef { Guid = System.Guid.NewGuid() };
-                if (zoneDef.RecognitionTechnology == RecognitionTechnology.Native || zoneDef.RecognitionTechnology == RecognitionTechnology.RalviVik)
+                if (zoneDef.RecognitionTechnology == RecognitionTechnology.Native)
                 {
                     region.Zone.Text = txtShot.GetContentOfTextshotZone(region.Zone.BoundingBox);
                 }

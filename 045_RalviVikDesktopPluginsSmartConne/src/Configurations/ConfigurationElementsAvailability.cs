@@ -59,7 +59,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
             // General and standard searches get no check and produce no messages.
             switch (header.Target.DialogType)
             {
-                case DWDialogTypes.Info:
+                case DWDialogTypes.InfoDialog:
                     InfoDialog infoDialogResult = comRalviVik.GetInfoDialog(header);                    
                     this.CheckDialogElementsAvailability(infoDialogResult.Fields);
                     break;
@@ -101,7 +101,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
                         {
                             ElementName = field.DBFieldName,
                             ObjectIdentifier = field.Guid.ToString(),
-                            ObjectKind = ObjectKind.FIELD,
+                            ObjectKind = ObjectKind.Field,
                             Severity = MessageSeverityType.Error,
                             Text = ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection(
                                 "FieldIsNotAvailableOnTheServer", new string[] { field.DBFieldName, header.Target.DialogName })

@@ -245,14 +245,14 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
 
         /// <summary>
         /// Precedence: the configuration's own engine, then the legacy runtime setting, then
-        /// Automatic. NotSet is never returned.
+        /// Automatic. Undefined is never returned.
         /// </summary>
         private static ExtractionEngine DetermineExtractionEngine(SmartConnectConfiguration scConfig)
         {
-            ExtractionEngine extractionEngine = ExtractionEngine.NotSet;
-            if (scConfig.Header.DefaultExtractionEngine == ExtractionEngine.NotSet)
+            ExtractionEngine extractionEngine = ExtractionEngine.Undefined;
+            if (scConfig.Header.DefaultExtractionEngine == ExtractionEngine.Undefined)
             {
-                if (ApplicationHolder.SettingsRepository.Settings.LegacyRuntimeEngine != ExtractionEngine.NotSet)
+                if (ApplicationHolder.SettingsRepository.Settings.LegacyRuntimeEngine != ExtractionEngine.Undefined)
                 {
                     extractionEngine = ApplicationHolder.SettingsRepository.Settings.LegacyRuntimeEngine;
                     logger.Debug(string.Format("Encountered configuration without configured DefaultExtractionEngine. Using '{0}' from former runtime version.", extractionEngine.ToString()));
@@ -286,7 +286,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                         {
                             ObjectIdentifier = item.ZoneDef.Guid.ToString(),
                             ObjectKind = ObjectKind.Zone,
-                            Severity = MessageSeverityType.Information,
+                            Severity = MessageSeverityType.Info,
                             Text = ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection("DetectedZoneContent", item.Text)
                         });
                     logger.Info(ApplicationHolder.LocalizationFacade.GetFormattedTranslationForLogger("DetectedZoneContent", item.Text));
@@ -299,7 +299,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                 {
                     ObjectIdentifier = item.Key.ToString(),
                     ObjectKind = ObjectKind.Anchor,
-                    Severity = MessageSeverityType.Information,
+                    Severity = MessageSeverityType.Info,
                     Text = ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection("DetectedAnchorCoordinats", item.Value.X, item.Value.Y)
                 });
 

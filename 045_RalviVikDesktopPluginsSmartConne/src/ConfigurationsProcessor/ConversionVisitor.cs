@@ -54,7 +54,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
             messages.Add( new ExecutionMessageType
             {
                 ObjectIdentifier = this.field.Guid.ToString(),
-                ObjectKind = ObjectKind.RecognitionField,
+                ObjectKind = ObjectKind.Field,
                 Severity = MessageSeverityType.Error,
                 Text = ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection(formatId, value )
             } );
@@ -193,7 +193,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                 messages.Add(new ExecutionMessageType
                 {
                     ObjectIdentifier = this.field.Guid.ToString(),
-                    ObjectKind = ObjectKind.RecognitionField,
+                    ObjectKind = ObjectKind.Field,
                     Severity = MessageSeverityType.Error,
                     Text =
                         ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection("CannotConvertContentToDateValue", input, e.Message)
@@ -255,7 +255,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                 messages.Add(new ExecutionMessageType
                 {
                     ObjectIdentifier = this.field.Guid.ToString(),
-                    ObjectKind = ObjectKind.RecognitionField,
+                    ObjectKind = ObjectKind.Field,
                     Severity = MessageSeverityType.Error,
                     Text =
                         ApplicationHolder.LocalizationFacade.GetFormattedTranslationCollection("CannotConvertContentToNumericValue", input, e.Message)

@@ -88,7 +88,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                     }
                     catch (Exception ex)
                     {
-                        this.messages.Add(new ExecutionMessageType { Severity = MessageSeverityType.Error, ObjectIdentifier = field.DBFieldName, ObjectKind = ObjectKind.RecognitionField, Text = new ObservableCollection<string> { ex.ToString() } });
+                        this.messages.Add(new ExecutionMessageType { Severity = MessageSeverityType.Error, ObjectIdentifier = field.DBFieldName, ObjectKind = ObjectKind.Field, Text = new ObservableCollection<string> { ex.ToString() } });
                         logger.Error("Exception when rinning FillFieldData", ex);
                     }
                 }
@@ -204,7 +204,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                     logMessage = ApplicationHolder.LocalizationFacade.GetFormattedTranslationForLogger("FieldCanNotBeEmptyToOwnerUser", field.DBFieldName, this.header.Name);
                 }
 
-                this.messages.Add(new ExecutionMessageType { ElementName = "--", ObjectIdentifier = field.Guid.ToString(), ObjectKind = ObjectKind.RecognitionField, Severity = MessageSeverityType.Error, Reason = MessageReason.ValueTargetEmptyErrMsg, Text = errorMessage });
+                this.messages.Add(new ExecutionMessageType { ElementName = "--", ObjectIdentifier = field.Guid.ToString(), ObjectKind = ObjectKind.Field, Severity = MessageSeverityType.Error, Reason = MessageReason.EmptyField, Text = errorMessage });
                 logger.Error(logMessage);
             }
         }

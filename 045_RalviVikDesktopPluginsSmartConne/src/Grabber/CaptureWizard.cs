@@ -98,7 +98,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 					return;
 
 				// Clipboard extraction needs no text shot, so only the image is captured.
-				var includeTextshot = engine.Value != ExtractionEngine.Clipboard;
+				var includeTextshot = engine.Value != ExtractionEngine.ClipboardOnly;
 				var screenshot = FixedWindowCapturer.MakeScreenshot(clickedWindowHandle, engine.Value, includeTextshot, scrapeOptions);
 
 				var captureDialog = new CaptureWindowConfirmationDialog(screenshot);

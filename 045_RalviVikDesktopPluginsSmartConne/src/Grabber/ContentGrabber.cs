@@ -48,7 +48,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
             foreach (var pair in zones)
             {
                 DWRectangle rect = pair.Value.BoundingBox;
-                if (pair.Key.AnchorType == AnchorType.CustomAnchor)
+                if (pair.Key.AnchorType == AnchorType.Custom)
                 {
                     Point? anchor = FindCustomAnchor(anchorDefs.FirstOrDefault(a => a.Guid == pair.Key.AnchorDefGuid));
                     if (anchor == null)
@@ -59,7 +59,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                     rect = new DWRectangle { Left = anchor.Value.X + rect.Left, Top = anchor.Value.Y + rect.Top, Width = rect.Width, Height = rect.Height };
                 }
 
-                if (pair.Key.RecognitionTechnology == RecognitionTechnology.Native || pair.Key.RecognitionTechnology == RecognitionTechnology.RalviVik)
+                if (pair.Key.RecognitionTechnology == RecognitionTechnology.Native)
                 {
                     results.Add(new ContentGrabberResult { ZoneDef = pair.Key, BoundingBox = rect, Text = TextshotHolder.Shot.GetContentOfTextshotZone(rect) });
                 }
@@ -94,7 +94,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
             {
                 return position;
             }
-            var rectangles = anchorDef.RecognitionTechnology == RecognitionTechnology.Native || anchorDef.RecognitionTechnology == RecognitionTechnology.RalviVik
+            var rectangles = anchorDef.RecognitionTechnology == RecognitionTechnology.Native
                 ? DetectAnchorNatively(TextshotHolder.Shot, anchorDef, ExecutionMessages)
                 : DetectAnchorByOCR(ScreenshotHolder.Shot, anchorDef, ocrFacade, ExecutionMessages);
             var found = rectangles.Skip((int)anchorDef.OccurrenceIndex).FirstOrDefault();

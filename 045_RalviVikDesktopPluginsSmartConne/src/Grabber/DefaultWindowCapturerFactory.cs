@@ -12,7 +12,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber {
         public IWindowCapturer CreateCapturerForClipboard()
         {
             // Engine is preset, so the wizard skips assessment and captures without a text shot.
-            return new CaptureWizard(ExtractionEngine.Clipboard, null);
+            return new CaptureWizard(ExtractionEngine.ClipboardOnly, null);
         }
     }
 }

@@ -268,15 +268,15 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 			// What antialiasing type is defined?
 			UserAPI.SystemParametersInfo((uint)UserAPI.SPI.SPI_GETFONTSMOOTHINGTYPE, 0, ref param, 0);
 			// Any type other than the two ClearType or standard values keeps UnDefined.
-			sample.FontSmoothing.FontSmoothingType = FontSmoothingType.UnDefined;
+			sample.FontSmoothing.FontSmoothingType = FontSmoothingType.Unknown;
 			switch ((uint)param)
 			{
 				case (uint)UserAPI.FE_FONTSMOOTHINGCLEARTYPE:
-					sample.FontSmoothing.FontSmoothingType = FontSmoothingType.CleartypeSmoothing;
+					sample.FontSmoothing.FontSmoothingType = FontSmoothingType.ClearType;
 					break;
 
 				case (uint)UserAPI.FE_FONTSMOOTHINGSTANDARD:
-					sample.FontSmoothing.FontSmoothingType = FontSmoothingType.StandardSmoothing;
+					sample.FontSmoothing.FontSmoothingType = FontSmoothingType.Standard;
 					break;
 			}
 

@@ -120,7 +120,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Views
                 Summary = new MessageItem
                 {
                     Message = title,
-                    Severity = MessageSeverityType.Information
+                    Severity = MessageSeverityType.Info
                 }
             };
         }
@@ -233,7 +233,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Views
 
         public static MessageModel InfoDetailedMessageTemplate(string title, IEnumerable<ExecutionMessageType> messages, SmartConnectConfiguration scConfig)
         {
-            return DetailedMessageTemplate(MessageSeverityType.Information, title, messages, scConfig);
+            return DetailedMessageTemplate(MessageSeverityType.Info, title, messages, scConfig);
         }
 
         public static MessageModel LoginErrorMessageTemplate(string details)
@@ -587,7 +587,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Views
                     {
                         return Colors.Orange;
                     }
-                case MessageSeverityType.Information:
+                case MessageSeverityType.Info:
                     {
                         return Colors.Green;
                     }

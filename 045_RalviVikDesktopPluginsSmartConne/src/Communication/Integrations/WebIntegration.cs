@@ -173,19 +173,19 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Communication.Integrations
                 {
                     switch (wvs)
                     {
-                        case WildCardSearch.Exact:
+                        case WildCardSearch.ExtactSearch:
                             AddToQuery(queryBuilder, " [{0}]=\"{1}\" ", fieldValueKeyPair.Key, Convert(ov[0]));
                             break;
 
-                        case WildCardSearch.StartWith:
+                        case WildCardSearch.PrefixSearch:
                             AddToQuery(queryBuilder, " [{0}] LIKE \"{1}*\" ", fieldValueKeyPair.Key, Convert(ov[0]));
                             break;
 
-                        case WildCardSearch.EndsWith:
+                        case WildCardSearch.SuffixSearch:
                             AddToQuery(queryBuilder, " [{0}] LIKE \"*{1}\" ", fieldValueKeyPair.Key, Convert(ov[0]));
                             break;
 
-                        case WildCardSearch.Contains:
+                        case WildCardSearch.InfixSearch:
                             AddToQuery(queryBuilder, " [{0}] LIKE \"*{1}*\" ", fieldValueKeyPair.Key, Convert(ov[0]));
                             break;
                     }
