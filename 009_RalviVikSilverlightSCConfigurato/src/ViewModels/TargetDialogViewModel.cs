@@ -350,7 +350,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// An Index connection targets store and info dialogs. Every other type, and the case with
+        /// A SmartIndexEnhancement connection targets store and info dialogs. Every other type, and the case with
         /// no configuration, loads search dialogs. The running-load flag is cleared here, so
         /// ReloadData may request the headers again.
         /// </summary>
@@ -359,7 +359,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             var dialogTypesToLoad = DialogTypes.SearchDialogs;
 
             if (this.Model.CurrentConfiguration != null
-                    && this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Index)
+                    && this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
             {
                 dialogTypesToLoad = DialogTypes.StoreDialogs | DialogTypes.InfoDialogs;
             }
@@ -672,9 +672,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 {
                     switch (this.Model.CurrentConfiguration.Header.SmartConnectType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAvailableDWDialogsSearch");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAvailableDWDialogsIndex");
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -696,9 +696,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
                     switch (smType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSelectInfoSearch");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSelectInfoIndex", assignText);
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -717,9 +717,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 {
                     switch (this.Model.CurrentConfiguration.Header.SmartConnectType)
                     {
-                        case SmartConnectType.Search:
+                        case SmartConnectType.SmartSearch:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtOpenRalviVikSearchDialog");
-                        case SmartConnectType.Index:
+                        case SmartConnectType.SmartIndexEnhancement:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtStoreChangesImmediately");
                         case SmartConnectType.Var:
                             return string.Empty;
@@ -748,7 +748,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             get
             {
                 if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Search)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     return new Uri("/RalviVik.Silverlight.SCConfigurator;component/Icons/file_cabinet_search_blue.png", UriKind.RelativeOrAbsolute);
                 }
@@ -760,14 +760,14 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// The task icon shows only for Index connections. Otherwise it is fully transparent.
+        /// The task icon shows only for SmartIndexEnhancement connections. Otherwise it is fully transparent.
         /// </summary>
         public double TaskIconOpacity
         {
             get
             {
                 if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Index)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartIndexEnhancement)
                 {
                     return 1.0;
                 }
@@ -816,9 +816,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     DWDialogTypes selectedDialogType = this.Model.CurrentConfiguration.Header.Target.DialogType;
                     switch (selectedDialogType)
                     {
-                        case DWDialogTypes.SearchDialog:
+                        case DWDialogTypes.Search:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedSearchDialog");
-                        case DWDialogTypes.StoreDialog:
+                        case DWDialogTypes.Store:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedStoreDialog");
                         case DWDialogTypes.InfoDialog:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtAssignedInfoDialog");
@@ -840,9 +840,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     DWDialogTypes selectedDialogType = this.Model.CurrentConfiguration.Header.Target.DialogType;
                     switch (selectedDialogType)
                     {
-                        case DWDialogTypes.SearchDialog:
+                        case DWDialogTypes.Search:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtSearchDialogLbl");
-                        case DWDialogTypes.StoreDialog:
+                        case DWDialogTypes.Store:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtStoreDialogLbl");
                         case DWDialogTypes.InfoDialog:
                             return App.Instance.SCC.LanguageHandler.GetLocalizedString("Configurator_TargetDialogPage_txtInfoDialogLbl");
@@ -977,7 +977,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 if (this.Model.CurrentConfiguration != null &&
                     !this.Model.CurrentConfiguration.Header.Target.DialogName.Equals(string.Empty))
                 {
-                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.StoreDialog)
+                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.Store)
                     {
                         this.Model.ProcessConfigAfterExecutionStep = false;
                     }
@@ -1002,7 +1002,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 if (this.Model.CurrentConfiguration != null &&
                     !this.Model.CurrentConfiguration.Header.Target.DialogName.Equals(string.Empty))
                 {
-                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.StoreDialog)
+                    if (this.Model.CurrentConfiguration.Header.Target.DialogType == DWDialogTypes.Store)
                     {
                         return false;
                     }
@@ -1013,14 +1013,14 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         }
 
         /// <summary>
-        /// The after-execute option is hidden for Search connections.
+        /// The after-execute option is hidden for SmartSearch connections.
         /// </summary>
         public  Visibility AfterExecuteResultVisibility
         {
             get
              {
                  if (this.Model.CurrentConfiguration != null &&
-                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.Search)
+                    this.Model.CurrentConfiguration.Header.SmartConnectType == SmartConnectType.SmartSearch)
                 {
                     return Visibility.Collapsed;
                 }
