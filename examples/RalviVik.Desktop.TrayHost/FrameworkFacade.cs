@@ -1,24 +1,43 @@
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Interop;
 using RalviVik.Desktop.Plugins.Base;
 
 namespace RalviVik.Desktop.TrayHost
 {
     /// <summary>
-    /// The host's framework facade for its view plug-ins. This console host has no main window: messages and the
-    /// overlay are printed, a question takes its default answer, and a dialog is shown on its own.
+    /// The host's framework facade for its view plug-ins: its main window is the one showing the view; messages and
+    /// the overlay are printed, a question takes its default answer, and a dialog is shown on its own.
     /// </summary>
     public class FrameworkFacade : IFrameworkFacade
     {
+        private Window window;
+
         public IntPtr WindowHandle
         {
-            get { return IntPtr.Zero; }
+            get { return window == null ? IntPtr.Zero : new WindowInteropHelper(window).Handle; }
         }
 
         public Window DesktopMainWindow
         {
-            get { return null; }
+            get { return window; }
+        }
+
+        /// <summary>
+        /// Shows the view plug-in's view in a window, the main window while it is open; closing it unloads the view.
+        /// </summary>
+        internal void ShowInWindow(BaseViewPlugin plugin, Control view)
+        {
+            var shown = window = new Window { Title = plugin.Label, Content = view };
+            shown.Closed += (s, e) =>
+            {
+                plugin.Unload();
+                if (window == shown)
+                    window = null;
+            };
+            shown.Show();
         }
 
         public void Show(MessageBoxImage icon, string message, string title)

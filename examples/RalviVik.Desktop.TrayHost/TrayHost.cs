@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -43,6 +44,10 @@ namespace RalviVik.Desktop.TrayHost
         public void Start(IEnumerable<Assembly> plugins, Uri baseUrl)
         {
             var types = plugins.SelectMany(LoadableTypes).ToList();
+            // As the desktop does: the desktop service's services manager names the addresses of the services there.
+            var servicesManagerUrl = ConfigurationManager.AppSettings["ServicesManagerUrl"];
+            if (servicesManagerUrl != null)
+                DesktopServiceConnection.ServicesManager = Services.ClientFactory.CreateManagerClient(servicesManagerUrl);
 
             if (types.Contains(typeof(ApplicationHolder)))
             {
@@ -159,8 +164,8 @@ namespace RalviVik.Desktop.TrayHost
         }
 
         /// <summary>
-        /// This host has no main window: on the UI thread it closes the view shown before, then reads the view
-        /// asked for and prints what it shows.
+        /// On the UI thread: closes the window of the view shown before, reads the view asked for, prints what it shows
+        /// and puts it in the facade's window. A fault while the view is built is reported and the host goes on.
         /// </summary>
         public void Show(string viewName)
         {
@@ -172,17 +177,26 @@ namespace RalviVik.Desktop.TrayHost
             }
             Dispatcher.Invoke(new Action(() =>
             {
-                if (shownView != null)
-                    shownView.Unload();
-                shownView = viewPlugins[viewName];
-                Console.WriteLine("view " + shownView.Label + " shows " + shownView.View);
+                try
+                {
+                    var facade = (FrameworkFacade)frameworkFacade;
+                    facade.DesktopMainWindow?.Close();
+                    shownView = viewPlugins[viewName];
+                    var view = shownView.View;
+                    Console.WriteLine("view " + shownView.Label + " shows " + view);
+                    facade.ShowInWindow(shownView, view);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine("view " + viewName + " cannot be shown: " + ex);
+                }
             }));
         }
 
         public void Stop()
         {
             if (shownView != null)
-                Dispatcher.Invoke(new Action(() => shownView.Unload()));
+                Dispatcher.Invoke(new Action(() => ((FrameworkFacade)frameworkFacade).DesktopMainWindow?.Close()));
             foreach (var plugin in servicePlugins)
                 plugin.Stop();
             foreach (var host in serviceHosts)
@@ -236,22 +250,29 @@ namespace RalviVik.Desktop.TrayHost
         }
 
         /// <summary>
-        /// The UI thread: runs the delegates handed to it one after another on its own thread.
+        /// The UI thread: where WPF loads it runs WPF's dispatcher, which runs the delegates handed to it; elsewhere
+        /// it runs them one after another from its own queue.
         /// </summary>
         private class QueueDispatcher : IDispatcher
         {
+            private static readonly bool wpfLoads = Type.GetType("System.Windows.Window, PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null;
             private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
             private readonly Thread thread;
+            private readonly System.Windows.Threading.Dispatcher wpf;
 
             public QueueDispatcher()
             {
-                thread = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+                thread = new Thread(() => { if (wpfLoads) System.Windows.Threading.Dispatcher.Run(); else foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
+                while (wpfLoads && (wpf = System.Windows.Threading.Dispatcher.FromThread(thread)) == null)
+                    Thread.Sleep(10);
             }
 
             public object Invoke(Delegate method, params object[] args)
             {
+                if (wpf != null)
+                    return wpf.Invoke(method, args);
                 if (Thread.CurrentThread == thread)
                     return method.DynamicInvoke(args);
                 object result = null;
@@ -273,6 +294,8 @@ namespace RalviVik.Desktop.TrayHost
 
             public object BeginInvoke(Delegate method, params object[] args)
             {
+                if (wpf != null)
+                    return wpf.BeginInvoke(method, args);
                 queue.Add(() => method.DynamicInvoke(args));
                 return null;
             }

@@ -60,6 +60,42 @@ namespace RalviVik.Tests.DesktopClients
             Assert.Equal(((int)ErrorMode.SilverlightMode).ToString(), service.Headers[HttpHeaders.DwErrorMode]);
         }
 
+        /// <summary>Starts the host in a domain whose settings are given, and names the config service that "Configure
+        /// SmartConnect" gets from the desktop service connection.</summary>
+        public class ConfiguratorRun : MarshalByRefObject
+        {
+            public string Run(string url)
+            {
+                new RalviVik.Desktop.TrayHost.TrayHost().Start(new System.Reflection.Assembly[0], new Uri(url));
+                return ((System.ServiceModel.IClientChannel)DesktopServiceConnection.Instance.GetConfigService()).RemoteAddress.Uri.ToString();
+            }
+        }
+
+        /// <summary>J10 "Configure SmartConnect" (026's PluginMainVM, 045's WAFUrlBuilder): the host joins the desktop service
+        /// connection to the services manager its settings name, which gives the desktop service's config service. The
+        /// settings page's address is asked of that service; Mono's WCF client refuses the call (its target system is a
+        /// data contract) before it is sent, so that step is followed through the code.</summary>
+        [Fact]
+        public void ConfigureSmartConnect_GetsTheDesktopServiceConfigServiceFromTheHostsServicesManager()
+        {
+            string baseUrl = ProgramRunner.FreeUrl("RalviVik/");
+            // The stand-in stays open until the test run ends: closing a listener can crash Mono's WCF.
+            new RalviVik.Jobs.DesktopService().Open(baseUrl);
+            string config = Path.Combine(Path.GetTempPath(), "configurator-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"ServicesManagerUrl\" value=\"" + baseUrl + "ServicesManager\" /></appSettings></configuration>");
+            var domain = AppDomain.CreateDomain("configurator", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                var run = (ConfiguratorRun)domain.CreateInstanceAndUnwrap(typeof(ConfiguratorRun).Assembly.FullName, typeof(ConfiguratorRun).FullName);
+                Assert.Equal(baseUrl + "ConfigService", run.Run(ProgramRunner.FreeUrl("")));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
         /// <summary>The reply fits no operation's return type under every runtime; what is checked is that the call arrived.</summary>
         private static void Reach(Action call)
         {
