@@ -24,7 +24,7 @@ namespace RalviVik.Desktop
         /// The web client address of a settings page for a Windows user and one of the user's target systems.
         /// </summary>
         [OperationContract]
-        [WebInvoke(BodyStyle = WebMessageBodyStyle.WrappedRequest)]
+        [WebInvoke(UriTemplate = "GetWebClientSettingsUrl?securityId={securityId}&settingsPlugin={settingsPlugin}")]
         string GetWebClientSettingsUrl(string securityId, TargetSystemId targetSystemId, SettingsPlugin settingsPlugin);
     }
 }

@@ -60,39 +60,54 @@ namespace RalviVik.Tests.DesktopClients
             Assert.Equal(((int)ErrorMode.SilverlightMode).ToString(), service.Headers[HttpHeaders.DwErrorMode]);
         }
 
-        /// <summary>Starts the host in a domain whose settings are given, and names the config service that "Configure
-        /// SmartConnect" gets from the desktop service connection.</summary>
+        /// <summary>Starts the host in a domain whose settings are given, and asks the config service that "Configure
+        /// SmartConnect" gets from the desktop service connection for the settings page, as 026 and 045 ask it.</summary>
         public class ConfiguratorRun : MarshalByRefObject
         {
             public string Run(string url)
             {
                 new RalviVik.Desktop.TrayHost.TrayHost().Start(new System.Reflection.Assembly[0], new Uri(url));
-                return ((System.ServiceModel.IClientChannel)DesktopServiceConnection.Instance.GetConfigService()).RemoteAddress.Uri.ToString();
+                var updater = RalviVik.Desktop.Configuration.UserConfig.Updater;
+                return DesktopServiceConnection.Instance.GetConfigService().GetWebClientSettingsUrl(updater.CurrentUserConfig.User.SecurityIdentifier, updater.CurrentTargetSystem.TargetSystemId, SettingsPlugin.Configure);
             }
         }
 
         /// <summary>J10 "Configure SmartConnect" (026's PluginMainVM, 045's WAFUrlBuilder): the host joins the desktop service
-        /// connection to the services manager its settings name, which gives the desktop service's config service. The
-        /// settings page's address is asked of that service; Mono's WCF client refuses the call (its target system is a
-        /// data contract) before it is sent, so that step is followed through the code.</summary>
+        /// connection to the services manager its settings name, whose config service gives the settings page of the
+        /// user's current target system.</summary>
         [Fact]
-        public void ConfigureSmartConnect_GetsTheDesktopServiceConfigServiceFromTheHostsServicesManager()
+        public void ConfigureSmartConnect_GetsTheSettingsPageOfTheCurrentTargetSystem()
         {
             string baseUrl = ProgramRunner.FreeUrl("RalviVik/");
             // The stand-in stays open until the test run ends: closing a listener can crash Mono's WCF.
             new RalviVik.Jobs.DesktopService().Open(baseUrl);
-            string config = Path.Combine(Path.GetTempPath(), "configurator-" + Guid.NewGuid().ToString("N") + ".config");
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"ServicesManagerUrl\" value=\"" + baseUrl + "ServicesManager\" /></appSettings></configuration>");
+            string users = Path.Combine(Path.GetTempPath(), "configurator-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(users);
+            // The file of the user this process runs as; the user holds a SID, as on Windows (Mono gives none).
+            new RalviVik.Desktop.Configuration.UserConfig
+            {
+                User = new WindowsUserInfo("S-1-5-21-7-1001", WindowsUserInfo.Current.UserName),
+                CurrentTargetSystemId = 2,
+                TargetSystems =
+                {
+                    new RalviVik.Desktop.Configuration.TargetSystem { Id = 1, TargetSystemId = new TargetSystemId { ServerUrl = "http://other.example", Organization = "Other" } },
+                    new RalviVik.Desktop.Configuration.TargetSystem { Id = 2, TargetSystemId = new TargetSystemId { ServerUrl = "http://dw.example/", Organization = "Org A" } },
+                },
+            }.Save(Path.Combine(users, WindowsUserInfo.Current.SecurityIdentifier + ".xml"));
+            string config = users + ".config";
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"ServicesManagerUrl\" value=\"" + baseUrl + "ServicesManager\" />"
+                + "<add key=\"RalviVik.Desktop.UserConfigDirectory\" value=\"" + users + "\" /></appSettings></configuration>");
             var domain = AppDomain.CreateDomain("configurator", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {
                 var run = (ConfiguratorRun)domain.CreateInstanceAndUnwrap(typeof(ConfiguratorRun).Assembly.FullName, typeof(ConfiguratorRun).FullName);
-                Assert.Equal(baseUrl + "ConfigService", run.Run(ProgramRunner.FreeUrl("")));
+                Assert.Equal("http://dw.example/WebClient/Org%20A/Settings?p=Configure", run.Run(ProgramRunner.FreeUrl("")));
             }
             finally
             {
                 AppDomain.Unload(domain);
                 File.Delete(config);
+                Directory.Delete(users, true);
             }
         }
 
