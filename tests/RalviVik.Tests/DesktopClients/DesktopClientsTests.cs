@@ -181,6 +181,13 @@ namespace RalviVik.Tests.DesktopClients
             }
         }
 
+        /// <summary>J15: a printer fault of 019 carries its text from 019's own resources, the printer and the fault formatted in.</summary>
+        [Fact]
+        public void PrinterFaultCarriesItsText()
+        {
+            Assert.Equal("General exception (Office): Out of paper", new RalviVik.Printing.Exceptions.GeneralException("Office", "Out of paper").Message);
+        }
+
         [XmlRoot("Capabilities")]
         public class Capabilities : IRelations
         {
