@@ -61,6 +61,12 @@ namespace RalviVik.Printer.Configurator.Resources {
             }
         }
         
+        public static string RalviVik_Silverlight_Controls_Login_LabelLogin {
+            get {
+                return ResourceManager.GetString("RalviVik_Silverlight_Controls_Login_LabelLogin", resourceCulture);
+            }
+        }
+        
         public static string DWIC_Confirm_AssignSampleDoc_secMsg {
             get {
                 return ResourceManager.GetString("DWIC_Confirm_AssignSampleDoc_secMsg", resourceCulture);
