@@ -1388,9 +1388,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 				case System.Collections.Specialized.NotifyCollectionChangedAction.Move:
 					break;
 				// After a reset, for example a page change, the current graph view is looked up
-				// again from the current graph VM.
+				// again from the current graph VM, once the containers have been generated anew.
 				case System.Collections.Specialized.NotifyCollectionChangedAction.Reset:
-					SetCurrentGraphView();
+					Dispatcher.BeginInvoke(DispatcherPriority.Loaded, new Action(SetCurrentGraphView));
 					break;
 			}
 		}
@@ -1444,7 +1444,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 		/// <param name="e"></param>
 		private void dataPagerPart_PageIndexChanged(object sender, PageIndexChangedEventArgs e)
 		{
-			SetCurrentGraphView();
+			Dispatcher.BeginInvoke(DispatcherPriority.Loaded, new Action(SetCurrentGraphView));
 		}
 
 		#region EventHandlers

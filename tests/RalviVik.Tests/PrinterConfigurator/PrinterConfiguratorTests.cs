@@ -79,9 +79,11 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.False(config.SeparateProcess.Enabled);
             Assert.Equal(config.BusinessProcess.Id, select.SelectedProcess.Id);
 
-            // A field of the chosen store dialog, as GeneralVM puts it into the recognition target; without one every load
-            // rebuilds the target from the index step and counts as a change.
+            // A field of the chosen store dialog, as GeneralVM puts it into the recognition target, and its file cabinet's name,
+            // which DialogChanger gives the store target and the header; without them every load rebuilds the target from the
+            // index step or names the store target, and counts as a change.
             business.RecognizeActConfig.Header.Target.Fields.Add(RecognitionFieldFactory.Create());
+            config.Header.StoreTargetName = business.StoreActConfig.Target.Item.FileCabinetName = "Archive";
             var client = fixture.NewClient();
             var session = Await<LoginCompletedEventArgs>(h => client.LoginCompleted += h, () => client.LoginAsync("admin", "secret", "Org")).Result;
             Await<System.ComponentModel.AsyncCompletedEventArgs>(h => client.SavePrinterConfigurationCompleted += h, () => client.SavePrinterConfigurationAsync(session, config, SaveFlags.New));
@@ -90,6 +92,22 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Equal("Invoices", loaded.Header.Name);
             Assert.False(AdaptToMode(new Mode("Printer"), loaded));
             Assert.Single(new ProcessDefAccessor(loaded.SeparateProcess).RecognizeActConfig.Body.FaceLayouts);
+        }
+
+        // J26: a new configuration, made and adapted to its mode as GetNewConfigM has it made, holds the store target whose
+        // file cabinet and dialog GeneralVM reads when the General page opens.
+        [Fact]
+        public void ANewConfigurationHasTheStoreTargetTheGeneralPageReads()
+        {
+            new FactoryInitializer();
+            var config = PrinterConfigurationFactory.Create();
+            config.Header.SourceType = DocumentSourceType.Printer;
+            AdaptToMode(new Mode("Printer"), config);
+
+            var target = new ProcessDefAccessor(config.BusinessProcess).StoreActConfig.Target.Item;
+            Assert.IsType<FileCabinetTarget>(target);
+            Assert.Equal(Guid.Empty, target.FileCabinetGuid);
+            Assert.Equal(Guid.Empty, target.DialogGuid);
         }
 
         private static Connection Conn(ConnectionSource source)

@@ -6,7 +6,7 @@ using RalviVik.WAFServices.DataContracts.Common;
 namespace RalviVik.Printer.Configurator.Infrastructure.Impl
 {
     /// <summary>
-    /// New StoreActConfig objects get fresh identifiers and empty collections.
+    /// New StoreActConfig objects get fresh identifiers and a file cabinet target, which the General page reads.
     /// </summary>
     public class StoreActConfigImpl : StoreActConfigFactoryImpl
     {
@@ -14,6 +14,8 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Impl
         {
             var res = base.Create();
             res.Id = Guid.NewGuid();
+            res.Target = StoreActConfigTargetFactory.Create();
+            res.Target.Item = FileCabinetTargetFactory.Create();
             return res;
         }
     }
