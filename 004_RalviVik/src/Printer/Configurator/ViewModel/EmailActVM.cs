@@ -143,13 +143,13 @@ namespace RalviVik.Printer.Configurator.ViewModel
         }
 
         /// <summary>
-        /// Anything other than Yes, or no selection, leaves the texts unchanged. The selection is
+        /// Anything other than OK, or no selection, leaves the texts unchanged. The selection is
         /// reset afterwards so the next dialog opens clear.
         /// </summary>
         private void OnSelectFieldDialogClosed(MessageBoxResult messageBoxResult, SelectFieldDialogVM selectFieldDialogVM)
         {
             // check if the dialog was confirmed
-            if (messageBoxResult == MessageBoxResult.Yes)
+            if (messageBoxResult == MessageBoxResult.OK)
             {
                 // process selected content ('fields' tab)
                 if (selectFieldDialogVM.SelectedTabIndex == 0)

@@ -10,6 +10,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         {
             InitializeComponent();
             this.DataContext = vm;
+            vm.Closing += this.Close;
         }
     }
 }

@@ -31,6 +31,11 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         public RelayCommand<KeyEventArgs> KeyUp { get; set; }
         public ValueTargetVM TargetVM { get; internal set; }
         internal string RecognizedText { get; set; }
+
+        /// <summary>
+        /// Raised after the callback, so the window closes once the caller has applied the format.
+        /// </summary>
+        public event Action Closing;
     
         public FormatDialogVM(ValueTargetVM targetVM, SubstringEditorVM substringEditorVM, Action<MessageBoxResult, FormatDialogVM> callback)
         {
@@ -98,6 +103,10 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
             if (this.closeCallback != null)
             {
                 closeCallback(mBoxResult , this);
+            }
+            if (this.Closing != null)
+            {
+                this.Closing();
             }
         }
 

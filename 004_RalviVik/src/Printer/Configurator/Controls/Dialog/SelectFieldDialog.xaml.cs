@@ -12,6 +12,15 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         {
             InitializeComponent();
             this.DataContext = vm;
+            vm.Closing += this.Close;
+        }
+
+        /// <summary>
+        /// Only an XML item (not a group) is a selection of the XML tree, as XmlTargetVM has it.
+        /// </summary>
+        private void XmlItems_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            ((SelectFieldDialogVM)this.DataContext).XmlTargetVM.SelectedItem = e.NewValue as XmlItemVM;
         }
     }
 }

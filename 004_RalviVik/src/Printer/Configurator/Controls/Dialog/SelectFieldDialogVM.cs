@@ -27,6 +27,11 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         private ObservableCollection<ItemVM> xmlItems;
         private ObservableCollection<FieldVM> fieldItems;
 
+        /// <summary>
+        /// Raised after the callback, so the window closes once the caller has read the selection.
+        /// </summary>
+        public event Action Closing;
+
         public SelectFieldDialogVM(ObservableCollection<ItemVM> xmlItems,
                                     ObservableCollection<FieldVM> fieldItems,
                                     string target,
@@ -201,6 +206,10 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
             if (this.closeCallback != null)
             {
                 closeCallback(mBoxResult, this);
+            }
+            if (this.Closing != null)
+            {
+                this.Closing();
             }
         }
         

@@ -33,6 +33,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
     {
       this.InitializeComponent();
       this.DataContext = (object)vm;
+      vm.Closing += this.Close;
     }
 
     [System.Diagnostics.DebuggerNonUserCode]
