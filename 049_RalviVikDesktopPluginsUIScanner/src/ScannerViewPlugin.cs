@@ -16,6 +16,10 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner
 	[ViewPlugin(Id = "Scanner", Order = 1, IsApp = true)]
 	public class ScannerViewPlugin : BaseViewPlugin
 	{
+		// The page built last, which OnUnloaded de-initializes.
+		private ScanPreviewPageM pageModel;
+		private ScanPreviewPageVM pageViewModel;
+
         static ScannerViewPlugin()
         {
             BaseViewPlugin.logger = Logger.GetLogger(typeof(ScannerViewPlugin));
@@ -37,8 +41,9 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner
 				// returned.
 				EnsureCaptureServiceHost();
 
-				var model = new ScanPreviewPageM();
-				var view = new ScanPreviewPageV { DataContext = new ScanPreviewPageVM(model) { FrameworkFacade = FrameworkFacade } };
+				pageModel = new ScanPreviewPageM();
+				pageViewModel = new ScanPreviewPageVM(pageModel) { FrameworkFacade = FrameworkFacade };
+				var view = new ScanPreviewPageV { DataContext = pageViewModel };
 				return view;
 			}
 		}
@@ -80,6 +85,9 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner
 		protected override void OnUnloaded()
 		{
 			base.OnUnloaded();
+			// The closed page's models stop following the capture service and the scan templates.
+			pageModel.DeInitialize();
+			pageViewModel.ScanControlVM.DeInitialize();
 			// Drops the resolved capture service client, so the next access to MainViewSection
 			// resolves a new one.
 			CaptureServiceFacadeSingleton.Clear();

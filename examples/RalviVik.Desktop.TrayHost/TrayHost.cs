@@ -201,6 +201,7 @@ namespace RalviVik.Desktop.TrayHost
                 plugin.Stop();
             foreach (var host in serviceHosts)
                 host.Abort();
+            ((QueueDispatcher)Dispatcher).Shutdown();
         }
 
         private static T Attribute<T>(Type type) where T : Attribute
@@ -250,8 +251,8 @@ namespace RalviVik.Desktop.TrayHost
         }
 
         /// <summary>
-        /// The UI thread: where WPF loads it runs WPF's dispatcher, which runs the delegates handed to it; elsewhere
-        /// it runs them one after another from its own queue.
+        /// The UI thread, a foreground thread as the desktop's is, until Shutdown: where WPF loads it runs WPF's
+        /// dispatcher, which runs the delegates handed to it; elsewhere it runs them one after another from its own queue.
         /// </summary>
         private class QueueDispatcher : IDispatcher
         {
@@ -262,7 +263,7 @@ namespace RalviVik.Desktop.TrayHost
 
             public QueueDispatcher()
             {
-                thread = new Thread(() => { if (wpfLoads) System.Windows.Threading.Dispatcher.Run(); else foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+                thread = new Thread(() => { if (wpfLoads) System.Windows.Threading.Dispatcher.Run(); else foreach (var action in queue.GetConsumingEnumerable()) action(); });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 while (wpfLoads && (wpf = System.Windows.Threading.Dispatcher.FromThread(thread)) == null)
@@ -290,6 +291,15 @@ namespace RalviVik.Desktop.TrayHost
                 if (error != null)
                     System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
                 return result;
+            }
+
+            public void Shutdown()
+            {
+                if (wpf != null)
+                    wpf.InvokeShutdown();
+                else
+                    queue.CompleteAdding();
+                thread.Join();
             }
 
             public object BeginInvoke(Delegate method, params object[] args)

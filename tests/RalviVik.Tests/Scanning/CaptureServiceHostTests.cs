@@ -99,7 +99,7 @@ namespace RalviVik.Tests.Scanning
         }
 
         /// <summary>The README's start: the hidden TWAIN window needs a display, so Xvfb gives one.</summary>
-        private static Process StartHost(string arguments)
+        internal static Process StartHost(string arguments)
         {
             var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HostExe);
             var info = new ProcessStartInfo("xvfb-run", "-a mono \"" + exe + "\" " + arguments)
@@ -110,7 +110,7 @@ namespace RalviVik.Tests.Scanning
             return Process.Start(info);
         }
 
-        private static void WaitUntilUp(ICaptureServiceClient client, Process host)
+        internal static void WaitUntilUp(ICaptureServiceClient client, Process host)
         {
             var started = Stopwatch.StartNew();
             while (started.Elapsed < TimeSpan.FromSeconds(60))

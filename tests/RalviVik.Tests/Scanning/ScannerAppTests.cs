@@ -18,7 +18,12 @@ namespace RalviVik.Tests.Scanning
     using System.Threading.Tasks;
     using PdfSharp.Pdf.IO;
     using RalviVik.Desktop;
+    using RalviVik.Desktop.CaptureService.Client;
+    using RalviVik.Desktop.CaptureService.Contract;
+    using RalviVik.Desktop.CaptureService.Contract.Interfaces;
     using RalviVik.Desktop.Configuration;
+    using RalviVik.Desktop.Plugins.UI.Scanner;
+    using RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl;
     using RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl;
     using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
     using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
@@ -184,6 +189,58 @@ namespace RalviVik.Tests.Scanning
                 {
                     UserConfig.Updater = null;
                 }
+            }
+        }
+
+        /// <summary>
+        /// A Scanner page closed as the plug-in's unload closes it (its model de-initialized) leaves the capture service's
+        /// pages to the page opened after it: that page's scan through the capture client completes. 049's document
+        /// producer needs WPF, so the closed page's model is joined to its acquisition model as its constructor joins them,
+        /// and the new page is its acquisition model.
+        /// </summary>
+        [Fact]
+        public void AfterAPageIsClosed_TheNextPageScans()
+        {
+            var url = "http://127.0.0.1:" + ProgramRunner.FreePort() + "/CaptureService";
+            using (var host = CaptureServiceHostTests.StartHost(Process.GetCurrentProcess().Id + " " + url))
+            {
+                var client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ICaptureServiceClient>(url);
+                CaptureServiceHostTests.WaitUntilUp(client, host);
+                CaptureServiceFacadeSingleton.Resolve(client);
+                var pages = new ConcurrentBag<string>();
+                EventHandler<AcquiredImage> collect = (sender, image) => pages.Add(image.Path);
+                CaptureServiceFacadeSingleton.Instance.ImageAvailable += collect;
+                try
+                {
+                    var closed = FormatterServices.GetUninitializedObject(Internal("Pages.ScanPreviewPage.ScanPreviewPageM"));
+                    var closedAcquisition = new ImageAcquisitionM();
+                    closed.GetType().GetField("imageAcquistionM", Any).SetValue(closed, closedAcquisition);
+                    closed.GetType().GetField("pagePropertyConverter", Any).SetValue(closed, new ProcessingSettingsConverter());
+                    closedAcquisition.ItemAcquired += (ItemAcquiredEventHandler)Delegate.CreateDelegate(typeof(ItemAcquiredEventHandler), closed, "imageAcquistionM_ItemAcquired");
+                    Call(closed, "DeInitialize");
+
+                    using (var opened = new ImageAcquisitionM())
+                    {
+                        var result = new TaskCompletionSource<string>();
+                        opened.ErrorOccured += (sender, e) => result.TrySetResult(e.Exception.Message);
+                        opened.AcquisitionStateChanged += (sender, state) => result.TrySetResult(state.ToString());
+                        var device = CaptureServiceFacadeSingleton.Instance.GetConnectedDevicesAsync().Finish("listing the devices").Single();
+                        opened.BeginAcquisition(new ScanTemplateM(Guid.NewGuid()) { Name = "Default", DeviceInformation = device, Source = Source.Feeder, Mode = Mode.Simplex,
+                            PaperFormat = PaperFormat.A5, Resolution = Resolution.DPI150, Chromaticity = Chromaticity.Grayscale });
+
+                        Assert.Equal(AcquisitionState.Completed.ToString(), result.Task.Finish("the scan"));
+                        Assert.Equal(2, pages.Count);
+                    }
+                }
+                finally
+                {
+                    CaptureServiceFacadeSingleton.Instance.ImageAvailable -= collect;
+                    CaptureServiceFacadeSingleton.Clear();
+                    client.InitiateShutDown();
+                    foreach (var path in pages)
+                        Directory.Delete(Path.GetDirectoryName(path), true);
+                }
+                Assert.True(host.WaitForExit(30000));
             }
         }
 
