@@ -149,6 +149,9 @@ namespace RalviVik.LogCollector
         return;
       }
 
+      // On the first start the user settings are the global ones, saved before their log4net files were found:
+      // saved with them, their levels are the defaults.
+      this.settingsAdapter.SaveUserSettings();
       this.Done(Resources.ActionInitialize);
     }
 
