@@ -11,7 +11,7 @@ namespace RalviVik.Jobs
         /// baseUrl; runs until stopped.</summary>
         public static void Main(string[] args)
         {
-            string baseUrl = args.Length > 0 ? args[0] : "http://127.0.0.1:8111/RalviVik/";
+            string baseUrl = args.Length > 0 ? args[0] : "http://127.0.0.1:8120/RalviVik/";
             new DesktopService().Open(baseUrl);
             JobManager.Instance.Open(new Uri(new Uri(baseUrl), "JobManager").ToString());
             Console.WriteLine("desktop service stand-in listening at " + baseUrl);
