@@ -34,25 +34,6 @@ namespace RalviVik.Tests.SmartConnect
             this.settingsServer = settingsServer;
         }
 
-        /// <summary>The user's configuration names the stand-in as the target system's settings service.</summary>
-        private void WriteUserConfig(string directory)
-        {
-            new SystemConfig(directory).SaveUserConfig(new UserConfig
-            {
-                User = WindowsUserInfo.Current,
-                CurrentTargetSystemId = 1,
-                TargetSystems =
-                {
-                    new TargetSystem
-                    {
-                        Id = 1,
-                        ServiceUrls = new[] { new RalviVik.Desktop.ServiceUrl { Name = RalviVik.Desktop.ServiceNames.SettingsService, Url = settingsServer.Url } },
-                        Credentials = new RalviVik.Security.UserInfo { UserName = "admin", Password = "secret", Organization = "Org" }
-                    }
-                }
-            });
-        }
-
         /// <summary>An active smart search of the user's, saved in the stand-in.</summary>
         private Guid SaveSmartSearch()
         {
@@ -80,10 +61,10 @@ namespace RalviVik.Tests.SmartConnect
         {
             Guid smartSearch = SaveSmartSearch();
             string work = Path.Combine(Path.GetTempPath(), "trayhost-" + Guid.NewGuid().ToString("N"));
-            WriteUserConfig(Path.Combine(work, "UserConfigs"));
+            Directory.CreateDirectory(work);
             Uri baseUrl = new Uri(ProgramRunner.FreeUrl(""));
             string hostExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "RalviVik.Tests"), Path.Combine("examples", "RalviVik.Desktop.TrayHost")), "RalviVik.Desktop.TrayHost.exe"));
-            var info = new ProcessStartInfo("mono", "\"" + hostExe + "\" " + baseUrl)
+            var info = new ProcessStartInfo("mono", "\"" + hostExe + "\" " + baseUrl + " " + settingsServer.Url + " admin secret Org")
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
