@@ -184,6 +184,7 @@ namespace RalviVik.Recognition
     [KnownType(typeof(TextZoneResult))]
     [KnownType(typeof(TableZoneResult))]
     [KnownType(typeof(BarcodeZoneResult))]
+    [KnownType(typeof(NumericZoneResult))]
     public abstract class ZoneResult
     {
         /// <summary>

@@ -1,3 +1,4 @@
+extern alias SL;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,6 +11,7 @@ using RalviVik.WAFServices.DataContracts;
 using RalviVik.WAFServices.DataContracts.Common;
 using RalviVik.WAFServices.DataContracts.SmartConnect;
 using Xunit;
+using SLRecognition = SL::RalviVik.Recognition;
 
 namespace RalviVik.Tests.DataContracts
 {
@@ -90,6 +92,19 @@ namespace RalviVik.Tests.DataContracts
                 Assert.Equal(fieldGuid.ToString(), variable.Key);
                 Assert.Equal(ObjectTypeHint.RecField, variable.ObjectTypeHint);
             }
+        }
+
+        [Fact]
+        public void ANumericColumnOfATableRowCrossesTheRecognitionContract()
+        {
+            var column = new SLRecognition.NumericZoneResult { Id = "Amount", Value = 12.5m };
+            var table = new SLRecognition.TableZoneResult { Rows = new[] { new SLRecognition.TableRowResult { Columns = new SLRecognition.ZoneResult[] { column } } } };
+
+            var copy = ThroughDataContract(new SLRecognition.ZoneResults { Results = new SLRecognition.ZoneResult[] { table } });
+
+            var cell = Assert.IsType<SLRecognition.NumericZoneResult>(Assert.Single(Assert.Single(Assert.IsType<SLRecognition.TableZoneResult>(Assert.Single(copy.Results)).Rows).Columns));
+            Assert.Equal("Amount", cell.Id);
+            Assert.Equal(12.5m, cell.Value);
         }
 
         [Fact]
