@@ -1153,6 +1153,9 @@ namespace RalviVik.Jobs.Config
                 case ProcessType.RecognizeMetadata:
                     implType = typeof(RecognizeActConfig);
                     break;
+                case ProcessType.IndexAndStore:
+                    implType = typeof(IndexAndStoreActConfig);
+                    break;
                 default:
                     throw new ArgumentException(string.Format("There is no known implementation type for ProcessType {0}. You may have to extend ProcessDefAccessor.GetProcessConfigImplementationType().", type));
             }

@@ -49,6 +49,17 @@ namespace RalviVik.Tests.PrinterConfigurator
         }
 
         [Fact]
+        public void AnIndexAndStoreConfigIsFoundByItsActivityType()
+        {
+            var process = new PrinterProcessDef { Activities = new ObservableCollection<ActivityDef>(), Configs = new ObservableCollection<ProcessConfig>() };
+            var indexAndStore = new IndexAndStoreActConfig { Id = Guid.NewGuid() };
+            new ProcessDefAccessor(process).AddNewConfig(indexAndStore, ProcessType.IndexAndStore);
+
+            var configuration = new PrinterConfiguration { BusinessProcess = process };
+            Assert.Same(indexAndStore, ProcessDefAccessor.GetProcessConfig(configuration, ProcessType.Printer, ProcessType.IndexAndStore));
+        }
+
+        [Fact]
         public void ReorderConnectionsRewiresByMoveItemsAndRefusesAGap()
         {
             ConnectionSource a = new ItemZoneSource(), b = new DWSystemVariable(), c = new ListZoneSource();
