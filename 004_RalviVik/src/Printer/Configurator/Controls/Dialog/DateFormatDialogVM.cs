@@ -299,7 +299,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
         {
             get 
             {
-                if (this.CurrentPatternIndex > -1 && this.AvailableDatePatterns != null && this.AvailableDatePatterns.Count > 0)
+                if (this.CurrentPatternIndex > -1 && this.AvailableDatePatterns != null && this.CurrentPatternIndex < this.AvailableDatePatterns.Count)
                 {
                     return this.AvailableDatePatterns[CurrentPatternIndex];
                 }
