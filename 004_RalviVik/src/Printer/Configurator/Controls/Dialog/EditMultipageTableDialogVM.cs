@@ -91,13 +91,14 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
 
             this.ButtonApplyClick = new RelayCommand(OnApply, CanApply);
             this.ButtonCancelClick = new RelayCommand(() => { this.RaiseDialogClosedEvent(MessageBoxResult.Cancel); });
-            // Enter closes with Yes at once, without the table search that OnApply runs; Escape
+            // Enter runs the same table search as Apply when Apply is allowed; Escape
             // closes with Cancel.
             this.KeyUp = new RelayCommand<KeyEventArgs>((KeyEventArgs e) =>
             {
                 if (e.Key == Key.Enter)
                 {
-                    this.RaiseDialogClosedEvent(MessageBoxResult.Yes);
+                    if (this.CanApply())
+                        this.OnApply();
                 }
                 else if (e.Key == Key.Escape)
                 {
@@ -160,9 +161,10 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
 
             firstTablePos = AddPoints(ConvertPointToTwip(firstSegmentDef, ref anchorPointPx), GetPoint(firstSegmentDef.SegmentTableZone));
             firstTableEndPos = AddPoints(ConvertPointToTwip(firstSegmentDef, ref endPoint), GetEndPoint(firstSegmentDef.SegmentTableZone));
-            // An existing table keeps its own later-page rectangle. A new one starts with the
-            // later-page table at the same place as the first-page table.
-            if (!createNewTable)
+            // An existing table keeps its own later-page rectangle. A new one, or one whose last
+            // segment has no box yet, starts with the later-page table at the same place as the
+            // first-page table.
+            if (!createNewTable && lastSegmentDef.SegmentTableZone != null && lastSegmentDef.SegmentTableZone.BoundingBox != null)
             {
                 Point secondPageOne = recConfig.GetAnchorPoint(lastSegmentDef.PageSize, initialStartAnchorOnOtherPagesType, lastSegmentDef.StartAnchor);
                 // The end point of the last segment is always read with AnchorType.Offset here,
