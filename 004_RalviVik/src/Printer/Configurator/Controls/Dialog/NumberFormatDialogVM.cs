@@ -176,7 +176,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
                 defaultCultureInfo.NumberFormat.NumberGroupSeparator 
                     = GroupSeparator == null ? "," : GroupSeparator;
                 defaultCultureInfo.NumberFormat.NumberDecimalSeparator 
-                    = DecimalSymbol == null ? "." : DecimalSymbol;
+                    = string.IsNullOrEmpty(DecimalSymbol) ? "." : DecimalSymbol;
             }
             else
             {
