@@ -47,20 +47,19 @@ namespace RalviVik.Printer.Configurator.Controls.PropertyPanel
         /// Holds the value of whichever spinner last got focus; all four spinners share this one
         /// field, so it is only meaningful between one GotFocus and the matching LostFocus.
         /// </summary>
-        private double numericUpDownGotFocusValue;
+        private double? numericUpDownGotFocusValue;
 
         private void numericUpDown_GotFocus(object sender, RoutedEventArgs e)
             {
             var upDown = sender as RadNumericUpDown;
-            // Assumes the sender is a RadNumericUpDown with a non-null Value; an empty spinner
-            // throws here.
-            numericUpDownGotFocusValue = (double)upDown.Value.Value;
+            // Assumes the sender is a RadNumericUpDown; an empty spinner holds null here.
+            numericUpDownGotFocusValue = upDown.Value;
             }
 
         private void numericUpDown_LostFocus(object sender, RoutedEventArgs e)
             {
             var upDown = sender as RadNumericUpDown;
-            double lostFocusValue = (double)upDown.Value.Value;
+            double? lostFocusValue = upDown.Value;
             // Exact comparison: tabbing through a spinner without editing sends nothing, while any
             // edit, even back and forth, that ends on a different number sends exactly one message
             // when focus leaves.
