@@ -143,6 +143,11 @@ namespace RalviVik.Printer.Configurator {
 
             // Download the first section of the doc
             this.renderingService.GetWebBasketDocData(sectionResult.Section.ContentRelationLink, (docDataResult) => {
+                if (docDataResult.Error != null) {
+                    this.result.Error = docDataResult.Error;
+                    this.callback(this.result);
+                    return;
+                }
                 this.docFileData = docDataResult.DocData;
                 // Marks the sample upload as in progress. OnDocumentUploaded clears the mark
                 // whether or not the upload fails.
@@ -268,8 +273,8 @@ namespace RalviVik.Printer.Configurator {
 
 
 
-            this.result.Error = null;
-            this.callback(this.result);
+            this.firstPageRendered = true;
+            this.OnLoad();
         }
 
         private void OnThumbnailRendered(Rendition rendition) {
