@@ -96,7 +96,7 @@ namespace RalviVik.Printer.Configurator.Helpers
 			// An unknown culture name falls back to the current culture instead of throwing.
 			if (string.IsNullOrEmpty(cultureName) || cultureName.Equals("Custom"))
 			{
-				myCulture = CultureInfo.CurrentCulture;
+				myCulture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
 			}
 			else
 			{
@@ -106,11 +106,11 @@ namespace RalviVik.Printer.Configurator.Helpers
 				}
 				catch (Exception)
 				{
-					myCulture = CultureInfo.CurrentCulture;
+					myCulture = (CultureInfo)CultureInfo.CurrentCulture.Clone();
 				}
 			}
-			// This modifies the culture object directly, and on the fallback path that object is
-			// CultureInfo.CurrentCulture.
+			// This modifies the culture object directly; on the fallback path that object is a
+			// copy of CultureInfo.CurrentCulture.
 			myCulture.DateTimeFormat.ShortDatePattern = datePattern;
 
 			
