@@ -5,7 +5,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 	public class CustomLocalizationManager : LocalizationManager
 	{
 		/// <summary>
-		/// Only the two pager keys are translated; any other key yields an empty string, not null.
+		/// Only the two pager keys are translated; any other key falls back to the base implementation.
 		/// </summary>
 		public override string GetStringOverride(string key)
 		{
@@ -16,7 +16,7 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 				case "RadDataPagerPage":
 					return App.Instance.Localization.GetLocalizedString("DWPC_Telerik_RadDataPagerPage");
 				default:
-					return string.Empty;
+					return base.GetStringOverride(key);
 			}
 		}
 	}
