@@ -487,10 +487,9 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Metadata
                                     metaGroupDef.Items.Add(metaZoneDef);
                                     metaGroup.Items.Add(zone);
 
-                                    // connectionsToBePreserved must not be null at this point even
-                                    // though callers may pass null; GetConnectionsForXmlItem
-                                    // enumerates it directly.
-                                    incommingConnections = GetConnectionsForXmlItem(connectionsToBePreserved, xmlItem);
+                                    // Callers may pass null for connectionsToBePreserved; an empty
+                                    // list is used in that case.
+                                    incommingConnections = GetConnectionsForXmlItem(connectionsToBePreserved ?? new List<Connection>(), xmlItem);
 
                                     foreach (Connection connection in incommingConnections)
                                     {
@@ -751,10 +750,9 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Metadata
             {
                 if (item is XmlItem)
                 {
-                    // The clone is discarded and the original item is added. The new row therefore
-                    // shares its XmlItem instances with the column group.
-                    Clone(item as XmlItem);
-                    itemGroupRow.Items.Add(item);
+                    // A clone of the item is added, so the new row does not share its XmlItem
+                    // instances with the column group.
+                    itemGroupRow.Items.Add(Clone(item as XmlItem));
                 }
             }
 
