@@ -110,6 +110,25 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Equal(Guid.Empty, target.DialogGuid);
         }
 
+        // J26: every load and save adapts the configuration to its mode again; the recognize process's recognition target keeps
+        // its fields, and only the store target's file cabinet and dialog are copied into it.
+        [Fact]
+        public void AdaptingAgainKeepsTheFieldsOfTheRecognizeProcessTarget()
+        {
+            new FactoryInitializer();
+            var mode = new Mode("Printer");
+            var config = PrinterConfigurationFactory.Create();
+            config.Header.SourceType = DocumentSourceType.Printer;
+            AdaptToMode(mode, config);
+            var recognize = new ProcessDefAccessor(config.RecognizeProcess).RecognizeActConfig;
+            var field = RecognitionFieldFactory.Create();
+            recognize.Header.Target.Fields.Add(field);
+
+            AdaptToMode(mode, config);
+
+            Assert.Same(field, recognize.Header.Target.Fields.Single());
+        }
+
         private static Connection Conn(ConnectionSource source)
         {
             var c = new Connection();

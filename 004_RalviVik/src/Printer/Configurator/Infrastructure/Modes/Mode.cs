@@ -1072,7 +1072,10 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Modes
                         RecognizeActConfig recActCfgREC = recProcDefAccessor.RecognizeActConfig;
                         if (recActCfgREC != null)
                         {
-                            recActCfgREC.Header.Target = RecognitionTargetFactory.Create();
+                            if (recActCfgREC.Header.Target == null)
+                            {
+                                recActCfgREC.Header.Target = RecognitionTargetFactory.Create();
+                            }
                             CopyTarget(storeActCfg.Target.Item, recActCfgREC.Header.Target);
                         }
                     }
@@ -1083,7 +1086,10 @@ namespace RalviVik.Printer.Configurator.Infrastructure.Modes
                         RecognizeActConfig recActCfgSEP = sepProcDefAccessor.RecognizeActConfig;
                         if (recActCfgSEP != null)
                         {
-                            recActCfgSEP.Header.Target = RecognitionTargetFactory.Create();
+                            if (recActCfgSEP.Header.Target == null)
+                            {
+                                recActCfgSEP.Header.Target = RecognitionTargetFactory.Create();
+                            }
                             CopyTarget(storeActCfg.Target.Item, recActCfgSEP.Header.Target);
                         }
                     }
