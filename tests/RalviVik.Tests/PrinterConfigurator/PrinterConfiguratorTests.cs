@@ -129,6 +129,51 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Same(field, recognize.Header.Target.Fields.Single());
         }
 
+        // J26: a new configuration for a web basket document (AddSampleDocFromBasketModel) asks the platform for the document
+        // and its first section; when the platform refuses them, both answers carry an error instead of failing on the
+        // request's thread, so the caller can show it and close its processing message.
+        [Fact]
+        public void BasketDocumentAndSectionTheServerRefusesComeBackWithAnError()
+        {
+            var url = ProgramRunner.FreeUrl("");
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = listener.GetContext();
+                        context.Response.StatusCode = 404;
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // The listener was closed.
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var service = new PlatformService(new Microsoft.Http.HttpClient(url), null);
+                var answered = new CountdownEvent(2);
+                GetDocSectionResult section = null;
+                GetBasketDocResult document = null;
+                service.GetWebBasketFirstSection("b1", "7", r => { section = r; answered.Signal(); });
+                service.GetWebBasketDocument("b1", "7", r => { document = r; answered.Signal(); });
+
+                Assert.True(answered.Wait(30000), "no answer");
+                Assert.NotNull(section.Error);
+                Assert.NotNull(document.Error);
+            }
+            finally
+            {
+                listener.Close();
+            }
+        }
+
         private static Connection Conn(ConnectionSource source)
         {
             var c = new Connection();

@@ -372,6 +372,11 @@ namespace RalviVik.Printer.Configurator.Infrastructure
         exception = new ArgumentException(
           "When you call RenderCurrentPdf() with a maximum rendition size, the size must be specified in pixels.");
       }
+      else if(pageIndex < 0 || pageIndex >= docInfo.PageCount)
+      {
+        exception = new ArgumentException(
+          string.Format("Cannot render page with number {0}. The uploaded PDF file has only {1} pages.", pageIndex + 1, docInfo.PageCount));
+      }
       if(exception != null)
       {
         callback(new Rendition(null, null, exception));
@@ -382,8 +387,8 @@ namespace RalviVik.Printer.Configurator.Infrastructure
       dwSize.Height = maxSize.Height;
       dwSize.Width = maxSize.Width;
 
-      // This query sets a size and no DPI. It does not check pageIndex locally, so an index
-      // outside the page list fails when the callback looks up PageInfos.
+      // This query sets a size and no DPI. The page index has been checked against the page
+      // list above.
       var renderingQuery = new AdhocRenderingQuery();
       renderingQuery.Page = pageIndex;
       renderingQuery.Size = dwSize;
@@ -426,7 +431,16 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 
       wr.BeginGetResponse(delegate(IAsyncResult state)
       {
-        var res = (HttpWebResponse)wr.EndGetResponse(state);
+        HttpWebResponse res;
+        try
+        {
+          res = (HttpWebResponse)wr.EndGetResponse(state);
+        }
+        catch(Exception)
+        {
+          callback(default(T), tag);
+          return;
+        }
 
         var streamText = new StreamReader(res.GetResponseStream());
 
@@ -444,6 +458,13 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 
       GetDeserializedSetting<Sections>(path, (s, o) =>
       {
+        // A failed request reports the section as not found.
+        if(s == null)
+        {
+          callback(new GetDocSectionResult(null, new SectionNotFoundException(string.Empty, docId, 0)));
+          return;
+        }
+
         // An empty section list is reported as a null result rather than as a result carrying an
         // exception.
         if(s.Section.Count < 1)
@@ -489,7 +510,13 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 
       GetDeserializedSetting<global::RalviVik.Platform.Contracts.Model.Document>(path, (s, o) =>
       {
-        callback(new GetBasketDocResult(s));
+        var result = new GetBasketDocResult(s);
+        // A failed request leaves the document null and carries an error.
+        if(s == null)
+        {
+          result.Error = new PlatformException("The Platform Service did not return a result for GetWebBasketDocument().");
+        }
+        callback(result);
       }, null);
     }
 
@@ -510,7 +537,16 @@ namespace RalviVik.Printer.Configurator.Infrastructure
 
         wr.BeginGetResponse(delegate(IAsyncResult args)
         {
-          var res = (HttpWebResponse)wr.EndGetResponse(args);
+          HttpWebResponse res;
+          try
+          {
+            res = (HttpWebResponse)wr.EndGetResponse(args);
+          }
+          catch(Exception ex)
+          {
+            callback(new GetWebBasketDocDataResult(ex));
+            return;
+          }
 
           var streamIn = res.GetResponseStream();
 
@@ -691,6 +727,13 @@ namespace RalviVik.Printer.Configurator.Infrastructure
         httpClient,
         response =>
         {
+          if(response.Exception != null || response.HttpResponseMessage.StatusCode >= HttpStatusCode.BadRequest)
+          {
+            callback(new GetBasketDocsResult(null, response.Exception ?? new HttpProcessingException(string.Format(
+              "The status code of the HTTP response is not valid. Status code: {0}", response.HttpResponseMessage.StatusCode))));
+            return;
+          }
+
           // Only the first search dialog of the basket is used.
           if (response.Result.Dialog.Count <= 0)
           {
@@ -730,11 +773,25 @@ namespace RalviVik.Printer.Configurator.Infrastructure
             httpClient,
             resp =>
             {
+              if(resp.Exception != null || resp.HttpResponseMessage.StatusCode >= HttpStatusCode.BadRequest)
+              {
+                callback(new GetBasketDocsResult(null, resp.Exception ?? new HttpProcessingException(string.Format(
+                  "The status code of the HTTP response is not valid. Status code: {0}", resp.HttpResponseMessage.StatusCode))));
+                return;
+              }
+
               Dialog dialog = resp.Result;
 
               dialog.Query
                 .PostToDialogExpressionRelationForDocumentsQueryResultAsync(httpClient, dlgExpression, docListResult =>
                 {
+                  if(docListResult.Exception != null || docListResult.HttpResponseMessage.StatusCode >= HttpStatusCode.BadRequest)
+                  {
+                    callback(new GetBasketDocsResult(null, docListResult.Exception ?? new HttpProcessingException(string.Format(
+                      "The status code of the HTTP response is not valid. Status code: {0}", docListResult.HttpResponseMessage.StatusCode))));
+                    return;
+                  }
+
                   var docQueryResult = docListResult.Result;
                   var documents = docQueryResult.Items;
                   callback(new GetBasketDocsResult(documents));
