@@ -53,6 +53,9 @@ namespace RalviVik.Printer.Configurator.Infrastructure
                 }
             }
 
+            if( result.ZoneResults == null )
+                result.ZoneResults = new List<RecognizeZoneResult>();
+
             // Barcode zones without a result get an empty result (no barcodes, empty type and
             // text), so they still appear in ZoneResults. Other zones without results are left
             // out.
