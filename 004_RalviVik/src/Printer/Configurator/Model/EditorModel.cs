@@ -552,7 +552,7 @@ namespace RalviVik.Printer.Configurator.Model
 						boundingBoxCurrentPix.Left = anchorNode.Left;
 						boundingBoxCurrentPix.Width = anchorNode.Width;
 						boundingBoxCurrentPix.Height = anchorNode.Height;
-						boundingBoxCurrentPix.Unit = LengthUnit.Inch;
+						boundingBoxCurrentPix.Unit = boundingBoxPix.Unit;
 
 						// This is the Euclidean distance between the top-left corners. Left
 						// differing by 60 and Top by 80 gives 100, which is not below the
@@ -1170,7 +1170,7 @@ namespace RalviVik.Printer.Configurator.Model
 
 		private void OnGetBasketDocumentFinished(GetBasketDocumentResult result)
 		{
-			FinalizeNewSampleDocument(result.DocFile.Data, result);
+			FinalizeNewSampleDocument(result.Error == null ? result.DocFile.Data : null, result);
 		}
 
 		private void OnAddSampleDocFinished(AddSampleDocModelResult result)
