@@ -134,6 +134,26 @@ namespace RalviVik.Printer.Configurator.Model
                         break;
                 }
             }
+            else
+            {
+                string Error = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error");
+                string msg = App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_GetConfiguration");
+                string msg1 = e.Error.Message;
+                string ok = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk");
+
+                if (Locator != null && Locator.DialogService != null)
+                {
+                    Locator.DialogService.ShowError(Error, msg, msg1, ok, null);
+                }
+                else
+                {
+                    MessageBox.Show(msg + "\n" + msg1, Error, MessageBoxButton.OK);
+                }
+                CheckError(e.Error, e.Error.Message);
+
+                configLoaded = dialogLoaded = fcLoaded = relationsLoaded = usersLoaded = rolesLoaded = true;
+                base.OnLoad();
+            }
 
         }
 
