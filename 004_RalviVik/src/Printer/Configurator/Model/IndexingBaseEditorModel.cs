@@ -198,6 +198,7 @@ namespace RalviVik.Printer.Configurator.Model
                             {
                                 callback(request);
                             });
+                            return;
                         }
 
                         // Normal zone or anchor deletion with question dialog.
