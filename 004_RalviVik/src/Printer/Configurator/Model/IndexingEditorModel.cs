@@ -82,8 +82,8 @@ namespace RalviVik.Printer.Configurator.Model
                 if (aoActConfig != null)
                     overlays = aoActConfig.Overlays;
 
-                // The index is checked only against FaceSamples; FaceLayouts is indexed with the
-                // same value, so both lists must stay the same length.
+                // The index is checked only against FaceSamples; the layout is looked up from the
+                // sample itself.
                 if (indexActConfig != null &&
                     recActConfig != null &&
                     recActConfig.Body != null &&
@@ -92,9 +92,13 @@ namespace RalviVik.Printer.Configurator.Model
                 {
                     // A negative index is not rejected here, and the indexer throws for it.
                     FaceSample sample = recActConfig.Body.FaceSamples[faceLayoutIndex];
-                    FaceLayout faceLayout = recActConfig.Body.FaceLayouts[faceLayoutIndex];
-                    PageInfo pageInfo = recActConfig.GetPageInfo(sample);
-                    resultGraph = new IndexingGraph(Locator.CurrentMode, this, recActConfig, indexActConfig, faceLayout, pageInfo, overlays, sample);
+                    int layoutIndex = GetFaceLayoutIndex(recActConfig, sample);
+                    if (layoutIndex >= 0)
+                    {
+                        FaceLayout faceLayout = recActConfig.Body.FaceLayouts[layoutIndex];
+                        PageInfo pageInfo = recActConfig.GetPageInfo(sample);
+                        resultGraph = new IndexingGraph(Locator.CurrentMode, this, recActConfig, indexActConfig, faceLayout, pageInfo, overlays, sample);
+                    }
                 }
             }
 
