@@ -114,6 +114,12 @@ namespace RalviVik.Printer.Configurator.Model.PlatformServices
                 sectionResult.Section.ContentRelationLink, 
                 (docDataResult) =>
                 {
+                    if (docDataResult.Error != null)
+                    {
+                        args.Error = docDataResult.Error;
+                        callback(args);
+                        return;
+                    }
                     this.sampleDocData = docDataResult.DocData;
                     // The flag marks the upload as in progress; OnSampleDocUploaded clears it
                     // whether the upload succeeds or fails.
