@@ -79,7 +79,9 @@ namespace RalviVik.Printer.Configurator.Model
             }
             else if (ex is Jobs.Config.Exceptions.DWAccessDeniedException)
             {
-                // An access-denied error returns without setting a flag or calling OnLoad.
+                // An access-denied error records the error and finishes without a further dialog.
+                LastError = ex;
+                this.OnLoad();
                 return;
             }
             else
@@ -93,6 +95,8 @@ namespace RalviVik.Printer.Configurator.Model
                     this.Locator.DialogService.ShowError(title, errorMessage, details, btnOk, null);
                 else
                     MessageBox.Show(errorMessage + "\n" + details, title, MessageBoxButton.OK);
+                LastError = ex;
+                this.OnLoad();
             }
 
         }
