@@ -232,7 +232,12 @@ namespace RalviVik.Printer.Configurator.Model
                         // Face samples and face layouts are linked by guid, not by position, so
                         // the layout index is looked up for each sample.
                         sampleIndex = GetFaceLayoutIndex(indexingRecActCfg, indexingFaceSample);
-                        // A sample with no matching layout gives -1, and this indexer then throws.
+                        // A sample with no matching layout gives -1 and gets no graph.
+                        if (sampleIndex < 0)
+                        {
+                            continue;
+                        }
+
                         indexingFaceLayout = indexingRecActCfg.Body.FaceLayouts[sampleIndex];
 
                         if (!indexingFaceLayout.IsVirtual)
