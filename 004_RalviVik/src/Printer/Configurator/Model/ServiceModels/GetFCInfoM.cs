@@ -148,8 +148,8 @@ namespace RalviVik.Printer.Configurator.Model.ServiceModels
 
         private void OnWebBasketsLoaded(GetWebBasketsCompletedEventArgs e)
         {
-            // A null result is treated as no baskets and completes without checking e.Error.
-            if (null == e.Result)
+            // A null result without an error is treated as no baskets.
+            if (null == e.Error && null == e.Result)
             {
                 basketsLoaded = true;
                 WebBaskets = new ObservableCollection<WebBasket>();
