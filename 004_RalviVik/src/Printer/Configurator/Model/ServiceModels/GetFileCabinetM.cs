@@ -42,7 +42,7 @@ namespace RalviVik.Printer.Configurator.Model.ServiceModels
             result.Error = args.Error;
             // An empty result leaves FileCabinet null. The caller must check both Error and
             // FileCabinet.
-            if (args.Result.Count > 0) result.FileCabinet = args.Result[0];
+            if (args.Error == null && args.Result.Count > 0) result.FileCabinet = args.Result[0];
 
             callback(result);
 
