@@ -49,7 +49,8 @@ namespace RalviVik.Printer.Configurator.Model
         public override Graph CreateGraph(int faceLayoutIndex)
         {
             // Stays null when no business process is loaded, when the metadata or classification
-            // configs are missing, or when the index is past the last face sample; callers must
+            // configs are missing, when the index is past the last face sample, or when the sample
+            // has no layout index; callers must
             // handle a null graph.
             XmlGenerationGraph retVal = null;
             if (Configuration != null && Configuration.BusinessProcess != null)
@@ -72,12 +73,15 @@ namespace RalviVik.Printer.Configurator.Model
                     && faceLayoutIndex < classificationConfig.Body.FaceSamples.Count)
                 {
                     FaceSample sample = classificationConfig.Body.FaceSamples[faceLayoutIndex];
-                    // Samples and layouts are paired by position, so the sample at index 2 goes
-                    // with the layout at index 2.
-                    FaceLayout layout = metadataConfig.Body.FaceLayouts[faceLayoutIndex];
-                    PageInfo pageInfo = classificationConfig.GetPageInfo(sample);
+                    // The layout is found through the sample's layout index, as in CreateGraphs.
+                    int idx = GetFaceLayoutIndex(classificationConfig, sample);
+                    if (idx >= 0)
+                    {
+                        FaceLayout layout = metadataConfig.Body.FaceLayouts[idx];
+                        PageInfo pageInfo = classificationConfig.GetPageInfo(sample);
 
-                    retVal = new XmlGenerationGraph(Locator.CurrentMode, this, metadataConfig, layout, pageInfo, overlays, sample);
+                        retVal = new XmlGenerationGraph(Locator.CurrentMode, this, metadataConfig, layout, pageInfo, overlays, sample);
+                    }
                 }
             }
             return retVal;
