@@ -376,7 +376,7 @@ namespace RalviVik.Printer.Configurator.Popups
                 {
                     // In the dynamic entry the value is the selected variable, not the stored
                     // fixed value.
-                    return SystemVars[SystemVarIndex];
+                    return (SystemVarIndex >= 0 && SystemVarIndex < SystemVars.Count) ? SystemVars[SystemVarIndex] : DWSystemVariableName.NONE;
                 }
             }
 
