@@ -214,7 +214,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 			// Messages from every editor model arrive here; only those from a model of the same
 			// type as this panel's own may replace the current graph. If the sender is not a
 			// ModelVM, mVM is null.
-			if (editorVM == null || editorVM.Model == null || mVM.Model == null ||
+			if (editorVM == null || editorVM.Model == null || mVM == null || mVM.Model == null ||
 				!mVM.Model.GetType().FullName.Equals(editorVM.Model.GetType().FullName))
 			{
 				return;
