@@ -121,8 +121,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
             Guid checkDialogValidity = pda.StoreActConfig.Target.Item.DialogGuid;
 
             // The processing message opened above is closed in OnFCInfoLoaded. If the
-            // configuration is gone by then, that handler returns early and the message is never
-            // closed.
+            // configuration is gone by then, that handler closes the message and returns early.
             MB.Load<GetFCInfoM>(OnFCInfoLoaded, storeDialogHeaders, fileCabGuid, checkDialogValidity);
         }
 
@@ -511,6 +510,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
             // When the configuration was closed while loading, the result is dropped.
             if (this.Main.CurrentConfiguration == null)
             {
+                this.Locator.DialogService.CloseProcessingMessage(this.processingDialogID);
                 return;
             }
 
@@ -846,9 +846,9 @@ namespace RalviVik.Printer.Configurator.ViewModel
                     && !this.Locator.CurrentMode.RecognizeActConfigTargetWasReconstructedFromIndexActConfig)
                 || fieldInfoUpdated)
             {
-                this.Locator.CurrentMode.RecognizeActConfigTargetWasReconstructedFromIndexActConfig = false;
                 this.ReportDialogChanges(dialogChanges, elementsDeletedFromConfig, fieldInfoUpdated, clearedFieldNames);
             }
+            this.Locator.CurrentMode.RecognizeActConfigTargetWasReconstructedFromIndexActConfig = false;
         }
 
         private void ReportDialogChanges(
