@@ -69,20 +69,26 @@ namespace RalviVik.Printer.Configurator.ViewModel.GraphicalEditor
                     case SearchScopeType.Document:
                         // doument scope
                         var page = Definition.SearchStrategy as SearchOnPage;
+                        if (Definition.SearchStrategy is SearchInDocument)
+                            break;
 
-                        // The current strategy is expected to be SearchOnPage. If it is not, page
-                        // is null and reading its Direction throws.
+                        // When the current strategy is not SearchOnPage, the new strategy keeps
+                        // the direction created by the factory.
                         var docScope = SearchInDocumentFactory.Create();
-                        docScope.Direction = page.Direction;
+                        if (page != null)
+                            docScope.Direction = page.Direction;
 
                         Definition.SearchStrategy = docScope;
                         break;
                     case SearchScopeType.Page:
                         // single page scope
                         var document = Definition.SearchStrategy as SearchInDocument;
+                        if (Definition.SearchStrategy is SearchOnPage)
+                            break;
 
                         var pageScope = SearchOnPageFactory.Create();
-                        pageScope.Direction = document.Direction;
+                        if (document != null)
+                            pageScope.Direction = document.Direction;
 
                         // A page scope stores a fixed page number in the user's counting order. It
                         // is 1-based from the start, or counted back from the last page, in the
