@@ -72,6 +72,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 			{
 				IdentificationEditorModel identificationEditorModel = new IdentificationEditorModel(propertyChangedMessage.NewValue.Model, this);
 				this.IdentificationEditorVM = new ModelVM(identificationEditorModel);
+				this.EPanelVM = null;
 			}
 		}
 
@@ -294,7 +295,10 @@ namespace RalviVik.Printer.Configurator.ViewModel
 				Rule temp = SelectModel.Rule;
 
 				SelectModel.Rule = AndRuleGroupFactory.Create();
-				(SelectModel.Rule as AndRuleGroup).Childs.Add(temp);
+				if (temp != null)
+				{
+					(SelectModel.Rule as AndRuleGroup).Childs.Add(temp);
+				}
 				orRuleGroup = SelectModel.Rule as RuleGroup;
 			}
 
@@ -498,7 +502,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
 				if (value)
 				{
 					// With no root rule yet, a group of the current all/any type is created. For
-					// None the setter returns before adding anything or raising notifications.
+					// None an all group is created.
 					if (SelectModel.Rule == null)
 					{
 						switch (RuleType)
@@ -511,7 +515,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
 								SelectModel.Rule = OrRuleGroupFactory.Create();
 								break;
 							case AndOrRuleType.None:
-								return;
+								SelectModel.Rule = AndRuleGroupFactory.Create();
+								break;
 						}
 					}
 
@@ -753,7 +758,12 @@ namespace RalviVik.Printer.Configurator.ViewModel
 		{
 			get
 			{
-				// SelectModel must be set here; this getter does not check it for null.
+				// Without SelectModel there are no zone rules.
+				if (SelectModel == null)
+				{
+					return false;
+				}
+
 				int ruleCount = SelectModel.GetAtomicRuleCount();
 
 				return (SourceAppDefined && ruleCount > 1) || (!SourceAppDefined && ruleCount > 0);
