@@ -268,6 +268,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 // Nothing is removed on add, but the event still needs an empty removed list.
                 ObservableCollection<string> removedItemsCollection = new ObservableCollection<string>();
                 WhiteDocTypes.Add(docType.ToString());
+                RaisePropertyChanged("EmptyFilterWarningVisibility");
                 // The disabled-pages text depends on the white list, so both dependent properties
                 // are refreshed before other listeners react.
                 RaisePropertyChanged("NamesOfDisabledPages");
@@ -294,6 +295,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 ObservableCollection<string> removedItemsCollection = new ObservableCollection<string>();
                 removedItemsCollection.Add(indexOfDocType);
                 WhiteDocTypes.Remove(indexOfDocType);
+                RaisePropertyChanged("EmptyFilterWarningVisibility");
                 RaisePropertyChanged("NamesOfDisabledPages");
                 RaisePropertyChanged("PagesDisabledInfoVisibility");
                 Messenger.Default.Send<ImportedDocTypesChangedEventArgs>(new ImportedDocTypesChangedEventArgs
