@@ -40,13 +40,26 @@ namespace RalviVik.Printer.Configurator.ViewModel
             }
         }
 
+        protected override void RegisterForMessages()
+        {
+            base.RegisterForMessages();
+            // The current configuration is announced as a property-changed message, so the
+            // handler below is reached through it.
+            Messenger.Default.Register<PropertyChangedMessage<PrinterConfigurationVM>>(this, m => OnCurrentConfigurationChanged(m.NewValue));
+        }
+
+        public override void Cleanup()
+        {
+            Messenger.Default.Unregister<PropertyChangedMessage<PrinterConfigurationVM>>(this);
+            base.Cleanup();
+        }
+
         protected override void OnCurrentConfigurationChanged(PrinterConfigurationVM config)
         {
             base.OnCurrentConfigurationChanged(config);
             // Resetting the stored id makes the next visit reinitialize, even if a configuration
             // with the same guid is loaded later.
-            if (config.Model == null)
-                this.currentConfigID = Guid.Empty;
+            this.currentConfigID = Guid.Empty;
         }
 
         
