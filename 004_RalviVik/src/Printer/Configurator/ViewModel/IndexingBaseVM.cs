@@ -580,7 +580,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
                                 // decimals, so no range check applies.
                                 if (vm.Field.DigitsAfterDecimalPoint < 0)
                                 {
-                                    double.TryParse(vm.Value.ToString(), out doubleVal);
+                                    if (!double.TryParse(vm.Value.ToString(), out doubleVal))
+                                        doubleVal = double.NaN;
                                 }
                                 else
                                 {
