@@ -613,6 +613,10 @@ namespace RalviVik.Printer.Configurator.ViewModel
 
         private Field GetFileCabinetField(DWFileCabinet fileCabinet, string fieldName, DWFieldType fieldType)
         {
+            if (fileCabinet == null)
+            {
+                return null;
+            }
             Field field = null;
             foreach (Field fcField in fileCabinet.Fields)
             {
