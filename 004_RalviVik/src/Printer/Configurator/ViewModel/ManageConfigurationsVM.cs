@@ -1063,7 +1063,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
             {
                 // A duplicate name can arrive as a typed exception or as a plain FaultException,
                 // and the latter is recognised only by the English text "already exists". Other
-                // errors are not shown in this flow.
+                // errors are shown as a general save error and the configuration stays open.
                 if (model.LastError is DuplicateConfigNameException
                     || (model.LastError is FaultException && model.LastError.Message.Contains("already exists")))
                 {
@@ -1096,6 +1096,15 @@ namespace RalviVik.Printer.Configurator.ViewModel
                             this.CloseCurrentConfiguration();
                         }
                     }, Main.CurrentConfiguration.Model.Header.Name, secondMsg));
+                }
+                else
+                {
+                    Locator.DialogService.ShowError(
+                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error"),
+                        App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_SaveConfig",
+                            model.Configuration.Header.Name),
+                        model.LastError.Message,
+                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk"));
                 }
             }
         }
@@ -1277,8 +1286,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
             }
             else
             {
-                // Only duplicate names are reported in this flow. Other save errors leave the user
-                // with no message and no new configuration.
+                // Duplicate names get their own message. Other save errors show a general save
+                // error, and no new configuration is created.
                 if (model.LastError is DuplicateConfigNameException)
                 {
                     String mainMsg = App.Instance.Localization.GetLocalizedString(
@@ -1292,6 +1301,15 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         "DWPC_Dialogs_btnOk");
 
                     Locator.DialogService.ShowError(mainMsg, secondMsg, additionalInfo, btnCaption);
+                }
+                else
+                {
+                    Locator.DialogService.ShowError(
+                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error"),
+                        App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_SaveConfig",
+                            model.Configuration.Header.Name),
+                        model.LastError.Message,
+                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk"));
                 }
             }
         }
