@@ -67,6 +67,8 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 CfgID = Main.CurrentConfiguration.Model.Header.Guid;
                 this.OverlayConfig = null;
                 this.OverlayActivity = null;
+                tmpFirstPageOverlay = null;
+                tmpFollowingPagesOverlay = null;
                 CheckForOverlayConfigExistence();
                 PopulateTempValues();
             }
@@ -608,6 +610,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         // rendering it again. Its target is AllPages when there is no
                         // following-pages overlay, and FirstPage when there is one.
                         OverlayConfig.Overlays.Add(tmpFirstPageOverlay);
+                        Transformer.EnableActivity(Main.CurrentConfiguration.Model, ProcessType.PrinterProcess, ProcessType.AddOverlay, true);
                     }
                 }
                 else
