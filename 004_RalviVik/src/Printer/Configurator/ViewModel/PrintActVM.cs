@@ -314,13 +314,13 @@ namespace RalviVik.Printer.Configurator.ViewModel
             }
 
             // The config is only written while forwarding is enabled; with it off the selection
-            // changes only the combo box. PrintActivityDef is dereferenced without a null check
-            // here.
+            // changes only the combo box, as it does when PrintActivityDef is missing.
             set
             {
                 this.selectedPrinter = value;
                 if (this.selectedPrinter != null && this.PrintActConfig != null
-                    && this.PrintActConfig.PrinterConnection != null && this.PrintActivityDef.Enabled)
+                    && this.PrintActConfig.PrinterConnection != null && this.PrintActivityDef != null
+                    && this.PrintActivityDef.Enabled)
                 {
                     // Picking the default entry stores an empty name, not null.
                     this.PrintActConfig.PrinterConnection.PrinterName = this.selectedPrinter.Name;
