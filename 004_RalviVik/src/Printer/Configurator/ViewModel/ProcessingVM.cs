@@ -236,6 +236,14 @@ namespace RalviVik.Printer.Configurator.ViewModel
                         return;
                     }
 
+                    // Without a metadata activity config there is nothing to hold the schema, so
+                    // generation stays off and the XML page stays closed.
+                    if (defAccessor.RecognizeMetadataActConfig == null)
+                    {
+                        this.RaisePropertyChanged("GenerateXml");
+                        return;
+                    }
+
                     // XML schema for metadata extraction has successfully been fetched from server!
                     // Add this schema to the XmlTarget of the metadata document type.
                     defAccessor.RecognizeMetadataActConfig.Header.XmlTarget = new RecognitionXmlTarget();
