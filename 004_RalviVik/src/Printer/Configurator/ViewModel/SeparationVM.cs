@@ -93,23 +93,12 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 }
             }
 
-            // Only the first rule decides the page type. When rules disagree, the PageType getter
-            // still reports the rule for the sample page being shown. DeletePage is tested before
-            // SeparateBefore, so a deleted split page wins even when SeparateBefore is also set.
+            // The page type is not written here. The PageType getter reports the rule for the
+            // sample page being shown, so only the bindings are refreshed.
             if (SeparateActConfig != null && SeparateActConfig.SeparationRules != null && SeparateActConfig.SeparationRules.Count > 0)
             {
-                if (SeparateActConfig.SeparationRules[0].DeletePage)
-                {
-                    PageType = PageTypeEnum.SplittingPage;
-                }
-                else if (SeparateActConfig.SeparationRules[0].SeparateBefore)
-                {
-                    PageType = PageTypeEnum.Before;
-                }
-                else
-                {
-                    PageType = PageTypeEnum.After;
-                }
+                RaisePageTypeChanged();
+                RaiseElementsGridVisibilityChanged();
                 // Tailing-document process names follow the configuration header name, but they
                 // are only rewritten when the configuration has changed.
                 if (separatePageChanged) {
@@ -836,6 +825,19 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 if (SeparateActConfig == null)
                 {
                     SeparateActConfig = SeparateActConfigFactory.Create();
+                    // The new config is attached to the separate process and its activity, as the
+                    // mode does for a new configuration, so its rules are saved with it.
+                    if (SeparateProcess != null)
+                    {
+                        SeparateProcess.Configs.Add(SeparateActConfig);
+                        if (SeparateProcess.SeparateActivity == null)
+                        {
+                            SeparateProcess.SeparateActivity = ActivityDefFactory.Create();
+                            SeparateProcess.SeparateActivity.Type = ProcessType.Separate.ToString();
+                        }
+                        SeparateProcess.SeparateActivity.ConfigId = SeparateActConfig.Id;
+                        SeparateActivity = SeparateProcess.SeparateActivity;
+                    }
                 }
 
                 if (this.SeparateType != value)
