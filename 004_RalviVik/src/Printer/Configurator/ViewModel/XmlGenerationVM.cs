@@ -357,6 +357,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 XmlGenerationEditorVM.BuildFromModel(modelGG);
 
                 //reload items
+                this.Items.Clear();
                 this.WrapItems();
             }
         }
@@ -677,9 +678,9 @@ namespace RalviVik.Printer.Configurator.ViewModel
             get
             {
                 var result = Visibility.Visible;
-                // This assumes the panel exists. Before the first navigation, or after the
-                // configuration is cleared, EPanelVM is null and this getter throws.
-                if(this.EPanelVM.WrappedElements.Count == 0)
+                // Before the first navigation, or after the configuration is cleared, EPanelVM is
+                // null and the grid is collapsed.
+                if(this.EPanelVM == null || this.EPanelVM.WrappedElements.Count == 0)
                 {
                     result = Visibility.Collapsed;
                 }
