@@ -126,7 +126,14 @@ namespace RalviVik.Printer.Configurator
                     (
                         response =>
                         {
-                            this.serviceDescription = response.Content.ReadAsXmlSerializable<ServiceDescription>();
+                            try
+                            {
+                                this.serviceDescription = response.Content.ReadAsXmlSerializable<ServiceDescription>();
+                            }
+                            catch (Exception)
+                            {
+                                this.serviceDescription = null;
+                            }
                             // A missing description or a 404 counts as no platform; the event is
                             // still set so waiting callers resume and get null rendering services.
                             if (this.serviceDescription == null || response.StatusCode == HttpStatusCode.NotFound)
@@ -179,7 +186,16 @@ namespace RalviVik.Printer.Configurator
                                                 // Ends the token login call before requesting the
                                                 // cookie; the cookie link is requested only after
                                                 // the token login has completed.
-                                                wr.EndGetResponse(ar);
+                                                try
+                                                {
+                                                    wr.EndGetResponse(ar);
+                                                }
+                                                catch (WebException)
+                                                {
+                                                    this.recognitionService = new DesktopRecognitionService();
+                                                    this.StopWaitingForPlatform();
+                                                    return;
+                                                }
                                                 wr = (HttpWebRequest)WebRequest.Create(new Uri(platformAdress, this.serviceDescription.LoginCookieRelationLink));
                                                 wr.BeginGetResponse(cookieAr => LoginCookieReceived(cookieAr, wr), null);
                                             }, null);
@@ -258,9 +274,9 @@ namespace RalviVik.Printer.Configurator
                 loginCookieReceived = true;
             }
 
-            // Split breaks on every '=', so for "a=b=c" only "a" and "b" are kept as name and
-            // value.
-            var cookie = cookieStr.Split('=');
+            // Split breaks on the first '=' only, so for "a=b=c" the name is "a" and the value
+            // is "b=c".
+            var cookie = cookieStr.Split(new[] { '=' }, 2);
             if (cookie.Length < 2 || string.IsNullOrEmpty(cookie[1]))
             {
                 loginCookieReceived = true;
