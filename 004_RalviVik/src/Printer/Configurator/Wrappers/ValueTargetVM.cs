@@ -383,6 +383,9 @@ namespace RalviVik.Printer.Configurator.Wrappers {
 					}
 				}
 
+				if( ZoneLayout == null ) {
+					return string.Empty;
+				}
 				if( Source is MetaDateZoneSource ) {
 					// Meta date and numeric sources assume the layout is the matching meta zone;
 					// the cast yields null otherwise and the next line throws.
@@ -399,8 +402,11 @@ namespace RalviVik.Printer.Configurator.Wrappers {
 						return string.Empty;
 					} else {
 						double d = mnZone.Number;
-						// Unlike the numeric branch below, this assumes ParentField is set; an
-						// XmlItem parent leaves it null here.
+						// An XmlItem parent leaves ParentField null, so the number is shown
+						// without rounding, as in the numeric branch below.
+						if( ParentField == null ) {
+							return d.ToString();
+						}
 						int digits = ParentField.Model.DigitsAfterDecimalPoint;
 						double rounded = Math.Round( d, digits );
 						// The current number format is cloned because the shared instance is
