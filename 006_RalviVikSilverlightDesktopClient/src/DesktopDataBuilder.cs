@@ -198,7 +198,16 @@ namespace RalviVik.Silverlight.DesktopClient
                 syncRequests.WaitOne();
                 // args must match a constructor of TModel. Activator throws on the pool thread if
                 // none fits.
-                var model = Activator.CreateInstance(typeof (TModel), args) as ServiceData;
+                ServiceData model;
+                try
+                {
+                    model = Activator.CreateInstance(typeof (TModel), args) as ServiceData;
+                }
+                catch
+                {
+                    syncRequests.Set();
+                    throw;
+                }
                 // A fresh Id per request is what OnCompleted uses to find the wrapper again.
                 model.Id = Guid.NewGuid();
 
@@ -644,6 +653,18 @@ namespace RalviVik.Silverlight.DesktopClient
             catch(Exception ex)
             {
                 Debug.WriteLine("ProcessRequest failed. " + ex);
+                var failed = request;
+                bool pending;
+                lock(requestsLock)
+                {
+                    pending = failed != null && requests.Remove(failed);
+                }
+                if (pending)
+                {
+                    failed.Model.Completed -= OnCompleted;
+                    failed.Model.LastError = new DesktopError(ex);
+                    failed.NotifyLoaded();
+                }
             }
             finally
             {
