@@ -71,11 +71,12 @@ namespace RalviVik.Silverlight.DesktopClient
         protected virtual void NotifyCompleted()
         {
             // Nothing is raised while the request is incomplete or nobody subscribed.
-            if (!IsCompleted || m_completed == null)
+            EventHandler<GuidEventArgs> handler = m_completed;
+            if (!IsCompleted || handler == null)
                 return;
 
             // Ensure that the completed notification is raised on the UI thread.
-            Deployment.Current.Dispatcher.BeginInvoke(new Action(() => m_completed(this, new GuidEventArgs(Id))));
+            Deployment.Current.Dispatcher.BeginInvoke(new Action(() => handler(this, new GuidEventArgs(Id))));
         }
     }
 }
