@@ -129,9 +129,11 @@ namespace RalviVik.Silverlight.GraphicalEditing
                     break;
 
                 case NotifyCollectionChangedAction.Remove:
-                    // The list is replaced on every removal, so it holds only the items from the
-                    // most recent Remove action.
-                    this.DeletedElements = new List<ElementVM>();
+                    // The list collects removals until the next arrange unregisters them.
+                    if (this.DeletedElements == null)
+                    {
+                        this.DeletedElements = new List<ElementVM>();
+                    }
                     foreach (ElementVM deletedElementVM in e.OldItems)
                     {
                         DeletedElements.Add(deletedElementVM);
@@ -174,6 +176,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                     // Deleted views are unregistered before new ones are registered. Both rely on
                     // the IsNew flags and DeletedElements set in OnItemsChanged.
                     this.GraphView.Editor.UnregisterDeletedElementViews();
+                    this.DeletedElements = new List<ElementVM>();
                     this.GraphView.Editor.RegisterNewElementViews();
                     this.GraphView.Editor.UpdateInternalAnchorTerminalPoints();
                     this.GraphView.Editor.RepositionLinkViewStub();
