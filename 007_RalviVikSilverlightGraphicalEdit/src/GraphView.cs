@@ -1538,9 +1538,9 @@ namespace RalviVik.Silverlight.GraphicalEditing
 
         public void DrawingCanvasPart_MouseMove(object sender, MouseEventArgs e)
         {
-            // With the left button held and no drawing in progress, a move is handled like a new
-            // press, so a failed draw start or a pan start is retried as the mouse moves.
-            if (ResizeStartInfo == null && mouseLeftButtonDown)
+            // With the left button held in draw mode and no drawing in progress, a move is handled
+            // like a new press, so a failed draw start is retried as the mouse moves.
+            if (ResizeStartInfo == null && mouseLeftButtonDown && Editor.ToolBarPart.CurrentNodeToolButton != null && Editor.ToolBarPart.CurrentNodeToolButton.NodeCreationMode == NodeCreationMode.Draw)
             {
                 HandleMouseEvent(e);
             }
@@ -2074,10 +2074,18 @@ namespace RalviVik.Silverlight.GraphicalEditing
                     #endregion
                 }
                 
-                // The position is set on the ContentPresenter, so a node without a presenter is
-                // not positioned here.
-                Canvas.SetLeft(node.ContentPresenter, currentCanvasLeft);
-                Canvas.SetTop(node.ContentPresenter, currentCanvasTop);
+                // The position is set on the ContentPresenter, or on the node itself when it has
+                // no presenter.
+                if (node.ContentPresenter != null)
+                {
+                    Canvas.SetLeft(node.ContentPresenter, currentCanvasLeft);
+                    Canvas.SetTop(node.ContentPresenter, currentCanvasTop);
+                }
+                else
+                {
+                    Canvas.SetLeft(node, currentCanvasLeft);
+                    Canvas.SetTop(node, currentCanvasTop);
+                }
             }
         }
       
