@@ -275,9 +275,11 @@ namespace RalviVik.Silverlight.GraphicalEditing
             externalNodeViews = GetExternalNodeViews();
 
             // Add external node views as elements to be registered and placed
-            if (externalNodeViews.Count > 0 && !ElementViewsRegistered)
+            if (externalNodeViews.Count > 0 && !ElementViewsRegistered && !RegisteringElementViews)
             {
+                RegisteringElementViews = true;
                 RegisterAllElementViews();
+                RegisteringElementViews = false;
                 // Register external link views
                 Dispatcher.BeginInvoke(() => RegisterExternalLinkViews(CurrentGraphView.ExternalLinks));
                 // Listeners are told through an aggregated event instead of the
@@ -558,10 +560,12 @@ namespace RalviVik.Silverlight.GraphicalEditing
             // view does nothing.
             if (externalLinkViews.ContainsKey(linkView.Link.Key))
             {
-                // Both anchors are released from their groups before the view is unregistered, so
+                // Anchors that were set are released from their groups before the view is unregistered, so
                 // the nodes can reuse them for other links.
-                linkView.SourceAnchor.ParentGroup.RemoveAnchor(linkView.SourceAnchor);
-                linkView.TargetAnchor.ParentGroup.RemoveAnchor(linkView.TargetAnchor);
+                if (linkView.SourceAnchor != null)
+                    linkView.SourceAnchor.ParentGroup.RemoveAnchor(linkView.SourceAnchor);
+                if (linkView.TargetAnchor != null)
+                    linkView.TargetAnchor.ParentGroup.RemoveAnchor(linkView.TargetAnchor);
                 externalLinkViews.Remove(linkView.Link.Key);
                 CurrentGraphView.UnregisterLinkView(linkView);
                 // Removal from the root canvas is deferred to the dispatcher, so the view can
@@ -1441,7 +1445,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         {
             // ToolBarPart may be null, because GetParts accepts a template without a tool bar, and
             // it is dereferenced here before any check.
-            ToolType currentToolType = ToolBarPart.CurrentToolType;
+            ToolType currentToolType = ToolBarPart != null ? ToolBarPart.CurrentToolType : ToolType.Select;
             // The dragged link follows the mouse only while the root canvas is the drawing host;
             // it is re-laid out from its initial start point to the current mouse position on
             // every move.
@@ -1492,6 +1496,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         internal void CancelLinkView()
         {
             LinkView linkView = CurrentGraphView.DraggedLinkView;
+            var sourceNode = CurrentGraphView.DraggedLinkViewSourceNode;
             // Only a dragged link that has not reached a target node is cancelled; a link with a
             // target node is left untouched.
             if (linkView != null && CurrentGraphView.DraggedLinkViewTargetNode == null)
@@ -1511,7 +1516,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 }
                 // The source node and the graph view leave connecting mode in both branches; the
                 // source node must not be null here.
-                CurrentGraphView.DraggedLinkViewSourceNode.IsConnecting = false;
+                sourceNode.IsConnecting = false;
                 CurrentGraphView.DraggingLinkView = false;
             }
         }
