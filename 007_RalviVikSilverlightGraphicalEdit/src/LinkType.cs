@@ -103,7 +103,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
             {
                 // The comparison is by reference, so subtypes or equal copies of a node type do
                 // not match.
-                if (lc.Source.NodeType == sourceNodeType && lc.Target.NodeType == targetNodeType)
+                if (GraphType.GetNodeType(lc.Source.NodeTypeDef.Key) == sourceNodeType && GraphType.GetNodeType(lc.Target.NodeTypeDef.Key) == targetNodeType)
                 {
                     result = true;
                     break;
@@ -126,7 +126,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
             bool result = false;
             foreach (LinkConnectability lc in TypeDefinition.Connectabilities)
             {
-                if (lc.Source.NodeType == sourceNode.NodeType && lc.Target.NodeType == targetNode.NodeType)
+                if (GraphType.GetNodeType(lc.Source.NodeTypeDef.Key) == sourceNode.NodeType && GraphType.GetNodeType(lc.Target.NodeTypeDef.Key) == targetNode.NodeType)
                 {
                     // Only the maxima are checked; minimum cardinality is ignored. For example,
                     // with Max 2 on the source and 2 existing outgoing links, 2 + 1 <= 2 fails and
