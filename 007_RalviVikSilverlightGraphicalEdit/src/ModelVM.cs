@@ -1223,7 +1223,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 notificationArgs.Title = "Information";
                 notificationArgs.MainText = "Cannot delete " + strNodeName;
             }
-            return true;
+            return result;
         }
         
 
@@ -1276,7 +1276,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 notificationArgs.Title = "Information";
                 notificationArgs.MainText = "Cannot delete " + strLinkName;
             }
-            return true;
+            return result;
         }
         #endregion
 
