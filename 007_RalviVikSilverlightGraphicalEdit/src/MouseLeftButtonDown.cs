@@ -12,7 +12,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
 	{
 		public static MouseLeftButtonDown GetMouseLeftButtonDownCommandBehavior(DependencyObject obj)
 		{
-			return (MouseLeftButtonDown)obj.GetValue(MouseLeftButtonDownCommandBehaviorProperty);
+			return obj.GetValue(MouseLeftButtonDownCommandBehaviorProperty) as MouseLeftButtonDown;
 		}
 
 		public static void SetMouseLeftButtonDownCommandBehavior(DependencyObject obj, MouseLeftButtonDown value)
@@ -21,7 +21,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
 		}
 
 		public static readonly DependencyProperty MouseLeftButtonDownCommandBehaviorProperty =
-			DependencyProperty.RegisterAttached("MouseLeftButtonDownCommandBehavior", typeof(MouseLeftButtonDownBehavior), typeof(MouseLeftButtonDown), null);
+			DependencyProperty.RegisterAttached("MouseLeftButtonDownCommandBehavior", typeof(object), typeof(MouseLeftButtonDown), null);
 
 		/// <summary>
 		/// Setting Command creates the behaviour on first use and sends later changes to the same
