@@ -832,8 +832,8 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 // resizeOffset is relative to the drawing canvas; the two must not be mixed.
                 startMouseX = e.GetPosition(null).X;
                 startMouseY = e.GetPosition(null).Y;
-                startNodeWidth = this.ActualWidth;
-                startNodeHeight = this.ActualHeight;
+                startNodeWidth = this.ResizableContainerPart.ActualWidth;
+                startNodeHeight = this.ResizableContainerPart.ActualHeight;
 
                 FrameworkElement resizeHandle = sender as FrameworkElement;
                 // Capture keeps MouseMove and MouseLeftButtonUp arriving at this handle when the
@@ -1009,8 +1009,11 @@ namespace RalviVik.Silverlight.GraphicalEditing
 
                     this.startCanvasLeft = Canvas.GetLeft(this.ContentPresenter);
                     this.startCanvasTop = Canvas.GetTop(this.ContentPresenter);
-                    this.startNodeWidth = this.ResizableContainerPart.ActualWidth;
-                    this.startNodeHeight = this.ResizableContainerPart.ActualHeight;
+                    if (this.ResizableContainerPart != null)
+                    {
+                        this.startNodeWidth = this.ResizableContainerPart.ActualWidth;
+                        this.startNodeHeight = this.ResizableContainerPart.ActualHeight;
+                    }
                     this.startMouseX = e.GetPosition(null).X;
                     this.startMouseY = e.GetPosition(null).Y;
 
