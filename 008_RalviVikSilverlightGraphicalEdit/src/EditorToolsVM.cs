@@ -185,10 +185,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             // This is set after the loop so the setter sees every button already built; a
             // non-element initial tool also clears the element key here.
             CurrentToolType = definition.InitialToolType;
-            // The default key is applied only for AddNode; for an initial AddLink tool, the
-            // CurrentToolType setter does not clear the key, but it is never set here either, so
-            // it keeps its earlier value.
-            if(CurrentToolType == ToolType.AddNode && !string.IsNullOrEmpty(definition.DefaultElementToolTypeKey))
+            // The default key is applied for an initial AddNode or AddLink tool.
+            if((CurrentToolType == ToolType.AddNode || CurrentToolType == ToolType.AddLink) && !string.IsNullOrEmpty(definition.DefaultElementToolTypeKey))
             {
                 CurrentElementToolTypeKey = definition.DefaultElementToolTypeKey;
             }
@@ -237,10 +235,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                         // The viewport and animation flag must be in place before the fit mode
                         // changes and the canvas size is re-raised, so the fit is computed against
                         // the new viewport.
-                        ModelVM.CurrentGraph.ViewPortInfo = e.ViewPortInfo;
+                        if(ModelVM.CurrentGraph != null)
+                            ModelVM.CurrentGraph.ViewPortInfo = e.ViewPortInfo;
                         AnimateZooming = e.AnimateZooming;
                         AutoFitMode = AutoPageFitMode.FitToPage;
-                        ModelVM.CurrentGraph.RaiseCanvasSizePropertiesChanged();
+                        if(ModelVM.CurrentGraph != null)
+                            ModelVM.CurrentGraph.RaiseCanvasSizePropertiesChanged();
                         break;
 
                     case ToolType.ZoomToFitWidth:
@@ -248,10 +248,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                         {
                             CurrentToolType = ToolType.Select;
                         }
-                        ModelVM.CurrentGraph.ViewPortInfo = e.ViewPortInfo;
+                        if(ModelVM.CurrentGraph != null)
+                            ModelVM.CurrentGraph.ViewPortInfo = e.ViewPortInfo;
                         AnimateZooming = e.AnimateZooming;
                         AutoFitMode = AutoPageFitMode.FitToWidth;
-                        ModelVM.CurrentGraph.RaiseCanvasSizePropertiesChanged();
+                        if(ModelVM.CurrentGraph != null)
+                            ModelVM.CurrentGraph.RaiseCanvasSizePropertiesChanged();
                         break;
 
                     case ToolType.Delete:
