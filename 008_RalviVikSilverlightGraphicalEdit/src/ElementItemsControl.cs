@@ -37,6 +37,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 
         void ElementItemsControl_Unloaded(object sender, RoutedEventArgs e) {
             DetachEventHandlers();
+            this.drawingCanvasPart = null;
+            this.Loaded += new RoutedEventHandler(OnLoaded);
+            this.Unloaded += new RoutedEventHandler(ElementItemsControl_Unloaded);
         }
 
         protected virtual void DetachEventHandlers() {
@@ -393,8 +396,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 
 		/// <summary>
 		/// Finds the canvas named DrawingCanvasPART below the GraphView and wires its mouse
-		/// handlers, including the mouse wheel. Once found, the canvas is never searched for again,
-		/// so the handlers are attached only once.
+		/// handlers, including the mouse wheel. Once found, the canvas is not searched for again
+		/// until the control unloads, so the handlers are attached once per load.
 		/// </summary>
 		public virtual void GetParts() {
 			if (this.drawingCanvasPart == null) {
@@ -690,7 +693,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
                 itemsControl.Dispatcher.BeginInvoke(() => {
                     itemsControl.Zoom(oldZoomRate, newZoomRate);
                     itemsControl.GraphView.OnZoomRateChanged(newZoomRate);
-                    itemsControl.GraphView.Editor.ToolBarPart.UpdateButtons();
+                    if (itemsControl.GraphView.Editor.ToolBarPart != null) {
+                        itemsControl.GraphView.Editor.ToolBarPart.UpdateButtons();
+                    }
                 });
             }
 		}
@@ -819,8 +824,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
             }
 			if (this.ScaleTransformPart != null && this.GraphView.ResizeCanvasPart != null) {
                 EditorTools toolBar = this.GraphView.Editor.ToolBarPart;
-                zoomInBtn = toolBar.ZoomInToolButton as ZoomInToolButton;
-                zoomOutBtn = toolBar.ZoomOutToolButton as ZoomOutToolButton;
+                zoomInBtn = toolBar != null ? toolBar.ZoomInToolButton as ZoomInToolButton : null;
+                zoomOutBtn = toolBar != null ? toolBar.ZoomOutToolButton as ZoomOutToolButton : null;
 
 				ZoomToolButtonVM zoomToolButtonVm = null;
 				Boolean animateZoom = false;
@@ -840,10 +845,11 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 					zoomAnimationDurationMS = def.ZoomAnimationDurationMS;
 				}
 
+				if (animateZoom && this.zoomStoryboard == null) {
+					this.CreateZoomStoryboards();
+					animateZoom = this.zoomStoryboard != null;
+				}
 				if (animateZoom) {
-					if (this.zoomStoryboard == null) {
-						this.CreateZoomStoryboards();
-					}
 
 					// The stub delta is recorded only when the new rate is at most 1 while zooming
 					// in, or below 1 while zooming out. Going from 0.5 to 0.75 gives 60 * 0.75 -
