@@ -12,7 +12,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 
   event PropertyChangedEventHandler propertyChanged;
     Graph graph;
-    Guid key;
+    Guid key = Guid.NewGuid();
     bool isEnabled = true;
 
 		#endregion fields

@@ -52,6 +52,35 @@ namespace RalviVik.Tests.GraphicalEditing
             Assert.True(withRoom.Validate());
         }
 
+        // A model as an editor's subclass of Model gives it: one graph type of plain nodes and links.
+        private class PlainModel : Model
+        {
+            protected override ModelTypeDefinition GetModelTypeDefinition()
+            {
+                var graphDef = new GraphTypeDefinition
+                {
+                    Key = "Graph",
+                    NodeTypeDefs = new List<NodeTypeDefinition> { new NodeTypeDefinition { Key = "Node", Name = "Node" } },
+                    LinkTypeDefs = new List<LinkTypeDefinition> { new LinkTypeDefinition { Key = "Link", Name = "Link" } }
+                };
+                return new ModelTypeDefinition { Key = "Model", GraphTypeDefs = new List<GraphTypeDefinition> { graphDef } };
+            }
+        }
+
+        // Views and view models find their elements by Key, so two elements of a graph must not share one.
+        [Fact]
+        public void NodesAndLinksOfAGraphEachHaveTheirOwnKey()
+        {
+            var graph = new Graph(new PlainModel());
+            var first = new Node(graph);
+            var second = new Node(graph);
+            var link = new Link(graph, first, second);
+            var linkBack = new Link(graph, second, first);
+
+            Assert.NotEqual(first.Key, second.Key);
+            Assert.NotEqual(link.Key, linkBack.Key);
+        }
+
         // J26: 004's editors read their model types from its embedded definitions, as EditorModel.DeserializeModelTypeDefinition
         // does; the runtime types are resolved afterwards, so the serializer passes over them.
         [Fact]
