@@ -1513,9 +1513,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             {
                 double height = this.ViewPortInfo.ViewPortRect.Height;
                 double width = this.ViewPortInfo.ViewPortRect.Width;
-                double widthRate = height / this.CanvasSizeAtScale1.Y;
-                double heightRate = width / this.CanvasSizeAtScale1.X;
-                rate = Math.Min(widthRate, heightRate);
+                if (this.CanvasSizeAtScale1.X > 0 && this.CanvasSizeAtScale1.Y > 0)
+                {
+                    double widthRate = height / this.CanvasSizeAtScale1.Y;
+                    double heightRate = width / this.CanvasSizeAtScale1.X;
+                    rate = Math.Min(widthRate, heightRate);
+                }
             }
 
             return rate;
@@ -1533,7 +1536,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         {
             double rate = 1;
 
-            if (this.ViewPortInfo != null)
+            if (this.ViewPortInfo != null && this.CanvasSizeAtScale1.X > 0 && this.CanvasSizeAtScale1.Y > 0)
             {
                 double height = this.ViewPortInfo.ViewPortRect.Height;
                 double width = this.ViewPortInfo.ViewPortRect.Width;
