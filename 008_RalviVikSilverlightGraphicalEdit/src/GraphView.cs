@@ -38,6 +38,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
         private double rootStartCanvasLeft;
         private double rootStartCanvasTop;
+        private double dragStartCanvasLeft;
+        private double dragStartCanvasTop;
         private bool mouseDownOnElement;
         private LinkType draggedLinkType;
         private LinkView draggedLinkView;
@@ -948,6 +950,14 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             this.FocusedElementView = null;
 
             this.NodeViews.Remove(nodeView);
+            if (nodeView.Node != null && this.elementViewsByKey.ContainsKey(nodeView.Node.Key))
+            {
+                this.elementViewsByKey.Remove(nodeView.Node.Key);
+            }
+            if (this.elementViewsByType.ContainsKey(nodeView.GetType()))
+            {
+                this.elementViewsByType[nodeView.GetType()].Remove(nodeView);
+            }
             this.ElementItemsControlPart.DrawingCanvasPart.Children.Remove(nodeView);
         }
 
@@ -1771,6 +1781,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                         Point requestedRootCanvasPosition = this.Editor.GetRootCanvasPosition(nodeView);
                         this.rootStartCanvasLeft = requestedRootCanvasPosition.X;
                         this.rootStartCanvasTop = requestedRootCanvasPosition.Y;
+                        this.dragStartCanvasLeft = e.StartCanvasLeft;
+                        this.dragStartCanvasTop = e.StartCanvasTop;
                         this.ElementItemsControlPart.DrawingCanvasPart.Children.Remove(nodeView);
 
                         // Once off the scaled drawing canvas, the node takes the canvas scale on
@@ -1820,10 +1832,19 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     deltaTop = Math.Max(minTop, deltaTop);
                 }
 
-                // The position goes on the ContentPresenter, not on the node view, because items
-                // control containers are what the canvas lays out.
-                Canvas.SetLeft(nodeView.ContentPresenter, deltaLeft);
-                Canvas.SetTop(nodeView.ContentPresenter, deltaTop);
+                // The position goes on the ContentPresenter when one hosts the node on the drawing
+                // canvas, because items control containers are what the canvas lays out.
+                // Otherwise it goes on the node view.
+                if (nodeView.ContentPresenter != null && nodeView.HostCanvas != this.Editor.RootCanvasPart)
+                {
+                    Canvas.SetLeft(nodeView.ContentPresenter, deltaLeft);
+                    Canvas.SetTop(nodeView.ContentPresenter, deltaTop);
+                }
+                else
+                {
+                    Canvas.SetLeft(nodeView, deltaLeft);
+                    Canvas.SetTop(nodeView, deltaTop);
+                }
                 if (nodeView.Node is CompositeNodeVM && this.Editor.ModelVM.ShowAllLinks)
                 {
                     this.UpdateChildAnchorTerminalPoints(nodeView.Node as CompositeNodeVM);
@@ -1926,8 +1947,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 double dropCanvasLeft = p.X;
                 double dropCanvasTop = p.Y;
 
-                // A drop outside the drawing canvas bounds removes the node from the root canvas
-                // without putting it back, and shows a message.
+                // A drop outside the drawing canvas bounds puts the node back on the drawing
+                // canvas at its start position, and shows a message.
                 if (CanDropNode(node, dropCanvasLeft, dropCanvasTop))
                 {
                     this.Editor.RootCanvasPart.Children.Remove(node);
@@ -1947,6 +1968,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 else
                 {
                     this.Editor.RootCanvasPart.Children.Remove(node);
+
+                    Canvas.SetLeft(node, this.dragStartCanvasLeft);
+                    Canvas.SetTop(node, this.dragStartCanvasTop);
+                    node.NodeScaleTransform.ScaleX = 1.0;
+                    node.NodeScaleTransform.ScaleY = 1.0;
+                    this.ElementItemsControlPart.DrawingCanvasPart.Children.Add(node);
 
                     MessageBox.Show("Node cannot be dropped here!");
                 }
