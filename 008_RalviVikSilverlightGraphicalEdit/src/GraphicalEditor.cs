@@ -1422,8 +1422,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 			if (CurrentGraphVM != null)
 			{
 				ContentPresenter cp = ItemContainerGenerator.ContainerFromItem(CurrentGraphVM) as ContentPresenter;
-				// Relies on ChildrenOfType returning a List; any other type gives null here.
-				List<GraphView> gvs = cp.ChildrenOfType<GraphView>() as List<GraphView>;
+				// The children are copied into a List whatever sequence ChildrenOfType returns; a
+				// missing container gives an empty list.
+				List<GraphView> gvs = (cp != null) ? new List<GraphView>(cp.ChildrenOfType<GraphView>()) : new List<GraphView>();
 				if (gvs.Count > 0)
 				{
 					graphView = gvs[0];
