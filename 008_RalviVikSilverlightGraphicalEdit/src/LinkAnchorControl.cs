@@ -35,15 +35,23 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         {
             DefaultStyleKey = typeof(Anchor);
             isOccupied = false;
-            // Unloaded is the only place handlers are removed, so anything hooked in
+            // Handlers are removed on Unloaded and rewired on Loaded, so anything hooked in
             // AttachEventHandlers must also be unhooked in DetachEventHandlers.
             Unloaded += Anchor_Unloaded;
+            Loaded += Anchor_Loaded;
         }
 
         // -------------------------------------------- internal event handlers -----------------------------------
         private void Anchor_Unloaded(object sender, RoutedEventArgs e)
         {
             DetachEventHandlers();
+        }
+
+        private void Anchor_Loaded(object sender, RoutedEventArgs e)
+        {
+            DetachEventHandlers();
+            Unloaded += Anchor_Unloaded;
+            AttachEventHandlers();
         }
 
         // ---------------------------------------------- initialising ----------------------------------------
@@ -80,8 +88,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
         protected void DetachEventHandlers()
         {
-            // The Unloaded handler removes itself here, so this cleanup runs at most once per
-            // instance.
+            // The Unloaded handler removes itself here; Loaded hooks it up again, so this cleanup
+            // runs at most once per load.
             Unloaded -= Anchor_Unloaded;
 
             if (SnapAreaPart != null)
