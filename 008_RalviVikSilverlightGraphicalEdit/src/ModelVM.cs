@@ -604,7 +604,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 			set {
 				// The canvas at the old index is collapsed before the index changes. The new
 				// canvas is not made visible here, so that is left to other code.
-				if (GraphVMs.Count > _currentGraphIndex) {
+				if (_currentGraphIndex >= 0 && GraphVMs.Count > _currentGraphIndex) {
 					GraphVMs[_currentGraphIndex].DrawingCanvasVisibility = Visibility.Collapsed;
 				}
 				_currentGraphIndex = value;
@@ -974,7 +974,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 		private void RememberVisibleLinks() {
 			visibleLinksBeforeHide.Clear();
 
-			// There is no null check, so a hide message while no graph is current throws here.
+			// With no current graph there is nothing to remember.
+			if (CurrentGraph == null) {
+				return;
+			}
 			foreach (LinkVM linkVM in CurrentGraph.Links) {
 				if (linkVM.Visibility == Visibility.Visible) {
 					visibleLinksBeforeHide.Add(linkVM);
