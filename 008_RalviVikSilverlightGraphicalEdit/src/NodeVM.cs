@@ -180,7 +180,16 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 			}
 			set
 			{
+				bool attached = GraphVM != null;
+				if(attached)
+				{
+					DetachEventHandlers();
+				}
 				node = value;
+				if(attached)
+				{
+					AttachEventHandlers();
+				}
 				RaisePropertyChanged("Node");
 			}
 		}
