@@ -524,6 +524,11 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 AttachResizeHandleEventHandlers();
             }
             this.IsEnabledChanged += OnIsEnabledChanged;
+            if (IsSelectable)
+            {
+                DetachMouseSensitivePartEventHandlers();
+                AttachMouseSensitivePartEventHandlers();
+            }
 
             // Only a NodeVM data context is observed. A "Layout" change on it refreshes anchor
             // points so that attached links follow.
@@ -1059,8 +1064,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 startMouseX = e.GetPosition(null).X;
                 startMouseY = e.GetPosition(null).Y;
 
-                startNodeWidth = this.ActualWidth;
-                startNodeHeight = this.ActualHeight;
+                startNodeWidth = this.ResizableContainerPart.ActualWidth;
+                startNodeHeight = this.ResizableContainerPart.ActualHeight;
 
                 FrameworkElement resizingHandle = sender as FrameworkElement;
                 // Capturing the mouse on the handle keeps MouseMove and MouseLeftButtonUp arriving
@@ -1254,8 +1259,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     this.startCanvasLeft = Canvas.GetLeft(this.ContentPresenter);
                     this.startCanvasTop = Canvas.GetTop(this.ContentPresenter);
                     
-                    // Drag start size comes from the container part, while resize start size comes
-                    // from the view's ActualWidth and ActualHeight.
+                    // Drag start size comes from the container part, as does resize start size.
                     startNodeWidth = this.ResizableContainerPart.ActualWidth;
                     startNodeHeight = this.ResizableContainerPart.ActualHeight;
 
