@@ -32,12 +32,12 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
             if (ElementType is NodeType)
             {
                 NodeTypeDefinition nodeTypeDefinition = ((NodeType)ElementType).NodeTypeDefinition;
-                minInstances = nodeTypeDefinition.MinInstancesInModel;
+                minInstances = nodeTypeDefinition.MinInstancesInGraph;
             }
             else
             {
                 LinkTypeDefinition linkTypeDefinition = ((LinkType)ElementType).LinkTypeDefinition;
-                minInstances = linkTypeDefinition.MinInstancesInModel;
+                minInstances = linkTypeDefinition.MinInstancesInGraph;
             }
 
             //Adjust count accordingly
