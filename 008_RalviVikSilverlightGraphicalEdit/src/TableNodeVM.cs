@@ -192,7 +192,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             // Renormalises the fractions of the resizable columns so that together they fill
             // resizableWidth.
-            var resizeFactor = oldResizableWidthFraction / resizableOldWidthFractions;
+            var resizeFactor = 1 / resizableOldWidthFractions;
             foreach (ColumnWidth column in columnWidths)
             {
                 if (!column.NewWidthDetermined)
