@@ -19,7 +19,13 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             : base()
         {
             DefaultStyleKey = typeof(ToolButton);
+            Loaded += ToolButton_Loaded;
             Unloaded += ToolButton_Unloaded;
+        }
+
+        private void ToolButton_Loaded(object sender, RoutedEventArgs e)
+        {
+            AttachEventHandlers();
         }
 
         // ------------------------------------------ event handlers ------------------------
@@ -42,6 +48,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
         private void AttachEventHandlers()
         {
+            Click -= ToolButton_Click;
             Click += ToolButton_Click;
         }
 
