@@ -70,7 +70,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
         /// <summary>
         /// False when there is no view model or the text part is missing. A non-ZoomToolDefinition
-        /// definition throws NullReferenceException.
+        /// definition also gives false.
         /// </summary>
         public bool AnimateZoomRateDisplay
         {
@@ -84,7 +84,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 {
                     ZoomToolDefinition zoomToolDef = zoomToolButtonVM.Definition as ZoomToolDefinition;
 
-                    animate = zoomToolDef.AnimateZooming && zoomToolDef.ShowCurrentZoomRate
+                    animate = zoomToolDef != null && zoomToolDef.AnimateZooming && zoomToolDef.ShowCurrentZoomRate
                         && ZoomRateTextBlockPart != null;
                 }
                 return animate;
