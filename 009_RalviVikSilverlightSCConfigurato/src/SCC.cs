@@ -239,6 +239,8 @@ namespace RalviVik.Silverlight.SCConfigurator
             if (args.LoginError != null)
             {
                 // On failure the dialog stays open and is re-enabled so the user can retry.
+                if (this.loginDialog == null)
+                    return;
                 this.wndModel.LoginModel.IsLoginEnabled = true;
                 this.loginDialog.Login += OnLogIn;              
             }
