@@ -48,8 +48,8 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
         }
 
         public ItemZoneDef ItemZoneDef {
-            // Throws when no item zone is set, since itemZone is then null.
-            get { return itemZone.DefinitionCasted; }
+            // Null when no item zone is set.
+            get { return itemZone != null ? itemZone.DefinitionCasted : null; }
         }
 
         public override double Width {
