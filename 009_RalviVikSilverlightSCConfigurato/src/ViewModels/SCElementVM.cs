@@ -58,6 +58,8 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
 
 		public SCElementVM(NodeType type, GraphVM graph, object wrappedObject)
 			: base(type, graph, wrappedObject) {
+				this.PropertyChanged += new PropertyChangedEventHandler(SCElementVM_PropertyChanged);
+				RegisterLayoutEvents();
 			}
 		#endregion
 
