@@ -227,10 +227,9 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                 this.Model.ChangeDialog(dlg as Dialog<InfoDialogHeader>, selectedFileCabinet);
             }
 
-            // Listeners receive dlg cast with "as" to Dialog<SearchDialogHeader>. For a store or
-            // info dialog the argument is null unless that cast succeeds.
+            // Listeners receive the assigned dialog as it is, whatever its kind.
             if (DialogAssigned != null)
-                DialogAssigned(this, dlg as Dialog<SearchDialogHeader>);
+                DialogAssigned(this, dlg);
 
             OnPropertyChanged("AssignedDialogLabel");
             OnPropertyChanged("AfterExecuteResultEnabled");
@@ -583,9 +582,11 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             FileCabinetColorToSolidColorBrushConverter conv = new FileCabinetColorToSolidColorBrushConverter();
 
             // The colour is read from grp.Key. A header whose cabinet was not found has a null
-            // key, so this dereference fails for that group.
+            // key, so that group is shown with a transparent colour.
             foreach (var grp in grouped)
-                groupedCollection.Add(Tuple.Create(grp, ((SolidColorBrush)conv.Convert(grp.Key.ColorAsString, null, "light", null)).Color));
+                groupedCollection.Add(Tuple.Create(grp, grp.Key == null
+                    ? Colors.Transparent
+                    : ((SolidColorBrush)conv.Convert(grp.Key.ColorAsString, null, "light", null)).Color));
 
             // Sending the child treelist
             EventService.Aggregator.
