@@ -90,15 +90,15 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels {
             get {
                 double canvasTop = 0;
                 if (WrappedNode != null) {
-                    // The top is shifted by PositionOffsetX as well, the same offset the setter
+                    // The top is shifted by PositionOffsetY, the same offset the setter
                     // subtracts, so a value reads back as it was set.
-                    canvasTop = (WrappedNode as Zone).AbsoluteTop + NodeType.TypeDefinition.PositionOffsetX;
+                    canvasTop = (WrappedNode as Zone).AbsoluteTop + NodeType.TypeDefinition.PositionOffsetY;
                 }
                 return canvasTop;
             }
             set {
                 if (WrappedNode != null) {
-                    (WrappedNode as Zone).AbsoluteTop = Math.Round(value - NodeType.TypeDefinition.PositionOffsetX);
+                    (WrappedNode as Zone).AbsoluteTop = Math.Round(value - NodeType.TypeDefinition.PositionOffsetY);
                     OnPropertyChanged("MaxHeight");
                 }
             }
