@@ -64,6 +64,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Views
 		private void imgWindow_MouseLeftButtonDown( object sender, MouseButtonEventArgs e )
 		{
 			panning = true;
+			imgWindow.CaptureMouse();
 			startScrollOffsetX = windowScrollViewer.HorizontalOffset;
 			startScrollOffsetY = windowScrollViewer.VerticalOffset;
 			// Measured against the scroll viewer, not the image, because the image itself moves
@@ -106,6 +107,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Views
 			if( panning )
 			{
 				panning = false;
+				imgWindow.ReleaseMouseCapture();
 			}
 		}
 
