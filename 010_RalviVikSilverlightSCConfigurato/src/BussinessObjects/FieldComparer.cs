@@ -18,7 +18,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
                 return false;
 
             //Check whether the RecognitionField's properties are equal.
-            return x.DBFieldName.ToLower().Equals(y.DBFieldName.ToLower());
+            return x.DBFieldName == null ? y.DBFieldName == null : (y.DBFieldName != null && x.DBFieldName.ToLower().Equals(y.DBFieldName.ToLower()));
         }
 
         public int GetHashCode(RecognitionField field)
