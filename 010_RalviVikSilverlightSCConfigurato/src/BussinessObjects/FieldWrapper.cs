@@ -88,12 +88,12 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.BussinessObjects
 
         /// <summary>
         /// Copies Output, Source and ValueTarget onto the connection with the same Guid in the
-        /// first value target, then rebuilds the wrappers. If no Guid matches, nothing is copied,
+        /// value target chosen by ValueTargetsIndex, then rebuilds the wrappers. If no Guid matches, nothing is copied,
         /// but the rebuild still runs.
         /// </summary>
         public void EditConnection(Connection con)
         {
-            ObservableCollection<Connection> wrapCol = FieldDefinition.ValueTargets[0].IncomingConnection;
+            ObservableCollection<Connection> wrapCol = FieldDefinition.ValueTargets[ValueTargetsIndex].IncomingConnection;
 
             foreach (var connection in wrapCol)
             {
