@@ -183,7 +183,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.FormatDialogs
 
 				// Exact parsing against the single short pattern; a failed parse shows the
 				// localized "cannot be parsed" text.
-				isDateParsed = DateTime.TryParseExact(cleaned_phrase, culture.DateTimeFormat.ShortDatePattern, null, System.Globalization.DateTimeStyles.None, out realValue);
+				isDateParsed = DateTime.TryParseExact(cleaned_phrase, culture.DateTimeFormat.ShortDatePattern, culture, System.Globalization.DateTimeStyles.None, out realValue);
 			}
 			OnPropertyChanged("SampleValue");
 		}
