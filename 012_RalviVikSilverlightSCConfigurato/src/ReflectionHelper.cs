@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Collections.Generic;
 
 namespace RalviVik.Silverlight.SCConfigurator.Model
 {
@@ -43,13 +44,44 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                 }
             }
 
+            HashSet<Type> visited = new HashSet<Type>();
+            visited.Add(rootType);
             foreach (PropertyInfo pi in pis)
             {
-                return GetPropertyInfo(pi, propertyName);
+                PropertyInfo found = FindNested(pi.PropertyType, propertyName, visited);
+                if (found != null)
+                {
+                    return found;
+                }
             }
 
             return null;
 
+        }
+
+        private static PropertyInfo FindNested(Type type, String propertyName, HashSet<Type> visited)
+        {
+            if (!visited.Add(type))
+            {
+                return null;
+            }
+            PropertyInfo[] pis = type.GetProperties();
+            foreach (PropertyInfo pi in pis)
+            {
+                if (pi.Name.Equals(propertyName))
+                {
+                    return pi;
+                }
+            }
+            foreach (PropertyInfo pi in pis)
+            {
+                PropertyInfo found = FindNested(pi.PropertyType, propertyName, visited);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
 
