@@ -235,10 +235,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                             // This is a problem as there is at least one target/source connection
                             locked.Add(recFld);
                             // first target is always "normal" value
-                            recFld.ValueTargets[0].IncomingConnection.Clear();
+                            if (recFld.ValueTargets[0].IncomingConnection != null)
+                                recFld.ValueTargets[0].IncomingConnection.Clear();
                             // Only the first one or two value targets are ever cleared here; a
                             // field with more targets keeps the connections on the rest.
-                            if (recFld.ValueTargets.Count == 2)
+                            if (recFld.ValueTargets.Count == 2 && recFld.ValueTargets[1].IncomingConnection != null)
                                 recFld.ValueTargets[1].IncomingConnection.Clear();
                         }
                     }
