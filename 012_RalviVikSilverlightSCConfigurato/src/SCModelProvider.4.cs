@@ -34,6 +34,10 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
     public partial class SCModelProvider : ISCModelProvider
     {
         /// <summary>
+        /// Snapshot of the current configuration as sent by SaveConfiguration, applied when the save completes.
+        /// </summary>
+        private string pendingSavedSnapshot;
+        /// <summary>
         /// Completion of SaveSmartConnectAsync. UserState is the SaveConfigEventArgs built in
         /// SaveConfiguration, so a result with any other state is ignored after the error check.
         /// </summary>
@@ -44,6 +48,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                 // On failure the UserState is kept for the error handler together with NewAction,
                 // so the save can be handled again after a new login.
                 tempConfig = e.UserState as SmartConnectConfiguration;
+                pendingSavedSnapshot = null;
                 HandleError(e.Error, AfterLoginOperation.NewAction, e.UserState);
 
                 return;
@@ -54,6 +59,12 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             {
                 return;
             }
+
+            if (pendingSavedSnapshot != null && args.Configuration == CurrentConfiguration)
+            {
+                OriginalConfiguration = pendingSavedSnapshot;
+            }
+            pendingSavedSnapshot = null;
 
             // A plain save goes on to write the access rights; only a save started with AfterLoad
             // None, marked Publish, announces the changed configuration instead, and its
@@ -544,12 +555,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
         /// </summary>
         public void SaveCurrentConfiguration(SaveFlags flags)
         {
-            // The snapshot is taken as soon as the save is sent, not when it completes, so a
-            // failed save still leaves the configuration looking unchanged.
-            if (SaveConfiguration(CurrentConfiguration, flags))
-            {
-                OriginalConfiguration = GetSerializedConfiguration(CurrentConfiguration);
-            }
+            // The snapshot is taken when the save is sent (in SaveConfiguration) and applied only
+            // when it completes successfully, so a failed save leaves the configuration marked as changed.
+            SaveConfiguration(CurrentConfiguration, flags);
         }
 
         /// <summary>
@@ -588,6 +596,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                     eventArgs.AfterSave = AfterSaveOperation.Publish;
                 }
 
+                // Taken after the header is stamped and before the call, so the completion finds it.
+                if (config == CurrentConfiguration)
+                    pendingSavedSnapshot = GetSerializedConfiguration(config);
                 serviceClient.SaveSmartConnectAsync(loginInfo.Session, config, flags, eventArgs);
                 // Tag tells listeners whether the saved configuration is the one open in the
                 // editor.

@@ -189,6 +189,33 @@ namespace RalviVik.Tests.SCConfigurator
             Assert.Equal(SaveResultType.OK, validator.ValidateOperation(SaveType.SaveAs).ResultType);
         }
 
+        /// <summary>A save that does not reach the settings service leaves the configuration changed, so closing it
+        /// still asks to save the edits.</summary>
+        [Fact]
+        public void FailedSave_LeavesTheConfigurationChanged()
+        {
+            var session = fixture.NewClient().LoginWithAutoRelogin(new DWCredentials("admin", "secret", "Org"));
+            var provider = NewProvider(new SettingsServiceClient(new BasicHttpBinding(), new EndpointAddress(ProgramRunner.FreeUrl("SettingsService"))));
+            int failed = 0;
+            try
+            {
+                // The two rights asked at login and the save all fail to reach the service.
+                Next<CommunicationErrorOccured, CommunicationErrorEventArgs>(() =>
+                {
+                    provider.OnLoginCompleted(new LoginFinishedEventArgs { LoginInformation = new LoginInfo { Session = session } });
+                    provider.StartLoadingNewConfiguration(SmartConnectType.SmartIndexEnhancement);
+                    provider.CurrentConfiguration.Header.Name = "Invoices";
+                    provider.SaveCurrentConfiguration(SaveFlags.New);
+                }, e => Interlocked.Increment(ref failed) == 3);
+                Assert.True(provider.IsCurrentConfigurationChanged);
+            }
+            finally
+            {
+                EventService.Aggregator.GetEvent<LoginFinished>().Unsubscribe(provider.OnLoginCompleted);
+                EventService.Event<ResponseForUnlock>().Unsubscribe(provider.OnResponseForUnlock);
+            }
+        }
+
         [Fact]
         public void DialogChanger_TakesTheNewDialogsLockAndTheCabinetsFixedText()
         {
