@@ -37,7 +37,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
 
         public SaveResult ValidateOperation(SaveType saveOperation)
         {
-            return ValidateOperation(saveOperation, null);
+            return ValidateOperation(saveOperation, m_PrivateHeader);
         }
         public SaveResult ValidateOperation(SaveType saveOperation, PrivateHeader header)
         {
