@@ -86,8 +86,8 @@ namespace RalviVik.Silverlight.SmartConnectEditor
         #endregion
 
         /// <summary>
-        /// Only the first call attaches handlers and stores the expander; later calls keep the
-        /// first expander even if a different one is passed.
+        /// Only the first call since construction or the last detach attaches handlers and stores
+        /// the expander; later calls keep that expander even if a different one is passed.
         /// </summary>
         public void AttachMouseEventHandlers(SCConfigurator.Controls.Tabsheets.FieldExpander fldExpander)
         {
@@ -114,6 +114,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             this.MouseSensitivePart.MouseEnter -= MouseSensitivePart_MouseEnter;
             this.MouseSensitivePart.MouseLeave -= MouseSensitivePart_MouseLeave;
             this.MouseSensitivePart.MouseMove -= MouseSensitivePart_MouseMove;
+            mouseEventHandlersAttached = false;
         }
 
         private void MouseSensitivePart_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
