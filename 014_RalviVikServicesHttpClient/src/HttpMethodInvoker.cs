@@ -124,10 +124,14 @@ namespace RalviVik.Services.Http.Client
         // With no requested type the Accept header is left unset and the server picks the format.
         var responseType = requestedType == null ? null : new StringWithOptionalQuality(requestedType);
 
-        var basicHeaders = new RequestHeaders
+        var basicHeaders = additionalHeaders ?? new RequestHeaders
                                    {
                                        Accept = responseType,
                                    };
+        if (responseType != null)
+        {
+            basicHeaders.Accept = responseType;
+        }
         // Null when the relation is missing from the links; the Uri constructors below then
         // receive a null relative part.
         var relationUri = relations.GetRelationUri(relationName);
@@ -328,10 +332,14 @@ namespace RalviVik.Services.Http.Client
         // Builds the Accept header the same way as the asynchronous path.
         var responseType = requestedType == null ? null : new StringWithOptionalQuality(requestedType);
 
-        var basicHeaders = new RequestHeaders
+        var basicHeaders = additionalHeaders ?? new RequestHeaders
         {
             Accept = responseType,
         };
+        if (responseType != null)
+        {
+            basicHeaders.Accept = responseType;
+        }
 
         HttpResponseMessage responseMessage;
 
