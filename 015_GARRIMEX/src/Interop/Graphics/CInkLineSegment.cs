@@ -96,9 +96,9 @@ namespace GARRIMEX.Interop.Graphics
 		internal unsafe CInkLineSegment(GARRIMEX.Graphics.IInkLineSegment* pNObj)
 		{
 			this.m_pNObj=pNObj;
-			// The points interface sits 4 bytes past the start of the segment object. A null
-			// segment yields a null points pointer instead of a bogus address of 4.
-			this.m_Points = new CPointsArray( pNObj!=null?(GARRIMEX.Graphics.IPointsArray*)(((byte*)pNObj) + 4 ):null );
+			// The points interface sits one pointer size past the start of the segment object. A null
+			// segment yields a null points pointer instead of a bogus small address.
+			this.m_Points = new CPointsArray( pNObj!=null?(GARRIMEX.Graphics.IPointsArray*)(((byte*)pNObj) + IntPtr.Size ):null );
 		}
 
 		#endregion
