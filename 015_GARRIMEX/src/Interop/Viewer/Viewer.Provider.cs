@@ -38,6 +38,7 @@ namespace GARRIMEX.Interop.Viewer
                 // 8-byte block is deleted.
                 NativeModule.ReleaseEventsRef((NativeEventsRef*)((byte*)events + 4));
                 NativeModule.delete(events, 8);
+                this.m_Events = null;
             }
             CTextEditCallbackWPF* textEditor = this.m_TextEditor;
             if (textEditor != null)
@@ -46,6 +47,7 @@ namespace GARRIMEX.Interop.Viewer
                 // is deleted.
                 NativeModule.ReleaseEditorRef((NativeEditorRef*)((byte*)textEditor + 8));
                 NativeModule.delete(textEditor, 12);
+                this.m_TextEditor = null;
             }
             GC.KeepAlive(this);
         }
