@@ -4049,7 +4049,7 @@ internal partial class Module1
 					}
 					catch (OutOfMemoryException)
 					{
-						IntPtr cb2 = new IntPtr((int)(*__pexit_list_size * 4 + 8));
+						IntPtr cb2 = new IntPtr((int)(*__pexit_list_size * 4 + 16));
 						IntPtr p2 = new IntPtr(begin);
 						IntPtr newBlock2 = Marshal.ReAllocHGlobal(p2, cb2);
 						// The old end is rebased onto the new block by keeping its distance from
