@@ -55,6 +55,7 @@ namespace GARRIMEX.NET.Viewer
         private unsafe void DisposeUnmanaged()
         {
             CViewerEvents* pEvents = m_Events;
+            m_Events = null;
             // Events may never have been allocated; a null pointer means nothing to release.
             if (pEvents != null)
             {
@@ -66,11 +67,12 @@ namespace GARRIMEX.NET.Viewer
             }
 
             CTextEditCallbackWPF* pTextEditor = m_TextEditor;
+            m_TextEditor = null;
             if (pTextEditor != null)
             {
                 // free event handlers
                 CLib.Release(&pTextEditor->OnTextValidate);
-                // After this free m_TextEditor still holds the address, so InsertText must not be
+                // After this free m_TextEditor is null, so InsertText must not be
                 // called afterwards.
                 CLib.Free(pTextEditor);
             }
