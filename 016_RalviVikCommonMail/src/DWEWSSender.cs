@@ -206,7 +206,7 @@ namespace RalviVik.Common.Mail
 
 		private void esb_CreateAttachmentCompleted(object sender, CreateAttachmentCompletedEventArgs e)
 		{
-			if(!e.Cancelled && e.Error == null)
+			if(!e.Cancelled && e.Error == null && e.Result.ResponseMessages.Items[0].ResponseClass == ResponseClassType.Success)
 				Send(CreateSendRequest(GetMessageID(e.Result.ResponseMessages.Items[0] as AttachmentInfoResponseMessageType)));
 		}
 
