@@ -71,8 +71,8 @@ namespace RalviVik.Common.Mail
             // Position -1 means the attachment is not placed inside the body text.
             attach.position = -1;
 
-            // The pointer is cast to int, which only works in a 32-bit process.
-            int attaInt = (int)attachsPtr;
+            // The pointer is kept as a 64-bit value so it works in 32-bit and 64-bit processes.
+            long attaInt = attachsPtr.ToInt64();
             foreach (DWMailAttachment a in msg.Attachments)
             {
                 if (String.IsNullOrEmpty(a.Name))
@@ -110,7 +110,7 @@ namespace RalviVik.Common.Mail
             Type recipType = typeof(SimpleMAPIWrapper.MapiRecipDesc);
             int recipSize = Marshal.SizeOf(recipType);
             IntPtr recipsPtr = Marshal.AllocCoTaskMem((int)(countRecips * recipSize));
-            int recipsInt = (int)recipsPtr;
+            long recipsInt = recipsPtr.ToInt64();
 
             recipsInt = EnumAdresses(msg.To, RecipClass.MAPI_TO, recipSize, recipsInt);
             recipsInt = EnumAdresses(msg.CC, RecipClass.MAPI_CC, recipSize, recipsInt);
@@ -120,7 +120,7 @@ namespace RalviVik.Common.Mail
             mail.recips = recipsPtr;
         }
 
-        private int EnumAdresses(System.Collections.Generic.List<DWMailAddress> addresses, RecipClass recipClass, int rsize, int runptr)
+        private long EnumAdresses(System.Collections.Generic.List<DWMailAddress> addresses, RecipClass recipClass, int rsize, long runptr)
         {
             SimpleMAPIWrapper.MapiRecipDesc recipDesc;
             foreach (DWMailAddress a in addresses)
@@ -191,7 +191,7 @@ namespace RalviVik.Common.Mail
             }
             if (mail.recips != IntPtr.Zero)
             {
-                int recipsPtrInt = (int)mail.recips;
+                long recipsPtrInt = mail.recips.ToInt64();
                 for (int i = 0; i < mail.recipCount; i++)
                 {
                     Marshal.DestroyStructure((IntPtr)recipsPtrInt, recipType);
@@ -203,7 +203,7 @@ namespace RalviVik.Common.Mail
             {
                 Type fileDescType = typeof(SimpleMAPIWrapper.MapiFileDesc);
                 int fileDescSize = Marshal.SizeOf(fileDescType);
-                int fileDescPtrInt = (int)mail.files;
+                long fileDescPtrInt = mail.files.ToInt64();
                 for (int i = 0; i < mail.fileCount; i++)
                 {
                     Marshal.DestroyStructure((IntPtr)fileDescPtrInt, fileDescType);
