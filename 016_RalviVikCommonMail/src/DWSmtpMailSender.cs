@@ -42,7 +42,7 @@ namespace RalviVik.Common.Mail
 
             foreach (DWMailAttachment a in msg.Attachments)
             {
-                // Attachment opens the file, which stays open because the message is never
+                // Attachment opens the file, which stays open until the message is
                 // disposed.
                 message.Attachments.Add(string.IsNullOrEmpty(a.Name) ? new Attachment(a.FilePath) : new Attachment(a.FilePath) { Name = a.Name });
             }
@@ -80,10 +80,12 @@ namespace RalviVik.Common.Mail
 
         public void Send(DWMailMessage msg)
         {
-            System.Net.Mail.MailMessage message = CreateMessage(msg);
-            System.Net.Mail.SmtpClient smtpClient = CreateSMTPClient();
-            // Blocks until the server accepts or throws an SmtpException.
-            smtpClient.Send(message);
+            using (System.Net.Mail.MailMessage message = CreateMessage(msg))
+            using (System.Net.Mail.SmtpClient smtpClient = CreateSMTPClient())
+            {
+                // Blocks until the server accepts or throws an SmtpException.
+                smtpClient.Send(message);
+            }
         }
 
         public void Send(string from, string to, string subject, string body)
@@ -93,7 +95,7 @@ namespace RalviVik.Common.Mail
 
         /// <summary>
         /// Async mail sending:<br></br>
-        /// <b>NOTICE</b> do not dispose or close the mail client within the event handler of sendAsync as it will abort the sending even on successful send otherwise.<br></br>
+        /// <b>NOTICE</b> do not dispose or close the mail client before SendCompleted is raised, as it will abort the sending.<br></br>
         /// There are two ways to do it: either via sendCompletedEventHandler callback<br></br>
         /// <![CDATA[
         ///	smtpClient.SendCompleted += new SendCompletedEventHandler(smtpClient_SendCompleted);
@@ -107,8 +109,13 @@ namespace RalviVik.Common.Mail
         {
             System.Net.Mail.MailMessage message = CreateMessage(msg);
             System.Net.Mail.SmtpClient smtpClient = CreateSMTPClient();
-            // Nothing handles SendCompleted, so failures are not reported, and the client must not
-            // be disposed while sending.
+            // SendCompleted releases the message and client; failures are not reported, and the
+            // client must not be disposed while sending.
+            smtpClient.SendCompleted += (sender, e) =>
+            {
+                message.Dispose();
+                smtpClient.Dispose();
+            };
             smtpClient.SendAsync(message, null);
         }
     }
