@@ -62,10 +62,9 @@ namespace RalviVik.Silverlight.Controls4
         /// </summary>
         public void DataContextChanged(AssignmentControlV sender, DependencyPropertyChangedEventArgs e)
         {
-            if (e.NewValue != null)
+            if (e.NewValue is AssignmentControlVM)
             {
-                // A DataContext of another type sets vm to null, and the next placeholder call
-                // then throws.
+                // A DataContext of another type keeps the previous view model as well.
                 vm = e.NewValue as AssignmentControlVM;
                 SetDescriptionSourceText();
                 SetDescriptionTargetText();
