@@ -625,7 +625,16 @@ namespace RalviVik.Silverlight.Controls4
       else if (!SelectedSource.ContainsTarget(SelectedTarget.ID))
       {
         //new source selected：使用第一个可选的Target
-        SelectedTarget = GetTargetCategory(SelectedSource.AllowedTargets[0]);
+        AssignmentTargetCategoryVM firstTarget = SelectedSource.AllowedTargets.Length > 0 ? GetTargetCategory(SelectedSource.AllowedTargets[0]) : null;
+        if (firstTarget != null)
+        {
+          SelectedTarget = firstTarget;
+        }
+        else
+        {
+          selectedTarget = null;
+          base.OnPropertyChanged("SelectedTarget");
+        }
       }
       else
       {
