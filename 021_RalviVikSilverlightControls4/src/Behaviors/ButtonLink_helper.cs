@@ -146,9 +146,9 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
             } while (t != null);
             if (pos != OriginalText.Length)
             {
-                // The trailing piece gets no decorations, so text after an unclosed tag is not
-                // styled, and its Decorations list is null.
-                parts.Add(new TextPart(OriginalText.Substring(pos, OriginalText.Length - pos)));
+                // The trailing piece gets a copy of the decorations still open at the end.
+                parts.Add(new TextPart(OriginalText.Substring(pos, OriginalText.Length - pos))
+                { Decorations = new List<Decoration>(uncompleted) });
             }
             return parts;
         }
