@@ -14,6 +14,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
     public class HotKeyBehaviours : ObservableCollection<HotKey>
     {
         FrameworkElement _element;
+        FrameworkElement _handlerRoot;
 
         /// <summary>
         /// The key handler is only attached once the element has loaded, so hot keys added before
@@ -51,7 +52,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
         }
 
         /// <summary>
-        /// This runs on every Loaded, so an element that loads more than once gets the key handler
+        /// This runs on every Loaded; the key handler from an earlier load is removed before it is
         /// added again.
         /// </summary>
         void element_Loaded(object sender, RoutedEventArgs e)
@@ -72,6 +73,10 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
                 }
             }
             
+            if (_handlerRoot != null)
+                _handlerRoot.RemoveHandler(FrameworkElement.KeyDownEvent, new KeyEventHandler(_OnKeyDown));
+            _handlerRoot = rootElement;
+
             // The final true also delivers KeyDown events already marked handled, for example by a
             // focused text box.
             rootElement
@@ -101,7 +106,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
             // not fire.
             var items = this.Where(cmd => cmd.Modifiers == Keyboard.Modifiers
                      && cmd.Key == e.Key
-                     && cmd.Command.CanExecute(cmd.CommandParameter));
+                     && cmd.Command != null && cmd.Command.CanExecute(cmd.CommandParameter));
             
             foreach (var item in items)
             {
