@@ -767,7 +767,7 @@ namespace RalviVik.Silverlight.Controls4
 
         /// <summary>
         /// Hides the drawn pointer and gives the element back its inherited system pointer. The
-        /// whole popup is closed, not just this element's pointer. This relies on Popup and
+        /// popup is closed only when no other drawn pointer remains on it. This relies on Popup and
         /// AdornerLayer already existing, so callers check Popup first or come in from MouseLeave
         /// after a MouseEnter has built them.
         /// </summary>
@@ -785,7 +785,10 @@ namespace RalviVik.Silverlight.Controls4
             // Resetting to null also clears a system Cursor set earlier from the ID.
             // OnIDPropertyChanged sets it again afterwards where needed.
             element.Cursor = null;
-            Popup.IsOpen = false;
+            if (AdornerLayer.Children.Count == 0)
+            {
+                Popup.IsOpen = false;
+            }
         }
         #endregion
     }
