@@ -304,11 +304,18 @@ namespace RalviVik.Silverlight.Controls4
         }
 
         /// <summary>
-        /// Assumes Validator is set; with no validator bound this throws on Loaded.
+        /// With no validator bound the popup stays closed.
         /// </summary>
         void SetPopup()
         {
-            State = Validator.ValidateCallback();
+            WarningIndicatorValidator validator = Validator;
+            if (validator == null)
+            {
+                State = true;
+                ctrlHolder.IsOpen = false;
+                return;
+            }
+            State = validator.ValidateCallback();
             ctrlHolder.IsOpen = !State;
 
         }
