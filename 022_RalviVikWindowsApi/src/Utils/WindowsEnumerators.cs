@@ -153,6 +153,10 @@ namespace RalviVik.WindowsApi.Utils
                     stack.Push(IntPtr.Zero);
                     return true;
                 }
+                else if (hWndCurrent != IntPtr.Zero)
+                {
+                    stack.Push(hWndCurrent);
+                }
             }
             return false;
         }
