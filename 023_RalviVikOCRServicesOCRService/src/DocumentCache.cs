@@ -84,7 +84,14 @@ namespace RalviVik.OCR.Services.OCRService
                     if (timedOutDocument != null)
                     {
                         //remove documen
-                        Remove(timedOutDocument.Id);
+                        try
+                        {
+                            Remove(timedOutDocument.Id);
+                        }
+                        catch (DocumentNotChached)
+                        {
+                            // already removed by another caller
+                        }
                         // Pauses one second between removals, then searches again until no expired
                         // document is left.
                         Thread.Sleep(1000);
@@ -155,8 +162,8 @@ namespace RalviVik.OCR.Services.OCRService
         /// <summary>
         /// Works in four phases. First, mark documents Closed so lookups fail. Second, group ids by
         /// process under the read lock. Third, queue the close commands with no lock held. Fourth,
-        /// dispose and drop the documents. An id missing from the cache makes the second phase
-        /// throw.
+        /// dispose and drop the documents. An id missing from the cache makes the first phase
+        /// throw, before any document is touched.
         /// </summary>
         public void Remove(Guid[] docIds)
         {
@@ -167,6 +174,13 @@ namespace RalviVik.OCR.Services.OCRService
             documentsLock.EnterWriteLock();
             try
             {
+                foreach (var docId in docIds)
+                {
+                    if (!documents.ContainsKey(docId))
+                    {
+                        throw new DocumentNotChached(docId);
+                    }
+                }
                 foreach (var docId in docIds)
                 {
                     if (documents.ContainsKey(docId))
