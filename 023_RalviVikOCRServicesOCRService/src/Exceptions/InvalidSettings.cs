@@ -19,6 +19,7 @@ namespace RalviVik.OCR.Services.OCRService.Exceptions
 		public InvalidSettings(Guid documentId, Exception ex)
 			: base(GetMessage(documentId), ex)
 		{
+			this.documentId = documentId;
 		}
 
 		protected InvalidSettings(SerializationInfo info, StreamingContext context)
