@@ -288,11 +288,11 @@ namespace RalviVik.OCR.Services.OCRService
                 var commEx = ex as CommunicationException;
                 logger.Fatal(new OCRMessageContext() { serviceID = "-1", logType = "OCR Service" }, string.Format("Communication exception occured for provider process {0}.", Id), commEx);
                 sender.SetError(commEx.ToString());
-                // A faulted channel is closed before deciding whether to kill the process or
+                // A faulted channel is aborted before deciding whether to kill the process or
                 // reconnect.
                 if (Client.State == CommunicationState.Faulted)
                 {
-                    Client.Close();
+                    Client.Abort();
                 }
                 if (commEx.InnerException != null)
                 {
