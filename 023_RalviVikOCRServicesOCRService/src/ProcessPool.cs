@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Convert = System.Convert;
@@ -20,7 +21,7 @@ namespace RalviVik.OCR.Services.OCRService
         private static OcrServiceSettings ocrServiceSettings = SettingsReader.ReadOcrServiceSettings();
         private Guid providerGuid;
         private ILogger logger = Logger.GetLogger(typeof(ProcessPool));
-        private static Dictionary<Guid, IProcessPool> providerProcessPoolInstances = new Dictionary<Guid, IProcessPool>();
+        private static ConcurrentDictionary<Guid, IProcessPool> providerProcessPoolInstances = new ConcurrentDictionary<Guid, IProcessPool>();
 
         static ProcessPool()
         {
@@ -129,7 +130,7 @@ namespace RalviVik.OCR.Services.OCRService
                 {
                     result = new ProcessPool(providerGuid);
                     result.ProcessCountChanged += c => HandleProcessCountChanged(c, providerGuid);
-                    providerProcessPoolInstances.Add(providerGuid, result);
+                    providerProcessPoolInstances[providerGuid] = result;
                     // Init runs while the registry lock is still held, after the count handler is
                     // attached and the pool is stored, so the first process-count event already
                     // finds this pool in the totals and no second caller can create a pool for the
@@ -145,7 +146,8 @@ namespace RalviVik.OCR.Services.OCRService
         {
             var total = 0L;
 
-            // Reads the registry without taking its lock; the lambda receives a per-pool count but
+            // Reads a copy of the registry (Values) without taking the registry lock, as a pool
+            // raises this while holding its own lock; the lambda receives a per-pool count but
             // the counter is always set to the total over all pools.
             foreach (var pool in providerProcessPoolInstances.Values)
             {
