@@ -54,11 +54,10 @@ namespace RalviVik.Silverlight.WAFClient
                 if (state.Error != null)
                     MessageBox.Show("Error in ping!\r\n" + state.Error.Message);
                 ProcessModels();
+                // While a relogin is pending the flag stays set, so a Load during the login wait
+                // only joins the queue; the login handlers clear it.
+                inPing = false;
             }
-
-            // Cleared after the relogin has only been started, so a Load during the login wait
-            // starts another ping.
-            inPing = false;
         }
 
         private void Relogin()
@@ -82,6 +81,8 @@ namespace RalviVik.Silverlight.WAFClient
                 });
                 _loginWnd = new LoginViewWnd(_wndModel);
                 _loginWnd.Login += LoginWnd_Login;
+                // Closing the window without a login ends the wait, so a later Load asks again.
+                _loginWnd.Closed += (sender, e) => inPing = false;
                 _loginWnd.Show();
             }
         }
@@ -113,12 +114,19 @@ namespace RalviVik.Silverlight.WAFClient
             _loginWnd.Close();
             _loginWnd = null;
             _wndModel = null;
+            inPing = false;
             ProcessModels();
         }
 
         private void OnLoginWithToken(LoginWithTokenCompletedEventArgs args)
         {
             WAFPlugin.Instance.PluginRoot.UnFreeze();
+            inPing = false;
+            if (args.Error != null)
+            {
+                MessageBox.Show(WAFPlugin.Instance.Localization.GetLocalizedString("RalviVik_Silverlight_WAFClient_LoginError") + "\r\n" + args.Error.Message);
+                return;
+            }
             ProcessModels();
         }
 
