@@ -814,10 +814,9 @@ namespace RalviVik.Silverlight.WAFClient
 			// source.
 			var relQuery = new RelationshipQuery { SourceID = sourceID, SourceType = sourceType };
 
-			// This handler is attached per call and removes itself in
-			// Client_ReplaceRelationshipsCompleted, so each completion reaches it once. Completion
-			// events are client-wide, so if another replace is outstanding, whichever completes
-			// first is the one it sees.
+			// The handler is removed and re-added, so at most one subscription exists and each
+			// completion reaches it once. Notify then calls the callback carried by that completion.
+			this.Client.ReplaceRelationshipsCompleted -= this.Client_ReplaceRelationshipsCompleted;
 			this.Client.ReplaceRelationshipsCompleted += this.Client_ReplaceRelationshipsCompleted;
 			this.Client.ReplaceRelationshipsAsync(this.Session, relQuery, relations, callback);
 		}
@@ -843,8 +842,8 @@ namespace RalviVik.Silverlight.WAFClient
 			EventHandler<AsyncCompletedEventArgs> cbHandler = null;
 			// This is a two-step chain. The user relations are replaced first, then the org admin
 			// role relations. The caller's callback is attached only to the second request, so it
-			// reports that step's result. The second step starts whatever the first step's Error
-			// is, because param1 is not inspected.
+			// reports that step's result. If the first step fails, the second step is skipped and
+			// the callback gets the first step's error.
 			cbHandler = (param0, param1) =>
 			{
 				// The handler unsubscribes before starting the second request. Otherwise the
@@ -852,12 +851,19 @@ namespace RalviVik.Silverlight.WAFClient
 				// and over.
 				this.Client.ReplaceRelationshipsCompleted -= cbHandler;
 
+				if (param1.Error != null)
+				{
+					this.Notify(new AsyncCompletedEventArgs(param1.Error, param1.Cancelled, callback));
+					return;
+				}
+
 				// The query is rebuilt with the same source, but the target becomes the org admin
 				// role instead of the user.
 				replace = new RelationshipQuery { SourceID = sourceID, SourceType = sourceType, TargetID = orgAdminRoleID, TargetType = RelationSettingsType.Role };
 				// Client_ReplaceRelationshipsCompleted is subscribed just before the second
-				// request, so the caller hears only about that one. It removes itself after a
-				// single completion.
+				// request, so the caller hears only about that one. It is kept to a single
+				// subscription.
+				this.Client.ReplaceRelationshipsCompleted -= this.Client_ReplaceRelationshipsCompleted;
 				this.Client.ReplaceRelationshipsCompleted += this.Client_ReplaceRelationshipsCompleted;
 				this.Client.ReplaceRelationshipsAsync(this.Session, replace, orgAdminRelations, callback);
 			};
@@ -876,9 +882,8 @@ namespace RalviVik.Silverlight.WAFClient
 		/// <param name="e">The <see cref="System.ComponentModel.AsyncCompletedEventArgs"/> instance containing the event data.</param>
 		private void Client_ReplaceRelationshipsCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			// The handler unsubscribes itself before notifying. This keeps a single subscription
-			// active per outstanding ReplaceRelations call.
-			this.Client.ReplaceRelationshipsCompleted -= this.Client_ReplaceRelationshipsCompleted;
+			// The handler stays subscribed once, so every outstanding ReplaceRelations call is
+			// notified through its own user state.
 			this.Notify(e);
 		}
 
