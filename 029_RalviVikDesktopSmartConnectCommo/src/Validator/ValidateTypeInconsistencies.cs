@@ -18,7 +18,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
         }
 
         /// <summary>
-        /// Runs the B01 and B02 checks in that order into one result, so their messages appear in
+        /// Runs the B01, B02 and B03 checks in that order into one result, so their messages appear in
         /// that order.
         /// </summary>
         public override ValidationStepResult Validate(SmartConnectConfiguration configuration, IStringsProvider messageProvider)
@@ -27,6 +27,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 
             TypeInconB01(configuration, messageProvider, result);
             TypeInconB02(configuration, messageProvider, result);
+            TypeInconB03(configuration, messageProvider, result);
 
             return result;
         }
