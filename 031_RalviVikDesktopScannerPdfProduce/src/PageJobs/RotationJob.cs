@@ -90,7 +90,8 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PageJobs
                     Page.SourceImage = new HashedFileInfo(Page.SourceImage.File, newImageHash);
 
                     // delete the old target file and preview image
-                    fileAccessor.DeleteFile(this.Page.TargetImage.File);
+                    if (this.Page.TargetImage != null)
+                        fileAccessor.DeleteFile(this.Page.TargetImage.File);
                     // Outputs derived from the old orientation are removed before reprocessing so
                     // stale images are not reused.
                     fileAccessor.DeleteFile(this.Page.PreviewImage);
