@@ -129,7 +129,6 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PagePreparation
 
                         this.tasks.Add(ocrTask);
                         ocrTask.Start(this.scheduler);
-                        this.currentPageCount++;
                     }
                 }
             }
@@ -175,12 +174,19 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PagePreparation
                 // disposal.
                 this.OnImageProcessingCompleted = null;
 
+                try
+                {
+                    Task.WaitAll(this.tasks.ToArray());
+                }
+                catch (AggregateException ex)
+                {
+                    ex.Handle(e => e is OperationCanceledException);
+                }
+
                 if (this.cancelTokenSource != null)
                 {
                     this.cancelTokenSource.Dispose();
                 }
-
-                Task.WaitAll(this.tasks.ToArray());
             }
         }
 
