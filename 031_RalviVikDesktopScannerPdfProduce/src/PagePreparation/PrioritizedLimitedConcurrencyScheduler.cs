@@ -57,6 +57,7 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PagePreparation
 
             set
             {
+                lock (_tasks)
                 lock (maxLock)
                 {
                     logger.Debug(string.Format("Settings maximum priority to {0}.", value));
