@@ -350,9 +350,9 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PersistantRepository
 
             lock (persistenceAndAddLock)
             {
-                // Unlike Persist(), this writes every page including secure pages, and it also
-                // writes pages that are checked out.
-                persistenceProvicer.Persist(internalStore.Values);
+                // Like Persist(), this skips secure pages, and it also writes pages that are
+                // checked out.
+                persistenceProvicer.Persist(internalStore.Values.Where(x => x.IsSecurePage == false));
             }
 
             return removedPages;
@@ -371,7 +371,7 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PersistantRepository
 
             lock (persistenceAndAddLock)
             {
-                persistenceProvicer.Persist(internalStore.Values);
+                persistenceProvicer.Persist(internalStore.Values.Where(x => x.IsSecurePage == false));
             }
 
             return removedPage;
