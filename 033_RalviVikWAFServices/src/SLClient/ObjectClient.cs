@@ -86,6 +86,10 @@ namespace RalviVik.WAFServices.SLClient
         // the event args instead.
         plainResult = ContractType.InvokeMember("End" + state.MethodName, BindingFlags.InvokeMethod | BindingFlags.Public | BindingFlags.Instance, null, Channel, new object[] { result });
       }
+      catch (TargetInvocationException ex)
+      {
+        exception = ex.InnerException ?? ex;
+      }
       catch (Exception ex)
       {
         exception = ex;
