@@ -349,7 +349,7 @@ namespace RalviVik.Desktop.SmartConnect.Grabber.ScreenScraperSDK
 			cultureOCRDuctionaryMap.Add("fi","fin");
 			cultureOCRDuctionaryMap.Add("fr","fra");
 			cultureOCRDuctionaryMap.Add("hu","hun");
-			cultureOCRDuctionaryMap.Add("hi","ind");
+			cultureOCRDuctionaryMap.Add("id","ind");
 			cultureOCRDuctionaryMap.Add("ja","jpn");
 			cultureOCRDuctionaryMap.Add("ko","kor");
 			cultureOCRDuctionaryMap.Add("lv","lav");
