@@ -267,6 +267,10 @@ namespace RalviVik.Desktop
             {
                 throw;
             }
+            catch (TimeoutException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 logger.Error("Error in DwFileSystemWatcher while waiting for changes.", ex);

@@ -76,6 +76,37 @@ namespace RalviVik.Tests.ImportWatcher
         }
 
         [Fact]
+        public void APdfItsWriterStillHoldsBecomesNoImportJob()
+        {
+            string import = Path.Combine(this.root, "Import");
+            string activity = Directory.CreateDirectory(Path.Combine(import, "12", "Scan")).FullName;
+            string users = Directory.CreateDirectory(Path.Combine(this.root, "Users")).FullName;
+            new UserConfig
+            {
+                User = new WindowsUserInfo("S-1-5-21-8", "ben"),
+                ImportRootPath = import,
+                TargetSystems = { new TargetSystem { Id = 12, TargetSystemId = new TargetSystemId { ServerUrl = "http://127.0.0.1:1/", Organization = "Org", UserName = "ben" } } },
+            }.Save(Path.Combine(users, "S-1-5-21-8.xml"));
+            typeof(SystemConfig).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new SystemConfig(users));
+            RalviVik.Desktop.FileSystemWatcher.ManageWatchers(new Engine());
+            try
+            {
+                File.WriteAllText(Path.Combine(activity, "scan.xml"), "<index/>");
+                // The writer holds the PDF past the watcher's five-second wait for it.
+                using (var writer = new StreamWriter(new FileStream(Path.Combine(activity, "scan.pdf"), FileMode.Create, FileAccess.Write, FileShare.None)))
+                {
+                    writer.Write("%PDF-1.4");
+                    Thread.Sleep(8000);
+                    Assert.DoesNotContain(JobManager.Instance.Jobs, j => j.UserSecurityIdentifier == "S-1-5-21-8");
+                }
+            }
+            finally
+            {
+                RalviVik.Desktop.FileSystemWatcher.Shutdown();
+            }
+        }
+
+        [Fact]
         public void ThePollingFallbackRaisesAFileAgainOnItsNextPass()
         {
             Directory.CreateDirectory(Path.Combine(this.root, "12"));
