@@ -17,6 +17,7 @@ namespace RalviVik.IO
         private static ILogger logger = Logger.GetLogger(typeof(FileSystemWatcher));
 
         private System.IO.FileSystemWatcher watcher;
+        private volatile Thread monitorThread;
         private string rootPath;
 
         public event EventHandler<System.IO.FileSystemEventArgs> FileEvent;
@@ -62,7 +63,7 @@ namespace RalviVik.IO
                     $"Starting FileSystemWatcher for path '{this.RootPath}'.");
 
                 // Restarting disposes any earlier watcher first, so only one system watcher is
-                // live per instance. The old monitor thread ends once it sees watcher as null.
+                // live per instance. The old monitor thread ends once it is no longer the current one.
                 Stop();
                 // Events are not enabled here. The monitor thread turns them on only after the
                 // root folder is confirmed to exist.
@@ -75,6 +76,7 @@ namespace RalviVik.IO
                 // The thread is a foreground thread. The loop ends only when Stop clears watcher
                 // or the runtime starts shutting down.
                 var watchThread = new Thread(() => MonitorWatcherWithFallback());
+                monitorThread = watchThread;
                 watchThread.Start();
             }
             catch (Exception ex)
@@ -99,7 +101,7 @@ namespace RalviVik.IO
         {
             // Without this loop, files missed by the live watcher would not be picked up. A single
             // pass logs and skips any exception, so the loop keeps running.
-            while (watcher != null && !Environment.HasShutdownStarted)
+            while (watcher != null && monitorThread == Thread.CurrentThread && !Environment.HasShutdownStarted)
             {
                 try
                 {
@@ -163,7 +165,7 @@ namespace RalviVik.IO
         {
             // The wait is done in 500 ms slices so that Stop or shutdown ends it within about half
             // a second. With the default 120 s, that is 240 slices.
-            while (milliseconds > 0 && watcher != null && !Environment.HasShutdownStarted)
+            while (milliseconds > 0 && watcher != null && monitorThread == Thread.CurrentThread && !Environment.HasShutdownStarted)
             {
                 Thread.Sleep(Math.Min(500, milliseconds));
                 // The last slice may drive the count negative, which ends the loop.
