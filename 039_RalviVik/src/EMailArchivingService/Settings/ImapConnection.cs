@@ -187,18 +187,18 @@ namespace RalviVik.EMailArchivingService.Settings
 
         public override int GetHashCode()
         {
-            return (ImportConfigurationMappings != null ? ImportConfigurationMappings.GetHashCode() : base.GetHashCode())
-                 ^ (!String.IsNullOrEmpty(Culture) ? Culture.GetHashCode() : base.GetHashCode())
-                 ^ (!String.IsNullOrEmpty(DWImpersonateUserName) ? DWImpersonateUserName.GetHashCode() : base.GetHashCode())
-                 ^ (!String.IsNullOrEmpty(DWLoginToken) ? DWLoginToken.GetHashCode() : base.GetHashCode())
-                 ^ (!String.IsNullOrEmpty(EMailAddress) ? EMailAddress.GetHashCode() : base.GetHashCode())
-                 ^ (Header != null ? Header.GetHashCode() : base.GetHashCode())
+            return 0
+                 ^ (!String.IsNullOrEmpty(Culture) ? Culture.GetHashCode() : 0)
+                 ^ (!String.IsNullOrEmpty(DWImpersonateUserName) ? DWImpersonateUserName.GetHashCode() : 0)
+                 ^ (!String.IsNullOrEmpty(DWLoginToken) ? DWLoginToken.GetHashCode() : 0)
+                 ^ (!String.IsNullOrEmpty(EMailAddress) ? EMailAddress.GetHashCode() : 0)
+                 ^ (Header != null ? Header.GetHashCode() : 0)
                  ^ ImapServerGuid.GetHashCode()
                  ^ Interval.GetHashCode()
-                 ^ (!String.IsNullOrEmpty(Password) ? Password.GetHashCode() : base.GetHashCode())
+                 ^ (!String.IsNullOrEmpty(Password) ? Password.GetHashCode() : 0)
                  ^ RunOnce.GetHashCode()
-                 ^ (!String.IsNullOrEmpty(TimeZone) ? TimeZone.GetHashCode() : base.GetHashCode())
-                 ^ (!String.IsNullOrEmpty(UserName) ? UserName.GetHashCode() : base.GetHashCode());
+                 ^ (!String.IsNullOrEmpty(TimeZone) ? TimeZone.GetHashCode() : 0)
+                 ^ (!String.IsNullOrEmpty(UserName) ? UserName.GetHashCode() : 0);
         }
     }
 }
