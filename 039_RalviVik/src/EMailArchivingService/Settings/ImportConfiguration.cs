@@ -153,14 +153,13 @@ namespace RalviVik.EMailArchivingService.Settings
 
         public override int GetHashCode()
         {
-            return (Header != null ? Header.GetHashCode() : base.GetHashCode())
+            return (Header != null ? Header.GetHashCode() : 0)
                  ^ ArchivingMode.GetHashCode()
                  ^ ArchivingOption.GetHashCode()
-                 ^ (DefaultWebBasket != null ? DefaultWebBasket.GetHashCode() : base.GetHashCode())
                  ^ DocumentConversion.GetHashCode()
-                 ^ (FileCabinet != null ? FileCabinet.GetHashCode() : base.GetHashCode())
-                 ^ (Filter != null ? Filter.GetHashCode() : base.GetHashCode())
-                 ^ (!string.IsNullOrEmpty(MoveTargetFolder) ? MoveTargetFolder.GetHashCode() : base.GetHashCode());
+                 ^ (FileCabinet != null ? FileCabinet.GetHashCode() : 0)
+                 ^ (Filter != null ? Filter.GetHashCode() : 0)
+                 ^ (!string.IsNullOrEmpty(MoveTargetFolder) ? MoveTargetFolder.GetHashCode() : 0);
         }
     }
 }
