@@ -92,7 +92,7 @@ namespace RalviVik.EMailArchivingService.Settings
         public override int GetHashCode()
         {
             return Guid.GetHashCode()
-                ^ (MonitoredFolders != null ? MonitoredFolders.GetHashCode() : base.GetHashCode());
+                ^ (MoveTargetFolder != null ? MoveTargetFolder.GetHashCode() : 0);
         }
     }
 }
