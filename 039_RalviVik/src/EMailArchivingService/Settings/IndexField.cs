@@ -105,11 +105,11 @@ namespace RalviVik.EMailArchivingService.Settings
 
         public override int GetHashCode()
         {
-            return (!String.IsNullOrEmpty(DBName) ? DBName.GetHashCode() : base.GetHashCode())
+            return (!String.IsNullOrEmpty(DBName) ? DBName.GetHashCode() : 0)
                  ^ DWType.GetHashCode()
                  ^ EMailProperty.GetHashCode()
                  ^ EMailPropertySpecified.GetHashCode()
-                 ^ (!String.IsNullOrEmpty(Value) ? Value.GetHashCode() : base.GetHashCode());
+                 ^ (!String.IsNullOrEmpty(Value) ? Value.GetHashCode() : 0);
         }
     }
 }
