@@ -30,12 +30,12 @@ namespace RalviVik.Jobs.Config
         if (string.IsNullOrEmpty(this.TypeAsString))
           return null;
         else
-          return Type.GetType(this.TypeAsString);
+          return Type.GetType(this.TypeAsString) ?? FindLoadedType(this.TypeAsString);
       }
       set
       {
-        // FullName carries no assembly name, so the getter resolves only types Type.GetType finds
-        // by name alone.
+        // FullName carries no assembly name, so the getter also searches the loaded assemblies
+        // when Type.GetType cannot find the name alone.
         if (value == null)
           this.TypeAsString = null;
         else
@@ -60,6 +60,17 @@ namespace RalviVik.Jobs.Config
     /// </summary>
     [DataMember]
     public DateTime? Timestamp { get; set; }
+
+    private static Type FindLoadedType(string typeName)
+    {
+      foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+      {
+        Type type = assembly.GetType(typeName);
+        if (type != null)
+          return type;
+      }
+      return null;
+    }
 
     /// <summary>
     /// Constructor
