@@ -123,6 +123,7 @@ namespace RalviVik.Jobs.Config {
         public override XmlItem Clone() {
             return new XmlTextItem {
                  XPath = this.XPath,
+                 VariableId = this.VariableId,
                  Description = this.Description,
                  Content = this.Content,
                  ConnectionTarget = this.ConnectionTarget,
@@ -173,6 +174,8 @@ namespace RalviVik.Jobs.Config {
         public override XmlItem Clone() {
             return new XmlNumericItem {
                  XPath = this.XPath,
+                 VariableId = this.VariableId,
+                 ContentSpecified = this.ContentSpecified,
                  Description = this.Description,
                  Content = this.Content,
                  ConnectionTarget = this.ConnectionTarget,
@@ -223,6 +226,8 @@ namespace RalviVik.Jobs.Config {
         public override XmlItem Clone() {
             return new XmlDateItem {
                  XPath = this.XPath,
+                 VariableId = this.VariableId,
+                 ContentSpecified = this.ContentSpecified,
                  Description = this.Description,
                  Content = this.Content,
                  ConnectionTarget = this.ConnectionTarget,
