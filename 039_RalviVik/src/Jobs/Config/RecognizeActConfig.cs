@@ -131,6 +131,7 @@ public RecognitionBody Body {
 			tableZone = GetSegmentTableZone(segmentGuids[i], out tableSegmentFaceIndex);
 			i++;
 			}
+		if (tableSegmentFaceIndex >= newFaceIndex) i--;
 
 		segmentGuids.Insert(i, newSegGuid);
 		return i;
@@ -953,7 +954,7 @@ public RecognitionBody Body {
 		if (columnZoneDef == null) throw new ArgumentException("Cannot delete ColumnZone of segment: ColumnZoneDef of ColumnZone was not found.");
 
 		tableZone.ChildZones.Remove(columnZone);
-		this.Body.ZoneDefs.Remove(columnZoneDef);
+		tableZoneDef.ColumnZoneDefs.Remove(columnZoneDef);
 
 		// clear the connections of the ColumnZone
 		List<Connection> connections = this.GetAllConnectionsForZone(columnZone).ToList();
@@ -1278,6 +1279,11 @@ public RecognitionBody Body {
 		AnchorType zoneAnchorType;
 		Anchor oldAnchor;
 		GetAnchor(faceIndex, tableZone, out zoneAnchorType, out oldAnchor);
+		TableZoneDef tzDef = GetTableZoneDef(tableZone.DefGuid);
+		if (tzDef != null) {
+			zoneAnchorType = tzDef.EndAnchorType;
+			oldAnchor = (zoneAnchorType == AnchorType.Custom) ? GetAnchor(tzDef.EndAnchorDefGuid, this.Body.FaceLayouts[faceIndex]) : null;
+			}
 
 		ChangeTableZoneEndAnchor(faceSize, faceIndex, tableZone, zoneAnchorType, oldAnchor, newAnchorType, newAnchor);
 		}	
