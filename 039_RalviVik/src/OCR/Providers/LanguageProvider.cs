@@ -141,10 +141,17 @@ namespace RalviVik.OCR.Providers
                 return cultureInfo.TwoLetterISOLanguageName;
             else
             {
-                // Plain "zh" is not a key; only CHT and CHS are, so every Chinese culture resolves
-                // to CHT here. Any other unlisted language falls back to "en", so the CultureInfo
+                // Plain "zh" is not a key; only CHT and CHS are, so Simplified Chinese cultures
+                // resolve to CHS here and other Chinese cultures to CHT. Any other unlisted language falls back to "en", so the CultureInfo
                 // overloads below always find a key and never throw.
                 if ((cultureInfo.TwoLetterISOLanguageName == LanguageProvider.cultureTwoLetterIsoNameChinese)) {
+                    var name = cultureInfo.Name;
+                    if (name.StartsWith("zh-Hans", StringComparison.OrdinalIgnoreCase) ||
+                        string.Equals(name, "zh-CHS", StringComparison.OrdinalIgnoreCase) ||
+                        string.Equals(name, "zh-CN", StringComparison.OrdinalIgnoreCase) ||
+                        string.Equals(name, "zh-SG", StringComparison.OrdinalIgnoreCase)) {
+                        return "CHS";
+                    }
                     return "CHT";
                 } else {
                     return LanguageProvider.cultureTwoLetterIsoNameEnglish;
@@ -247,7 +254,7 @@ namespace RalviVik.OCR.Providers
             // Other combinations are not supported and not allowed.
             var languageId = LanguageProvider.GetLanguageIdFromCulture(cultureInfo);
             // Only these seven engine languages may be combined with AUTO. An invariant culture
-            // maps to the AUTO entry itself and Chinese cultures map to CHT, so both return false.
+            // maps to the AUTO entry itself and Chinese cultures map to CHT or CHS, so both return false.
             switch ((DWLANGUAGES)languageId)
             {
                 case DWLANGUAGES.LANG_ENG:
