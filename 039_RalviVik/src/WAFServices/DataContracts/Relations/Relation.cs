@@ -45,7 +45,7 @@ namespace RalviVik.WAFServices.DataContracts.Relations
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((this.SourceID.GetHashCode() * 397 ^ this.SourceType.GetHashCode()) * 397 ^ this.TargetID.GetHashCode()) * 397 ^ this.TargetType.GetHashCode());
         }
 
         public override bool Equals(object obj)
