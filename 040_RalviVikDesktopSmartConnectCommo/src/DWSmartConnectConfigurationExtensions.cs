@@ -142,10 +142,10 @@ namespace RalviVik.Desktop.SmartConnect.Common {
         public static RecognitionField GetField(this SmartConnectConfiguration s, ObservableCollection<Connection> valueTarget, out int valueTargetsIndex) {
             valueTargetsIndex = -1;
             foreach (RecognitionField field in s.Header.Target.Fields) {
-                // The first field with no value targets stops the whole search with null, even if
-                // a later field would match.
+                // A field with no value targets is skipped and the search goes on with the next
+                // field.
                 if (field.ValueTargets.Count < 1) {
-                    return null;
+                    continue;
                 }
                 if (field.ValueTargets[0].IncomingConnection == valueTarget) {
                     valueTargetsIndex = 0;
