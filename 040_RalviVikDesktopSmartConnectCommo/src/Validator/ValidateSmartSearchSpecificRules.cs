@@ -33,7 +33,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             // The cast to RecognitionHeader depends on the SmartSearch check in Validate. The
             // warning fires only when there is no hotkey and no button at all; either one alone is
             // enough to pass.
-            if (((RecognitionHeader)configuration.Header).Hotkey.Key == Key.None && configuration.GetAllControls().OfType<SmartConnectButton>().Count() == 0)
+            if ((((RecognitionHeader)configuration.Header).Hotkey?.Key ?? Key.None) == Key.None && configuration.GetAllControls().OfType<SmartConnectButton>().Count() == 0)
                 result.AddValidationMessage(new ExecutionMessageType
                 {
                     Severity = MessageSeverityType.Warning,

@@ -31,6 +31,7 @@ namespace RalviVik.Tests.SmartConnectLibs
         [InlineData("ValidateLayoutIssues", "F10", "0x600")]
         [InlineData("ValidateSmartIndexSpecificRules", "H03", "Invoices")]
         [InlineData("ValidateSmartSearchSpecificRules", "G02", "Invoices")]
+        [InlineData("ValidateSmartSearchSpecificRules", "G01", "Invoices")]
         public void EachStepReportsItsFault_NamingIt(string step, string code, string named)
         {
             var configuration = Sound();
@@ -65,6 +66,9 @@ namespace RalviVik.Tests.SmartConnectLibs
                     break;
                 case "G02": // a smart search without its process configuration
                     configuration.Body.ProcessConfig = null;
+                    break;
+                case "G01": // a smart search with no hotkey at all, and no button
+                    configuration.Header.Hotkey = null;
                     break;
             }
 
