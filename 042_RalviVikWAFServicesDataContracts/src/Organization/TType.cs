@@ -366,6 +366,7 @@ namespace RalviVik.WAFServices.DataContracts.Web {
     /// up to 31 for all of them.
     /// </summary>
     [DataContractAttribute(Namespace="http://dev.ralvivik.com/settings/web")]
+    [System.FlagsAttribute()]
     public enum WebConnectionModules {
         
         [EnumMemberAttribute()]
