@@ -135,14 +135,14 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Communication.Integrations
                 var wvs = fieldValueKeyPair.Value.WildCard;
 
                 // Keyword lists add one exact clause per non-null value. The value is formatted
-                // directly rather than through Convert, so it is not escaped.
+                // through Convert, so it is escaped.
                 if (fieldValueKeyPair.Value.Field.DWFieldType == DWFieldType.KeywordList)
                 {
                     foreach (var value in ov)
                     {
                         if (value != null)
                         {
-                            AddToQuery(queryBuilder, "[{0}]=\"{1}\"", fieldValueKeyPair.Key, value);
+                            AddToQuery(queryBuilder, "[{0}]=\"{1}\"", fieldValueKeyPair.Key, Convert(value));
                         }
                     }
                     continue;
