@@ -43,9 +43,9 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Communication
                 var resultListHeaders = client.GetResultListHeaders(session, new ResultListQuery { FileCabinetGuid = fileCabinetGuid });
                 if (resultListHeaders.Count > 0)
                 {
-                    // This throws NullReferenceException when headers exist but none is marked as
-                    // default. Guid.Empty is returned only when there are no headers at all.
-                    return resultListHeaders.FirstOrDefault(item => item.IsDefault).Guid;
+                    // Guid.Empty is returned when no header is marked as default.
+                    var defaultHeader = resultListHeaders.FirstOrDefault(item => item.IsDefault);
+                    return defaultHeader != null ? defaultHeader.Guid : Guid.Empty;
                 }
 
                 return Guid.Empty;
