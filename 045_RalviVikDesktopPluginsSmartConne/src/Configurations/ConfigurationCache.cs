@@ -140,9 +140,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
         {
             rwl.EnterReadLock();
             try {
-                // Select is lazy, so the dictionary is read after the lock is released, when the
-                // caller enumerates the result.
-                return SmartConnectConfigurations.Values.Select(item => item.Config.Header);
+                // The headers are copied into a list while the read lock is held.
+                return SmartConnectConfigurations.Values.Select(item => item.Config.Header).ToList();
             } finally {
                 rwl.ExitReadLock();
             }
@@ -162,7 +161,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
         {
             rwl.EnterReadLock();
             try {
-                return SmartConnectConfigurations.Values.Select(item => item.Config);
+                return SmartConnectConfigurations.Values.Select(item => item.Config).ToList();
             } finally {
                 rwl.ExitReadLock();
             }
@@ -202,6 +201,9 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
                         // The server call is made outside the write lock, so readers are blocked
                         // only during the short swap.
                         var freshConfig = LoadFullConfiguration(id);
+                        if (freshConfig == null) {
+                            throw SmartConnectException.CreateTranslated("CannotFindSpecifiedConfiguration");
+                        }
                         rwl.EnterWriteLock();
                         try {
                             config.Config = freshConfig;
@@ -267,6 +269,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
             } catch (Exception e) {
                 SmartConnectConfigurations = new Dictionary<Guid, ConfigurationAndFlag>();
                 logger.Error("Reloading configuration headers failed.", e);
+                throw;
             }
         }
     }
