@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
@@ -67,11 +68,21 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Configurations
 			}
 		}
 
+		[DllImport("gdi32.dll")]
+		private static extern bool DeleteObject(IntPtr hObject);
+
 		private BitmapSource GetBitmapSource(Bitmap source)
 		{
-			// GetHbitmap creates a GDI bitmap handle that is never released here.
+			// GetHbitmap creates a GDI bitmap handle that is released once the BitmapSource is built.
 			var bitmapHandle = source.GetHbitmap();
-			return Imaging.CreateBitmapSourceFromHBitmap(bitmapHandle, System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+			try
+			{
+				return Imaging.CreateBitmapSourceFromHBitmap(bitmapHandle, System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+			}
+			finally
+			{
+				DeleteObject(bitmapHandle);
+			}
 		}
 	}
 }
