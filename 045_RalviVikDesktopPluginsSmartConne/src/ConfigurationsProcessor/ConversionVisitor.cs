@@ -324,8 +324,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                                 var result = TryToParseDatetime(selectedText, null, null);
                                 if (result.HasValue)
                                 {
-                                    // Both date field types get false here, even for DWDateTime.
-                                    this.Result = new[] {new ValueTargetOutput(result.Value, false)};
+                                    // The time part is kept only for DWDateTime.
+                                    this.Result = new[] {new ValueTargetOutput(result.Value, this.field.DWFieldType == DWFieldType.DWDateTime)};
                                     return;
                                 }
                                 break;
@@ -352,9 +352,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
             {
                 if (!string.IsNullOrEmpty(cgresult.Text) || !string.IsNullOrEmpty(value.Prefix))
                 {
-                    // Fails when Text is null but a prefix is set, because Trim is called on the
-                    // text regardless.
-                    var resultValue = value.Prefix + cgresult.Text.Trim();
+                    // A null text with a prefix set is treated as empty text.
+                    var resultValue = value.Prefix + (cgresult.Text ?? "").Trim();
 
                     switch (this.field.DWFieldType)
                     {
