@@ -110,14 +110,13 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                 // field types join the first value from each source into a single string.
                 if (valueTarget.IncomingConnection.Count > 1)
                 {
-                    // The visitor is reused across connections, so Result carries over when a
-                    // later source produces nothing. That stale value then gets appended or added
-                    // again.
-                    var visitor = new ConversionVisitor(field, this.messages, this.grabberResults, this.connManager, this.hwnd);
                     var stringBuilder = new StringBuilder();
 
                     foreach (var connection in valueTarget.IncomingConnection)
                     {
+                        // Each connection gets a fresh visitor, so Result never carries over from
+                        // an earlier source.
+                        var visitor = new ConversionVisitor(field, this.messages, this.grabberResults, this.connManager, this.hwnd);
                         var source = connection.Source;
                         source.Accept(visitor);
 

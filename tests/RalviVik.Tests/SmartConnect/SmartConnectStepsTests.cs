@@ -50,6 +50,23 @@ namespace RalviVik.Tests.SmartConnect
             Assert.Equal("INV-4711", processor.FieldValuesMap["INVOICE"].Values[0].String);
         }
 
+        /// <summary>A field fed by two zones joins what each zone gave: one that grabbed nothing adds nothing.</summary>
+        [Fact]
+        public void PostGrabberProcessor_JoinsOnlyTheTextsTheZonesGave()
+        {
+            var numberZone = new ItemZoneDef { Guid = Guid.NewGuid() };
+            var suffixZone = new ItemZoneDef { Guid = Guid.NewGuid() };
+            var field = Field("INVOICE", DWFieldType.Text, new ItemZoneSource { ZoneDefGuid = numberZone.Guid });
+            field.ValueTargets[0].IncomingConnection.Add(new Connection { Source = new ItemZoneSource { ZoneDefGuid = suffixZone.Guid } });
+            var header = new SmartConnectHeader { Target = new RecognitionTarget { DialogType = DWDialogTypes.GeneralSearch } };
+            header.Target.Fields.Add(field);
+
+            var processor = new PostGrabberProcessor(new[] { new ContentGrabberResult { ZoneDef = numberZone, Text = "4711" } }, header, null, IntPtr.Zero);
+            processor.Run();
+
+            Assert.Equal("4711", processor.FieldValuesMap["INVOICE"].Values[0].String);
+        }
+
         private class RecordingDispatcher : IDispatcher
         {
             public string Culture;
