@@ -83,8 +83,9 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
         {
             TransformBase transformBase = new TransformBase(this);
 
-            // buttonDecisionControl is only created after this call, so a ButtonFieldDef target
-            // reaching AddAutomaticsDefault here would hit a null field.
+            // buttonDecisionControl is created before this call, since a ButtonFieldDef target
+            // reaches AddAutomaticsDefault here.
+            this.buttonDecisionControl = new ButtonDecisionControl(this.scHeader);
             AddAutomaticDefaultsToTargets();
 
             foreach (FieldDef fieldDef in this.scHeader.Targets)
@@ -94,7 +95,6 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                 this.executionMessages.AddRange(fieldResult.ExecutionMessages);
             }
             
-            this.buttonDecisionControl = new ButtonDecisionControl(this.scHeader);
             this.buttonDecisionControl.StartCountingTimeout();
 
             AddDialogInfoResultsToMap();
@@ -269,9 +269,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                         RemoveValueTransformationDef removeValue = transformation as RemoveValueTransformationDef;
                         string foundString = this.FieldValuesMap[removeValue.SourceGuid.ToString()].GetFinalResult().String.Replace(removeValue.ValueToRemove, string.Empty);
 
-                        // The result is stored under the source key, overwriting the source, and
-                        // not under the target Guid.
-                        this.FieldValuesMap[removeValue.SourceGuid.ToString()] = new FieldResult(new ValueTargetDef(removeValue.TargetGuid, removeValue.Name), new ValueTargetOutput(foundString));
+                        // The result is stored under the target Guid, leaving the source intact.
+                        this.FieldValuesMap[removeValue.TargetGuid.ToString()] = new FieldResult(new ValueTargetDef(removeValue.TargetGuid, removeValue.Name), new ValueTargetOutput(foundString));
 
                         break;
                     }
