@@ -489,6 +489,24 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
             catch (Exception e)
             {
                 WriteOpenTextFile(e.ToString());
+                ReleaseDbgPipe();
+            }
+        }
+
+        private void ReleaseDbgPipe()
+        {
+            // A short client connection ends the wait of the pipe server task after a failed start.
+            this.tokenSource.Cancel();
+            try
+            {
+                using (var client = new NamedPipeClientStream(".", "SmartConnectDbgPipe", PipeDirection.InOut))
+                {
+                    client.Connect(500);
+                }
+            }
+            catch (Exception e)
+            {
+                logger.Error("Unable to release debugging pipe.", e);
             }
         }
 
@@ -503,6 +521,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
                 {
                     if (!CreateDebuggingHook(targetHwnd))
                     {
+                        ReleaseDbgPipe();
                         throw new Exception("Could not install debugging hook.");
                     }
 
@@ -569,6 +588,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
         private void HostDbgPipe()
         {
             var result = new StringBuilder();
+            var token = this.tokenSource.Token;
             try
             {
                 // The pipe allows only one instance and uses message mode. After each line is
@@ -584,7 +604,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect
                             ReadFromPipe(sr, result);
                             // Cancellation is checked only after a line has been read, so the loop
                             // cannot stop until the hook sends one more message.
-                            if (tokenSource.IsCancellationRequested)
+                            if (token.IsCancellationRequested)
                             {
                                 Thread.Sleep(1000);
                                 SendQuit(pipe);
