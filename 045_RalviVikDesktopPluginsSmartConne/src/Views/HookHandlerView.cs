@@ -240,15 +240,24 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Views
                 try
                 {
                     buttonDef = windowAndConfigurationMatch.SCConfig.Body.ControlDefs[0] as SmartConnectButtonDef;
-                    buttonText = buttonDef.Caption;
+                    buttonText = buttonDef != null ? buttonDef.Caption : null;
+                }
+                catch (ArgumentOutOfRangeException)
+                {
                 }
                 catch (KeyNotFoundException)
                 {
-                    logger.Warning("The icon {0} cannot be found in the repository. Using standard icon.", buttonDef.IconName);
+                    logger.Warning("The icon {0} cannot be found in the repository. Using standard icon.", buttonDef != null ? buttonDef.IconName : null);
                 }
                 catch (System.IO.IOException)
                 {
-                    logger.Warning("The icon {0} cannot be accessed in the repository. Using standard icon.", buttonDef.IconName);
+                    logger.Warning("The icon {0} cannot be accessed in the repository. Using standard icon.", buttonDef != null ? buttonDef.IconName : null);
+                }
+
+                if (buttonDef == null)
+                {
+                    logger.Warning("No button definition found for configuration {0}.", windowAndConfigurationMatch.SCConfig.Header.Guid);
+                    return;
                 }
               
                 PlaceButton(windowAndConfigurationMatch.WindowInfo.hWnd,
