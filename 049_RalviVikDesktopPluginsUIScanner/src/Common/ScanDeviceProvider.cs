@@ -28,8 +28,8 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Common
         private bool areDevicesReady;
 
         /// <summary>
-        /// Only one capabilities request is tracked at a time; a second request before the first
-        /// completes overwrites this and the first response is attributed to the newer device.
+        /// Only one capabilities request is tracked at a time; further requests wait in
+        /// waitingCapabilitieRequests until the current one completes.
         /// </summary>
         private DeviceInformation deviceForPendingCapabilityRequest;
 
@@ -208,7 +208,10 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Common
 
             if (args.IsError && args.Exception != null)
             {
-                logger.Debug(string.Format("Error occured when getting capabilities for device {0} {1} {2}: {3}", deviceForPendingCapabilityRequest.Name, deviceForPendingCapabilityRequest.ComposedID, deviceForPendingCapabilityRequest.ComposedIDPortSpecific, args.Exception));
+                if (deviceForPendingCapabilityRequest != null)
+                {
+                    logger.Debug(string.Format("Error occured when getting capabilities for device {0} {1} {2}: {3}", deviceForPendingCapabilityRequest.Name, deviceForPendingCapabilityRequest.ComposedID, deviceForPendingCapabilityRequest.ComposedIDPortSpecific, args.Exception));
+                }
                 RaiseGetCapabilitiesCompleted(new CapabilitiesEventArgs(deviceForPendingCapabilityRequest, args.Exception));
             }
             else if (deviceForPendingCapabilityRequest != null)
@@ -228,7 +231,24 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Common
             }
 
             // Cleared after every response so the next response is not matched to a stale device.
-            deviceForPendingCapabilityRequest = null;
+            DeviceInformation nextRequest;
+            lock (this.captureServiceLock)
+            {
+                deviceForPendingCapabilityRequest = null;
+                if (waitingCapabilitieRequests.TryDequeue(out nextRequest))
+                {
+                    deviceForPendingCapabilityRequest = nextRequest;
+                }
+                else
+                {
+                    isCaptureServiceBusy = false;
+                }
+            }
+
+            if (nextRequest != null)
+            {
+                StartCapabilitiesRequest(nextRequest);
+            }
         }
 
         /// <summary>
@@ -248,8 +268,25 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Common
                 {
                     if (device.Capabilities == null)
                     {
-                        deviceForPendingCapabilityRequest = deviceInformation;
-                        StartCapabilitiesRequest(deviceInformation);
+                        bool startNow;
+                        lock (this.captureServiceLock)
+                        {
+                            startNow = !isCaptureServiceBusy;
+                            if (startNow)
+                            {
+                                isCaptureServiceBusy = true;
+                                deviceForPendingCapabilityRequest = deviceInformation;
+                            }
+                            else
+                            {
+                                waitingCapabilitieRequests.Enqueue(deviceInformation);
+                            }
+                        }
+
+                        if (startNow)
+                        {
+                            StartCapabilitiesRequest(deviceInformation);
+                        }
                     }
                     else
                     {
