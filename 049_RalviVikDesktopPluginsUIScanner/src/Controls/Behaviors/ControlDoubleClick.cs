@@ -42,7 +42,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.Behaviors
 
             // The command gets null as parameter; when it cannot run, the event is left unhandled
             // for other listeners.
-            if (command.CanExecute(null))
+            if (command != null && command.CanExecute(null))
             {
                 command.Execute(null);
                 e.Handled = true;
