@@ -40,8 +40,10 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentPreviewControl
             BitmapImage image = null;
             try
             {
-                var stream = new FileStream(file.FullName, FileMode.Open, FileAccess.Read);
-                image = ConvertStreamToImage(image, stream);
+                using (var stream = new FileStream(file.FullName, FileMode.Open, FileAccess.Read))
+                {
+                    image = ConvertStreamToImage(image, stream);
+                }
             }
             catch
             {
