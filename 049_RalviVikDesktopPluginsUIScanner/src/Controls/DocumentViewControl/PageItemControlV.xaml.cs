@@ -49,6 +49,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentViewControl
             // Sizes are taken in Loaded because the image's ActualWidth and ActualHeight are only
             // known after layout.
             this.Loaded += PageItemControlV_Loaded;
+            this.Unloaded += PageItemControlV_Unloaded;
         }
 
         /// <summary>
@@ -60,6 +61,11 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentViewControl
         {
             // The DataContext must already be a PageItemControlVM here. Otherwise the cast gives
             // null and the next line throws.
+            if (this.pageItemControlVM != null)
+            {
+                this.pageItemControlVM.PropertyChanged -= pageItemControlVM_PropertyChanged;
+            }
+
             this.pageItemControlVM = this.DataContext as PageItemControlVM;
             this.pageItemControlVM.PropertyChanged += pageItemControlVM_PropertyChanged;
 
@@ -74,6 +80,19 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.DocumentViewControl
             {
                 // Example: an image of 90 by 120 in a control 150 wide gives 0.75 * 150 = 112.5.
                 this.heightAtRotation90 = (this.PreviewImage.ActualWidth / this.PreviewImage.ActualHeight) * this.Width;
+            }
+        }
+
+        /// <summary>
+        /// Unregisters from property change; Loaded registers again
+        /// </summary>
+        /// <param name="sender">Event sender</param>
+        /// <param name="e">event args</param>
+        private void PageItemControlV_Unloaded(object sender, RoutedEventArgs e)
+        {
+            if (this.pageItemControlVM != null)
+            {
+                this.pageItemControlVM.PropertyChanged -= pageItemControlVM_PropertyChanged;
             }
         }
 
