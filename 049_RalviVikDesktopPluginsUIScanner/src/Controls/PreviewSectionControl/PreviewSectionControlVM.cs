@@ -220,7 +220,6 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.PreviewSectionControl
         {
             // This serializes page arrivals with RemoveEmptyPreviews, so a preview can't be
             // dropped as empty while a page for it is being added.
-            lock (this.lockObject)
             {
                 Action action = () =>
                     {
@@ -250,7 +249,13 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.PreviewSectionControl
                             }
                         }
                     };
-                this.InvokeSyncFromCorrectThread(action);
+                this.InvokeSyncFromCorrectThread(() =>
+                    {
+                        lock (this.lockObject)
+                        {
+                            action();
+                        }
+                    });
             }
         }
 
@@ -654,6 +659,8 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.PreviewSectionControl
 
         public void RemoveEmptyPreviews()
         {
+            this.InvokeSyncFromCorrectThread(() =>
+            {
             lock (this.lockObject)
             {
                 // The empty previews are collected first, so the bound collection is not changed
@@ -663,6 +670,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.PreviewSectionControl
                                                      ToList();
                 previewsWithoutPages.ForEach(RemoveDocumentPreview);
             }
+            });
         }
 
         /// <summary>
