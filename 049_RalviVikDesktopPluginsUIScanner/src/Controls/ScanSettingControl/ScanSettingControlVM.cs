@@ -260,7 +260,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl
             OnPropertyChanged("SelectedDevice");
             OnPropertyChanged("CanSelectDevice");
 
-            if (selectedDevice.IsTemporarilyAddedVirtualDevice)
+            if (selectedDevice == null || selectedDevice.IsTemporarilyAddedVirtualDevice)
             {
                 IsDeviceAvailable = false;
 
