@@ -119,6 +119,14 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl
         /// </summary>
         private void Prepare(IDeviceCapabilities deviceCapabilities)
         {
+            availableSources.Clear();
+            availableModes.Clear();
+            supportedModes.Clear();
+            availableChromaticities.Clear();
+            availableOrientations.Clear();
+            availablePaperFormats.Clear();
+            availableResolutions.Clear();
+            availableOcrLanguages.Clear();
             PrepareAvailableSources(deviceCapabilities);
             PrepareAvailableModes(deviceCapabilities);
             PrepareAvailableChromaticities(deviceCapabilities);
@@ -632,8 +640,8 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl
 
         public void Display(ScanTemplateControl.ScanTemplateM template)
         {
-            // Prepare only appends to the lists and never clears them, so each call adds another
-            // full set of entries.
+            // Prepare clears the lists and refills them, so each call holds exactly one full set
+            // of entries.
             Prepare(template.DeviceCapabilities);
             // A template source the device no longer offers falls back to the first available
             // source; with no sources at all this is null and the flatbed branch is skipped, so
