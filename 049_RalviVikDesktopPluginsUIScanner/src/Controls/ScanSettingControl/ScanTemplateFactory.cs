@@ -52,9 +52,9 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl
                 this.frameworkFacade.Show(MessageBoxImage.Exclamation, Resources.Warning_NoSuitableSourceDetected, Resources.MessageBoxTitle);
             }
 
-            // Duplex is chosen only when flatbed is also offered; a feeder-only duplex device gets
+            // Duplex is chosen only when the feeder is the selected source; a flatbed source gets
             // simplex.
-            if (deviceCapabilities.Modes.Contains(Mode.Duplex) && deviceCapabilities.Sources.Contains(Source.Flatbed))
+            if (deviceCapabilities.Modes.Contains(Mode.Duplex) && returnValue.Source == Source.Feeder)
             {
                 returnValue.Mode = Mode.Duplex;
             }
@@ -63,14 +63,14 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanSettingControl
                 returnValue.Mode = Mode.Simplex;
             }
 
-            // Monochrome support maps to Grayscale here, not to Monochrome.
+            // Grayscale is preferred over Monochrome when the device offers both.
             if (deviceCapabilities.Chromaticities.Contains(Chromaticity.BlackAndWhite))
             {
                 returnValue.Chromaticity = Chromaticity.BlackAndWhite;
             }
             else if (deviceCapabilities.Chromaticities.Contains(Chromaticity.Monochrome) || deviceCapabilities.Chromaticities.Contains(Chromaticity.Grayscale))
             {
-                returnValue.Chromaticity = Chromaticity.Grayscale;
+                returnValue.Chromaticity = deviceCapabilities.Chromaticities.Contains(Chromaticity.Grayscale) ? Chromaticity.Grayscale : Chromaticity.Monochrome;
             }
             else
             {
