@@ -441,9 +441,10 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl
 
 		void deleteSettingsCommand_Click(object sender, EventArgs e)
 		{
-			// The template to delete is taken from the setting control, and removal goes by its
-			// ID.
-			this.currentScanTemplateM = this.ScanSettingControlVM.Retrieve();
+			// Outside Error the template to delete is taken from the setting control, and removal
+			// goes by its ID.
+			if (this.CurrentViewState != ViewState.Error)
+				this.currentScanTemplateM = this.ScanSettingControlVM.Retrieve();
 			DWDialogVM dialogVm = new DWDialogVM()
 			{
 				TitleText = Resources.MessageBoxDelete_MessageText,
