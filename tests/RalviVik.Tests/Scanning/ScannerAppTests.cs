@@ -28,6 +28,7 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.Desktop.Plugins.UI.Scanner.Exceptions;
     using RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing;
     using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
+    using PersistableScanSettings = RalviVik.Desktop.Plugins.UI.Scanner.Common.PersistableScanSettings;
     using RalviVik.DocumentContentProcessing;
     using RalviVik.Isolation;
     using RalviVik.Jobs;
@@ -241,6 +242,36 @@ namespace RalviVik.Tests.Scanning
                         Directory.Delete(Path.GetDirectoryName(path), true);
                 }
                 Assert.True(host.WaitForExit(30000));
+            }
+        }
+
+        /// <summary>
+        /// A scan profile saved to the settings file is loaded by the next session, and closing that session's page
+        /// (which resets every profile to its last committed values before saving) stores the settings again.
+        /// </summary>
+        [Fact]
+        public void ScanProfilesLoadedFromTheSettingsFileAreSavedAgainOnClose()
+        {
+            var work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N"))).FullName;
+            ScanSettingsSerializer.StorageFilePath = Path.Combine(work, "DWScannerSettingsStorage.xml");
+            try
+            {
+                var profile = new ScanTemplateM { Name = "Invoices", Source = Source.Feeder, Mode = Mode.Simplex, Resolution = Resolution.DPI150,
+                    DeviceInformation = new DeviceInformation("1", 1, 1, "Scanner", "Scanner", DeviceType.TWAINDEVICE),
+                    DeviceCapabilities = new DeviceCapabilities(new[] { Source.Feeder }, new[] { Mode.Simplex }, new[] { Chromaticity.Grayscale }, new[] { PaperFormat.A4 }, null, new[] { Resolution.DPI150 }, false) };
+                new PersistableScanSettings(new ScanSettingsSerializer()).ScanTemplateRepository.Add(profile);
+
+                var next = new PersistableScanSettings(new ScanSettingsSerializer());
+                next.Load();
+                next.Persist(true, null, next.ScanTemplateRepository.GetTemplate(profile.ID));
+
+                var after = new PersistableScanSettings(new ScanSettingsSerializer());
+                after.Load();
+                Assert.Equal((true, profile.ID, "Invoices"), (after.IsAutoUploadEnabled, after.LastUsedScanTemplateID, after.ScanTemplateRepository.GetTemplate(profile.ID).Name));
+            }
+            finally
+            {
+                Directory.Delete(work, true);
             }
         }
 

@@ -103,6 +103,12 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl
         // This gets rid of a possible NullReferenceException, when someone calls changed without anybody listening.
         private EventHandler events = (param0, param1) => { return; };
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            events = (param0, param1) => { return; };
+        }
+
         /// <summary>
         /// Deserialization bypasses this constructor, so the defaults set here apply only to
         /// templates built in code.
