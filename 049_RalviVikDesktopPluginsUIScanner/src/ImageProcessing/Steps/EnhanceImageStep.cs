@@ -71,17 +71,17 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing.Steps
 
                     if (enhancementResult.Hash != null)
                     {
-                        logger.Debug("A SHA-256 hash for file {0} was recomputed. Saved hash: {1}. Current hash: {2}.", enhancementResult.FileName, Convert.ToBase64String(enhancementResult.Hash));
+                        logger.Debug("A SHA-256 hash for file {0} was recomputed. Saved hash: {1}. Current hash: {2}.", enhancementResult.FileName, hashedFile.Hash != null ? Convert.ToBase64String(hashedFile.Hash) : null, Convert.ToBase64String(enhancementResult.Hash));
                     }
                 }
 
                 // Runs after the local document is disposed, so the source file is no longer held
-                // open while it is deleted and replaced.
-                filesystemFacade.DeleteFile(hashedFile.File);
-                filesystemFacade.MoveFile(enhancementResult.FileName, hashedFile.File.FullName);
+                // open while it is overwritten.
+                File.Copy(enhancementResult.FileName, hashedFile.File.FullName, true);
                 // Keeps the stored hash in step with the replaced file; for a non-secure page this
                 // may be null.
                 hashedFile.UpdateHash(enhancementResult.Hash);
+                File.Delete(enhancementResult.FileName);
             }
             catch (Exception ex)
             {
