@@ -231,7 +231,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.FormatDialogs
 				// An index of -1, or an empty list, yields an empty pattern.
 				if (CurrentPatternIndex > -1
 					&& AvailableDatePatterns != null
-					&& AvailableDatePatterns.Count > 0)
+					&& CurrentPatternIndex < AvailableDatePatterns.Count)
 					return AvailableDatePatterns[CurrentPatternIndex];
 				else
 					return string.Empty;
