@@ -483,7 +483,7 @@ namespace RalviVik.Printer.Configurator.Wrappers {
 								ci = new System.Globalization.CultureInfo( string.Empty );
 								ci.NumberFormat.NegativeSign = numberFormat.NegativeSign == null ? "-" : numberFormat.NegativeSign;
 								ci.NumberFormat.NumberGroupSeparator = numberFormat.GroupSeparator == null ? "," : numberFormat.GroupSeparator;
-								ci.NumberFormat.NumberDecimalSeparator = numberFormat.DecimalSeparator == null ? "." : numberFormat.DecimalSeparator; ;
+								ci.NumberFormat.NumberDecimalSeparator = string.IsNullOrEmpty( numberFormat.DecimalSeparator ) ? "." : numberFormat.DecimalSeparator; ;
 							} else {
 								ci = new System.Globalization.CultureInfo( numberFormat.Culture );
 							}
