@@ -104,17 +104,21 @@ namespace RalviVik.Printer.Configurator.Model
                     overlays = addOverlayConfig.Overlays;
                 }
 
-                // The count check guards only FaceSamples; recActConfig and its FaceLayouts are
-                // indexed without checks, so they must hold at least faceLayoutIndex + 1 entries.
+                // The count check guards only FaceSamples; recActConfig is used without a null check.
                 if (busRecActConfig != null && busRecActConfig.Body != null && busRecActConfig.Body.FaceSamples != null &&
                     faceLayoutIndex < busRecActConfig.Body.FaceSamples.Count)
                 {
                     FaceSample faceSample = busRecActConfig.Body.FaceSamples[faceLayoutIndex];
                     PageInfo pageInfo = busRecActConfig.GetPageInfo(faceSample);
+                    // The layout is found through the sample's layout index, as in CreateGraphs.
+                    int layoutIndex = GetFaceLayoutIndex(busRecActConfig, faceSample);
 
-                    graph = new IdentificationGraph(Locator.CurrentMode, this,
-                                                    recActConfig, recActConfig.Body.FaceLayouts[faceLayoutIndex],
-                                                    pageInfo, overlays, faceSample);
+                    if (layoutIndex >= 0 && recActConfig.Body.FaceLayouts.Count > layoutIndex)
+                    {
+                        graph = new IdentificationGraph(Locator.CurrentMode, this,
+                                                        recActConfig, recActConfig.Body.FaceLayouts[layoutIndex],
+                                                        pageInfo, overlays, faceSample);
+                    }
                 }
             }
 
