@@ -462,9 +462,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 			case NotifyCollectionChangedAction.Remove:
 				this.GraphView.MustRegisterElements = false;
 
-				// The list is replaced on every Remove, so it holds only the latest batch of
-				// removed items.
-				this.DeletedElements = new List<ElementVM>();
+				// Removals are collected until the next arrange unregisters them.
+				if (this.DeletedElements == null) {
+					this.DeletedElements = new List<ElementVM>();
+				}
 				foreach (ElementVM itemVm in e.OldItems) {
 					this.DeletedElements.Add(itemVm);
 				}
