@@ -828,12 +828,14 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 		/// <param name="linkView"></param>
 		public void UnregisterExternalLinkView(LinkView linkView)
 		{
-			// Both anchors are handed back to their groups before the view leaves the graph and
-			// the canvas. Views with untracked keys are ignored.
+			// Anchors that were set are handed back to their groups before the view leaves the
+			// graph and the canvas. Views with untracked keys are ignored.
 			if (externalLinkViews.ContainsKey(linkView.Link.Key))
 			{
-				linkView.SourceAnchor.ParentGroup.RemoveAnchor(linkView.SourceAnchor);
-				linkView.TargetAnchor.ParentGroup.RemoveAnchor(linkView.TargetAnchor);
+				if (linkView.SourceAnchor != null)
+					linkView.SourceAnchor.ParentGroup.RemoveAnchor(linkView.SourceAnchor);
+				if (linkView.TargetAnchor != null)
+					linkView.TargetAnchor.ParentGroup.RemoveAnchor(linkView.TargetAnchor);
 				externalLinkViews.Remove(linkView.Link.Key);
 				CurrentGraphView.UnregisterLinkView(linkView);
 				RootCanvasPart.Children.Remove(linkView);
@@ -1459,7 +1461,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 		{
 			if (CurrentGraphView != null)
 			{
-				ToolType currentToolType = ToolBarPart.CurrentToolType;
+				ToolType currentToolType = ToolBarPart != null ? ToolBarPart.CurrentToolType : ToolType.Select;
 
 				// During an external-link drag the link's end follows the mouse, laid out from its
 				// initial start point.
