@@ -13,13 +13,13 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         public static readonly DependencyProperty MouseLeftButtonDownCommandBehaviorProperty =
         DependencyProperty.RegisterAttached(
             "MouseLeftButtonDownCommandBehavior",
-            typeof(MouseLeftButtonDownBehavior),
+            typeof(object),
             typeof(MouseLeftButtonDown),
             null);
 
         public static MouseLeftButtonDown GetMouseLeftButtonDownCommandBehavior(DependencyObject obj)
         {
-            return (MouseLeftButtonDown)obj.GetValue(MouseLeftButtonDownCommandBehaviorProperty);
+            return obj.GetValue(MouseLeftButtonDownCommandBehaviorProperty) as MouseLeftButtonDown;
         }
 
         public static void SetMouseLeftButtonDownCommandBehavior(DependencyObject obj, MouseLeftButtonDown value)
