@@ -1260,8 +1260,11 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                     this.startCanvasTop = Canvas.GetTop(this.ContentPresenter);
                     
                     // Drag start size comes from the container part, as does resize start size.
-                    startNodeWidth = this.ResizableContainerPart.ActualWidth;
-                    startNodeHeight = this.ResizableContainerPart.ActualHeight;
+                    if (this.ResizableContainerPart != null)
+                    {
+                        startNodeWidth = this.ResizableContainerPart.ActualWidth;
+                        startNodeHeight = this.ResizableContainerPart.ActualHeight;
+                    }
 
                     startMouseX = e.GetPosition(null).X;
                     startMouseY = e.GetPosition(null).Y;
