@@ -40,8 +40,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
         // Node types and both maxima must match within a single connectability; for example, a
         // source maximum of 1 with one outgoing link already present gives 1 + 1 > 1, so the link
         // is refused.
-        if (connectability.Source.NodeType == _sourceNodeVM.Node.Type && 
-            connectability.Target.NodeType == _targetNodeVM.Node.Type &&
+        if (this.LinkType.GraphType.GetNodeType(connectability.Source.NodeTypeDefKey) == _sourceNodeVM.Node.Type && 
+            this.LinkType.GraphType.GetNodeType(connectability.Target.NodeTypeDefKey) == _targetNodeVM.Node.Type &&
             sourceCount + 1 <= connectability.Source.Cardinality.Max &&
             targetCount + 1 <= connectability.Target.Cardinality.Max)
         {
