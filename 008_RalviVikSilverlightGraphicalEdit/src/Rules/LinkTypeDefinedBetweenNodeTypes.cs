@@ -31,8 +31,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
       bool isValid = false;
       foreach (LinkConnectability connectability in this.LinkType.LinkTypeDefinition.Connectabilities)
       {
-        if (connectability.Source.NodeType == SourceNodeType &&
-            connectability.Target.NodeType == TargetNodeType)
+        if (this.LinkType.GraphType.GetNodeType(connectability.Source.NodeTypeDefKey) == SourceNodeType &&
+            this.LinkType.GraphType.GetNodeType(connectability.Target.NodeTypeDefKey) == TargetNodeType)
         {
           isValid = true;
           break;
