@@ -106,11 +106,11 @@ namespace RalviVik.Silverlight.GraphicalEditing
 			}
 
 			// The setter ignores a value equal to the field's current value, so no notification is
-			// raised when the initial tool equals the field's default. Only an AddNode start
+			// raised when the initial tool equals the field's default. An AddNode or AddLink start
 			// applies the default key. The element type stays null, so the first OnSetCurrentTool
 			// for that key still counts as a change.
 			this.CurrentToolType = definition.InitialToolType;
-			if (this.CurrentToolType == ToolType.AddNode && !string.IsNullOrEmpty(definition.DefaultElementToolTypeKey))
+			if ((this.CurrentToolType == ToolType.AddNode || this.CurrentToolType == ToolType.AddLink) && !string.IsNullOrEmpty(definition.DefaultElementToolTypeKey))
 			{
 				this.CurrentElementToolTypeKey = definition.DefaultElementToolTypeKey;
 			}
