@@ -25,6 +25,8 @@ namespace RalviVik.Silverlight.GraphicalEditing
 
         private double rootStartCanvasLeft;
         private double rootStartCanvasTop;
+        private double dragStartCanvasLeft;
+        private double dragStartCanvasTop;
         private bool mouseDownOnElement;
         private bool mouseLeftButtonDown;
         private bool draggingLinkView;
@@ -1015,6 +1017,14 @@ namespace RalviVik.Silverlight.GraphicalEditing
             FocusedElementView = null;
 
             NodeViews.Remove(nodeView);
+            if (nodeView.Node != null && elementViewsByKey.ContainsKey(nodeView.Node.Key))
+            {
+                elementViewsByKey.Remove(nodeView.Node.Key);
+            }
+            if (elementViewsByType.ContainsKey(nodeView.GetType()))
+            {
+                elementViewsByType[nodeView.GetType()].Remove(nodeView);
+            }
             this.ElementItemsControlPart.DrawingCanvasPart.Children.Remove(nodeView);
         }
 
@@ -2021,6 +2031,8 @@ namespace RalviVik.Silverlight.GraphicalEditing
                         // and later moves add the raw mouse delta to it.
                         this.rootStartCanvasLeft = parentPosition.X;
                         this.rootStartCanvasTop = parentPosition.Y;
+                        this.dragStartCanvasLeft = e.StartCanvasLeft;
+                        this.dragStartCanvasTop = e.StartCanvasTop;
 
                         ElementItemsControlPart.DrawingCanvasPart.Children.Remove(node);
 
@@ -2175,9 +2187,16 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 }
                 else
                 {
-                    // An invalid drop removes the node from the root canvas and does not put it
-                    // back on the drawing canvas.
+                    // An invalid drop puts the node back on the drawing canvas at its start
+                    // position.
                     Editor.RootCanvasPart.Children.Remove(node);
+
+                    Canvas.SetLeft(node, dragStartCanvasLeft);
+                    Canvas.SetTop(node, dragStartCanvasTop);
+                    node.NodeScaleTransform.ScaleX = 1.0;
+                    node.NodeScaleTransform.ScaleY = 1.0;
+                    ElementItemsControlPart.DrawingCanvasPart.Children.Add(node);
+
                     MessageBox.Show("Node cannot be dropped here!");
                 }
             }
