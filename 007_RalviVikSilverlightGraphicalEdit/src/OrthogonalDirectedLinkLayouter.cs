@@ -1648,7 +1648,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
               }
               // The source symbol is shown only when clipping left the start in place and the
               // first segment is longer than the symbol's height.
-              if ((PathCoordinates.Count > 0) && (PathCoordinates[0] == startPoint))
+              if ((PathCoordinates.Count > 0) && (PathCoordinates[0] == basePath[0]))
               {
                 sourceDistance = Trigonometry.CalculateDistance(startPoint, PathCoordinates[1]); // distance to next path point
                 if (Math.Abs(sourceDistance) > segmentDistanceToSource)
