@@ -399,6 +399,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 HalfwaySymbolPart.MouseEnter += HalfwaySymbolPart_MouseEnter;
                 HalfwaySymbolPart.MouseLeave += HalfwaySymbolPart_MouseLeave;
                 HalfwaySymbolPart.MouseLeftButtonDown += HalfwaySymbolPart_MouseLeftButtonDown;
+                HalfwaySymbolPart.MouseLeftButtonUp += HalfwaySymbolPart_MouseLeftButtonUp;
             }
             #endregion
         }
@@ -469,6 +470,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 HalfwaySymbolPart.MouseEnter -= HalfwaySymbolPart_MouseEnter;
                 HalfwaySymbolPart.MouseLeave -= HalfwaySymbolPart_MouseLeave;
                 HalfwaySymbolPart.MouseLeftButtonDown -= HalfwaySymbolPart_MouseLeftButtonDown;
+                HalfwaySymbolPart.MouseLeftButtonUp -= HalfwaySymbolPart_MouseLeftButtonUp;
             }
             #endregion
         }
