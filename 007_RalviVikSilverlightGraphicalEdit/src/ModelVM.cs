@@ -1009,6 +1009,11 @@ namespace RalviVik.Silverlight.GraphicalEditing
             // Cleared first so links remembered from an earlier hide, possibly in another graph,
             // are not restored.
             this.visibleLinksBeforeHide.Clear();
+            // With no current graph there is nothing to remember.
+            if ( this.CurrentGraph == null )
+            {
+                return;
+            }
             foreach ( LinkVM link in this.CurrentGraph.Links )
             {
                 if ( link.Visibility == Visibility.Visible )
