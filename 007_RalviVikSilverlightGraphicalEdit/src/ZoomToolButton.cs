@@ -93,8 +93,9 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 ZoomToolButtonVM vm = DataContext as ZoomToolButtonVM;
                 if (vm != null) {
                     ZoomToolDefinition definition = vm.Definition as ZoomToolDefinition;
-                    // Throws if the view model's Definition is not a ZoomToolDefinition.
-                    animate = definition.AnimateZooming &&
+                    // A Definition that is not a ZoomToolDefinition gives false.
+                    animate = definition != null &&
+                              definition.AnimateZooming &&
                               definition.ShowCurrentZoomRate &&
                               ZoomRateTextBlockPart != null;
                 }
