@@ -206,7 +206,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             {
                 // The field names are compared without regard to case here, while GetDialogField
                 // and GetFileCabinetField later need an exact match on both name and type.
-                var res = from fl in wrappedFields where fl.DBFieldName.ToLower().Equals(recFld.DBFieldName.ToLower()) select fl;
+                var res = from fl in wrappedFields where (fl.DBFieldName == null ? recFld.DBFieldName == null : (recFld.DBFieldName != null && fl.DBFieldName.ToLower().Equals(recFld.DBFieldName.ToLower()))) select fl;
                 if ((currRecFld = res.FirstOrDefault<RecognitionField>()) == null)
                 {
                     // Currently only unmapped fields are of interest
