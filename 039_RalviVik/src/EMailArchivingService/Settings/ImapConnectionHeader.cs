@@ -55,10 +55,10 @@ namespace RalviVik.EMailArchivingService.Settings
         public override int GetHashCode()
         {
             return Active.GetHashCode()
-                ^ (!String.IsNullOrEmpty(Description) ? Description.GetHashCode() : base.GetHashCode())
+                ^ (!String.IsNullOrEmpty(Description) ? Description.GetHashCode() : 0)
                 ^ Guid.GetHashCode()
-                ^ (ID.HasValue ? ID.GetHashCode() : base.GetHashCode())
-                ^ (!String.IsNullOrEmpty(Name) ? Name.GetHashCode() : base.GetHashCode())
+                ^ (ID.HasValue ? ID.GetHashCode() : 0)
+                ^ (!String.IsNullOrEmpty(Name) ? Name.GetHashCode() : 0)
                 ^ Timestamp.GetHashCode();
         }
     }
