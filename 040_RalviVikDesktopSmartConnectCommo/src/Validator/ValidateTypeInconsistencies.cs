@@ -22,9 +22,10 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
         {
             var vsr = ValidationStepResult.Create(this, messageProvider);
 
-            // Each check appends to the same result, so messages appear in B01 then B02 order.
+            // Each check appends to the same result, so messages appear in B01, B02 then B03 order.
             TypeInconB01(configuration, messageProvider, vsr);
             TypeInconB02(configuration, messageProvider, vsr);
+            TypeInconB03(configuration, messageProvider, vsr);
 
             return vsr;
         }
@@ -75,8 +76,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
         }
 
         /// <summary>
-        /// Same pattern for numeric fields fed strings or DateTime outputs. Validate does not call
-        /// this check.
+        /// Same pattern for numeric fields fed strings or DateTime outputs.
         /// </summary>
         private static void TypeInconB03(SmartConnectConfiguration configuration, IStringsProvider messageProvider, ValidationStepResult result)
         {
