@@ -337,11 +337,11 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             // value target; only those two slots are checked.
             foreach (RecognitionField field in CurrentConfiguration.Header.Target.Fields)
             {
-                // The search stops with null at the first field that has no value targets, so
-                // fields after it are never checked.
+                // A field with no value targets is skipped and the search goes on with the next
+                // field.
                 if (field.ValueTargets.Count < 1)
                 {
-                    return null;
+                    continue;
                 }
 
                 if (field.ValueTargets[0].IncomingConnection == valueTarget)
