@@ -136,23 +136,7 @@ namespace RalviVik.Printer.Configurator.Model
             }
             else
             {
-                string Error = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error");
-                string msg = App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_GetConfiguration");
-                string msg1 = e.Error.Message;
-                string ok = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk");
-
-                if (Locator != null && Locator.DialogService != null)
-                {
-                    Locator.DialogService.ShowError(Error, msg, msg1, ok, null);
-                }
-                else
-                {
-                    MessageBox.Show(msg + "\n" + msg1, Error, MessageBoxButton.OK);
-                }
-                CheckError(e.Error, e.Error.Message);
-
-                configLoaded = dialogLoaded = fcLoaded = relationsLoaded = usersLoaded = rolesLoaded = true;
-                base.OnLoad();
+                OnLoadFailed(e.Error);
             }
 
         }
@@ -162,27 +146,32 @@ namespace RalviVik.Printer.Configurator.Model
             if (e.Error == null)
                 App.Instance.ConfigSettingsService.GetPrinterConfiguration(SourceType, ConfigId,OnGetConfigFinished);
             else
+                OnLoadFailed(e.Error);
+        }
+
+        /// <summary>
+        /// Shows why the configuration could not be loaded, and ends the load in the same way as
+        /// the other error paths.
+        /// </summary>
+        private void OnLoadFailed(Exception error)
+        {
+            string Error = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error");
+            string msg = App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_GetConfiguration");
+            string msg1 = error.Message;
+            string ok = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk");
+
+            if (Locator != null && Locator.DialogService != null)
             {
-                string Error = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error");
-                string msg = App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_GetConfiguration");
-                string msg1 = e.Error.Message;
-                string ok = App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk");
-
-                if (Locator != null && Locator.DialogService != null)
-                {
-                    Locator.DialogService.ShowError(Error, msg, msg1, ok, null);
-                }
-                else
-                {
-                    MessageBox.Show(msg + "\n" + msg1, Error, MessageBoxButton.OK);
-                }
-                CheckError(e.Error, e.Error.Message);
-
-                // Failing to clear the lock ends the load in the same way as the other error
-                // paths.
-                configLoaded = dialogLoaded = fcLoaded = relationsLoaded = usersLoaded = rolesLoaded = true;
-                base.OnLoad();
+                Locator.DialogService.ShowError(Error, msg, msg1, ok, null);
             }
+            else
+            {
+                MessageBox.Show(msg + "\n" + msg1, Error, MessageBoxButton.OK);
+            }
+            CheckError(error, error.Message);
+
+            configLoaded = dialogLoaded = fcLoaded = relationsLoaded = usersLoaded = rolesLoaded = true;
+            base.OnLoad();
         }
 
 		private static ObservableCollection<LockItem> CreateLocks(Guid gid)
