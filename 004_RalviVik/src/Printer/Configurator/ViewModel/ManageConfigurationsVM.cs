@@ -1099,12 +1099,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 }
                 else
                 {
-                    Locator.DialogService.ShowError(
-                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error"),
-                        App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_SaveConfig",
-                            model.Configuration.Header.Name),
-                        model.LastError.Message,
-                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk"));
+                    ShowSaveError(model);
                 }
             }
         }
@@ -1274,6 +1269,19 @@ namespace RalviVik.Printer.Configurator.ViewModel
             }
         }
 
+        /// <summary>
+        /// Shows a general save error for a save that failed for another reason than a duplicate name.
+        /// </summary>
+        private void ShowSaveError(SaveConfigM model)
+        {
+            Locator.DialogService.ShowError(
+                App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error"),
+                App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_SaveConfig",
+                    model.Configuration.Header.Name),
+                model.LastError.Message,
+                App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk"));
+        }
+
         private void OnSaveAndNewConfigurationFinished(SaveConfigM model)
         {
             if (model.LastError == null)
@@ -1304,12 +1312,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                 }
                 else
                 {
-                    Locator.DialogService.ShowError(
-                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_Error"),
-                        App.Instance.Localization.GetLocalizedString("DWPC_ErrorMsg_SaveConfig",
-                            model.Configuration.Header.Name),
-                        model.LastError.Message,
-                        App.Instance.Localization.GetLocalizedString("DWPC_Dialogs_btnOk"));
+                    ShowSaveError(model);
                 }
             }
         }
