@@ -176,7 +176,6 @@ namespace RalviVik.Silverlight.GraphicalEditing
                     // Deleted views are unregistered before new ones are registered. Both rely on
                     // the IsNew flags and DeletedElements set in OnItemsChanged.
                     this.GraphView.Editor.UnregisterDeletedElementViews();
-                    this.DeletedElements = new List<ElementVM>();
                     this.GraphView.Editor.RegisterNewElementViews();
                     this.GraphView.Editor.UpdateInternalAnchorTerminalPoints();
                     this.GraphView.Editor.RepositionLinkViewStub();
