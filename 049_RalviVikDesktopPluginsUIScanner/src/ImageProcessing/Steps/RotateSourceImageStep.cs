@@ -36,6 +36,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing.Steps
             using (var ms = new MemoryStream())
             {
                 stream.CopyTo(ms);
+                ms.Position = 0;
 
                 // The hash is checked before decoding, so a tampered secure image is never rotated
                 // or rehashed.
@@ -44,6 +45,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing.Steps
                     throw new HashVerificationFailedException();
                 }
 
+                ms.Position = 0;
                 Image image = Image.FromStream(ms);
                 image.RotateFlip(rotation);
 
