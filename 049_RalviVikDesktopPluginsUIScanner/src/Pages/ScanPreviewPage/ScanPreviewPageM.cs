@@ -280,10 +280,9 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage
 						{
 							try
 							{
-								// Reading Result rethrows a faulted task as an AggregateException.
-								// That lands in the generic catch and is reported as
-								// PdfCreationFailedException.
-								if (t.Result != null)
+								// GetAwaiter().GetResult() rethrows the original exception of a
+								// faulted task, so it reaches the matching catch block below.
+								if (t.GetAwaiter().GetResult() != null)
 								{
 									FileInfo mergedDocument = null;
 
