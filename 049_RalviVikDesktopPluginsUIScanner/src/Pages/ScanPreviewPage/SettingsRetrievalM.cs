@@ -120,6 +120,9 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage
         {
             try
             {
+                if (!object.Equals(this.targetSystemInfo, targetSystemInfo))
+                    lastClientCreation = DateTime.MinValue;
+
                 this.targetSystemInfo = targetSystemInfo;
 
                 RetreiveIndexTemplatesFromConfigService();
@@ -214,14 +217,14 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage
         {
             if ((DateTime.Now - lastClientCreation) > recreationTime)
             {
-                lastClientCreation = DateTime.Now;
-
                 // Unhook the old client first so its late replies cannot raise events twice.
                 if (configServiceClient != null)
                     configServiceClient.GetIndexTemplatesCompleted -= GetIndexTemplatesCompleted;
 
                 configServiceClient = configClientFactory.Create(targetSystemInfo);
                 configServiceClient.GetIndexTemplatesCompleted += GetIndexTemplatesCompleted;
+
+                lastClientCreation = DateTime.Now;
             }
         }
 
