@@ -125,9 +125,10 @@ namespace RalviVik.LogCollector.Configuration
 
             object path = registryAdapter.GetValue(SOFTXPANSIONFILELOCATION, false);
             string defaultPath = @"C:\temp\DwPrinterDriver.log";
+            string logPath = path as string ?? defaultPath;
 
-            // A log file location is written only when none exists; an existing one is kept, yet
-            // the default path is still returned.
+            // A log file location is written only when none exists; an existing one is kept and
+            // returned.
             if (path == null)
             {
                 registryAdapter.SetValue(SOFTXPANSIONFILELOCATION, defaultPath, false);
@@ -143,7 +144,7 @@ namespace RalviVik.LogCollector.Configuration
                 }
             }
 
-            return defaultPath;
+            return logPath;
         }
 
         private string TogglePrinterLogging(bool isEnabled = false)
