@@ -35,9 +35,9 @@ namespace RalviVik.LogCollector
 
             private set
             {
-                // The setter adds to the current value rather than replacing it, capped at 100;
+                // The setter replaces the current value, capped at 100;
                 // assigning 100 therefore always ends at 100.
-                zipProgress = zipProgress + value > 100 ? 100 : zipProgress + value;
+                zipProgress = value > 100 ? 100 : value;
                 // Strips the "set_" prefix so the notification names "Progress".
                 OnPropertyChange(MethodBase.GetCurrentMethod().Name.Substring(4));
             }
