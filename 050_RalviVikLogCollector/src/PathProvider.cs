@@ -93,10 +93,10 @@ namespace RalviVik.LogCollector
             string directory = Path.GetDirectoryName(path);
             string fileName = Path.GetFileNameWithoutExtension(path);
             string fileExt = Path.GetExtension(path);
-            // Keeps only names with digits right before the extension, e.g. "app.log.3"; "app.log"
-            // itself matches the pattern but is filtered out here because nothing precedes ".log"
-            // with digits... such as "app2.log" matching but "app.log" not.
-            foreach (string backupFile in fileSystemAdapter.GetFiles(directory, fileName + "*" + fileExt).Where(file => Regex.IsMatch(Path.GetFileName(file), @"\d+(?=\.\w+$)")))
+            // Keeps only names with a numeric counter after the extension, e.g. "app.log.3"; "app.log"
+            // itself may match the pattern but is filtered out here because no counter follows it,
+            // and other logs such as "app2.log" are not matched.
+            foreach (string backupFile in fileSystemAdapter.GetFiles(directory, fileName + fileExt + ".*").Where(file => Regex.IsMatch(Path.GetFileName(file), "^" + Regex.Escape(fileName + fileExt) + @"\.\d+$", RegexOptions.IgnoreCase)))
             {
                 logFilesPaths.Add(new LogFile(backupFile));
             }
