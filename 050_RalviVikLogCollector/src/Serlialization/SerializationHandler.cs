@@ -86,7 +86,7 @@ namespace RalviVik.LogCollector.Serlialization
         // FileMode.Open throws FileNotFoundException, an IOException, when the file is missing,
         // which yields empty settings; malformed XML raises a SerializationException that is not
         // caught.
-        fs = new FileStream(path, FileMode.Open);
+        fs = new FileStream(path, FileMode.Open, FileAccess.Read);
         var deserializer = new DataContractSerializer(typeof(ApplicationsLogSettings));
         return (ApplicationsLogSettings)deserializer.ReadObject(fs);
       }
