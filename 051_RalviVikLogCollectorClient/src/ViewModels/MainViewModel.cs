@@ -56,13 +56,13 @@ namespace RalviVik.LogCollector.Client.ViewModels
             if (this.logCollector.HasManualChanges())
             {
                 // Happens in the constructor, before the window is shown, so the user decides on
-                // manual changes before anything else. The cast throws if the dialog returns null.
-                bool answer = (bool)this.dialogService.ShowInformationDialog(
+                // manual changes before anything else. Closing the dialog without choosing keeps them.
+                bool answer = this.dialogService.ShowInformationDialog(
                     Resources.ManualChangesTitleText, 
                     this, 
                     Resources.ManualChangesConfirmationText, 
                     Resources.ManualChangesConfirmationButton, 
-                    Resources.ManualChangesCancelationButton);
+                    Resources.ManualChangesCancelationButton) == true;
                 if (answer)
                 {
                     this.logCollector.RevertManualChanges();
@@ -282,7 +282,7 @@ namespace RalviVik.LogCollector.Client.ViewModels
                 }
             }
 
-            if (!(bool)this.dialogService.ShowInformationDialog(string.Empty, this, Resources.CollectionInformationMessage, Resources.ButtonOK, Resources.ButtonCancel, Application.Current?.MainWindow))
+            if (this.dialogService.ShowInformationDialog(string.Empty, this, Resources.CollectionInformationMessage, Resources.ButtonOK, Resources.ButtonCancel, Application.Current?.MainWindow) != true)
             {
                 this.CurrentAction = Resources.ReadyMessage;
 
@@ -333,7 +333,7 @@ namespace RalviVik.LogCollector.Client.ViewModels
 
         private async void DeleteLogFiles()
         {
-            if (!(bool)this.dialogService.ShowInformationDialog(string.Empty, this, Properties.Resources.ConfirmDeleteMessage, Properties.Resources.ButtonYes, Properties.Resources.ButtonNo, Application.Current.MainWindow))
+            if (this.dialogService.ShowInformationDialog(string.Empty, this, Properties.Resources.ConfirmDeleteMessage, Properties.Resources.ButtonYes, Properties.Resources.ButtonNo, Application.Current.MainWindow) != true)
             {
                 return;
             }
