@@ -274,7 +274,6 @@ namespace UiPath
             IntPtr ptr = Marshal.GetComInterfaceForObject(obj, typeof(T));
             T returnVal = (T)Marshal.GetObjectForIUnknown(ptr);
             Marshal.Release(ptr);
-            Marshal.Release(ptr);
             return returnVal;
         }
 
