@@ -36,7 +36,6 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing.Steps
             using (var ms = new MemoryStream())
             {
                 stream.CopyTo(ms);
-                ms.Position = 0;
 
                 // The hash is checked before decoding, so a tampered secure image is never rotated
                 // or rehashed.
