@@ -72,7 +72,7 @@ namespace RalviVik.Tests.DesktopClients
             }
         }
 
-        /// <summary>J10 "Configure SmartConnect" (026's PluginMainVM, 045's WAFUrlBuilder): the host joins the desktop service
+        /// <summary>"Configure SmartConnect" (026's PluginMainVM, 045's WAFUrlBuilder): the host joins the desktop service
         /// connection to the services manager its settings name, whose config service gives the settings page of the
         /// user's current target system.</summary>
         [Fact]
@@ -123,7 +123,7 @@ namespace RalviVik.Tests.DesktopClients
             }
         }
 
-        /// <summary>J15: every client factory makes a client whose call reaches a local HTTP listener, with its ClientAuthentication headers.</summary>
+        /// <summary>Every client factory makes a client whose call reaches a local HTTP listener, with its ClientAuthentication headers.</summary>
         [Fact]
         public void EveryClientFactoryReachesALocalServiceWithTheAuthenticationHeaders()
         {
@@ -181,7 +181,7 @@ namespace RalviVik.Tests.DesktopClients
             }
         }
 
-        /// <summary>J15: a printer fault of 019 carries its text from 019's own resources, the printer and the fault formatted in.</summary>
+        /// <summary>A printer fault of 019 carries its text from 019's own resources, the printer and the fault formatted in.</summary>
         [Fact]
         public void PrinterFaultCarriesItsText()
         {
@@ -203,7 +203,7 @@ namespace RalviVik.Tests.DesktopClients
             public string Name { get; set; }
         }
 
-        /// <summary>J18: 014 follows the link relations of a capabilities document, GETs one and POSTs an XML body to another.</summary>
+        /// <summary>014 follows the link relations of a capabilities document, GETs one and POSTs an XML body to another.</summary>
         [Fact]
         public void HypermediaClientFollowsRelationsWithGetAndXmlPost()
         {

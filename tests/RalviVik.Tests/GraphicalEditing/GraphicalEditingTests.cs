@@ -81,7 +81,7 @@ namespace RalviVik.Tests.GraphicalEditing
             Assert.NotEqual(link.Key, linkBack.Key);
         }
 
-        // J26: 004's editors read their model types from its embedded definitions, as EditorModel.DeserializeModelTypeDefinition
+        // 004's editors read their model types from its embedded definitions, as EditorModel.DeserializeModelTypeDefinition
         // does; the runtime types are resolved afterwards, so the serializer passes over them.
         [Fact]
         public void PrinterConfiguratorEditorDefinitionsReadIntoModelTypes()

@@ -12,7 +12,7 @@ namespace RalviVik.Tests.Help
 {
     public class DWHelpTests
     {
-        // J19: with the help settings beside the application, DWHelp builds the online and the local
+        // With the help settings beside the application, DWHelp builds the online and the local
         // URI of a topic and of a video, and opens them in the host's popup.
         [Fact]
         public void BuildsAndOpensHelpUris()

@@ -13,7 +13,7 @@ namespace RalviVik.Tests.ImportWatcher
     using Xunit;
 
     /// <summary>
-    /// The import folder watcher (J22): a user's import folder, laid out as target system\activity, turns a dropped PDF
+    /// The import folder watcher: a user's import folder, laid out as target system\activity, turns a dropped PDF
     /// into an import job whose files the job manager takes; the base watcher's polling fallback raises a file again on
     /// each pass.
     /// </summary>

@@ -11,7 +11,7 @@ namespace RalviVik.Tests.Mail
     using Xunit;
 
     /// <summary>
-    /// Mail sending (J24): the factory's choice of sender, and the SMTP sender against an SMTP listener on loopback.
+    /// Mail sending: the factory's choice of sender, and the SMTP sender against an SMTP listener on loopback.
     /// </summary>
     public class MailTests
     {

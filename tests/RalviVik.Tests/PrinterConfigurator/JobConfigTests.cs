@@ -8,7 +8,7 @@ using Xunit;
 
 namespace RalviVik.Tests.PrinterConfigurator
 {
-    // J17: ProcessDefAccessor and ConfigExtensions (003) on 039's job configuration.
+    // ProcessDefAccessor and ConfigExtensions (003) on 039's job configuration.
     public class JobConfigTests
     {
         private static Connection Conn(ConnectionSource source)

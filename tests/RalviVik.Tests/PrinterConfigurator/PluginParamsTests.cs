@@ -6,7 +6,7 @@ using Xunit;
 
 namespace RalviVik.Tests.PrinterConfigurator
 {
-    // J28: 027's plug-in parameters, read from the host's init parameters or the page's query string.
+    // 027's plug-in parameters, read from the host's init parameters or the page's query string.
     public class PluginParamsTests
     {
         [Fact]

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RalviVik.Tests.PrinterConfigurator
 {
-    // J26: the Printer Configurator's (004) code that needs no WPF type at run time.
+    // The Printer Configurator's (004) code that needs no WPF type at run time.
     public class PrinterConfiguratorTests : IClassFixture<SettingsServerFixture>
     {
         private readonly SettingsServerFixture fixture;
@@ -45,7 +45,7 @@ namespace RalviVik.Tests.PrinterConfigurator
             return result;
         }
 
-        // J26 and J17: the app's start sets up the factories; a new configuration (ConfigSettingsService.GetNewPrinterConfiguration)
+        // The app's start sets up the factories; a new configuration (ConfigSettingsService.GetNewPrinterConfiguration)
         // is adapted to the printer mode, gets a separate process from 003's helpers, is saved through the WAF settings client
         // that ConfigSettingsService wraps (its WPF-bound constructor does not run under Mono) and loads back fitting its mode.
         [Fact]
@@ -94,7 +94,7 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Single(new ProcessDefAccessor(loaded.SeparateProcess).RecognizeActConfig.Body.FaceLayouts);
         }
 
-        // J26: a new configuration, made and adapted to its mode as GetNewConfigM has it made, holds the store target whose
+        // A new configuration, made and adapted to its mode as GetNewConfigM has it made, holds the store target whose
         // file cabinet and dialog GeneralVM reads when the General page opens.
         [Fact]
         public void ANewConfigurationHasTheStoreTargetTheGeneralPageReads()
@@ -110,7 +110,7 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Equal(Guid.Empty, target.DialogGuid);
         }
 
-        // J26: every load and save adapts the configuration to its mode again; the recognize process's recognition target keeps
+        // Every load and save adapts the configuration to its mode again; the recognize process's recognition target keeps
         // its fields, and only the store target's file cabinet and dialog are copied into it.
         [Fact]
         public void AdaptingAgainKeepsTheFieldsOfTheRecognizeProcessTarget()
@@ -129,7 +129,7 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.Same(field, recognize.Header.Target.Fields.Single());
         }
 
-        // J26: a new configuration for a web basket document (AddSampleDocFromBasketModel) asks the platform for the document
+        // A new configuration for a web basket document (AddSampleDocFromBasketModel) asks the platform for the document
         // and its first section; when the platform refuses them, both answers carry an error instead of failing on the
         // request's thread, so the caller can show it and close its processing message.
         [Fact]
@@ -245,7 +245,7 @@ namespace RalviVik.Tests.PrinterConfigurator
             Assert.False(Transformer.IsActivityReflectedInHeaderActivities(ProcessType.SeparatePrinterProcess, ProcessType.Recognize));
         }
 
-        // J26: each page a mode names is a compiled page where MainPage navigates ("/X" -> Pages/XPage.xaml);
+        // Each page a mode names is a compiled page where MainPage navigates ("/X" -> Pages/XPage.xaml);
         // only the start page is open before a configuration is.
         [Theory]
         [InlineData("Printer")]

@@ -151,7 +151,7 @@ namespace RalviVik.Tests.SCConfigurator
             Assert.Empty(errors);
         }
 
-        /// <summary>Issue 26: each kind the configurator starts is the kind 040's validator checks as such, with the process
+        /// <summary>Each kind the configurator starts is the kind 040's validator checks as such, with the process
         /// configuration of that kind (a smart index's is the one 045's runtime reads).</summary>
         [Fact]
         public void NewSmartSearchAndSmartIndex_AreTheKindsTheValidatorChecks()

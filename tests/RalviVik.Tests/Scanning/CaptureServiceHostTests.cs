@@ -17,7 +17,7 @@ namespace RalviVik.Tests.Scanning
     using RalviVik.Desktop.Plugins.UI.Scanner.Pages.ScanPreviewPage;
     using Xunit;
 
-    /// <summary>J04: the capture service host 041 serves the TWAIN stand-in through the client 049 uses, and outlives a fault.</summary>
+    /// <summary>The capture service host 041 serves the TWAIN stand-in through the client 049 uses, and outlives a fault.</summary>
     public class CaptureServiceHostTests
     {
         private const string HostExe = "RalviVik.Desktop.CaptureService.Host.exe";

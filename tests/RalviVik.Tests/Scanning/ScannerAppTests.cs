@@ -41,7 +41,7 @@ namespace RalviVik.Tests.Scanning
     using Xunit;
 
     /// <summary>
-    /// J12 as far as it runs under Mono. 049's page images are made with WPF imaging (PresentationCore: its
+    /// The scanner application as far as it runs under Mono. 049's page images are made with WPF imaging (PresentationCore: its
     /// CreateImagesStep and DocumentProducer, whose IDocumentProducer returns a BitmapImage), which Mono lacks, so the
     /// test writes each page's source and embedded image as that step would; the steps after it are 049's own, joined as
     /// its DocumentProducer and ScanPreviewPageM join them: the recognition job from ProcessingJobFactory reads each page
@@ -328,7 +328,7 @@ namespace RalviVik.Tests.Scanning
             return new PointF((value(3) + value(5)) / 2 / value(1), (value(4) + value(6)) / 2 / value(2));
         }
 
-        /// <summary>The OCR service host (J03's example).</summary>
+        /// <summary>The OCR service host (the README's example).</summary>
         private static IDisposable StartOcrService(out string serviceUrl)
         {
             string work;

@@ -24,7 +24,7 @@ namespace RalviVik.Tests.SmartConnect
     using RalviVik.Tests.WafSettings;
     using Xunit;
 
-    /// <summary>J09, J11: the example tray host, started as the README starts it, hosts SmartConnectService and runs its menu.</summary>
+    /// <summary>The example tray host, started as the README starts it, hosts SmartConnectService and runs its menu.</summary>
     public class SmartConnectHostTests : IClassFixture<SettingsServerFixture>
     {
         private readonly SettingsServerFixture settingsServer;
@@ -53,8 +53,8 @@ namespace RalviVik.Tests.SmartConnect
             return configuration.Header.Guid;
         }
 
-        /// <summary>J09: SmartConnectService answers on the host's endpoint; the runtime mode is kept; without a licence
-        /// the user's configurations are refused, also after a configuration change is announced. J11: a line naming a
+        /// <summary>SmartConnectService answers on the host's endpoint; the runtime mode is kept; without a licence
+        /// the user's configurations are refused, also after a configuration change is announced. A line naming a
         /// menu entry runs it as a click would.</summary>
         [Fact]
         public void HostedService_KeepsTheRuntimeMode_AndRefusesTheConfigurations_AndTheMenuRunsFromTheInput()
@@ -150,7 +150,7 @@ namespace RalviVik.Tests.SmartConnect
             public event Action<UserConfig> UpdateAvailableEvent { add { } remove { } }
         }
 
-        /// <summary>J09, the steps behind the service: the login reaches the licence check, which stops it, and leaves no
+        /// <summary>The steps behind the service: the login reaches the licence check, which stops it, and leaves no
         /// session through which a reload (NotifyConfigurationChanged) or a smart search could read the configurations.</summary>
         [Fact]
         public void ConnectionManager_LogsIn_ThenTheRefusedLicenceLeavesNoSessionToReadWith()

@@ -53,7 +53,7 @@ namespace RalviVik.Tests.SmartConnect
             }
         }
 
-        /// <summary>J10: the debug service plug-in hosts its service and registers it only when its setting is "visible".</summary>
+        /// <summary>The debug service plug-in hosts its service and registers it only when its setting is "visible".</summary>
         [Theory]
         [InlineData("Visible", "Started True True")]
         [InlineData("hidden", "Offline False False")]
@@ -120,7 +120,7 @@ namespace RalviVik.Tests.SmartConnect
             return entries;
         }
 
-        /// <summary>J10: the SmartConnect page's model, made as 026's view plug-in makes it, from the host's service instance
+        /// <summary>The SmartConnect page's model, made as 026's view plug-in makes it, from the host's service instance
         /// cache, lists the service's smart searches and its smart indexes (the runtime's dialog enhancements) by name,
         /// and its diagnostic-mode box reads and sets the service's runtime mode. Mono cannot create the view plug-in
         /// (its view is WPF), so the model is made by reflection.</summary>
@@ -149,7 +149,7 @@ namespace RalviVik.Tests.SmartConnect
             Assert.False((bool)diagnosticMode.GetValue(model));
         }
 
-        /// <summary>J11: through the host's tray menu, the Smart searches submenu lists the service's smart searches, follows
+        /// <summary>Through the host's tray menu, the Smart searches submenu lists the service's smart searches, follows
         /// ConfigurationsChanged, and an entry runs its smart search.</summary>
         [Fact]
         public void TrayMenu_SmartSearchesSubmenuFollowsTheServiceConfigurations_AndAnEntryRunsItsSearch()

@@ -13,7 +13,7 @@ namespace RalviVik.Tests.SmartConnect
     using RalviVik.WAFServices.DataContracts.SmartConnect;
     using Xunit;
 
-    /// <summary>J09's steps behind the ones Mono can't run (WPF, user32), taken directly.</summary>
+    /// <summary>The service's steps behind the ones Mono can't run (WPF, user32), taken directly.</summary>
     public class SmartConnectStepsTests
     {
         private static RecognitionField Field(string name, DWFieldType type, ZoneSource source)

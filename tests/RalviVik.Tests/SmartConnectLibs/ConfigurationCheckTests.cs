@@ -12,7 +12,7 @@ namespace RalviVik.Tests.SmartConnectLibs
 
     public class ConfigurationCheckTests
     {
-        /// <summary>J14, with the SmartConnect plug-in's own message texts.</summary>
+        /// <summary>The configuration check, with the SmartConnect plug-in's own message texts.</summary>
         [Fact]
         public void ASoundConfigurationGivesNoErrorOrWarning()
         {

@@ -6,7 +6,7 @@ namespace RalviVik.Tests.Tracking
     using Xunit;
 
     /// <summary>
-    /// The tracking window's (J08) binding source: the list box binds Docs, the chosen document is held as SelectedDoc.
+    /// The tracking window's binding source: the list box binds Docs, the chosen document is held as SelectedDoc.
     /// </summary>
     public class TrackingViewModelTests
     {
