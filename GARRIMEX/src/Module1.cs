@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Security.Permissions;
 using System.Threading;
-using n;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {

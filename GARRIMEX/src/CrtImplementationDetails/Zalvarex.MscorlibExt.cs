@@ -9,7 +9,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 
-namespace n;
+namespace CrtImplementationDetails;
 
 [Serializable]
 internal class Exception : System.Exception
