@@ -273,7 +273,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         /// <summary>
         /// DependencyProperty which identifies the GraphTypeKey property.
         /// </summary>
-        public static DependencyProperty GraphTypeKeyProperty =  DependencyProperty.Register("GraphTypeKey", typeof(string), typeof(GraphView), (PropertyMetadata)null);
+        public static DependencyProperty GraphTypeKeyProperty =  DependencyProperty.Register("GraphTypeKey", typeof(string), typeof(GraphView), null);
 
         /// <summary>
         /// Gets or sets the GraphTypeKey property.

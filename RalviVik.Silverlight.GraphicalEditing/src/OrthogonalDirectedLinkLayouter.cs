@@ -851,7 +851,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
     {
       foreach (double crossingX in newValues)
       {
-        double value = (double)crossingX;
+        double value = crossingX;
         Sorter.AddDoubleSorted(accumulatedValues, value);
       }
     }
@@ -908,7 +908,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         {
           // Example: crossings at 200 and 230 with a minimum distance of 10 move the forward
           // candidate to 240. A band from 230 to 250 is then tested for new crossings.
-          double crossingX = (double)forwardCrossings[forwardCrossings.Count - 1];
+          double crossingX = forwardCrossings[forwardCrossings.Count - 1];
           moveForwardCoordinate = Trigonometry.TranslateCoordinate(crossingX, translateForward, minLinkDistance);
           if (moveForwardCoordinate <= maxCoordinate)
           {
@@ -936,7 +936,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
         }
         if (moveBackwardCoordinate >= minCoordinate)
         {
-          double crossingX = (double)backwardCrossings[0];
+          double crossingX = backwardCrossings[0];
           moveBackwardCoordinate = Trigonometry.TranslateCoordinate(crossingX, translateBackward, minLinkDistance);
           if (moveBackwardCoordinate >= minCoordinate)
           {

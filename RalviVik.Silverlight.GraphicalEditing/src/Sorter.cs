@@ -17,7 +17,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
 			List<double> sorted = new List<double>();
 			foreach (double d in unsortedList)
 			{
-				Sorter.AddDoubleSorted(sorted, (double)d);
+				Sorter.AddDoubleSorted(sorted, d);
 			}
 
 			return sorted;

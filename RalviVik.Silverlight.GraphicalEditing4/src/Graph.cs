@@ -105,7 +105,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             double ret = graphHeight - node.Height - anchorPoint.Height;
 
-            return (double)ret;
+            return ret;
         }
         /// <summary>
         /// Same bounds as GetMinTopPx and GetMaxTopPx. The max check runs last, so if the canvas is
@@ -139,7 +139,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             ret = 0 - anchorPoint.Width;
 
-            return (double)ret;
+            return ret;
         }
         public double GetMaxLeftPx(Node node)
         {
@@ -149,8 +149,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             double val = graphWidth - node.Width - anchorPoint.Width;
 
-            double ret = (double)val;
-            return (double)ret;
+            double ret = val;
+            return ret;
         }
         /// <summary>
         /// Clamps to [GetMinLeftPx, GetMaxLeftPx]. The max check wins when the bounds cross.
@@ -282,7 +282,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             val = d;
 
             double ret = val;
-            return (double)ret;
+            return ret;
         }
 
         public double CalculateEffectiveHeightPx(Node node, double attemptedHeightPx)

@@ -189,7 +189,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 			Rect result = new Rect(0, 0, 0, 0);
 			if (nodeView.GraphView == CurrentGraphView)
 			{
-				GeneralTransform gt = nodeView.ContentPresenter.TransformToVisual((UIElement)RootCanvasPart);
+				GeneralTransform gt = nodeView.ContentPresenter.TransformToVisual(RootCanvasPart);
 				Point canvasPoint = gt.Transform(new Point(0, 0));
 				result = new Rect(canvasPoint.X, canvasPoint.Y, nodeView.ActualWidth, nodeView.ActualHeight);
 			}
@@ -217,10 +217,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 			{
 				GeneralTransform gt = ScrollViewerPart.TransformToVisual(RootCanvasPart);
 				Point canvasPoint = gt.Transform(new Point(0, 0));
-				double viewPortLeft = canvasPoint.X + ((Control)ScrollViewerPart).Padding.Left;
-				double viewPortRight = viewPortLeft + ((ScrollViewer)ScrollViewerPart).ViewportWidth;
-				double viewPortTop = canvasPoint.Y + ((Control)ScrollViewerPart).Padding.Top;
-				double viewPortBottom = viewPortTop + ((ScrollViewer)ScrollViewerPart).ViewportHeight;
+				double viewPortLeft = canvasPoint.X + ScrollViewerPart.Padding.Left;
+				double viewPortRight = viewPortLeft + ScrollViewerPart.ViewportWidth;
+				double viewPortTop = canvasPoint.Y + ScrollViewerPart.Padding.Top;
+				double viewPortBottom = viewPortTop + ScrollViewerPart.ViewportHeight;
 				viewportRect = new Rect(new Point(viewPortLeft, viewPortTop), new Point(viewPortRight, viewPortBottom));
 			}
 			return viewportRect;

@@ -1182,7 +1182,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 // node never validates itself as a target.
                 if (this.GraphView.DraggingLinkView && !isSourceNodeOfDraggedLink && GraphView.DraggedLinkViewSourceNode != null)
                 {
-                    GraphVM graphVM = ((FrameworkElement)GraphView).DataContext as GraphVM;
+                    GraphVM graphVM = GraphView.DataContext as GraphVM;
                     // The editor's validator decides whether a link of the dragged type may join
                     // the source node to this node.
                     RuleSet rules = graphVM.ModelVM.Validator.CanAddLink(GraphView.DraggedLinkType, GraphView.DraggedLinkViewSourceNode.Node, this.Node, graphVM);

@@ -850,7 +850,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
     {
       foreach (double crossingX in newValues)
       {
-        double value = (double)crossingX;
+        double value = crossingX;
         Sorter.AddDoubleSorted(accumulatedValues, value);
       }
     }
@@ -907,7 +907,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         {
           // Example: crossings at 200 and 230 with a minimum distance of 10 move the forward
           // candidate to 240. A band from 230 to 250 is then tested for new crossings.
-          double crossingX = (double)forwardCrossings[forwardCrossings.Count - 1];
+          double crossingX = forwardCrossings[forwardCrossings.Count - 1];
           moveForwardCoordinate = Trigonometry.TranslateCoordinate(crossingX, translateForward, minLinkDistance);
           if (moveForwardCoordinate <= maxCoordinate)
           {
@@ -935,7 +935,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         }
         if (moveBackwardCoordinate >= minCoordinate)
         {
-          double crossingX = (double)backwardCrossings[0];
+          double crossingX = backwardCrossings[0];
           moveBackwardCoordinate = Trigonometry.TranslateCoordinate(crossingX, translateBackward, minLinkDistance);
           if (moveBackwardCoordinate >= minCoordinate)
           {

@@ -88,11 +88,11 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
       // cast below null and throw.
       if (this.ElementVM is NodeVM)
       {
-        _elementType = (this.ElementVM as NodeVM).Node.Type as ElementType;
+        _elementType = (this.ElementVM as NodeVM).Node.Type;
       }
       else
       {
-        _elementType = (this.ElementVM as LinkVM).Link.Type as ElementType;
+        _elementType = (this.ElementVM as LinkVM).Link.Type;
       }
     }
 
