@@ -103,9 +103,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             Point viSize = GetGraphSize();
             double graphHeight = viSize.Y;
 
-            double ret = graphHeight - node.Height - anchorPoint.Height;
-
-            return ret;
+            return graphHeight - node.Height - anchorPoint.Height;
         }
         /// <summary>
         /// Same bounds as GetMinTopPx and GetMaxTopPx. The max check runs last, so if the canvas is
@@ -147,10 +145,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             Area anchorPoint = GetAnchorPoint(node);
 
-            double val = graphWidth - node.Width - anchorPoint.Width;
-
-            double ret = val;
-            return ret;
+            return graphWidth - node.Width - anchorPoint.Width;
         }
         /// <summary>
         /// Clamps to [GetMinLeftPx, GetMaxLeftPx]. The max check wins when the bounds cross.
@@ -172,8 +167,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         }
         public double GetMinWidthPx(Node node)
         {
-            double ret = node.Type.NodeTypeDefinition.MinWidth;
-            return ret;
+            return node.Type.NodeTypeDefinition.MinWidth;
         }
         /// <summary>
         /// Depends on the node's current Left, so after moving it right the allowed width shrinks.
@@ -203,13 +197,8 @@ namespace RalviVik.Silverlight.GraphicalEditing4
                 Point viSize = GetGraphSize();
                 double graphWidth = viSize.X;
 
-                double val, d;
-
                 // Canvas 800, anchor 0, Left 600 gives a max width of 200.
-                d = graphWidth - (anchorWidth + node.Left);
-                val = d;
-
-                ret = val;
+                ret = graphWidth - (anchorWidth + node.Left);
             }
 
             return ret;
@@ -263,8 +252,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
         public double GetMinHeightPx(Node node)
         {
-            double ret = node.Type.NodeTypeDefinition.MinHeight;
-            return ret;
+            return node.Type.NodeTypeDefinition.MinHeight;
         }
         public double GetMaxHeightPx(Node node)
         {
@@ -273,16 +261,9 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             double graphHeight = GetGraphSize().Y;
 
-            double val;
-
             // Mirrors GetMaxWidthPx with Top, so the allowed height shrinks as the node moves
             // down.
-            double d = graphHeight - (anchorHeight + node.Top);
-
-            val = d;
-
-            double ret = val;
-            return ret;
+            return graphHeight - (anchorHeight + node.Top);
         }
 
         public double CalculateEffectiveHeightPx(Node node, double attemptedHeightPx)
@@ -302,8 +283,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         }
         protected virtual GraphType GetGraphType()
         {
-            GraphType ret = this.Model.Type.GetGraphType("Graph");
-            return ret;
+            return this.Model.Type.GetGraphType("Graph");
         }
         /// <summary>
         /// Returns the first enabled node in list order, or null when none is enabled or the list
@@ -330,28 +310,23 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// </summary>
         public virtual Area GetAnchorPoint(Node node)
         {
-            Area ret = new Area() { Height = 0, Width = 0, Unit = LengthUnit.Pixel };
-            return ret;
+            return new Area() { Height = 0, Width = 0, Unit = LengthUnit.Pixel };
         }
         protected virtual ObservableCollection<Node> GetNodes()
         {
-            ObservableCollection<Node> ret = new ObservableCollection<Node>();
-            return ret;
+            return new ObservableCollection<Node>();
         }
         protected virtual List<Link> GetLinks()
         {
-            List<Link> ret = new List<Link>();
-            return ret;
+            return new List<Link>();
         }
         protected virtual List<Node> GetExternalNodes()
         {
-            List<Node> ret = new List<Node>();
-            return ret;
+            return new List<Node>();
         }
         protected virtual List<Link> GetExternalLinks()
         {
-            List<Link> ret = new List<Link>();
-            return ret;
+            return new List<Link>();
         }
         /// <summary>
         /// The node type's runtime class must have a constructor (Graph, double, double, double,

@@ -41,8 +41,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4
         /// </summary>
         protected virtual LinkType GetLinkType()
         {
-            LinkType ret = this.Graph.Model.Type.GetLinkType("Link");
-            return ret;
+            return this.Graph.Model.Type.GetLinkType("Link");
         }
         public LinkType Type
         {
