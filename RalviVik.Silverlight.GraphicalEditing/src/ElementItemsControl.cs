@@ -493,7 +493,7 @@ namespace RalviVik.Silverlight.GraphicalEditing
                 zoomInToolButton = toolBarPart.ZoomInToolButton as ZoomInToolButton;
                 zoomOutToolButton = toolBarPart.ZoomOutToolButton as ZoomOutToolButton;
 
-                ZoomToolButtonVM zTableButton = null;
+                ZoomToolButtonVM zoomToolButtonVM = null;
 
                 bool doZoomAnimation = false;
 
@@ -501,20 +501,20 @@ namespace RalviVik.Silverlight.GraphicalEditing
 
                 if (isZoomIn && zoomInToolButton != null)
                 {
-                    zTableButton = zoomInToolButton.DataContext as ZoomInToolButtonVM;
+                    zoomToolButtonVM = zoomInToolButton.DataContext as ZoomInToolButtonVM;
                 }
                 else if (!isZoomIn && zoomOutToolButton != null)
                 {
-                    zTableButton = zoomOutToolButton.DataContext as ZoomOutToolButtonVM;
+                    zoomToolButtonVM = zoomOutToolButton.DataContext as ZoomOutToolButtonVM;
                 }
 
                 // Animation settings come from the pressed button's definition. With no matching
                 // button, the change is applied without animation.
-                if (zTableButton != null)
+                if (zoomToolButtonVM != null)
                 {
-                    ZoomToolDefinition tableDef = zTableButton.Definition as ZoomToolDefinition;
-                    doZoomAnimation = tableDef.AnimateZooming;
-                    animationDurationMS = tableDef.ZoomAnimationDurationMS;
+                    ZoomToolDefinition zoomToolDefinition = zoomToolButtonVM.Definition as ZoomToolDefinition;
+                    doZoomAnimation = zoomToolDefinition.AnimateZooming;
+                    animationDurationMS = zoomToolDefinition.ZoomAnimationDurationMS;
                 }
 
                 if (doZoomAnimation)

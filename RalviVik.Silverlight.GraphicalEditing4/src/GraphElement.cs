@@ -34,24 +34,24 @@ namespace RalviVik.Silverlight.GraphicalEditing4 {
 
     public event PropertyChangedEventHandler PropertyChanged {
       add {
-        PropertyChangedEventHandler temp;
-        PropertyChangedEventHandler temp2;
+        PropertyChangedEventHandler current;
+        PropertyChangedEventHandler updated;
         // Retry until the field still holds the delegate the new combination was built from, so a
         // handler added or removed by another thread at the same moment is not lost.
         do {
-          temp = propertyChanged;
-          temp2 = (PropertyChangedEventHandler)Delegate.Combine(temp, value);
+          current = propertyChanged;
+          updated = (PropertyChangedEventHandler)Delegate.Combine(current, value);
         }
-        while (System.Threading.Interlocked.CompareExchange(ref propertyChanged, temp2, temp) != temp);
+        while (System.Threading.Interlocked.CompareExchange(ref propertyChanged, updated, current) != current);
       }
       remove {
-        PropertyChangedEventHandler temp;
-        PropertyChangedEventHandler temp2;
+        PropertyChangedEventHandler current;
+        PropertyChangedEventHandler updated;
         do {
-          temp = propertyChanged;
-          temp2 = (PropertyChangedEventHandler)Delegate.Remove(temp, value);
+          current = propertyChanged;
+          updated = (PropertyChangedEventHandler)Delegate.Remove(current, value);
         }
-        while (System.Threading.Interlocked.CompareExchange(ref propertyChanged, temp2, temp) != temp);
+        while (System.Threading.Interlocked.CompareExchange(ref propertyChanged, updated, current) != current);
       }
     }
     protected void OnPropertyChanged(string name) {

@@ -18,11 +18,11 @@ namespace RalviVik.Silverlight.GraphicalEditing4
 
             if (count > 0)
             {
-                for (int num = 0; num < count; num++)
+                for (int childIndex = 0; childIndex < count; childIndex++)
                 {
                     // A direct cast, so a visual child that is not a FrameworkElement throws
                     // InvalidCastException.
-                    FrameworkElement frameworkElement = (FrameworkElement)VisualTreeHelper.GetChild(dobj, num);
+                    FrameworkElement frameworkElement = (FrameworkElement)VisualTreeHelper.GetChild(dobj, childIndex);
                     if (frameworkElement.GetType().IsSubclassOf(type) || frameworkElement.GetType().Equals(type))
                     {
                         childList.Add(frameworkElement);

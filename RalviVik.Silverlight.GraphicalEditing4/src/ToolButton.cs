@@ -82,15 +82,15 @@ namespace RalviVik.Silverlight.GraphicalEditing4
             // matches none of them sends no message.
             if (sender is ElementToolButton)
             {
-                ElementToolButton functionToolButton = sender as ElementToolButton;
+                ElementToolButton elementToolButton = sender as ElementToolButton;
 
                 // Element buttons add nodes unless they are flagged as link buttons.
                 ToolType toolType = ToolType.AddNode;
-                if (functionToolButton.IsLinkToolButton)
+                if (elementToolButton.IsLinkToolButton)
                     toolType = ToolType.AddLink;
 
                 GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<SetCurrentToolEventArgs>(
-                    new SetCurrentToolEventArgs(tools, toolType, functionToolButton.ElementTypeKey));
+                    new SetCurrentToolEventArgs(tools, toolType, elementToolButton.ElementTypeKey));
             }
             else if (sender is SelectToolButton)
             {
