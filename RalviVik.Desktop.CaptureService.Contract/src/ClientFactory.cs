@@ -40,7 +40,7 @@ namespace RalviVik.Desktop.CaptureService.Contract
 
             // The channel gets the same address again; the factory's own endpoint already has it.
             var result = factory.CreateChannel(new EndpointAddress(endpointAddress));
-            ((IClientChannel)result).Closed += (param0, param1) =>
+            ((IClientChannel)result).Closed += (sender, e) =>
             {
                 // The factory lives as long as its one channel, so callers must close the channel
                 // or the factory is never released.

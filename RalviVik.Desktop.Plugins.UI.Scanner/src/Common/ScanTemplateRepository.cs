@@ -17,17 +17,17 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Common
 		/// <summary>
 		/// Event Fired when a Scan Template is Added
 		/// </summary>
-		public event EventHandler<Guid> OnScanTemplateAdded = (param0, param1) => { };
+		public event EventHandler<Guid> OnScanTemplateAdded = (sender, e) => { };
 
 		/// <summary>
 		/// Event Fired when a Scan Template is Removed
 		/// </summary>
-		public event EventHandler<Guid> OnScanTemplateRemoved = (param0, param1) => { };
+		public event EventHandler<Guid> OnScanTemplateRemoved = (sender, e) => { };
 
 		/// <summary>
 		/// Fires as soon as the scan template associated with the Guid passed as the second parameter is saved
 		/// </summary>
-		public event EventHandler<Guid> OnScanTemplateSaved = (param0, param1) => { };
+		public event EventHandler<Guid> OnScanTemplateSaved = (sender, e) => { };
 
 		public ScanTemplateRepository(IScanSettingsSerializer settingsSerializer)
 		{

@@ -101,12 +101,12 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl
         }
 
         // This gets rid of a possible NullReferenceException, when someone calls changed without anybody listening.
-        private EventHandler events = (param0, param1) => { return; };
+        private EventHandler events = (sender, e) => { return; };
 
         [OnDeserializing]
         private void OnDeserializing(StreamingContext context)
         {
-            events = (param0, param1) => { return; };
+            events = (sender, e) => { return; };
         }
 
         /// <summary>
