@@ -351,26 +351,26 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.Controls.ScanTemplateControl
                 // stores it if events has not changed meanwhile. Otherwise it retries with the
                 // newer value, so concurrent subscribers are not lost.
                 EventHandler raceSafeEvent = events;
-                EventHandler a;
+                EventHandler oldHandler;
                 do
                 {
-                    a = raceSafeEvent;
-                    var b = (EventHandler) Delegate.Combine(a, value);
-                    raceSafeEvent = System.Threading.Interlocked.CompareExchange(ref events, b, a);
-                } while (raceSafeEvent != a);
+                    oldHandler = raceSafeEvent;
+                    var newHandler = (EventHandler) Delegate.Combine(oldHandler, value);
+                    raceSafeEvent = System.Threading.Interlocked.CompareExchange(ref events, newHandler, oldHandler);
+                } while (raceSafeEvent != oldHandler);
             }
             remove
             {
                 EventHandler raceSafeEvent = events;
-                EventHandler a;
+                EventHandler oldHandler;
                 do
                 {
-                    a = raceSafeEvent;
+                    oldHandler = raceSafeEvent;
                     // Same retry loop for removal. Removing a handler that was never added leaves
                     // the list as it was.
-                    var b = (EventHandler) Delegate.Remove(a, value);
-                    raceSafeEvent = System.Threading.Interlocked.CompareExchange(ref events, b, a);
-                } while (raceSafeEvent != a);
+                    var newHandler = (EventHandler) Delegate.Remove(oldHandler, value);
+                    raceSafeEvent = System.Threading.Interlocked.CompareExchange(ref events, newHandler, oldHandler);
+                } while (raceSafeEvent != oldHandler);
             }
         }
 
