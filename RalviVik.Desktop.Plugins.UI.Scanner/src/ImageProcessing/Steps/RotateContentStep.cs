@@ -68,7 +68,7 @@ namespace RalviVik.Desktop.Plugins.UI.Scanner.ImageProcessing.Steps
             var pageContent = docContent.Pages.FirstOrDefault();
             if (pageContent != null)
             {
-                Rotation pageRotation = 0;
+                Rotation pageRotation = Rotation.GP_ROTATE_0;
                 int sizeX = pageContent.SizeX;
                 int sizeY = pageContent.SizeY;
                 // The image rotation and the stored rotation run in opposite directions: a 90
