@@ -127,7 +127,7 @@ namespace RalviVik.Desktop.CaptureService.Host
                 "http://dev.ralvivik.com/desktopConfig",
                 typeof(RalviVik.Desktop.CaptureService.Contract.Interfaces.ICaptureServiceAsync).FullName,
                 false,
-                (RalviVik.Wcf.Security.CertificateInfo)null,
+                null,
                 false
             );
         }
