@@ -14,15 +14,15 @@ namespace RalviVik.WAFServices.Clients
 		{
 			// Each delegate is created on first use and then cached, so repeated calls reuse one
 			// instance rather than allocating three per call.
-			if ((object)onBeginDeleteImapConnectionsDelegate == null) {
+			if (onBeginDeleteImapConnectionsDelegate == null) {
 				onBeginDeleteImapConnectionsDelegate = new BeginOperationDelegate(OnBeginDeleteImapConnections);
 			}
 
-			if ((object)onEndDeleteImapConnectionsDelegate == null) {
+			if (onEndDeleteImapConnectionsDelegate == null) {
 				onEndDeleteImapConnectionsDelegate = new EndOperationDelegate(OnEndDeleteImapConnections);
 			}
 
-			if ((object)onDeleteImapConnectionsCompletedDelegate == null) {
+			if (onDeleteImapConnectionsCompletedDelegate == null) {
 				onDeleteImapConnectionsCompletedDelegate = new System.Threading.SendOrPostCallback(OnDeleteImapConnectionsCompleted);
 			}
 			// The array order (session, query, flags) must match the index casts in

@@ -178,9 +178,9 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private object[] OnEndGetServerHeaders(System.IAsyncResult result) {
-            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Servers.ServerHeader> result1 = this.EndGetServerHeaders(result);
+            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Servers.ServerHeader> retVal = this.EndGetServerHeaders(result);
             return new object[] {
-                    result1};
+                    retVal};
         }
 
         private void OnGetServerHeadersCompleted(object state) {
@@ -240,9 +240,9 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private object[] OnEndGetServers(System.IAsyncResult result) {
-            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Servers.ServerSettings> result1 = this.EndGetServers(result);
+            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.Servers.ServerSettings> retVal = this.EndGetServers(result);
             return new object[] {
-                    result1};
+                    retVal};
         }
 
         private void OnGetServersCompleted(object state) {
@@ -302,9 +302,9 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private object[] OnEndGetDatabaseConnectionHeaders(System.IAsyncResult result) {
-            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.SystemSettings.DatabaseConnectionHeader> result1 = this.EndGetDatabaseConnectionHeaders(result);
+            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.SystemSettings.DatabaseConnectionHeader> retVal = this.EndGetDatabaseConnectionHeaders(result);
             return new object[] {
-                    result1};
+                    retVal};
         }
 
         private void OnGetDatabaseConnectionHeadersCompleted(object state) {
@@ -364,9 +364,9 @@ namespace RalviVik.WAFServices.Clients {
         }
 
         private object[] OnEndGetDatabaseConnections(System.IAsyncResult result) {
-            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.SystemSettings.DatabaseConnection> result1 = this.EndGetDatabaseConnections(result);
+            System.Collections.ObjectModel.ObservableCollection<RalviVik.WAFServices.DataContracts.SystemSettings.DatabaseConnection> retVal = this.EndGetDatabaseConnections(result);
             return new object[] {
-                    result1};
+                    retVal};
         }
 
         private void OnGetDatabaseConnectionsCompleted(object state) {
