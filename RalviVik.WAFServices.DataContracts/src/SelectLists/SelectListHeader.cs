@@ -53,13 +53,13 @@ namespace RalviVik.WAFServices.DataContracts.SelectLists
             bool baseApplied = base.IsSuitedToQuery(query);
             // The query is matched by type, so other query types are judged by the base criteria
             // alone.
-            SelectListQuery stampQuery = query as SelectListQuery;
+            SelectListQuery selectListQuery = query as SelectListQuery;
 
-            if (stampQuery == null)
+            if (selectListQuery == null)
                 return baseApplied;
 
             // When Type is null, every list type passes; when it is set, the types must be equal.
-            baseApplied &= stampQuery.Type.HasValue ? stampQuery.Type.Value == Type : true;
+            baseApplied &= selectListQuery.Type.HasValue ? selectListQuery.Type.Value == Type : true;
 
             return baseApplied;
         }

@@ -55,7 +55,7 @@ namespace RalviVik.WAFServices.SLClient
         // A null array means no call arguments, so only the callback and state slots are needed.
         parameterArray = new object[2];
       }
-      ObjectClientState result = new ObjectClientState()
+      ObjectClientState callState = new ObjectClientState()
       {
         Callback = callback,
         MethodName = methodName,
@@ -63,7 +63,7 @@ namespace RalviVik.WAFServices.SLClient
       };
       // The state must sit last and the callback just before it, matching the Begin<Name>(args...,
       // AsyncCallback, object) signature the call is resolved against.
-      parameterArray[parameterArray.Length-1] = result;
+      parameterArray[parameterArray.Length-1] = callState;
       parameterArray[parameterArray.Length-2] = (AsyncCallback)OnCallback;
    
       // The operation is found by name at run time, so a misspelled name or wrong argument count
