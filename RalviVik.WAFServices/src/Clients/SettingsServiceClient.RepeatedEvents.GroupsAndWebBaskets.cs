@@ -5,661 +5,661 @@ namespace RalviVik.WAFServices.Clients {
     public partial class SettingsServiceClient : System.ServiceModel.ClientBase<ISettingsService>, ISettingsService {
 
         /// <summary>
-        /// Subscribers are held in one immutable multicast delegate read from dr. Adding never
-        /// changes that delegate. It builds a new one and publishes it only if dr still holds the
+        /// Subscribers are held in one immutable multicast delegate read from getGroupHeadersCompleted. Adding never
+        /// changes that delegate. It builds a new one and publishes it only if getGroupHeadersCompleted still holds the
         /// snapshot this loop started from, so concurrent subscribers on other threads cannot
         /// overwrite each other without a lock.
         /// </summary>
         public event System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted {
             add {
                 // This is the first snapshot. Each retry starts from the value CompareExchange
-                // returned rather than reading dr again, because that return value already is the
+                // returned rather than reading getGroupHeadersCompleted again, because that return value already is the
                 // latest contents.
-                System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted2 = dr;
-                System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted3;
+                System.EventHandler<GetGroupHeadersCompletedEventArgs> latest = getGroupHeadersCompleted;
+                System.EventHandler<GetGroupHeadersCompletedEventArgs> snapshot;
                 do {
-                    GetGroupHeadersCompleted3 = GetGroupHeadersCompleted2;
+                    snapshot = latest;
                     // Combine returns a fresh delegate with value appended at the end, so handlers
                     // run in subscription order. If the snapshot is null the result is value
                     // itself. If value is null the result is the snapshot unchanged.
-                    System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted4 = ((System.EventHandler<GetGroupHeadersCompletedEventArgs>)(System.Delegate.Combine(GetGroupHeadersCompleted3, value)));
-                    // The swap happens only when dr still equals the snapshot. Either way the
+                    System.EventHandler<GetGroupHeadersCompletedEventArgs> updated = ((System.EventHandler<GetGroupHeadersCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    // The swap happens only when getGroupHeadersCompleted still equals the snapshot. Either way the
                     // previous contents come back, so a mismatch means another thread got in first
                     // and the combine must be redone on top of its result.
-                    GetGroupHeadersCompleted2 = System.Threading.Interlocked.CompareExchange(ref dr, GetGroupHeadersCompleted4, GetGroupHeadersCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getGroupHeadersCompleted, updated, snapshot);
                 }
-                while ((GetGroupHeadersCompleted2 != GetGroupHeadersCompleted3));
+                while ((latest != snapshot));
             }
             // Unsubscribing uses the same compare-and-swap retry as subscribing. Taking a lock on
             // one side only would leave the two open to lost updates.
             remove {
-                System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted2 = dr;
-                System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted3;
+                System.EventHandler<GetGroupHeadersCompletedEventArgs> latest = getGroupHeadersCompleted;
+                System.EventHandler<GetGroupHeadersCompletedEventArgs> snapshot;
                 do {
-                    GetGroupHeadersCompleted3 = GetGroupHeadersCompleted2;
+                    snapshot = latest;
                     // Remove drops only the last matching occurrence of value. A handler
                     // subscribed twice is still invoked once after one removal. Removing a handler
                     // that was never added returns the snapshot itself, so the swap below succeeds
                     // at once and nothing changes. Removing the only handler yields null.
-                    System.EventHandler<GetGroupHeadersCompletedEventArgs> GetGroupHeadersCompleted4 = ((System.EventHandler<GetGroupHeadersCompletedEventArgs>)(System.Delegate.Remove(GetGroupHeadersCompleted3, value)));
-                    // Delegates compare by reference here. A retry happens only when dr was
+                    System.EventHandler<GetGroupHeadersCompletedEventArgs> updated = ((System.EventHandler<GetGroupHeadersCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    // Delegates compare by reference here. A retry happens only when getGroupHeadersCompleted was
                     // replaced between the read and the swap. Under heavy contention the loop can
                     // spin several times, but each pass does a bounded amount of work.
-                    GetGroupHeadersCompleted2 = System.Threading.Interlocked.CompareExchange(ref dr, GetGroupHeadersCompleted4, GetGroupHeadersCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getGroupHeadersCompleted, updated, snapshot);
                 }
-                while ((GetGroupHeadersCompleted2 != GetGroupHeadersCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// Same lock-free subscription scheme as GetGroupHeadersCompleted, backed by ds.
+        /// Same lock-free subscription scheme as GetGroupHeadersCompleted, backed by getGroupsCompleted.
         /// Subscribing the same handler twice makes it run twice per completion.
         /// </summary>
         public event System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted {
             add {
-                System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted2 = ds;
-                System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted3;
+                System.EventHandler<GetGroupsCompletedEventArgs> latest = getGroupsCompleted;
+                System.EventHandler<GetGroupsCompletedEventArgs> snapshot;
                 do {
-                    GetGroupsCompleted3 = GetGroupsCompleted2;
-                    System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted4 = ((System.EventHandler<GetGroupsCompletedEventArgs>)(System.Delegate.Combine(GetGroupsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<GetGroupsCompletedEventArgs> updated = ((System.EventHandler<GetGroupsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // Publishing through Interlocked keeps readers from ever seeing a half-built
                     // invocation list. They observe either the old delegate or the new one.
-                    GetGroupsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ds, GetGroupsCompleted4, GetGroupsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getGroupsCompleted, updated, snapshot);
                 }
-                while ((GetGroupsCompleted2 != GetGroupsCompleted3));
+                while ((latest != snapshot));
             }
             // A handler added while a completion is being raised may or may not run for that
             // completion. It depends on whether the raising side copied the delegate before or
             // after this swap.
             remove {
-                System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted2 = ds;
-                System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted3;
+                System.EventHandler<GetGroupsCompletedEventArgs> latest = getGroupsCompleted;
+                System.EventHandler<GetGroupsCompletedEventArgs> snapshot;
                 do {
-                    GetGroupsCompleted3 = GetGroupsCompleted2;
-                    System.EventHandler<GetGroupsCompletedEventArgs> GetGroupsCompleted4 = ((System.EventHandler<GetGroupsCompletedEventArgs>)(System.Delegate.Remove(GetGroupsCompleted3, value)));
-                    GetGroupsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ds, GetGroupsCompleted4, GetGroupsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetGroupsCompletedEventArgs> updated = ((System.EventHandler<GetGroupsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getGroupsCompleted, updated, snapshot);
                 }
-                while ((GetGroupsCompleted2 != GetGroupsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// The arguments are the plain AsyncCompletedEventArgs, so this completion carries only
         /// Error, Cancelled and UserState and no result value. Subscription is lock-free and backed
-        /// by dt.
+        /// by saveGroupCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted2 = dt;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveGroupCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveGroupCompleted3 = SaveGroupCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(SaveGroupCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // If the swap fails, the new delegate built on the line above is discarded. It
                     // was never visible to any other thread.
-                    SaveGroupCompleted2 = System.Threading.Interlocked.CompareExchange(ref dt, SaveGroupCompleted4, SaveGroupCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveGroupCompleted, updated, snapshot);
                 }
-                while ((SaveGroupCompleted2 != SaveGroupCompleted3));
+                while ((latest != snapshot));
             }
             // Detaching from a handler is safe to call even when the handler is not attached. It
-            // leaves dt as it was.
+            // leaves saveGroupCompleted as it was.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted2 = dt;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveGroupCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveGroupCompleted3 = SaveGroupCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveGroupCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(SaveGroupCompleted3, value)));
-                    SaveGroupCompleted2 = System.Threading.Interlocked.CompareExchange(ref dt, SaveGroupCompleted4, SaveGroupCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveGroupCompleted, updated, snapshot);
                 }
-                while ((SaveGroupCompleted2 != SaveGroupCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This event carries no result, like SaveGroupCompleted. Subscription is backed by du
+        /// This event carries no result, like SaveGroupCompleted. Subscription is backed by deleteGroupsCompleted
         /// using the same retry loop.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted2 = du;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteGroupsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteGroupsCompleted3 = DeleteGroupsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(DeleteGroupsCompleted3, value)));
-                    // Concurrent add and remove calls on du are serialized only by this
-                    // compare-and-swap. Every writer to du has to go through the same pattern for
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    // Concurrent add and remove calls on deleteGroupsCompleted are serialized only by this
+                    // compare-and-swap. Every writer to deleteGroupsCompleted has to go through the same pattern for
                     // that to hold.
-                    DeleteGroupsCompleted2 = System.Threading.Interlocked.CompareExchange(ref du, DeleteGroupsCompleted4, DeleteGroupsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteGroupsCompleted, updated, snapshot);
                 }
-                while ((DeleteGroupsCompleted2 != DeleteGroupsCompleted3));
+                while ((latest != snapshot));
             }
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted2 = du;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteGroupsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteGroupsCompleted3 = DeleteGroupsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteGroupsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(DeleteGroupsCompleted3, value)));
-                    DeleteGroupsCompleted2 = System.Threading.Interlocked.CompareExchange(ref du, DeleteGroupsCompleted4, DeleteGroupsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteGroupsCompleted, updated, snapshot);
                 }
-                while ((DeleteGroupsCompleted2 != DeleteGroupsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// The completion type ExistRelationshipCompletedEventArgs is specific to this call, so
-        /// handlers receive its result through it. Subscription uses the lock-free loop on dv.
+        /// handlers receive its result through it. Subscription uses the lock-free loop on existRelationshipCompleted.
         /// </summary>
         public event System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted {
             add {
-                System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted2 = dv;
-                System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted3;
+                System.EventHandler<ExistRelationshipCompletedEventArgs> latest = existRelationshipCompleted;
+                System.EventHandler<ExistRelationshipCompletedEventArgs> snapshot;
                 do {
-                    ExistRelationshipCompleted3 = ExistRelationshipCompleted2;
-                    System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted4 = ((System.EventHandler<ExistRelationshipCompletedEventArgs>)(System.Delegate.Combine(ExistRelationshipCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<ExistRelationshipCompletedEventArgs> updated = ((System.EventHandler<ExistRelationshipCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // The loop exits once this thread's delegate is the one stored. Every
-                    // successful add therefore shows up in dv exactly once.
-                    ExistRelationshipCompleted2 = System.Threading.Interlocked.CompareExchange(ref dv, ExistRelationshipCompleted4, ExistRelationshipCompleted3);
+                    // successful add therefore shows up in existRelationshipCompleted exactly once.
+                    latest = System.Threading.Interlocked.CompareExchange(ref existRelationshipCompleted, updated, snapshot);
                 }
-                while ((ExistRelationshipCompleted2 != ExistRelationshipCompleted3));
+                while ((latest != snapshot));
             }
             // This removal mirrors the add accessor. Remove with a null value returns the snapshot
             // unchanged.
             remove {
-                System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted2 = dv;
-                System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted3;
+                System.EventHandler<ExistRelationshipCompletedEventArgs> latest = existRelationshipCompleted;
+                System.EventHandler<ExistRelationshipCompletedEventArgs> snapshot;
                 do {
-                    ExistRelationshipCompleted3 = ExistRelationshipCompleted2;
-                    System.EventHandler<ExistRelationshipCompletedEventArgs> ExistRelationshipCompleted4 = ((System.EventHandler<ExistRelationshipCompletedEventArgs>)(System.Delegate.Remove(ExistRelationshipCompleted3, value)));
-                    ExistRelationshipCompleted2 = System.Threading.Interlocked.CompareExchange(ref dv, ExistRelationshipCompleted4, ExistRelationshipCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<ExistRelationshipCompletedEventArgs> updated = ((System.EventHandler<ExistRelationshipCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref existRelationshipCompleted, updated, snapshot);
                 }
-                while ((ExistRelationshipCompleted2 != ExistRelationshipCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by dw.
+        /// This completion carries no result. Subscription is backed by addRelationshipsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted2 = dw;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = addRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    AddRelationshipsCompleted3 = AddRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(AddRelationshipsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // The swap has to compare against the snapshot the delegate was built from,
                     // not against a fresh read. Otherwise a concurrent change made between the two
                     // reads would be silently lost.
-                    AddRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dw, AddRelationshipsCompleted4, AddRelationshipsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref addRelationshipsCompleted, updated, snapshot);
                 }
-                while ((AddRelationshipsCompleted2 != AddRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted2 = dw;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = addRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    AddRelationshipsCompleted3 = AddRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> AddRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(AddRelationshipsCompleted3, value)));
-                    AddRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dw, AddRelationshipsCompleted4, AddRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref addRelationshipsCompleted, updated, snapshot);
                 }
-                while ((AddRelationshipsCompleted2 != AddRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by dx.
+        /// This completion carries no result. Subscription is backed by removeRelationshipsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted2 = dx;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = removeRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    RemoveRelationshipsCompleted3 = RemoveRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(RemoveRelationshipsCompleted3, value)));
-                    RemoveRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dx, RemoveRelationshipsCompleted4, RemoveRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref removeRelationshipsCompleted, updated, snapshot);
                 }
-                while ((RemoveRelationshipsCompleted2 != RemoveRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
-            // When the last handler is removed, dx becomes null, and subscribing afterwards starts
+            // When the last handler is removed, removeRelationshipsCompleted becomes null, and subscribing afterwards starts
             // a new list from null.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted2 = dx;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = removeRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    RemoveRelationshipsCompleted3 = RemoveRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> RemoveRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(RemoveRelationshipsCompleted3, value)));
-                    RemoveRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dx, RemoveRelationshipsCompleted4, RemoveRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref removeRelationshipsCompleted, updated, snapshot);
                 }
-                while ((RemoveRelationshipsCompleted2 != RemoveRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// dy.
+        /// getRelationshipsCompleted.
         /// </summary>
         public event System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted {
             add {
-                System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted2 = dy;
-                System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted3;
+                System.EventHandler<GetRelationshipsCompletedEventArgs> latest = getRelationshipsCompleted;
+                System.EventHandler<GetRelationshipsCompletedEventArgs> snapshot;
                 do {
-                    GetRelationshipsCompleted3 = GetRelationshipsCompleted2;
-                    System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted4 = ((System.EventHandler<GetRelationshipsCompletedEventArgs>)(System.Delegate.Combine(GetRelationshipsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<GetRelationshipsCompletedEventArgs> updated = ((System.EventHandler<GetRelationshipsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // Retries only ever compete with other subscribe or unsubscribe calls on this
                     // one event. The other events each use a separate field.
-                    GetRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dy, GetRelationshipsCompleted4, GetRelationshipsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getRelationshipsCompleted, updated, snapshot);
                 }
-                while ((GetRelationshipsCompleted2 != GetRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
             remove {
-                System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted2 = dy;
-                System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted3;
+                System.EventHandler<GetRelationshipsCompletedEventArgs> latest = getRelationshipsCompleted;
+                System.EventHandler<GetRelationshipsCompletedEventArgs> snapshot;
                 do {
-                    GetRelationshipsCompleted3 = GetRelationshipsCompleted2;
-                    System.EventHandler<GetRelationshipsCompletedEventArgs> GetRelationshipsCompleted4 = ((System.EventHandler<GetRelationshipsCompletedEventArgs>)(System.Delegate.Remove(GetRelationshipsCompleted3, value)));
-                    GetRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dy, GetRelationshipsCompleted4, GetRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetRelationshipsCompletedEventArgs> updated = ((System.EventHandler<GetRelationshipsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getRelationshipsCompleted, updated, snapshot);
                 }
-                while ((GetRelationshipsCompleted2 != GetRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by dz.
+        /// This completion carries no result. Subscription is backed by replaceRelationshipsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted2 = dz;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = replaceRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    ReplaceRelationshipsCompleted3 = ReplaceRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(ReplaceRelationshipsCompleted3, value)));
-                    ReplaceRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dz, ReplaceRelationshipsCompleted4, ReplaceRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref replaceRelationshipsCompleted, updated, snapshot);
                 }
-                while ((ReplaceRelationshipsCompleted2 != ReplaceRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
             // This accessor still reaches a consistent state even if the add and the remove run on
             // different threads at the same moment.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted2 = dz;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = replaceRelationshipsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    ReplaceRelationshipsCompleted3 = ReplaceRelationshipsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ReplaceRelationshipsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(ReplaceRelationshipsCompleted3, value)));
-                    ReplaceRelationshipsCompleted2 = System.Threading.Interlocked.CompareExchange(ref dz, ReplaceRelationshipsCompleted4, ReplaceRelationshipsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref replaceRelationshipsCompleted, updated, snapshot);
                 }
-                while ((ReplaceRelationshipsCompleted2 != ReplaceRelationshipsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// eb.
+        /// getWebBasketLocationsCompleted.
         /// </summary>
         public event System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted {
             add {
-                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted2 = eb;
-                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted3;
+                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> latest = getWebBasketLocationsCompleted;
+                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> snapshot;
                 do {
-                    GetWebBasketLocationsCompleted3 = GetWebBasketLocationsCompleted2;
-                    System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted4 = ((System.EventHandler<GetWebBasketLocationsCompletedEventArgs>)(System.Delegate.Combine(GetWebBasketLocationsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<GetWebBasketLocationsCompletedEventArgs> updated = ((System.EventHandler<GetWebBasketLocationsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // The same handler instance may be in the list more than once. Combine does
                     // not check for duplicates.
-                    GetWebBasketLocationsCompleted2 = System.Threading.Interlocked.CompareExchange(ref eb, GetWebBasketLocationsCompleted4, GetWebBasketLocationsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getWebBasketLocationsCompleted, updated, snapshot);
                 }
-                while ((GetWebBasketLocationsCompleted2 != GetWebBasketLocationsCompleted3));
+                while ((latest != snapshot));
             }
             // Removal matches by target and method, so a new lambda with the same body does not
             // remove an earlier one.
             remove {
-                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted2 = eb;
-                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted3;
+                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> latest = getWebBasketLocationsCompleted;
+                System.EventHandler<GetWebBasketLocationsCompletedEventArgs> snapshot;
                 do {
-                    GetWebBasketLocationsCompleted3 = GetWebBasketLocationsCompleted2;
-                    System.EventHandler<GetWebBasketLocationsCompletedEventArgs> GetWebBasketLocationsCompleted4 = ((System.EventHandler<GetWebBasketLocationsCompletedEventArgs>)(System.Delegate.Remove(GetWebBasketLocationsCompleted3, value)));
-                    GetWebBasketLocationsCompleted2 = System.Threading.Interlocked.CompareExchange(ref eb, GetWebBasketLocationsCompleted4, GetWebBasketLocationsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetWebBasketLocationsCompletedEventArgs> updated = ((System.EventHandler<GetWebBasketLocationsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getWebBasketLocationsCompleted, updated, snapshot);
                 }
-                while ((GetWebBasketLocationsCompleted2 != GetWebBasketLocationsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by ec.
+        /// This completion carries no result. Subscription is backed by saveBasketLocationCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted2 = ec;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveBasketLocationCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveBasketLocationCompleted3 = SaveBasketLocationCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(SaveBasketLocationCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // Once the swap succeeds, the previous delegate stays valid for any thread
                     // that had already read it. Those threads finish invoking the old list.
-                    SaveBasketLocationCompleted2 = System.Threading.Interlocked.CompareExchange(ref ec, SaveBasketLocationCompleted4, SaveBasketLocationCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveBasketLocationCompleted, updated, snapshot);
                 }
-                while ((SaveBasketLocationCompleted2 != SaveBasketLocationCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for ec.
+            // The remove accessor is the counterpart of the add accessor for saveBasketLocationCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted2 = ec;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveBasketLocationCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveBasketLocationCompleted3 = SaveBasketLocationCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveBasketLocationCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(SaveBasketLocationCompleted3, value)));
-                    SaveBasketLocationCompleted2 = System.Threading.Interlocked.CompareExchange(ref ec, SaveBasketLocationCompleted4, SaveBasketLocationCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveBasketLocationCompleted, updated, snapshot);
                 }
-                while ((SaveBasketLocationCompleted2 != SaveBasketLocationCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by ed.
+        /// This completion carries no result. Subscription is backed by deleteBasketLocationsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted2 = ed;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteBasketLocationsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteBasketLocationsCompleted3 = DeleteBasketLocationsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(DeleteBasketLocationsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // The loop condition uses reference inequality, so delegates that are merely
                     // equal in value but are different instances still force a retry.
-                    DeleteBasketLocationsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ed, DeleteBasketLocationsCompleted4, DeleteBasketLocationsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteBasketLocationsCompleted, updated, snapshot);
                 }
-                while ((DeleteBasketLocationsCompleted2 != DeleteBasketLocationsCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor follows the same compare-and-swap pattern, on ed.
+            // The remove accessor follows the same compare-and-swap pattern, on deleteBasketLocationsCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted2 = ed;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteBasketLocationsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteBasketLocationsCompleted3 = DeleteBasketLocationsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteBasketLocationsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(DeleteBasketLocationsCompleted3, value)));
-                    DeleteBasketLocationsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ed, DeleteBasketLocationsCompleted4, DeleteBasketLocationsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteBasketLocationsCompleted, updated, snapshot);
                 }
-                while ((DeleteBasketLocationsCompleted2 != DeleteBasketLocationsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// ee.
+        /// getWebBasketsCompleted.
         /// </summary>
         public event System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted {
             add {
-                System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted2 = ee;
-                System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted3;
+                System.EventHandler<GetWebBasketsCompletedEventArgs> latest = getWebBasketsCompleted;
+                System.EventHandler<GetWebBasketsCompletedEventArgs> snapshot;
                 do {
-                    GetWebBasketsCompleted3 = GetWebBasketsCompleted2;
-                    System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted4 = ((System.EventHandler<GetWebBasketsCompletedEventArgs>)(System.Delegate.Combine(GetWebBasketsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<GetWebBasketsCompletedEventArgs> updated = ((System.EventHandler<GetWebBasketsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // No lock is held anywhere here, so a subscriber blocked in another thread can
                     // never stall this call.
-                    GetWebBasketsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ee, GetWebBasketsCompleted4, GetWebBasketsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getWebBasketsCompleted, updated, snapshot);
                 }
-                while ((GetWebBasketsCompleted2 != GetWebBasketsCompleted3));
+                while ((latest != snapshot));
             }
             // Removing a handler that is not present still completes in one pass.
             remove {
-                System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted2 = ee;
-                System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted3;
+                System.EventHandler<GetWebBasketsCompletedEventArgs> latest = getWebBasketsCompleted;
+                System.EventHandler<GetWebBasketsCompletedEventArgs> snapshot;
                 do {
-                    GetWebBasketsCompleted3 = GetWebBasketsCompleted2;
-                    System.EventHandler<GetWebBasketsCompletedEventArgs> GetWebBasketsCompleted4 = ((System.EventHandler<GetWebBasketsCompletedEventArgs>)(System.Delegate.Remove(GetWebBasketsCompleted3, value)));
-                    GetWebBasketsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ee, GetWebBasketsCompleted4, GetWebBasketsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetWebBasketsCompletedEventArgs> updated = ((System.EventHandler<GetWebBasketsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getWebBasketsCompleted, updated, snapshot);
                 }
-                while ((GetWebBasketsCompleted2 != GetWebBasketsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by ef.
+        /// This completion carries no result. Subscription is backed by saveWebBasketCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted2 = ef;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveWebBasketCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveWebBasketCompleted3 = SaveWebBasketCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(SaveWebBasketCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // The cast is needed because Combine returns the base Delegate type. Since
                     // both operands share this event's handler type, it always matches.
-                    SaveWebBasketCompleted2 = System.Threading.Interlocked.CompareExchange(ref ef, SaveWebBasketCompleted4, SaveWebBasketCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveWebBasketCompleted, updated, snapshot);
                 }
-                while ((SaveWebBasketCompleted2 != SaveWebBasketCompleted3));
+                while ((latest != snapshot));
             }
             // Remove likewise returns Delegate, and the cast back is safe for the same reason. A
             // null result casts to null without error.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted2 = ef;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveWebBasketCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveWebBasketCompleted3 = SaveWebBasketCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveWebBasketCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(SaveWebBasketCompleted3, value)));
-                    SaveWebBasketCompleted2 = System.Threading.Interlocked.CompareExchange(ref ef, SaveWebBasketCompleted4, SaveWebBasketCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveWebBasketCompleted, updated, snapshot);
                 }
-                while ((SaveWebBasketCompleted2 != SaveWebBasketCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by eg.
+        /// This completion carries no result. Subscription is backed by deleteWebBasketsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted2 = eg;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteWebBasketsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteWebBasketsCompleted3 = DeleteWebBasketsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(DeleteWebBasketsCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // Each event uses a separate field, so a busy subscriber list on one event
                     // never causes retries on another.
-                    DeleteWebBasketsCompleted2 = System.Threading.Interlocked.CompareExchange(ref eg, DeleteWebBasketsCompleted4, DeleteWebBasketsCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteWebBasketsCompleted, updated, snapshot);
                 }
-                while ((DeleteWebBasketsCompleted2 != DeleteWebBasketsCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for eg.
+            // The remove accessor is the counterpart of the add accessor for deleteWebBasketsCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted2 = eg;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteWebBasketsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteWebBasketsCompleted3 = DeleteWebBasketsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteWebBasketsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(DeleteWebBasketsCompleted3, value)));
-                    DeleteWebBasketsCompleted2 = System.Threading.Interlocked.CompareExchange(ref eg, DeleteWebBasketsCompleted4, DeleteWebBasketsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteWebBasketsCompleted, updated, snapshot);
                 }
-                while ((DeleteWebBasketsCompleted2 != DeleteWebBasketsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// eh.
+        /// getRulesCompleted.
         /// </summary>
         public event System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted {
             add {
-                System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted2 = eh;
-                System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted3;
+                System.EventHandler<GetRulesCompletedEventArgs> latest = getRulesCompleted;
+                System.EventHandler<GetRulesCompletedEventArgs> snapshot;
                 do {
-                    GetRulesCompleted3 = GetRulesCompleted2;
-                    System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted4 = ((System.EventHandler<GetRulesCompletedEventArgs>)(System.Delegate.Combine(GetRulesCompleted3, value)));
+                    snapshot = latest;
+                    System.EventHandler<GetRulesCompletedEventArgs> updated = ((System.EventHandler<GetRulesCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
                     // This add follows the same publish-if-unchanged rule as every other event in
                     // this class.
-                    GetRulesCompleted2 = System.Threading.Interlocked.CompareExchange(ref eh, GetRulesCompleted4, GetRulesCompleted3);
+                    latest = System.Threading.Interlocked.CompareExchange(ref getRulesCompleted, updated, snapshot);
                 }
-                while ((GetRulesCompleted2 != GetRulesCompleted3));
+                while ((latest != snapshot));
             }
-            // After a successful swap, eh no longer contains that occurrence of value.
+            // After a successful swap, getRulesCompleted no longer contains that occurrence of value.
             remove {
-                System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted2 = eh;
-                System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted3;
+                System.EventHandler<GetRulesCompletedEventArgs> latest = getRulesCompleted;
+                System.EventHandler<GetRulesCompletedEventArgs> snapshot;
                 do {
-                    GetRulesCompleted3 = GetRulesCompleted2;
-                    System.EventHandler<GetRulesCompletedEventArgs> GetRulesCompleted4 = ((System.EventHandler<GetRulesCompletedEventArgs>)(System.Delegate.Remove(GetRulesCompleted3, value)));
-                    GetRulesCompleted2 = System.Threading.Interlocked.CompareExchange(ref eh, GetRulesCompleted4, GetRulesCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetRulesCompletedEventArgs> updated = ((System.EventHandler<GetRulesCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getRulesCompleted, updated, snapshot);
                 }
-                while ((GetRulesCompleted2 != GetRulesCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by ei.
+        /// This completion carries no result. Subscription is backed by saveRuleCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted2 = ei;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveRuleCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveRuleCompleted3 = SaveRuleCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(SaveRuleCompleted3, value)));
-                    SaveRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref ei, SaveRuleCompleted4, SaveRuleCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveRuleCompleted, updated, snapshot);
                 }
-                while ((SaveRuleCompleted2 != SaveRuleCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for ei.
+            // The remove accessor is the counterpart of the add accessor for saveRuleCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted2 = ei;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveRuleCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveRuleCompleted3 = SaveRuleCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRuleCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(SaveRuleCompleted3, value)));
-                    SaveRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref ei, SaveRuleCompleted4, SaveRuleCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveRuleCompleted, updated, snapshot);
                 }
-                while ((SaveRuleCompleted2 != SaveRuleCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by ej.
+        /// This completion carries no result. Subscription is backed by deleteRulesCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted2 = ej;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteRulesCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteRulesCompleted3 = DeleteRulesCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(DeleteRulesCompleted3, value)));
-                    DeleteRulesCompleted2 = System.Threading.Interlocked.CompareExchange(ref ej, DeleteRulesCompleted4, DeleteRulesCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteRulesCompleted, updated, snapshot);
                 }
-                while ((DeleteRulesCompleted2 != DeleteRulesCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for ej.
+            // The remove accessor is the counterpart of the add accessor for deleteRulesCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted2 = ej;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteRulesCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteRulesCompleted3 = DeleteRulesCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRulesCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(DeleteRulesCompleted3, value)));
-                    DeleteRulesCompleted2 = System.Threading.Interlocked.CompareExchange(ref ej, DeleteRulesCompleted4, DeleteRulesCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteRulesCompleted, updated, snapshot);
                 }
-                while ((DeleteRulesCompleted2 != DeleteRulesCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// ek.
+        /// getNotificationSettingsCompleted.
         /// </summary>
         public event System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted {
             add {
-                System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted2 = ek;
-                System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted3;
+                System.EventHandler<GetNotificationSettingsCompletedEventArgs> latest = getNotificationSettingsCompleted;
+                System.EventHandler<GetNotificationSettingsCompletedEventArgs> snapshot;
                 do {
-                    GetNotificationSettingsCompleted3 = GetNotificationSettingsCompleted2;
-                    System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted4 = ((System.EventHandler<GetNotificationSettingsCompletedEventArgs>)(System.Delegate.Combine(GetNotificationSettingsCompleted3, value)));
-                    GetNotificationSettingsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ek, GetNotificationSettingsCompleted4, GetNotificationSettingsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetNotificationSettingsCompletedEventArgs> updated = ((System.EventHandler<GetNotificationSettingsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getNotificationSettingsCompleted, updated, snapshot);
                 }
-                while ((GetNotificationSettingsCompleted2 != GetNotificationSettingsCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for ek.
+            // The remove accessor is the counterpart of the add accessor for getNotificationSettingsCompleted.
             remove {
-                System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted2 = ek;
-                System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted3;
+                System.EventHandler<GetNotificationSettingsCompletedEventArgs> latest = getNotificationSettingsCompleted;
+                System.EventHandler<GetNotificationSettingsCompletedEventArgs> snapshot;
                 do {
-                    GetNotificationSettingsCompleted3 = GetNotificationSettingsCompleted2;
-                    System.EventHandler<GetNotificationSettingsCompletedEventArgs> GetNotificationSettingsCompleted4 = ((System.EventHandler<GetNotificationSettingsCompletedEventArgs>)(System.Delegate.Remove(GetNotificationSettingsCompleted3, value)));
-                    GetNotificationSettingsCompleted2 = System.Threading.Interlocked.CompareExchange(ref ek, GetNotificationSettingsCompleted4, GetNotificationSettingsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetNotificationSettingsCompletedEventArgs> updated = ((System.EventHandler<GetNotificationSettingsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getNotificationSettingsCompleted, updated, snapshot);
                 }
-                while ((GetNotificationSettingsCompleted2 != GetNotificationSettingsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by el.
+        /// This completion carries no result. Subscription is backed by saveNotificationSettingCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted2 = el;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveNotificationSettingCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveNotificationSettingCompleted3 = SaveNotificationSettingCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(SaveNotificationSettingCompleted3, value)));
-                    SaveNotificationSettingCompleted2 = System.Threading.Interlocked.CompareExchange(ref el, SaveNotificationSettingCompleted4, SaveNotificationSettingCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveNotificationSettingCompleted, updated, snapshot);
                 }
-                while ((SaveNotificationSettingCompleted2 != SaveNotificationSettingCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for el.
+            // The remove accessor is the counterpart of the add accessor for saveNotificationSettingCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted2 = el;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = saveNotificationSettingCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    SaveNotificationSettingCompleted3 = SaveNotificationSettingCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveNotificationSettingCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(SaveNotificationSettingCompleted3, value)));
-                    SaveNotificationSettingCompleted2 = System.Threading.Interlocked.CompareExchange(ref el, SaveNotificationSettingCompleted4, SaveNotificationSettingCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref saveNotificationSettingCompleted, updated, snapshot);
                 }
-                while ((SaveNotificationSettingCompleted2 != SaveNotificationSettingCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
-        /// This completion carries no result. Subscription is backed by em.
+        /// This completion carries no result. Subscription is backed by deleteNotificationSettingsCompleted.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted {
             add {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted2 = em;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteNotificationSettingsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteNotificationSettingsCompleted3 = DeleteNotificationSettingsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(DeleteNotificationSettingsCompleted3, value)));
-                    DeleteNotificationSettingsCompleted2 = System.Threading.Interlocked.CompareExchange(ref em, DeleteNotificationSettingsCompleted4, DeleteNotificationSettingsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteNotificationSettingsCompleted, updated, snapshot);
                 }
-                while ((DeleteNotificationSettingsCompleted2 != DeleteNotificationSettingsCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for em.
+            // The remove accessor is the counterpart of the add accessor for deleteNotificationSettingsCompleted.
             remove {
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted2 = em;
-                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted3;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> latest = deleteNotificationSettingsCompleted;
+                System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> snapshot;
                 do {
-                    DeleteNotificationSettingsCompleted3 = DeleteNotificationSettingsCompleted2;
-                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteNotificationSettingsCompleted4 = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(DeleteNotificationSettingsCompleted3, value)));
-                    DeleteNotificationSettingsCompleted2 = System.Threading.Interlocked.CompareExchange(ref em, DeleteNotificationSettingsCompleted4, DeleteNotificationSettingsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> updated = ((System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref deleteNotificationSettingsCompleted, updated, snapshot);
                 }
-                while ((DeleteNotificationSettingsCompleted2 != DeleteNotificationSettingsCompleted3));
+                while ((latest != snapshot));
             }
         }
 
         /// <summary>
         /// This completion has its own argument type carrying the result. Subscription is backed by
-        /// en.
+        /// getMFPWorkflowsCompleted.
         /// </summary>
         public event System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted {
             add {
-                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted2 = en;
-                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted3;
+                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> latest = getMFPWorkflowsCompleted;
+                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> snapshot;
                 do {
-                    GetMFPWorkflowsCompleted3 = GetMFPWorkflowsCompleted2;
-                    System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted4 = ((System.EventHandler<GetMFPWorkflowsCompletedEventArgs>)(System.Delegate.Combine(GetMFPWorkflowsCompleted3, value)));
-                    GetMFPWorkflowsCompleted2 = System.Threading.Interlocked.CompareExchange(ref en, GetMFPWorkflowsCompleted4, GetMFPWorkflowsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetMFPWorkflowsCompletedEventArgs> updated = ((System.EventHandler<GetMFPWorkflowsCompletedEventArgs>)(System.Delegate.Combine(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getMFPWorkflowsCompleted, updated, snapshot);
                 }
-                while ((GetMFPWorkflowsCompleted2 != GetMFPWorkflowsCompleted3));
+                while ((latest != snapshot));
             }
-            // The remove accessor is the counterpart of the add accessor for en. Once the last
-            // handler is removed, en goes back to null.
+            // The remove accessor is the counterpart of the add accessor for getMFPWorkflowsCompleted. Once the last
+            // handler is removed, getMFPWorkflowsCompleted goes back to null.
             remove {
-                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted2 = en;
-                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted3;
+                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> latest = getMFPWorkflowsCompleted;
+                System.EventHandler<GetMFPWorkflowsCompletedEventArgs> snapshot;
                 do {
-                    GetMFPWorkflowsCompleted3 = GetMFPWorkflowsCompleted2;
-                    System.EventHandler<GetMFPWorkflowsCompletedEventArgs> GetMFPWorkflowsCompleted4 = ((System.EventHandler<GetMFPWorkflowsCompletedEventArgs>)(System.Delegate.Remove(GetMFPWorkflowsCompleted3, value)));
-                    GetMFPWorkflowsCompleted2 = System.Threading.Interlocked.CompareExchange(ref en, GetMFPWorkflowsCompleted4, GetMFPWorkflowsCompleted3);
+                    snapshot = latest;
+                    System.EventHandler<GetMFPWorkflowsCompletedEventArgs> updated = ((System.EventHandler<GetMFPWorkflowsCompletedEventArgs>)(System.Delegate.Remove(snapshot, value)));
+                    latest = System.Threading.Interlocked.CompareExchange(ref getMFPWorkflowsCompleted, updated, snapshot);
                 }
-                while ((GetMFPWorkflowsCompleted2 != GetMFPWorkflowsCompleted3));
+                while ((latest != snapshot));
             }
         }
     }

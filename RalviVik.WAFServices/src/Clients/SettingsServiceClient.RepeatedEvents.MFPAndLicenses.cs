@@ -12,10 +12,10 @@ namespace RalviVik.WAFServices.Clients {
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveMFPWorkflowCompleted {
             // Delegate combination builds a new invocation list, so a handler added while a
             // completion is being raised is not called for that completion.
-            add { eo += value; }
+            add { saveMFPWorkflowCompleted += value; }
             // Removing a handler that was never added leaves the list unchanged and does not
             // throw.
-            remove { eo -= value; }
+            remove { saveMFPWorkflowCompleted -= value; }
         }
         
         /// <summary>
@@ -23,8 +23,8 @@ namespace RalviVik.WAFServices.Clients {
         /// and UserState. Handlers should check Error before assuming the call succeeded.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteMFPWorkflowsCompleted {
-            add { ep += value; }
-            remove { ep -= value; }
+            add { deleteMFPWorkflowsCompleted += value; }
+            remove { deleteMFPWorkflowsCompleted -= value; }
         }
         
         /// <summary>
@@ -32,48 +32,48 @@ namespace RalviVik.WAFServices.Clients {
         /// throws, following the AsyncCompletedEventArgs pattern.
         /// </summary>
         public event System.EventHandler<GetMFPDevicesCompletedEventArgs> GetMFPDevicesCompleted {
-            add { eq += value; }
-            remove { eq -= value; }
+            add { getMFPDevicesCompleted += value; }
+            remove { getMFPDevicesCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveMFPDeviceCompleted {
-            add { er += value; }
-            remove { er -= value; }
+            add { saveMFPDeviceCompleted += value; }
+            remove { saveMFPDeviceCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteMFPDevicesCompleted {
-            add { es += value; }
-            remove { es -= value; }
+            add { deleteMFPDevicesCompleted += value; }
+            remove { deleteMFPDevicesCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveMFPInstanceSettingCompleted {
-            add { et += value; }
-            remove { et -= value; }
+            add { saveMFPInstanceSettingCompleted += value; }
+            remove { saveMFPInstanceSettingCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteMFPInstanceSettingsCompleted {
-            add { eu += value; }
-            remove { eu -= value; }
+            add { deleteMFPInstanceSettingsCompleted += value; }
+            remove { deleteMFPInstanceSettingsCompleted -= value; }
         }
         
         public event System.EventHandler<GetOCRHeadersCompletedEventArgs> GetOCRHeadersCompleted {
-            add { ev += value; }
-            remove { ev -= value; }
+            add { getOCRHeadersCompleted += value; }
+            remove { getOCRHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetOCRTemplatesCompletedEventArgs> GetOCRTemplatesCompleted {
-            add { ew += value; }
-            remove { ew -= value; }
+            add { getOCRTemplatesCompleted += value; }
+            remove { getOCRTemplatesCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveOCRTemplateCompleted {
-            add { ex += value; }
-            remove { ex -= value; }
+            add { saveOCRTemplateCompleted += value; }
+            remove { saveOCRTemplateCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteOCRTemplatesCompleted {
-            add { ey += value; }
-            remove { ey -= value; }
+            add { deleteOCRTemplatesCompleted += value; }
+            remove { deleteOCRTemplatesCompleted -= value; }
         }
         
         /// <summary>
@@ -81,38 +81,38 @@ namespace RalviVik.WAFServices.Clients {
         /// not told about HasAdminRight or HasUsageRight calls.
         /// </summary>
         public event System.EventHandler<HasRightCompletedEventArgs> HasRightCompleted {
-            add { ez += value; }
-            remove { ez -= value; }
+            add { hasRightCompleted += value; }
+            remove { hasRightCompleted -= value; }
         }
         
         public event System.EventHandler<HasLicenseInstalledCompletedEventArgs> HasLicenseInstalledCompleted {
-            add { fa += value; }
-            remove { fa -= value; }
+            add { hasLicenseInstalledCompleted += value; }
+            remove { hasLicenseInstalledCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> UpdateLicenseCompleted {
-            add { fb += value; }
-            remove { fb -= value; }
+            add { updateLicenseCompleted += value; }
+            remove { updateLicenseCompleted -= value; }
         }
         
         public event System.EventHandler<GetLicensesCompletedEventArgs> GetLicensesCompleted {
-            add { fc += value; }
-            remove { fc -= value; }
+            add { getLicensesCompleted += value; }
+            remove { getLicensesCompleted -= value; }
         }
         
         public event System.EventHandler<HasAdminRightCompletedEventArgs> HasAdminRightCompleted {
-            add { fd += value; }
-            remove { fd -= value; }
+            add { hasAdminRightCompleted += value; }
+            remove { hasAdminRightCompleted -= value; }
         }
         
         public event System.EventHandler<HasUsageRightCompletedEventArgs> HasUsageRightCompleted {
-            add { fe += value; }
-            remove { fe -= value; }
+            add { hasUsageRightCompleted += value; }
+            remove { hasUsageRightCompleted -= value; }
         }
         
         public event System.EventHandler<LockSettingsCompletedEventArgs> LockSettingsCompleted {
-            add { ff += value; }
-            remove { ff -= value; }
+            add { lockSettingsCompleted += value; }
+            remove { lockSettingsCompleted -= value; }
         }
         
         /// <summary>
@@ -120,23 +120,23 @@ namespace RalviVik.WAFServices.Clients {
         /// the other finish.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ClearLockCompleted {
-            add { fg += value; }
-            remove { fg -= value; }
+            add { clearLockCompleted += value; }
+            remove { clearLockCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ClearLocksCompleted {
-            add { fh += value; }
-            remove { fh -= value; }
+            add { clearLocksCompleted += value; }
+            remove { clearLocksCompleted -= value; }
         }
         
         public event System.EventHandler<IsOnlineInstallationCompletedEventArgs> IsOnlineInstallationCompleted {
-            add { fi += value; }
-            remove { fi -= value; }
+            add { isOnlineInstallationCompleted += value; }
+            remove { isOnlineInstallationCompleted -= value; }
         }
         
         public event System.EventHandler<ExistResourceRelationCompletedEventArgs> ExistResourceRelationCompleted {
-            add { fj += value; }
-            remove { fj -= value; }
+            add { existResourceRelationCompleted += value; }
+            remove { existResourceRelationCompleted -= value; }
         }
     }
 }

@@ -8,8 +8,8 @@ namespace RalviVik.WAFServices.Clients {
         /// off with -= stays attached and can no longer be detached.
         /// </summary>
         public event System.EventHandler<GetInfoDialogCompletedEventArgs> GetInfoDialogCompleted {
-            add { this.cu += value; }
-            remove { this.cu -= value; }
+            add { this.getInfoDialogCompleted += value; }
+            remove { this.getInfoDialogCompleted -= value; }
         }
         
         /// <summary>
@@ -17,23 +17,23 @@ namespace RalviVik.WAFServices.Clients {
         /// types, so a handler on one is not attached to the other.
         /// </summary>
         public event System.EventHandler<GetInfoDialogsCompletedEventArgs> GetInfoDialogsCompleted {
-            add { this.cv += value; }
-            remove { this.cv -= value; }
+            add { this.getInfoDialogsCompleted += value; }
+            remove { this.getInfoDialogsCompleted -= value; }
         }
         
         public event System.EventHandler<GetTaskListHeadersCompletedEventArgs> GetTaskListHeadersCompleted {
-            add { this.cw += value; }
-            remove { this.cw -= value; }
+            add { this.getTaskListHeadersCompleted += value; }
+            remove { this.getTaskListHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetTaskListCompletedEventArgs> GetTaskListCompleted {
-            add { this.cx += value; }
-            remove { this.cx -= value; }
+            add { this.getTaskListCompleted += value; }
+            remove { this.getTaskListCompleted -= value; }
         }
         
         public event System.EventHandler<GetTaskListsCompletedEventArgs> GetTaskListsCompleted {
-            add { this.cy += value; }
-            remove { this.cy -= value; }
+            add { this.getTaskListsCompleted += value; }
+            remove { this.getTaskListsCompleted -= value; }
         }
         
         /// <summary>
@@ -42,13 +42,13 @@ namespace RalviVik.WAFServices.Clients {
         /// Cancelled before treating the write as done.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveTaskListCompleted {
-            add { this.cz += value; }
-            remove { this.cz -= value; }
+            add { this.saveTaskListCompleted += value; }
+            remove { this.saveTaskListCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteTaskListsCompleted {
-            add { this.da += value; }
-            remove { this.da -= value; }
+            add { this.deleteTaskListsCompleted += value; }
+            remove { this.deleteTaskListsCompleted -= value; }
         }
         
         /// <summary>
@@ -56,8 +56,8 @@ namespace RalviVik.WAFServices.Clients {
         /// confirm the new value.
         /// </summary>
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> ChangeUserPasswordCompleted {
-            add { this.db += value; }
-            remove { this.db -= value; }
+            add { this.changeUserPasswordCompleted += value; }
+            remove { this.changeUserPasswordCompleted -= value; }
         }
         
         /// <summary>
@@ -65,73 +65,73 @@ namespace RalviVik.WAFServices.Clients {
         /// before reading it.
         /// </summary>
         public event System.EventHandler<GetPicturesCompletedEventArgs> GetPicturesCompleted {
-            add { this.dc += value; }
-            remove { this.dc -= value; }
+            add { this.getPicturesCompleted += value; }
+            remove { this.getPicturesCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SetPictureCompleted {
-            add { this.dd += value; }
-            remove { this.dd -= value; }
+            add { this.setPictureCompleted += value; }
+            remove { this.setPictureCompleted -= value; }
         }
         
         public event System.EventHandler<GetUserHeadersCompletedEventArgs> GetUserHeadersCompleted {
-            add { this.de += value; }
-            remove { this.de -= value; }
+            add { this.getUserHeadersCompleted += value; }
+            remove { this.getUserHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetUsersCompletedEventArgs> GetUsersCompleted {
-            add { this.df += value; }
-            remove { this.df -= value; }
+            add { this.getUsersCompleted += value; }
+            remove { this.getUsersCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveUserCompleted {
-            add { this.dg += value; }
-            remove { this.dg -= value; }
+            add { this.saveUserCompleted += value; }
+            remove { this.saveUserCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteUsersCompleted {
-            add { this.dh += value; }
-            remove { this.dh -= value; }
+            add { this.deleteUsersCompleted += value; }
+            remove { this.deleteUsersCompleted -= value; }
         }
         
         public event System.EventHandler<GetTrustedUserHeadersCompletedEventArgs> GetTrustedUserHeadersCompleted {
-            add { this.di += value; }
-            remove { this.di -= value; }
+            add { this.getTrustedUserHeadersCompleted += value; }
+            remove { this.getTrustedUserHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetTrustedUsersCompletedEventArgs> GetTrustedUsersCompleted {
-            add { this.dj += value; }
-            remove { this.dj -= value; }
+            add { this.getTrustedUsersCompleted += value; }
+            remove { this.getTrustedUsersCompleted -= value; }
         }
         
         public event System.EventHandler<GetRoleHeadersCompletedEventArgs> GetRoleHeadersCompleted {
-            add { this.dk += value; }
-            remove { this.dk -= value; }
+            add { this.getRoleHeadersCompleted += value; }
+            remove { this.getRoleHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetRolesCompletedEventArgs> GetRolesCompleted {
-            add { this.dl += value; }
-            remove { this.dl -= value; }
+            add { this.getRolesCompleted += value; }
+            remove { this.getRolesCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> SaveRoleCompleted {
-            add { this.dm += value; }
-            remove { this.dm -= value; }
+            add { this.saveRoleCompleted += value; }
+            remove { this.saveRoleCompleted -= value; }
         }
         
         public event System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> DeleteRolesCompleted {
-            add { this.dn += value; }
-            remove { this.dn -= value; }
+            add { this.deleteRolesCompleted += value; }
+            remove { this.deleteRolesCompleted -= value; }
         }
         
         public event System.EventHandler<GetGeneralProfileHeadersCompletedEventArgs> GetGeneralProfileHeadersCompleted {
-            add { this.dp += value; }
-            remove { this.dp -= value; }
+            add { this.getGeneralProfileHeadersCompleted += value; }
+            remove { this.getGeneralProfileHeadersCompleted -= value; }
         }
         
         public event System.EventHandler<GetGeneralProfilesCompletedEventArgs> GetGeneralProfilesCompleted {
-            add { this.dq += value; }
-            remove { this.dq -= value; }
+            add { this.getGeneralProfilesCompleted += value; }
+            remove { this.getGeneralProfilesCompleted -= value; }
         }
     }
 }
