@@ -84,7 +84,7 @@ namespace RalviVik.Jobs.Config.Extensions
             // a field, so the result stays false.
             if (recActConfig != null)
             {
-                List<IndexAssignment> assignmentsWithoutZoneConnections = new List<IndexAssignment>();
+                List<IndexAssignment> assignmentsWithOnlyZoneConnections = new List<IndexAssignment>();
                 foreach (IndexAssignment assignment in actConfig.Assignments)
                 {
                     RecognitionField recField = GetField(recActConfig, assignment.TargetFieldName, assignment.FieldType);
@@ -93,7 +93,7 @@ namespace RalviVik.Jobs.Config.Extensions
                     if (recField != null)
                     {
                         ObservableCollection<Connection> connections = recField.ValueTargets[0];
-                        Boolean hasZoneConnection = false;
+                        Boolean hasNonZoneConnection = false;
                         foreach (Connection c in connections)
                         {
                             // The flag is set as soon as a connection whose source is not a
@@ -101,17 +101,17 @@ namespace RalviVik.Jobs.Config.Extensions
                             // such connection, including an empty one, are collected.
                             if (!(c.Source is ZoneSource))
                             {
-                                hasZoneConnection = true;
+                                hasNonZoneConnection = true;
                                 break;
                             }
                         }
 
-                        if (!hasZoneConnection)
-                            assignmentsWithoutZoneConnections.Add(assignment);
+                        if (!hasNonZoneConnection)
+                            assignmentsWithOnlyZoneConnections.Add(assignment);
                     }
                 }
 
-                if (assignmentsWithoutZoneConnections.Count > 0)
+                if (assignmentsWithOnlyZoneConnections.Count > 0)
                     result = true;
             }
 
@@ -180,17 +180,17 @@ namespace RalviVik.Jobs.Config.Extensions
                         // Uses the same test as CanPruneIndexActConfig, so Prune removes exactly
                         // the assignments that made CanPrune return true.
                         ObservableCollection<Connection> connections = recField.ValueTargets[0];
-                        Boolean hasZoneConnection = false;
+                        Boolean hasNonZoneConnection = false;
                         foreach (Connection c in connections)
                         {
                             if (!(c.Source is ZoneSource))
                             {
-                                hasZoneConnection = true;
+                                hasNonZoneConnection = true;
                                 break;
                             }
                         }
 
-                        if (!hasZoneConnection)
+                        if (!hasNonZoneConnection)
                             assignmentsToBeRemoved.Add(assignment);
                     }
                 }
