@@ -1238,7 +1238,7 @@ namespace RalviVik.Jobs.Config.Extensions
                 // With no stored separate Guid, the separate process keeps its own id but is still
                 // reparented to the header.
                 if (identifiers.SeparateProcessGuid != null)
-                    cfg.SeparateProcess.Id = (Guid)identifiers.SeparateProcessGuid;
+                    cfg.SeparateProcess.Id = identifiers.SeparateProcessGuid;
                 cfg.SeparateProcess.PCId = identifiers.HeaderGuid;
             }
 
