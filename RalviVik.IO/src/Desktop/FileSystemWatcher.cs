@@ -302,9 +302,9 @@ namespace RalviVik.Desktop
                     systemConfig.UserConfigAdded += OnUserConfigAdded;
                     foreach (var user in systemConfig.Users)
                     {
-                        var useConfig = systemConfig.GetUserConfig(user);
-                        logger.Debug($"Start watcher for user '{user.UserName}' and path '{useConfig.ImportRootPath}'.");
-                        var watcher = new FileSystemWatcher(useConfig, null);
+                        var userConfig = systemConfig.GetUserConfig(user);
+                        logger.Debug($"Start watcher for user '{user.UserName}' and path '{userConfig.ImportRootPath}'.");
+                        var watcher = new FileSystemWatcher(userConfig, null);
                         watcher.Start();
                         // On a repeat call the old watcher is replaced without being stopped.
                         userWatchers.AddOrUpdate(user.SecurityIdentifier, watcher, (oldKey, oldValue) => watcher);

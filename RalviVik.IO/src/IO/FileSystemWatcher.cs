@@ -243,9 +243,9 @@ namespace RalviVik.IO
             var valueInConfig = System.Configuration.ConfigurationManager.AppSettings.Get("TimerBasedDirectoryWatchSeconds");
             // A missing or non-numeric setting keeps the default of 120. Zero or a negative value
             // makes the rescan run with no pause.
-            if (!string.IsNullOrWhiteSpace(valueInConfig) && int.TryParse(valueInConfig, out int cacheTimeout))
+            if (!string.IsNullOrWhiteSpace(valueInConfig) && int.TryParse(valueInConfig, out int watchSeconds))
             {
-                this.timerBasedDirectoryWatchSeconds = cacheTimeout;
+                this.timerBasedDirectoryWatchSeconds = watchSeconds;
             }
         }
     }
