@@ -226,10 +226,10 @@ namespace RalviVik.OCR.Providers
         /// <returns>2-letter culture identifier</returns>
         public static string GetCultureFromId(int dwLanguageid)
         {
-            // IDs 35 and 36 return "zh" before the table is searched, so they never yield CHT or
-            // CHS. Any ID absent from the table throws ArgumentException.
-            if ((dwLanguageid == 36) ||
-                (dwLanguageid == 35)) {
+            // LANG_CHT and LANG_CHS return "zh" before the table is searched, so they never yield
+            // CHT or CHS. Any ID absent from the table throws ArgumentException.
+            if ((dwLanguageid == (int)DWLANGUAGES.LANG_CHT) ||
+                (dwLanguageid == (int)DWLANGUAGES.LANG_CHS)) {
                 return cultureTwoLetterIsoNameChinese;
             }
             foreach (var language in supportedLanguages)

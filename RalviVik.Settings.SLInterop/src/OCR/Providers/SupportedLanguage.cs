@@ -36,10 +36,10 @@ namespace RalviVik.OCR.Providers {
 
             // Only these four IDs mark a language as Asian, and any other ID gives false. The
             // check reads the ID looked up above, so it must stay after that assignment.
-            if (RalviVikLanguageID == 34
-                || RalviVikLanguageID == 37
-                || RalviVikLanguageID == 36
-                || RalviVikLanguageID == 35)
+            if (RalviVikLanguageID == (int)DWLANGUAGES.LANG_JPN
+                || RalviVikLanguageID == (int)DWLANGUAGES.LANG_KRN
+                || RalviVikLanguageID == (int)DWLANGUAGES.LANG_CHT
+                || RalviVikLanguageID == (int)DWLANGUAGES.LANG_CHS)
             {
                 IsAsianLanguage = true;
             }
