@@ -38,20 +38,20 @@ namespace RalviVik.Jobs.Config {
         public bool IsSuitedToQuery(IDWQuery query) {
             var ok = SettingsQueryManager.HasMatch(query, null, Id, null);
 
-            var query2 = query as JobQuery;
-            if (query2 == null)
+            var jobQuery = query as JobQuery;
+            if (jobQuery == null)
                 return ok;
 
-            ok &= !string.IsNullOrEmpty(query2.TypeAsString) ? query2.Type == GetType() : true;
-            ok &= query2.Configuration.HasValue ? PCId == query2.Configuration.Value : true;
-            if (query2.Configurations != null)
+            ok &= !string.IsNullOrEmpty(jobQuery.TypeAsString) ? jobQuery.Type == GetType() : true;
+            ok &= jobQuery.Configuration.HasValue ? PCId == jobQuery.Configuration.Value : true;
+            if (jobQuery.Configurations != null)
             {
                 bool exist = false;
-                foreach (Guid guid in query2.Configurations)
+                foreach (Guid guid in jobQuery.Configurations)
                     exist |= guid == PCId;
                 ok &= exist;
             }
-            ok &= query2.Timestamp.HasValue ? Timestamp > query2.Timestamp.Value : true;
+            ok &= jobQuery.Timestamp.HasValue ? Timestamp > jobQuery.Timestamp.Value : true;
             return ok;
         }
 

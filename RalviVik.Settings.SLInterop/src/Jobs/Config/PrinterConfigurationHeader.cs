@@ -51,15 +51,15 @@ namespace RalviVik.Jobs.Config {
         public override bool IsSuitedToQuery(IDWQuery query) {
             var ok = base.IsSuitedToQuery(query);
 
-            var query2 = query as PrinterConfigurationQuery;
-            if (query2 == null)
+            var printerConfigurationQuery = query as PrinterConfigurationQuery;
+            if (printerConfigurationQuery == null)
                 return ok;
 
-            ok &= !query2.Active.HasValue || this.Active == query2.Active.GetValueOrDefault() && query2.Active.HasValue;
-            ok &= !query2.Timestamp.HasValue || this.Timestamp > query2.Timestamp;
-            ok &= query2.SourceType.HasValue ? SourceType == query2.SourceType.Value : true;
-            ok &= (query2.SourceTypes != null && query2.SourceTypes.Count > 0 ? query2.SourceTypes.Contains(SourceType) : true);
-            ok &= !string.IsNullOrEmpty(query2.IndexingFromMetadata) ? IndexingFromMetadata == query2.IndexingFromMetadata : true;
+            ok &= !printerConfigurationQuery.Active.HasValue || this.Active == printerConfigurationQuery.Active.GetValueOrDefault() && printerConfigurationQuery.Active.HasValue;
+            ok &= !printerConfigurationQuery.Timestamp.HasValue || this.Timestamp > printerConfigurationQuery.Timestamp;
+            ok &= printerConfigurationQuery.SourceType.HasValue ? SourceType == printerConfigurationQuery.SourceType.Value : true;
+            ok &= (printerConfigurationQuery.SourceTypes != null && printerConfigurationQuery.SourceTypes.Count > 0 ? printerConfigurationQuery.SourceTypes.Contains(SourceType) : true);
+            ok &= !string.IsNullOrEmpty(printerConfigurationQuery.IndexingFromMetadata) ? IndexingFromMetadata == printerConfigurationQuery.IndexingFromMetadata : true;
 
             return ok;
         }

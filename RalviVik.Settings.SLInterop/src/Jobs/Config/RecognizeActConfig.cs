@@ -1654,9 +1654,9 @@ public RecognitionBody Body {
 	    Guid startAnchorDefGuid;
 	    Guid endAnchorDefGuid;
 
-	    foreach (ZoneDef zoneDef2 in this.Body.ZoneDefs) {
-		    if (zoneDef2 is TableZoneDef) {
-			    zoneDef = zoneDef2 as TableZoneDef;
+	    foreach (ZoneDef def in this.Body.ZoneDefs) {
+		    if (def is TableZoneDef) {
+			    zoneDef = def as TableZoneDef;
 			    tableDef = this.GetTableDef(zoneDef.TableDefGuid);
 			    if (tableDef != null && this.IsMultipageTable(tableDef)) {
 				    if (zoneDef.AnchorType == AnchorType.Custom) {
@@ -2194,13 +2194,13 @@ public RecognitionBody Body {
 	 /// <returns>ColumnZone if it is located on the specified face; null otherwise</returns>
 	 public ColumnZone GetColumnZone(ColumnDef columnDef, int faceIndex) {
 		 ColumnZone result = null;
-		 ColumnDef columnDef2;
+		 ColumnDef zoneColumnDef;
 
 		 foreach (Zone zone in this.GetZones(Body.FaceLayouts[faceIndex])) {
 			 if (zone is ColumnZone) {
-				 columnDef2 = this.GetColumnDefOfSegmentColumnZone(zone as ColumnZone);
+				 zoneColumnDef = this.GetColumnDefOfSegmentColumnZone(zone as ColumnZone);
 
-				 if (columnDef2 != null && columnDef2 == columnDef) {
+				 if (zoneColumnDef != null && zoneColumnDef == columnDef) {
 					 result = zone as ColumnZone;
 					 break;
 					 }
