@@ -8,12 +8,12 @@ using RalviVik.WAFServices.DataContracts.SmartConnect;
 namespace RalviVik.Silverlight.SCConfigurator.Model
 {
     /// <summary>
-    /// The target-dialog part of the provider that no other slice holds: loading a dialog for a
+    /// The target-dialog part of the provider that no other file holds: loading a dialog for a
     /// clean-up, cleaning a loaded dialog and assigning another dialog to the configuration.
     /// </summary>
     public partial class SCModelProvider
     {
-        // The delegates behind the AnchorAdded, AnchorMoved and AnchorRemoved accessors (.6).
+        // The delegates behind the AnchorAdded, AnchorMoved and AnchorRemoved accessors (SCModelProvider.Changes.cs).
         private PublicDelegates.AnchorAddedDelegate aj;
         private PublicDelegates.AnchorModifiedDelegate ak;
         private PublicDelegates.AnchorModifiedDelegate al;
