@@ -402,18 +402,18 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
         }
         
         public event AnchorAddedDelegate AnchorAdded {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { anchorAdded += value; }
+            remove { anchorAdded -= value; }
         }
 
         public event AnchorModifiedDelegate AnchorMoved {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { anchorMoved += value; }
+            remove { anchorMoved -= value; }
         }
 
         public event AnchorModifiedDelegate AnchorRemoved {
-            add { al += value; }
-            remove { al -= value; }
+            add { anchorRemoved += value; }
+            remove { anchorRemoved -= value; }
         }
     }
 }

@@ -180,9 +180,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             if (newAnchor != null)
             {
                 AnchorDef anchorDef = CurrentConfiguration.FindElementDef(newAnchor.DefGuid) as AnchorDef;
-                if (anchorDef != null && aj != null)
+                if (anchorDef != null && anchorAdded != null)
                 {
-                    aj(this, newAnchor, anchorDef, relativeSize);
+                    anchorAdded(this, newAnchor, anchorDef, relativeSize);
                 }
             }
             // This runs even when no anchor was created, so with no configuration loaded the
@@ -526,9 +526,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                         zone.AnchorType = AnchorType.Standard;
                         zone.AnchorDefGuid = Guid.Empty;
                     }
-                    if (al != null)
+                    if (anchorRemoved != null)
                     {
-                        al(this, element, elementDef);
+                        anchorRemoved(this, element, elementDef);
                     }
                     FireIsSaved(false);
                 }

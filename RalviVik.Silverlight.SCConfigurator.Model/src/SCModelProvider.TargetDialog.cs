@@ -14,9 +14,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
     public partial class SCModelProvider
     {
         // The delegates behind the AnchorAdded, AnchorMoved and AnchorRemoved accessors (SCModelProvider.Changes.cs).
-        private PublicDelegates.AnchorAddedDelegate aj;
-        private PublicDelegates.AnchorModifiedDelegate ak;
-        private PublicDelegates.AnchorModifiedDelegate al;
+        private PublicDelegates.AnchorAddedDelegate anchorAdded;
+        private PublicDelegates.AnchorModifiedDelegate anchorMoved;
+        private PublicDelegates.AnchorModifiedDelegate anchorRemoved;
 
         /// <summary>
         /// Loads the dialog of the given header; userState comes back with the dialog to
