@@ -32,9 +32,8 @@ namespace RalviVik.Help
     /// </summary>
     public static HelpLocation Location
     {
-      // The cast is a no-op, since the private property is already a HelpLocation; the value comes
-      // from the per-client settings storage on every read.
-      get { return (HelpLocation)DWHelp.Instance.HelpLocation; }
+      // The value comes from the per-client settings storage on every read.
+      get { return DWHelp.Instance.HelpLocation; }
       set { DWHelp.Instance.HelpLocation = value; }
     }
 

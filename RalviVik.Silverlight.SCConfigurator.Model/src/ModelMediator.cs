@@ -419,7 +419,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
                         // new bounding box. This keeps their anchor-relative placement consistent.
                         foreach (SourceZoneDef szd in zonesRelatedToAnchorDef)
                         {
-                            Zone z = ModelProvider.CurrentConfiguration.GetZoneByDefGuid(szd.Guid) as Zone;
+                            Zone z = ModelProvider.CurrentConfiguration.GetZoneByDefGuid(szd.Guid);
                             if (z != null)
                             {
                                 //recalculate zone coordinates relatively to anchor

@@ -47,22 +47,22 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
 
             // Assumes the header is a RecognitionHeader; any other header type throws an
             // InvalidCastException on this cast.
-            Guid searchDg = ((RecognitionHeader)config.Header).Target.DialogGuid;
+            Guid searchDg = config.Header.Target.DialogGuid;
             if (searchDg != Guid.Empty)
             {
                 // based on the recognition target clean up the dialog in there
-                switch (((RecognitionHeader)config.Header).Target.DialogType)
+                switch (config.Header.Target.DialogType)
                 {
                     case DWDialogTypes.Search:
-                        StartLoadingDialog<SearchDialogHeader>(((RecognitionHeader)config.Header).Target.Header as SearchDialogHeader, args);
+                        StartLoadingDialog<SearchDialogHeader>(config.Header.Target.Header as SearchDialogHeader, args);
                         break;
 
                     case DWDialogTypes.Store:
-                        StartLoadingDialog<StoreDialogHeader>(((RecognitionHeader)config.Header).Target.Header as StoreDialogHeader, args);
+                        StartLoadingDialog<StoreDialogHeader>(config.Header.Target.Header as StoreDialogHeader, args);
                         break;
 
                     case DWDialogTypes.InfoDialog:
-                        StartLoadingDialog<InfoDialogHeader>(((RecognitionHeader)config.Header).Target.Header as InfoDialogHeader, args);
+                        StartLoadingDialog<InfoDialogHeader>(config.Header.Target.Header as InfoDialogHeader, args);
                         break;
 
                     // Other dialog types leave the target dialog unchanged, and only the OCR
@@ -108,7 +108,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             if (args == null) return;
 
             // we need to find out whether the current OCR guid is in the list
-            OCRConfigHeader ocrHeader = ocrHeaders.Where(ocr => ocr.Guid == ((RecognitionHeader)CurrentConfiguration.Header).DefaultOCRSettingsGuid).FirstOrDefault();
+            OCRConfigHeader ocrHeader = ocrHeaders.Where(ocr => ocr.Guid == CurrentConfiguration.Header.DefaultOCRSettingsGuid).FirstOrDefault();
             // If the default OCR settings no longer exist, a header with an empty Guid is used
             // instead. Orphaned zones and anchors then end up with Guid.Empty, which the loops
             // below treat as "no OCR settings".
@@ -202,7 +202,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
 
             // Search the DB fields expected by the configuration in the loaded dialog. 
             RecognitionField currRecFld;
-            foreach (RecognitionField recFld in ((RecognitionHeader)CurrentConfiguration.Header).Target.Fields)
+            foreach (RecognitionField recFld in CurrentConfiguration.Header.Target.Fields)
             {
                 // The field names are compared without regard to case here, while GetDialogField
                 // and GetFileCabinetField later need an exact match on both name and type.
@@ -247,10 +247,10 @@ namespace RalviVik.Silverlight.SCConfigurator.Model
             }
             
             // we must not add fields to a dialog anymore - as this is not allowed as of 6.0, so no "added" list!
-            ((RecognitionHeader)CurrentConfiguration.Header).Target.Fields = wrappedFields;
+            CurrentConfiguration.Header.Target.Fields = wrappedFields;
 
             // notify all connection tabs
-            EventService.Aggregator.GetEvent<TargetDialogChanged>().Publish(new TargetDialogChangedEventArgs() { NewTarget = ((RecognitionHeader)CurrentConfiguration.Header).Target });
+            EventService.Aggregator.GetEvent<TargetDialogChanged>().Publish(new TargetDialogChangedEventArgs() { NewTarget = CurrentConfiguration.Header.Target });
 
             // The configuration changed in memory, so it is flagged as unsaved even when nothing
             // was removed or unlocked.

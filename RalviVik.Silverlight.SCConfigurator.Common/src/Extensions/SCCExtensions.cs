@@ -26,36 +26,36 @@ namespace RalviVik.Silverlight.SCConfigurator.Common.Extensions
             }
             // Only Search, Store and Info dialog types get a typed header; any other type keeps
             // whatever Target.Header already holds.
-            switch (((RecognitionHeader)config.Header).Target.DialogType)
+            switch (config.Header.Target.DialogType)
             {
                 case DWDialogTypes.Search:
-                    ((RecognitionHeader)config.Header).Target.Header = new SearchDialogHeader
+                    config.Header.Target.Header = new SearchDialogHeader
                     {
-                        Guid = ((RecognitionHeader)config.Header).Target.DialogGuid,
-                        FileCabinetGuid = ((RecognitionHeader)config.Header).Target.FileCabinetGuid,
-                        Name = ((RecognitionHeader)config.Header).Target.DialogName,
+                        Guid = config.Header.Target.DialogGuid,
+                        FileCabinetGuid = config.Header.Target.FileCabinetGuid,
+                        Name = config.Header.Target.DialogName,
                     };
                     break;
                 case DWDialogTypes.Store:
-                    ((RecognitionHeader)config.Header).Target.Header = new StoreDialogHeader
+                    config.Header.Target.Header = new StoreDialogHeader
                     {
-                        Guid = ((RecognitionHeader)config.Header).Target.DialogGuid,
-                        FileCabinetGuid = ((RecognitionHeader)config.Header).Target.FileCabinetGuid,
-                        Name = ((RecognitionHeader)config.Header).Target.DialogName,
+                        Guid = config.Header.Target.DialogGuid,
+                        FileCabinetGuid = config.Header.Target.FileCabinetGuid,
+                        Name = config.Header.Target.DialogName,
                     };
                     break;
                 case DWDialogTypes.InfoDialog:
-                    ((RecognitionHeader)config.Header).Target.Header = new InfoDialogHeader
+                    config.Header.Target.Header = new InfoDialogHeader
                     {
-                        Guid = ((RecognitionHeader)config.Header).Target.DialogGuid, 
-                        FileCabinetGuid = ((RecognitionHeader)config.Header).Target.FileCabinetGuid, 
-                        Name = ((RecognitionHeader)config.Header).Target.DialogName,
+                        Guid = config.Header.Target.DialogGuid, 
+                        FileCabinetGuid = config.Header.Target.FileCabinetGuid, 
+                        Name = config.Header.Target.DialogName,
                     };
                     break;
             }
             // Each connection gets a fresh Guid and a back reference to the collection that holds
             // it, so graph nodes can find their owner.
-            foreach (var field in ((RecognitionHeader)config.Header).Target.Fields)
+            foreach (var field in config.Header.Target.Fields)
             {
                 foreach (ConnectionTarget valueTarget in field.ValueTargets)
                 {

@@ -239,7 +239,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Managers
             {
                 case MessageBoxResult.Yes:
                     {
-                        PrivateHeader newHeader = (PrivateHeader)e.PrivHeader;
+                        PrivateHeader newHeader = e.PrivHeader;
                         SaveResult result = m_SaveValidator.ValidateOperation(SaveType.AskToSaveClose, newHeader);
                         switch (result.ResultType)
                         {

@@ -489,7 +489,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
 
             if (header.Guid == Guid.Empty) return;
 
-            if (((object)header).GetType().IsAssignableFrom(typeof(SearchDialogHeader)) && SearchDialogStartLoading != null)
+            if (header.GetType().IsAssignableFrom(typeof(SearchDialogHeader)) && SearchDialogStartLoading != null)
             {
                 SearchDialogStartLoading(this, new DialogLoadingArgs<SearchDialogHeader>
                 {
@@ -498,7 +498,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     Guid = header.Guid
                 });
             }
-            else if (((object)header).GetType().IsAssignableFrom(typeof(StoreDialogHeader)) && StoreDialogStartLoading != null)
+            else if (header.GetType().IsAssignableFrom(typeof(StoreDialogHeader)) && StoreDialogStartLoading != null)
             {
                 StoreDialogStartLoading(this, new DialogLoadingArgs<StoreDialogHeader>
                 {
@@ -507,7 +507,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     Guid = header.Guid
                 });
             }
-            else if (((object)header).GetType().IsAssignableFrom(typeof(InfoDialogHeader)) && InfoDialogStartLoading != null)
+            else if (header.GetType().IsAssignableFrom(typeof(InfoDialogHeader)) && InfoDialogStartLoading != null)
             {
                 InfoDialogStartLoading(this, new DialogLoadingArgs<InfoDialogHeader>
                 {

@@ -59,7 +59,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Views
         public void OnGroupedListSourceChanged(GroupedListSourceChangedEventArgs args)
         {
             if (args.SourceCollection != null)
-                gplDialogs.SetSource((IEnumerable<Tuple<IGrouping<FileCabinetHeader, FCWrapper>, Color>>)args.SourceCollection);
+                gplDialogs.SetSource(args.SourceCollection);
             else
                 gplDialogs.ClearSource();
            

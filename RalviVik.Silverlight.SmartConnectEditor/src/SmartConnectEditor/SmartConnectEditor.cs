@@ -223,7 +223,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
             if (editorTabsheet == null)
             {
                 List<FrameworkElement> list = new List<FrameworkElement>();
-                ObjectUtilities.GetChildsOfType((DependencyObject)this, list, typeof(EditorTabsheet));
+                ObjectUtilities.GetChildsOfType(this, list, typeof(EditorTabsheet));
                 if (list.Count > 0)
                 {
                     editorTabsheet = list[0] as EditorTabsheet;
@@ -335,7 +335,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
         {
             // Failing to add a smart button shows a localized warning; every other node type keeps
             // the base handling.
-            if ( ((TypeDefinition) e.NodeType.TypeDefinition).ViewRuntimeType == typeof(SmartButtonView))
+            if ( e.NodeType.TypeDefinition.ViewRuntimeType == typeof(SmartButtonView))
             {
                 EventService.Aggregator.GetEvent<ShowMessageBox>().Publish(
                     new ShowMessageBoxEventArgs(this, MessageType.Warning, LangWrapper.GetString("SmartConnectEditor_PopupMessages_CouldNotAddButton")));
@@ -536,7 +536,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
         {
             ExpanderItemsControl fieldsPanel = null;
             List<FrameworkElement> tlist = new List<FrameworkElement>();
-            ObjectUtilities.GetChildsOfType((DependencyObject)this, tlist, typeof(ExpanderItemsControl));
+            ObjectUtilities.GetChildsOfType(this, tlist, typeof(ExpanderItemsControl));
             if (tlist.Count > 0)
             {
                 fieldsPanel = tlist[0] as ExpanderItemsControl;

@@ -57,7 +57,7 @@ namespace RalviVik.Silverlight.SmartConnectEditor
                     // in which case no anchor is moved.
                     if (anc.IsOccupied && anc.TerminalPointPart != null && GraphView.Editor.CanUpdateTargetAnchorTerminalPoints())
                     {
-                        GeneralTransform gt = ((UIElement)anc.TerminalPointPart).TransformToVisual(GraphView.Editor.RootCanvasPart);
+                        GeneralTransform gt = anc.TerminalPointPart.TransformToVisual(GraphView.Editor.RootCanvasPart);
                         anc.TerminalPoint = gt.Transform(new Point(0, 0));
                     }
                 }

@@ -41,7 +41,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Tabsheets
         #endregion
 
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(ExpanderItemsControl), new PropertyMetadata(new PropertyChangedCallback(OnSelectedItemChanged)));
-        public object SelectedItem { get { return (object)GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
+        public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
 
         #region constructor
         /// <summary>
