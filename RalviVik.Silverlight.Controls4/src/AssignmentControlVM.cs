@@ -176,9 +176,8 @@ namespace RalviVik.Silverlight.Controls4
       if (string.IsNullOrEmpty(SourceText) || SourceText == DescriptionSourceText)
         return true;
 
-      // Despite its name, true here means the item stays visible.
-      bool filteredOut = item.DisplayName.ToLower().StartsWith(SourceText.ToLower());
-      return filteredOut;
+      bool shown = item.DisplayName.ToLower().StartsWith(SourceText.ToLower());
+      return shown;
     }
     private string targetText;
     public string TargetText
@@ -229,8 +228,8 @@ namespace RalviVik.Silverlight.Controls4
       if (string.IsNullOrEmpty(TargetText) || TargetText == DescriptionTargetText)
         return true;
 
-      bool filteredOut = item.DisplayName.ToLower().StartsWith(TargetText.ToLower());
-      return filteredOut;
+      bool shown = item.DisplayName.ToLower().StartsWith(TargetText.ToLower());
+      return shown;
     }
     #endregion
 

@@ -35,8 +35,8 @@ namespace RalviVik.Silverlight.DesktopClient
                 // subscriptions are not lost.
                 do {
                     initialValue = current;
-                    EventHandler<GuidEventArgs> value2 = (EventHandler<GuidEventArgs>) Delegate.Combine(initialValue, value);
-                    current = global::System.Threading.Interlocked.CompareExchange(ref m_completed, value2, initialValue);
+                    EventHandler<GuidEventArgs> combined = (EventHandler<GuidEventArgs>) Delegate.Combine(initialValue, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref m_completed, combined, initialValue);
                 } while (current != initialValue);
             }
             remove {
@@ -44,8 +44,8 @@ namespace RalviVik.Silverlight.DesktopClient
                 EventHandler<GuidEventArgs> initialValue;
                 do {
                     initialValue = current;
-                    EventHandler<GuidEventArgs> value2 = (EventHandler<GuidEventArgs>) Delegate.Remove(initialValue, value);
-                    current = global::System.Threading.Interlocked.CompareExchange(ref m_completed, value2, initialValue);
+                    EventHandler<GuidEventArgs> remaining = (EventHandler<GuidEventArgs>) Delegate.Remove(initialValue, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref m_completed, remaining, initialValue);
                 } while (current != initialValue);
             }
         }

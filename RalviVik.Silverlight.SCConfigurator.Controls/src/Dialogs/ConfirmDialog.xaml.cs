@@ -9,14 +9,13 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Dialogs
     public partial class ConfirmDialog : UserControl
     {
         /// <summary>
-        /// Inside the click handlers the parameter e hides this field; only Callback, which has no
-        /// parameter named e, reaches it.
+        /// The args the dialog was opened with; Callback writes the answer into them.
         /// </summary>
-        private readonly ConfirmDialogArgs e;
+        private readonly ConfirmDialogArgs args;
         public ConfirmDialog(ConfirmDialogArgs e)
         {
             InitializeComponent();
-            this.e = e;
+            this.args = e;
             txtMessage.Text = e.Message;
         }
 
@@ -31,8 +30,8 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Dialogs
         /// </summary>
         private void Callback(MessageBoxResult messageBoxResult)
         {            
-            e.MessageResult = messageBoxResult;
-            e.Callback(e);
+            args.MessageResult = messageBoxResult;
+            args.Callback(args);
         }
 
         private void btnYes_Click(object sender, RoutedEventArgs e)

@@ -230,7 +230,7 @@ namespace RalviVik.Silverlight.SCConfigurator
 
         #endregion
 
-        void FireIsSaved(bool p);
+        void FireIsSaved(bool isSaved);
 
         List<Element> GetElementsOutsideScreenshot();
 

@@ -320,9 +320,9 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls.Tabsheets
                             IEnumerable iEnum = eventOwner.ItemsSource;
                             // The loop does not stop at the first match, so every field wrapper
                             // owning the connection is expanded.
-                            foreach (Object obj1 in iEnum)
+                            foreach (Object item in iEnum)
                             {
-                                FieldWrapper fw = obj1 as FieldWrapper;
+                                FieldWrapper fw = item as FieldWrapper;
                                 if (fw != null)
                                 {
                                     Connection conn = fw.GetConnection((Guid)key);
