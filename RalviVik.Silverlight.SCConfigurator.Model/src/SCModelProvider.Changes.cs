@@ -216,7 +216,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Model {
                     if (CurrentConfiguration.Header.IsDefaultName && !string.IsNullOrEmpty(face.RecognizedTitle)) {
                         // Only a default name is replaced, cut to at most 50 characters; after
                         // that the name counts as user-set and later screenshots leave it alone.
-                        CurrentConfiguration.Header.Name = face.RecognizedTitle.Length > 50 ? face.RecognizedTitle.Substring(0,50) : face.RecognizedTitle;
+                        CurrentConfiguration.Header.Name = face.RecognizedTitle.Length > Constants.CONFIG_NAME_MAX_LENGHT ? face.RecognizedTitle.Substring(0, Constants.CONFIG_NAME_MAX_LENGHT) : face.RecognizedTitle;
                         CurrentConfiguration.Header.IsDefaultName = false;
                     }
                 }
