@@ -123,15 +123,15 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls
             rgvRecentSettings = (GetTemplateChild("grdRecentSettings") as RadGridView);
             if (rgvRecentSettings != null)
             {
-                rgvRecentSettings.RowLoaded += new EventHandler<RowLoadedEventArgs>(playersGrid_RowLoaded);
-                rgvRecentSettings.RowUnloaded += new EventHandler<RowUnloadedEventArgs>(playersGrid_RowUnloaded);
+                rgvRecentSettings.RowLoaded += new EventHandler<RowLoadedEventArgs>(settingsGrid_RowLoaded);
+                rgvRecentSettings.RowUnloaded += new EventHandler<RowUnloadedEventArgs>(settingsGrid_RowUnloaded);
             }
 
             rgvAllSettings = (GetTemplateChild("grdAllSettings") as RadGridView);
             if (rgvAllSettings != null)
             {
-                rgvAllSettings.RowLoaded += new EventHandler<RowLoadedEventArgs>(playersGrid_RowLoaded);
-                rgvAllSettings.RowUnloaded += new EventHandler<RowUnloadedEventArgs>(playersGrid_RowUnloaded);
+                rgvAllSettings.RowLoaded += new EventHandler<RowLoadedEventArgs>(settingsGrid_RowLoaded);
+                rgvAllSettings.RowUnloaded += new EventHandler<RowUnloadedEventArgs>(settingsGrid_RowUnloaded);
             }
         }
 
@@ -156,7 +156,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls
         /// Detaching on unload pairs with RowLoaded, so recycled row containers do not collect
         /// duplicate hover handlers.
         /// </summary>
-        private void playersGrid_RowUnloaded(object sender, RowUnloadedEventArgs e)
+        private void settingsGrid_RowUnloaded(object sender, RowUnloadedEventArgs e)
         {
             var row = e.Row as GridViewRow;
             if (row != null)
@@ -166,7 +166,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls
             }
         }
 
-        private void playersGrid_RowLoaded(object sender, RowLoadedEventArgs e)
+        private void settingsGrid_RowLoaded(object sender, RowLoadedEventArgs e)
         {
             var row = e.Row as GridViewRow;
             if (row != null)
@@ -203,7 +203,7 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls
             if (rowItem != null)
             {
                 RadGridView parentGrid = rowItem.GridViewDataControl as RadGridView;
-                clearSelection(parentGrid);
+                hideRowButtons(parentGrid);
 
                 (rowItem.Cells[rowItem.Cells.Count - 1].Content as UIElement).Opacity = 1;
                 // The capture is held by the control, not the row, until a row's MouseLeave
@@ -213,17 +213,17 @@ namespace RalviVik.Silverlight.SCConfigurator.Controls
         }
 
         /// <summary>
-        /// Despite the name, grid selection is untouched; only button opacity changes. Rows that
-        /// have no container yet are skipped.
+        /// Grid selection is untouched; only button opacity changes. Rows that have no container
+        /// yet are skipped.
         /// </summary>
-        private void clearSelection(RadGridView rgvGrid)
+        private void hideRowButtons(RadGridView rgvGrid)
         {
             foreach (var item in rgvGrid.Items)
             {
-                GridViewRow gvterrifiedrow = rgvGrid.ItemContainerGenerator.ContainerFromItem(item) as GridViewRow;
-                if (gvterrifiedrow != null && gvterrifiedrow.Cells != null)
+                GridViewRow row = rgvGrid.ItemContainerGenerator.ContainerFromItem(item) as GridViewRow;
+                if (row != null && row.Cells != null)
                 {
-                    GridViewCellBase lastCell = gvterrifiedrow.Cells[gvterrifiedrow.Cells.Count - 1];
+                    GridViewCellBase lastCell = row.Cells[row.Cells.Count - 1];
 
                     // Cells without content are skipped. Any non-null content must be a UIElement.
                     if (lastCell.Content != null)
