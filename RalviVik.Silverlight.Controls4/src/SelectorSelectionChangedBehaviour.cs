@@ -19,7 +19,7 @@ namespace RalviVik.Silverlight.Controls4
             : base(selector)
         {
             // Fires for every selection change, including ones made from code or through bindings.
-            selector.SelectionChanged += new SelectionChangedEventHandler(c_SelectionChanged);
+            selector.SelectionChanged += new SelectionChangedEventHandler(selector_SelectionChanged);
         }
 
 
@@ -28,7 +28,7 @@ namespace RalviVik.Silverlight.Controls4
         /// </summary>
         /// <param name="sender">The event sender.</param>
         /// <param name="e">The event arguments that will contain the new selected item.</param>
-        void c_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        void selector_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The command receives the whole event arguments, with both the added and the removed
             // items.

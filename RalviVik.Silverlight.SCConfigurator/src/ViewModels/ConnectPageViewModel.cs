@@ -240,7 +240,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
             {
                 foreach (FieldWrapper existingFieldWrp in m_FieldsList)
                 {
-                    existingFieldWrp.PropertyChanged -= wrapper1_PropertyChanged;
+                    existingFieldWrp.PropertyChanged -= fieldWrapper_PropertyChanged;
                 }
             }
 
@@ -267,18 +267,18 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
                     }
 
                     // Create a Fieldwrapper for the field in the source
-                    FieldWrapper fedWrapper = new FieldWrapper(field, recFld, recFld.ValueTargets.Count == 2 ? PrefixType.NoPrefix : PrefixType.Dialog, Model);
-                    fedWrapper.PropertyChanged += wrapper1_PropertyChanged;
-                    fedWrapper.Resources = Resources;
-                    fieldWrappers.Add(fedWrapper);
+                    FieldWrapper firstWrapper = new FieldWrapper(field, recFld, recFld.ValueTargets.Count == 2 ? PrefixType.NoPrefix : PrefixType.Dialog, Model);
+                    firstWrapper.PropertyChanged += fieldWrapper_PropertyChanged;
+                    firstWrapper.Resources = Resources;
+                    fieldWrappers.Add(firstWrapper);
 
                     // If we have 2 value targets, a second wrapper is created
                     if (recFld.ValueTargets.Count == 2)
                     {
-                        FieldWrapper wrapper2 = new FieldWrapper(field, recFld, PrefixType.System, Model);
-                        wrapper2.Resources = Resources;
-                        wrapper2.PropertyChanged += wrapper1_PropertyChanged;
-                        fieldWrappers.Add(wrapper2);
+                        FieldWrapper secondWrapper = new FieldWrapper(field, recFld, PrefixType.System, Model);
+                        secondWrapper.Resources = Resources;
+                        secondWrapper.PropertyChanged += fieldWrapper_PropertyChanged;
+                        fieldWrappers.Add(secondWrapper);
                     }
                 }
             }
@@ -352,7 +352,7 @@ namespace RalviVik.Silverlight.SCConfigurator.ViewModels
         /// When a field row selects a source, the graph connection with the same Guid becomes the
         /// selected connection. Only the first match is used.
         /// </summary>
-        private void wrapper1_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        private void fieldWrapper_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // This code selects the matching connection if a source of the field wrapper was selected.
             FieldWrapper fldWrapper = sender as FieldWrapper;
