@@ -36,18 +36,18 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 		private static IEnumerable<CharacterBox> FromLine(Line line)
 		{
 			int left = line.Rect.Left;
-			string[] strArrays = line.CharWidths.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			string[] strArrays1 = line.CharGaps.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			int[] array = strArrays.Select<string, int>((string w) => int.Parse(w)).ToArray<int>();
-			int[] numArray = strArrays1.Select<string, int>((string w) => int.Parse(w)).ToArray<int>();
-			for (int i = 0; i < (int)line.Chars.Length; i++)
+			string[] widthStrings = line.CharWidths.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			string[] gapStrings = line.CharGaps.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			int[] widths = widthStrings.Select<string, int>((string w) => int.Parse(w)).ToArray<int>();
+			int[] gaps = gapStrings.Select<string, int>((string w) => int.Parse(w)).ToArray<int>();
+			for (int i = 0; i < line.Chars.Length; i++)
 			{
-				int num = array[i];
+				int width = widths[i];
 				CharacterBox characterBox = new CharacterBox();
 				characterBox.BoundingBox = new DWRectangle()
 				{
 					Left = (double)left,
-					Width = (double)num,
+					Width = (double)width,
 					Top = (double)line.Rect.Top,
 					Height = (double)line.Rect.Height
 				};
@@ -55,7 +55,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 				yield return characterBox;
 				// Next character starts after this one's width plus its trailing gap, e.g. left
 				// 10, width 7, gap 2 gives the next left 19.
-				left = left + (num + numArray[i]);
+				left = left + (width + gaps[i]);
 			}
 		}
 
@@ -132,7 +132,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 		/// </summary>
 		private T[] RegognizeStringBoxesFromImage<T>(byte[] img, Guid ocrSettingsId, Func<IService, Guid, ZoneSettings[], IEnumerable<T>> workerFunc)
 		{
-			T[] array;
+			T[] boxes;
 			// Rectangle.Empty is used as the zone rectangle; the stored settings are attached only
 			// when an id is given.
 			ZoneSettings zoneSetting = new ZoneSettings(1, Rectangle.Empty, 1, null);
@@ -142,11 +142,11 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 				// recognition fails.
 				if (ocrSettingsId != Guid.Empty)
 				{
-					OCRQuery oCRQuery = new OCRQuery()
+					OCRQuery ocrQuery = new OCRQuery()
 					{
 						Guid = new Guid?(ocrSettingsId)
 					};
-					OCRConfig ocrConfig = ((IEnumerable<OCRConfig>)this.connectionManager.SettingsServiceClient.GetOCRTemplates(this.connectionManager.SettingServiceSession, oCRQuery)).FirstOrDefault<OCRConfig>();
+					OCRConfig ocrConfig = this.connectionManager.SettingsServiceClient.GetOCRTemplates(this.connectionManager.SettingServiceSession, ocrQuery).FirstOrDefault<OCRConfig>();
 					if (ocrConfig == null)
 					{
 						throw new RecognitionException(ApplicationHolder.LocalizationFacade.GetFormattedTranslation("CannotRetriveOcrSettings", new object[] { ocrSettingsId }));
@@ -156,15 +156,15 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 						Settings = ocrConfig
 					};
 				}
-				IService vie = this.ocrServiceClientFactory.CreateService();
+				IService ocrClient = this.ocrServiceClientFactory.CreateService();
 				using (BinaryDocument binaryDocument = new BinaryDocument())
 				{
 					binaryDocument.Content = img;
-					Guid guid = vie.OpenDocument(binaryDocument);
-					ZoneSettings[] zoneSetting1 = new ZoneSettings[] { zoneSetting };
+					Guid docId = ocrClient.OpenDocument(binaryDocument);
+					ZoneSettings[] zoneSettings = new ZoneSettings[] { zoneSetting };
 					// ToArray forces the lazy query here, so the service calls run inside the
 					// using and the catch blocks below.
-					array = workerFunc(vie, guid, zoneSetting1).ToArray<T>();
+					boxes = workerFunc(ocrClient, docId, zoneSettings).ToArray<T>();
 				}
 			}
 			catch (RecognitionException)
@@ -175,7 +175,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 			{
 				throw new RecognitionException(ApplicationHolder.LocalizationFacade.GetFormattedTranslation("OcrReturnedError", new object[] { exception.Message }));
 			}
-			return array;
+			return boxes;
 		}
 
 		/// <summary>
@@ -187,52 +187,51 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 		{
 			IEnumerable<ContentGrabberResult> contentGrabberResults;
 			// No regions means no image encoding and no service call.
-			if ((int)regionsOcr.Count == 0)
+			if (regionsOcr.Count == 0)
 			{
 				contentGrabberResults = new ContentGrabberResult[0];
 			}
 			else
 			{
-				byte[] array = null;
+				byte[] pngBytes = null;
 				using (MemoryStream memoryStream = new MemoryStream())
 				{
 					// The bitmap is encoded as PNG once and the same bytes are reused for every
 					// settings group.
 					bmp.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
-					array = memoryStream.ToArray();
+					pngBytes = memoryStream.ToArray();
 				}
-				IEnumerable<IGrouping<Guid, GrabberZoneInfo>> grabberZoneInfos = 
+				IEnumerable<IGrouping<Guid, GrabberZoneInfo>> regionsBySettings = 
 					from r in regionsOcr
-					group r by ((ZoneDef)r.SourceZoneDef).OCRSettingsGuid;
-				List<ContentGrabberResult> contentGrabberResults1 = new List<ContentGrabberResult>(regionsOcr.Count);
-				foreach (IGrouping<Guid, GrabberZoneInfo> grabberZoneInfos1 in grabberZoneInfos)
+					group r by r.SourceZoneDef.OCRSettingsGuid;
+				List<ContentGrabberResult> groupResults = new List<ContentGrabberResult>(regionsOcr.Count);
+				foreach (IGrouping<Guid, GrabberZoneInfo> settingsGroup in regionsBySettings)
 				{
 					Exception exception = null;
 					CharacterBox[] characterBoxFromImage = null;
 					try
 					{
-						characterBoxFromImage = this.RegognizeCharacterBoxesFromImage(array, grabberZoneInfos1.Key);
+						characterBoxFromImage = this.RegognizeCharacterBoxesFromImage(pngBytes, settingsGroup.Key);
 					}
-					catch (Exception exception1)
+					catch (Exception ex)
 					{
-						Exception exception2 = exception1;
-						OCRFacade.logger.Warning("Character boxes could not be recognized from image.", new object[] { exception2 });
-						exception = exception2;
+						OCRFacade.logger.Warning("Character boxes could not be recognized from image.", new object[] { ex });
+						exception = ex;
 					}
-					foreach (GrabberZoneInfo grabberZoneInfo in grabberZoneInfos1)
+					foreach (GrabberZoneInfo grabberZoneInfo in settingsGroup)
 					{
 						ContentGrabberResult contentGrabberResult = new ContentGrabberResult()
 						{
-							ZoneDef = (ZoneDef)grabberZoneInfo.SourceZoneDef,
+							ZoneDef = grabberZoneInfo.SourceZoneDef,
 							BoundingBox = grabberZoneInfo.Rectangle
 						};
-						contentGrabberResults1.Add(contentGrabberResult);
+						groupResults.Add(contentGrabberResult);
 						if (exception != null)
 						{
 							contentGrabberResult.Message = new ExecutionMessageType()
 							{
-								ObjectIdentifier = ((Element)grabberZoneInfo.Zone).Guid.ToString(),
-								ElementName = ((ElementDef)grabberZoneInfo.SourceZoneDef).Name,
+								ObjectIdentifier = grabberZoneInfo.Zone.Guid.ToString(),
+								ElementName = grabberZoneInfo.SourceZoneDef.Name,
 								Severity = MessageSeverityType.Error,
 								Text = new System.Collections.ObjectModel.ObservableCollection<string>()
 								{
@@ -252,7 +251,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
 				// no match gives null, and regions sharing a Guid all get the first result with
 				// that Guid.
 				contentGrabberResults = 
-					(from t in regionsOcr.GroupJoin(contentGrabberResults1, (GrabberZoneInfo inputItem) => ((ElementDef)inputItem.SourceZoneDef).Guid, (ContentGrabberResult resultItem) => ((ElementDef)resultItem.ZoneDef).Guid, (GrabberZoneInfo inputItem, IEnumerable<ContentGrabberResult> results) => results.FirstOrDefault<ContentGrabberResult>())
+					(from t in regionsOcr.GroupJoin(groupResults, (GrabberZoneInfo inputItem) => inputItem.SourceZoneDef.Guid, (ContentGrabberResult resultItem) => resultItem.ZoneDef.Guid, (GrabberZoneInfo inputItem, IEnumerable<ContentGrabberResult> results) => results.FirstOrDefault<ContentGrabberResult>())
 					select t).ToList<ContentGrabberResult>();
 			}
 			return contentGrabberResults;
