@@ -77,18 +77,18 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 		}
 		public Textshot GetNative()
 		{
-			var intPtr = this.hWnd;
-			// When this is true, intPtr holds the handle that is actually scraped instead of the
+			var ie9Handle = this.hWnd;
+			// When this is true, ie9Handle holds the handle that is actually scraped instead of the
 			// handle passed to the constructor.
-			bool flag = AppIdentifier.IsIE9(this.hWnd, out intPtr);
+			bool isIE9 = AppIdentifier.IsIE9(this.hWnd, out ie9Handle);
 			var textshot = new Textshot
 			{
 				StringBoxes = new ObservableCollection<StringBox>()
 			};
 			UiNode uiNode = null;
-			if (flag)
+			if (isIE9)
 			{
-				uiNode = ScreenScraperClient.GetUiNodeFromWindowHandle(intPtr);
+				uiNode = ScreenScraperClient.GetUiNodeFromWindowHandle(ie9Handle);
 			}
 			else
 			{
@@ -218,7 +218,7 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 		/// </summary>
 		public static void UnZipFile(string InputPathOfZipFile)
 		{
-			string text = Path.GetDirectoryName(InputPathOfZipFile);
+			string targetFolder = Path.GetDirectoryName(InputPathOfZipFile);
 			using (ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(InputPathOfZipFile)))
 			{
 				ZipEntry nextEntry;
@@ -229,7 +229,7 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 						// Entries with an empty name are skipped.
 						if (nextEntry.Name != "")
 						{
-							string path = text + "\\" + nextEntry.Name;
+							string path = targetFolder + "\\" + nextEntry.Name;
 							if (!File.Exists(path))
 							{
 								// Zip entry names use '/' as the separator, so it is converted to
@@ -242,18 +242,18 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 								}
 								using (FileStream fileStream = File.Create(fileInfo.FullName))
 								{
-									int num = 2048;
+									int bytesRead = 2048;
 									byte[] buffer = new byte[2048];
 									while (true)
 									{
 										// Copies the entry in 2048-byte chunks until Read returns
 										// 0, which marks the end of the current entry.
-										num = zipInputStream.Read(buffer, 0, buffer.Length);
-										if (num <= 0)
+										bytesRead = zipInputStream.Read(buffer, 0, buffer.Length);
+										if (bytesRead <= 0)
 										{
 											break;
 										}
-										fileStream.Write(buffer, 0, num);
+										fileStream.Write(buffer, 0, bytesRead);
 									}
 									fileStream.Close();
 								}
@@ -262,10 +262,10 @@ namespace RalviVik.Desktop.SmartConnect.Grabber
 					}
 					else if (nextEntry.IsDirectory)
 					{
-						string str3 = text + "\\" + nextEntry.Name;
-						if (!Directory.Exists(str3))
+						string directoryPath = targetFolder + "\\" + nextEntry.Name;
+						if (!Directory.Exists(directoryPath))
 						{
-							Directory.CreateDirectory(str3);
+							Directory.CreateDirectory(directoryPath);
 						}
 					}
 				}
