@@ -116,14 +116,14 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
         /// </summary>
         public override void Visit(StringValue value)
         {
-            var value2 = value.Prefix + value.Value.Trim();
+            var prefixedValue = value.Prefix + value.Value.Trim();
             switch (this.field.DWFieldType)
             {
                 case DWFieldType.DWDate:
                     {
                         // A null format and culture fall back to DateTime.Parse with the current
                         // culture.
-                        var result = TryToParseDatetime(value2, null, null);
+                        var result = TryToParseDatetime(prefixedValue, null, null);
                         if (result.HasValue)
                         {
                             this.Result = new[] {new ValueTargetOutput(result.Value, false)};
@@ -135,7 +135,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
 
                 case DWFieldType.DWDateTime:
                     {
-                        var result = TryToParseDatetime(value2, null, null);
+                        var result = TryToParseDatetime(prefixedValue, null, null);
                         if (result.HasValue)
                         {
                             this.Result = new[] {new ValueTargetOutput(result.Value, true)};
@@ -150,7 +150,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
                     {
                         // An empty format description gives a null culture after
                         // ParseCultureFromString, so the current culture is used.
-                        var result = TryToParseNumber(value2, new SimpleNumberFormatDescription());
+                        var result = TryToParseNumber(prefixedValue, new SimpleNumberFormatDescription());
                         if (result.HasValue)
                         {
                             this.Result = new[] { new ValueTargetOutput(result.Value) };
@@ -162,7 +162,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor
 
                 // Any other field type takes the text unparsed.
                 default:
-                    this.Result = new[] {new ValueTargetOutput(value2)};
+                    this.Result = new[] {new ValueTargetOutput(prefixedValue)};
                     break;
             }
         }

@@ -71,7 +71,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                 var widthStrings = w.Split(' ');
                 // Widths are space-separated integers; a non-numeric entry makes int.Parse throw,
                 // and fewer widths than characters makes widths[i] throw.
-                var widths = widthStrings.Select(w2 => int.Parse(w2)).ToArray();
+                var widths = widthStrings.Select(widthString => int.Parse(widthString)).ToArray();
                 var numberOfNonZeroWidths = widths.Sum();
 
                 // When all widths sum to zero, every character takes the whole string box, since
@@ -156,14 +156,14 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
             double rectRight = rect.Left + rect.Width;
             double rectBottom = rect.Top + rect.Height;
 
-            var qu1 = letters.Select(letter => new { letter, boundingBox=letter.BoundingBox })
+            var lettersInZone = letters.Select(letter => new { letter, boundingBox=letter.BoundingBox })
                 .Select(a => new { a, centerX = a.boundingBox.Left + 0.5*a.boundingBox.Width })
                 .Select(a => new { a, centerY = a.a.boundingBox.Top + 0.5*a.a.boundingBox.Height })
                 .Select(a => new { a, isCenterInZone=rect.Left <= a.a.centerX && a.a.centerX <= rectRight && rect.Top <= a.centerY && a.centerY <= rectBottom })
                 .Where(a => a.isCenterInZone)
                 .Select(a => a.a.a.a.letter);
 
-            var letterresult = qu1.ToList();
+            var letterresult = lettersInZone.ToList();
             return letterresult;
         }
 
