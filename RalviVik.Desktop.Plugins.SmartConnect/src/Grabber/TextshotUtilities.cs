@@ -67,8 +67,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                 }
 
                 var chars = dwStringBox.Text.ToCharArray();
-                var w = dwStringBox.CharacterWidths;
-                var widthStrings = w.Split(' ');
+                var widthStrings = dwStringBox.CharacterWidths.Split(' ');
                 // Widths are space-separated integers; a non-numeric entry makes int.Parse throw,
                 // and fewer widths than characters makes widths[i] throw.
                 var widths = widthStrings.Select(widthString => int.Parse(widthString)).ToArray();
@@ -163,8 +162,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                 .Where(a => a.isCenterInZone)
                 .Select(a => a.a.a.a.letter);
 
-            var letterresult = lettersInZone.ToList();
-            return letterresult;
+            return lettersInZone.ToList();
         }
 
         private static List<CharacterBox> GetLettersFromTextshotInBoundingBox(Textshot snapShot, DWRectangle rect)

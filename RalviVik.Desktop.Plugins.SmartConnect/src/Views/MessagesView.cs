@@ -576,8 +576,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Views
             // back to red, like errors.
             MessageSeverityType type = (MessageSeverityType)value;
 
-            MessageSeverityType t = type;
-            switch (t)
+            switch (type)
             {
                 case MessageSeverityType.Error:
                     {
