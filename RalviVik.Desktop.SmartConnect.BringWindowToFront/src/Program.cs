@@ -15,10 +15,10 @@ namespace RalviVik.Desktop.SmartConnect.BringWindowToFront
 
             try
             {
-                int processId = int.Parse(args[0]);
+                int handleValue = int.Parse(args[0]);
                 // The parsed number is used directly as a window handle, not looked up as a
                 // process id, so the argument must be the handle value itself.
-                var mainWindowHandle = new IntPtr(processId);
+                var mainWindowHandle = new IntPtr(handleValue);
 
                 // A minimized window is restored first.
                 if (UserAPI.IsIconic(mainWindowHandle))

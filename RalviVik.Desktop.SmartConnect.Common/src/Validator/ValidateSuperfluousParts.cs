@@ -222,10 +222,10 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 		{
 			foreach (var customAnchor in configuration.GetAllAnchorDefs())
 			{
-				// Despite its name, isUsed becomes true when at least one custom-anchored zone on
+				// hasUnconnectedZone becomes true when at least one custom-anchored zone on
 				// this anchor has no outgoing connection; one such zone is enough to raise the
 				// message, even if others are connected.
-				var isUsed = false;
+				var hasUnconnectedZone = false;
 				ZoneDef unconnectedZoneDef = null;
 				foreach (var zoneDef in configuration.Body.ZoneDefs.Where(zoneDef => ((SourceZoneDef)zoneDef).AnchorDefGuid == customAnchor.Guid &&
 					((SourceZoneDef)zoneDef).AnchorType == AnchorType.Custom))
@@ -233,12 +233,12 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					// The full connection list is scanned again for every matching zone definition
 					// of every anchor, so the cost grows with anchors × zones × connections.
 					if (configuration.GetAllConnections().Count(item => item.Source is ZoneSource && ((ZoneSource)item.Source).ZoneDefGuid == zoneDef.Guid) == 0)					{
-						isUsed = true;
+						hasUnconnectedZone = true;
 						unconnectedZoneDef = zoneDef;
 					}
 				}
 
-				if (isUsed)
+				if (hasUnconnectedZone)
 				{
 					// Reported as Info rather than Warning, unlike the other checks in this step.
 					result.AddValidationMessage(new ExecutionMessageType()

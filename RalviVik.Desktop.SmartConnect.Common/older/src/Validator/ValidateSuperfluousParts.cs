@@ -230,7 +230,7 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
             {
                 // Stays false when no zone uses this anchor as a custom anchor, so an anchor with
                 // no zones gets no C09 warning here; C08 reports that case.
-                bool flag = false;
+                bool hasUnconnectedZone = false;
                 foreach (var zoneDef in configuration.Body.ZoneDefs.Where(zoneDef => zoneDef.AnchorDefGuid == customAnchor.Guid && zoneDef.AnchorType == AnchorType.CustomAnchor))
                 {
                     // The anchor is flagged when at least one of its zones has no connection whose
@@ -238,10 +238,10 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
                     // not clear the flag once it is set.
                     if (configuration.GetAllConnections().Count(item => (item.Source is ZoneSource) && ((ZoneSource)item.Source).ZoneDefGuid == zoneDef.Guid) == 0)
                     {
-                        flag = true;
+                        hasUnconnectedZone = true;
                     }
                 }
-                if (flag)
+                if (hasUnconnectedZone)
                 {
                     // This is a warning, not an error, unlike the other checks in this class.
                     // There is one message per anchor, however many of its zones are unconnected.
