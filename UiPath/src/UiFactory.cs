@@ -193,8 +193,8 @@ namespace UiPath
                 return null;
             }
 
-            IntPtr intPtr = GetProcAddress(dllHandle, CREATE_COM_OBJECT_FUNCTION_NAME);
-            if (intPtr == IntPtr.Zero)
+            IntPtr procAddress = GetProcAddress(dllHandle, CREATE_COM_OBJECT_FUNCTION_NAME);
+            if (procAddress == IntPtr.Zero)
             {
                 return null;
             }
@@ -202,7 +202,7 @@ namespace UiPath
             DelegateCreateComObject createComObject = null;
             try
             {
-                createComObject = (DelegateCreateComObject)Marshal.GetDelegateForFunctionPointer(intPtr, typeof(DelegateCreateComObject));
+                createComObject = (DelegateCreateComObject)Marshal.GetDelegateForFunctionPointer(procAddress, typeof(DelegateCreateComObject));
             }
             catch(Exception)
             {
