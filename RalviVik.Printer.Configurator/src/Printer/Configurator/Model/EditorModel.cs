@@ -723,7 +723,7 @@ namespace RalviVik.Printer.Configurator.Model
 		{
 			// The graph is taken from the node's current GraphVM index, not from the page number
 			// stored when the search started.
-			int graphIndex = (this.pendingAnchorNodeVM as NodeVM).GraphVM.Index;
+			int graphIndex = this.pendingAnchorNodeVM.GraphVM.Index;
 			RecognitionGraph recGraph = this.Graphs[graphIndex] as RecognitionGraph;
 
 			if (args.DialogResult == NotificationWindowButtonType.Right)
@@ -747,7 +747,7 @@ namespace RalviVik.Printer.Configurator.Model
 
 				SmartAnchorNode anchorNode = this.pendingAnchorNodeVM.Node as SmartAnchorNode;
 				RalviVik.Jobs.Config.Anchor anchor = anchorNode.Anchor;
-				int currGraphIndex = (this.pendingAnchorNodeVM as NodeVM).GraphVM.Index;
+				int currGraphIndex = this.pendingAnchorNodeVM.GraphVM.Index;
 				RecognitionGraph currGraph = this.Graphs[currGraphIndex] as RecognitionGraph;
 				// pendingAnchorPageNumber is the 1-based page where the anchor was found, so 1 is
 				// subtracted to get the graph index.
@@ -867,7 +867,7 @@ namespace RalviVik.Printer.Configurator.Model
 			{
 				// delete original anchor with all zones and table zones
 
-				int currGraphIndex = (this.pendingAnchorNodeVM as NodeVM).GraphVM.Index;
+				int currGraphIndex = this.pendingAnchorNodeVM.GraphVM.Index;
 				RecognitionGraph currGraph = this.Graphs[currGraphIndex] as RecognitionGraph;
 
 				// Deleting the node also deletes the zones attached to it, because they were not

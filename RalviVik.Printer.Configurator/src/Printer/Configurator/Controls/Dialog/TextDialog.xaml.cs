@@ -32,7 +32,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
     public TextDialog(TextDialogVM vm)
     {
       this.InitializeComponent();
-      this.DataContext = (object)vm;
+      this.DataContext = vm;
       vm.Closing += this.Close;
     }
 
@@ -42,7 +42,7 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
       if (this._contentLoaded)
         return;
       this._contentLoaded = true;
-      System.Windows.Application.LoadComponent((object) this, new System.Uri("/RalviVik.Printer.Configurator;component/Controls/Dialog/TextDialog.xaml", System.UriKind.Relative));
+      System.Windows.Application.LoadComponent(this, new System.Uri("/RalviVik.Printer.Configurator;component/Controls/Dialog/TextDialog.xaml", System.UriKind.Relative));
       this.window = (Silverlight.Controls4.WAFChildWindow) this.FindName("window");
       this.SubstringEditor = (SubstringEditor) this.FindName("SubstringEditor");
       this.ButtonBorder = (System.Windows.Controls.Border) this.FindName("ButtonBorder");
