@@ -20,7 +20,7 @@ namespace RalviVik.Recognition
 			{
 				return;
 			}
-			bool flag = false;
+			bool mapped = false;
 			if (mappings.StringMapping != null && value != null)
 			{
 				string key = value;
@@ -37,13 +37,13 @@ namespace RalviVik.Recognition
 				}
 				if (stringMapping != null)
 				{
-					flag = true;
+					mapped = true;
 					// A match can set value to null if the mapped Value is null.
 					value = stringMapping.Value;
 				}
 			}
 			// Reached when there is no match, and also when value or the mapping list is null.
-			if (!flag)
+			if (!mapped)
 			{
 				if (mappings.MappingBehavior == MappingBehavior.UseDefaultValue)
 				{

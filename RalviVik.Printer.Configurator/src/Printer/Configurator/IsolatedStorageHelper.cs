@@ -151,14 +151,14 @@ namespace RalviVik.Printer.Configurator
                         {
                             byte[] data = new byte[100001];
                             // Read returns 0 at end of stream, which ends the copy. Only the first
-                            // num bytes of the buffer are written, so a short final read adds no
+                            // bytesRead bytes of the buffer are written, so a short final read adds no
                             // padding.
-                            int num = stream.Read(data, 0, data.Length);
-                            if (num <= 0)
+                            int bytesRead = stream.Read(data, 0, data.Length);
+                            if (bytesRead <= 0)
                             {
                                 break;
                             }
-                            targetStream.Write(data, 0, num);
+                            targetStream.Write(data, 0, bytesRead);
                         }                                                
                     }
                 }
