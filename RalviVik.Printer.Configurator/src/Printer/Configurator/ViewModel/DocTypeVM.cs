@@ -36,8 +36,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
         {
             get
             {
-                bool bo = this.parentVM.WhiteListIncludesDocType(this.DocType);
-                return bo;
+                return this.parentVM.WhiteListIncludesDocType(this.DocType);
             }
             set
             {
