@@ -264,14 +264,13 @@ namespace RalviVik.Printer.Configurator
         /// </summary>
         private void LoginCookieReceived(IAsyncResult loginTokenReceivedAsyncResult, HttpWebRequest wr)
         {
-            bool loginCookieReceived = false;
+            bool cookieInvalid = false;
             var loginResponse =
               (HttpWebResponse)wr.EndGetResponse(loginTokenReceivedAsyncResult);
-            // Despite the flag name, loginCookieReceived is true when the cookie is unusable.
             var cookieStr = new StreamReader(loginResponse.GetResponseStream()).ReadToEnd();
             if (string.IsNullOrEmpty(cookieStr))
             {
-                loginCookieReceived = true;
+                cookieInvalid = true;
             }
 
             // Split breaks on the first '=' only, so for "a=b=c" the name is "a" and the value
@@ -279,10 +278,10 @@ namespace RalviVik.Printer.Configurator
             var cookie = cookieStr.Split(new[] { '=' }, 2);
             if (cookie.Length < 2 || string.IsNullOrEmpty(cookie[1]))
             {
-                loginCookieReceived = true;
+                cookieInvalid = true;
             }
 
-            if (loginCookieReceived)
+            if (cookieInvalid)
             {
                 this.recognitionService = new DesktopRecognitionService();
                 this.PlatformServicesAreReadyEvent.Set();

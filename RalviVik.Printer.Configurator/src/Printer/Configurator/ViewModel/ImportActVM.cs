@@ -279,22 +279,21 @@ namespace RalviVik.Printer.Configurator.ViewModel
         }
         internal void RemoveFromWhiteList(DocType docType)
         {
-            // Despite the name, this holds the matching string, not an index.
-            string indexOfDocType = null;
+            string matchingDocType = null;
             foreach (string whiteDocType in WhiteDocTypes)
             {
                 if (whiteDocType.Equals(docType.ToString()))
                 {
-                    indexOfDocType = whiteDocType;
+                    matchingDocType = whiteDocType;
                     break;
                 }
             }
             // Removing a type that is not listed does nothing and sends no message.
-            if (indexOfDocType != null)
+            if (matchingDocType != null)
             {
                 ObservableCollection<string> removedItemsCollection = new ObservableCollection<string>();
-                removedItemsCollection.Add(indexOfDocType);
-                WhiteDocTypes.Remove(indexOfDocType);
+                removedItemsCollection.Add(matchingDocType);
+                WhiteDocTypes.Remove(matchingDocType);
                 RaisePropertyChanged("EmptyFilterWarningVisibility");
                 RaisePropertyChanged("NamesOfDisabledPages");
                 RaisePropertyChanged("PagesDisabledInfoVisibility");

@@ -484,9 +484,9 @@ namespace RalviVik.Printer.Configurator.ViewModel
             }
             else // Not dynamic
             {
-                // Despite its name, a true value here means the input was rejected. Rejection
-                // removes the entry and shows an error.
-                bool validValue = false;
+                // A true value means the input was rejected. Rejection removes the entry and
+                // shows an error.
+                bool invalidValue = false;
                 switch (fieldType)
                 {
                     case DWFieldType.Date:
@@ -503,7 +503,7 @@ namespace RalviVik.Printer.Configurator.ViewModel
                             }
                             else
                             {
-                            validValue = true;
+                            invalidValue = true;
                         }
                         break;
                         }
@@ -534,12 +534,12 @@ namespace RalviVik.Printer.Configurator.ViewModel
                                 }
                                 else
                                 {
-                                    validValue = true;
+                                    invalidValue = true;
                                 }
                             }
                             else
                             {
-                            validValue = true;
+                            invalidValue = true;
                             }
 
                             break;
@@ -561,12 +561,12 @@ namespace RalviVik.Printer.Configurator.ViewModel
                                 }
                                 else
                                 {
-                                    validValue = true;
+                                    invalidValue = true;
                                 }
                             }
                             else
                             {
-                            validValue = true;
+                            invalidValue = true;
                             }
 
                             break;
@@ -601,18 +601,18 @@ namespace RalviVik.Printer.Configurator.ViewModel
                                 }
                                 else
                                 {
-                                    validValue = true; // i.e. invalid value!
+                                    invalidValue = true;
                                 }
                             }
                             else
                             {
-                                validValue = true;
+                                invalidValue = true;
                             }
                             break;
                         }
                 }
                 // for any invalid values remove added entry from list of entries. 
-                if (validValue)
+                if (invalidValue)
                 {
                     // Remove added entry from list of entries. 
                     if (vm.ValueVM != null && vm.Field != null)
