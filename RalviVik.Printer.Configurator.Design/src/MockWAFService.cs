@@ -28,16 +28,16 @@ namespace RalviVik.Printer.Configurator.Design
     public class MockWAFService : IWAFService
     {
         /// <summary>
-        /// The string passed in is a file name inside the assembly's xml folder, not XML content.
+        /// fileName names a file inside the assembly's xml folder.
         /// It is turned into a "component" resource URI, so each file must be built as a resource
         /// of this assembly.
         /// </summary>
-        private T DeserializeConfig<T>(string xml)
+        private T DeserializeConfig<T>(string fileName)
         {
             XmlSerializer deserializer = new XmlSerializer(typeof(T));
             // The reader is never disposed. A file that is missing or malformed throws here, which
             // ends the constructor.
-            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(System.Windows.Application.GetResourceStream(new Uri(string.Format("/RalviVik.Printer.Configurator.Design;component/xml/{0}", xml), UriKind.Relative)).Stream));
+            return (T)deserializer.Deserialize(System.Xml.XmlReader.Create(System.Windows.Application.GetResourceStream(new Uri(string.Format("/RalviVik.Printer.Configurator.Design;component/xml/{0}", fileName), UriKind.Relative)).Stream));
         }
 
         protected const string FCHeadersXML = "FCHeaders.xml";
