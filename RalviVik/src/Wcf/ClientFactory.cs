@@ -15,27 +15,27 @@ namespace RalviVik.Wcf
         /// JSON requests go through WebHttpBehaviorWithJson; the POX overloads below use XML and
         /// the fault-mapping behavior instead.
         /// </summary>
-        public static T CreateJsonClient<T>(string endpointAddress, out UserInfo authenticationHandler)
+        public static T CreateJsonClient<T>(string endpointAddress, out UserInfo userInfo)
         {
-            return CreateClient<T>(endpointAddress, out authenticationHandler, null, true);
+            return CreateClient<T>(endpointAddress, out userInfo, null, true);
         }
 
         public static T CreatePoxClient<T>(string endpointAddress)
         {
-            UserInfo authenticationHandler;
-            return CreateClient<T>(endpointAddress, out authenticationHandler, null, false);
+            UserInfo userInfo;
+            return CreateClient<T>(endpointAddress, out userInfo, null, false);
         }
 
-        public static T CreatePoxClient<T>(string endpointAddress, out UserInfo authenticationHandler)
+        public static T CreatePoxClient<T>(string endpointAddress, out UserInfo userInfo)
         {
-            return CreateClient<T>(endpointAddress, out authenticationHandler, null, false);
+            return CreateClient<T>(endpointAddress, out userInfo, null, false);
         }
 
         /// <summary>
         /// The endpoint address must be an absolute URI, or the Uri constructor throws; the scheme
         /// alone decides between the HTTPS and HTTP transport.
         /// </summary>
-        private static T CreateClient<T>(string endpointAddress, out UserInfo authenticationHandler, EventHandler faulted, bool json, TransferMode transferMode = TransferMode.Buffered)
+        private static T CreateClient<T>(string endpointAddress, out UserInfo userInfo, EventHandler faulted, bool json, TransferMode transferMode = TransferMode.Buffered)
         {
             var uri = new Uri(endpointAddress);
             var isHttps = uri.Scheme == Uri.UriSchemeHttps;
@@ -86,7 +86,7 @@ namespace RalviVik.Wcf
             endpointBehavior.FaultExceptionEnabled = true;
             factory.Endpoint.Behaviors.Add(endpointBehavior);
             factory.Endpoint.Contract.Behaviors.Add(behavior);
-            authenticationHandler = behavior.UserInfo;
+            userInfo = behavior.UserInfo;
             // One factory is created per channel, so it is closed when that channel closes to free
             // its resources.
             T result = factory.CreateChannel(new EndpointAddress(endpointAddress));

@@ -8,7 +8,7 @@ namespace RalviVik.Desktop.PrinterService
     public class ClientFactory
     {
         /// <summary>
-        /// Throws away the authentication handler for callers that don't need it.
+        /// Throws away the user info for callers that don't need it.
         /// </summary>
         public static IPrinterService Create(string endpointAddress)
         {
@@ -19,9 +19,9 @@ namespace RalviVik.Desktop.PrinterService
         /// <summary>
         /// Both overloads return a POX (plain XML) client built from the interface contract.
         /// </summary>
-        public static IPrinterService Create(string endpointAddress, out UserInfo authenticationHandler)
+        public static IPrinterService Create(string endpointAddress, out UserInfo userInfo)
         {
-            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out authenticationHandler);
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
         }
     }
 }

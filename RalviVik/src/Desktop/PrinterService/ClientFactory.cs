@@ -13,8 +13,8 @@ namespace RalviVik.Desktop.PrinterService
     {
         public static IPrinterService Create(string endpointAddress)
         {
-            UserInfo authenticationHandler;
-            IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out authenticationHandler);
+            UserInfo userInfo;
+            IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
             return client;
         }
 
@@ -22,9 +22,9 @@ namespace RalviVik.Desktop.PrinterService
         /// Use this overload when the caller needs the user info object that the client's
         /// authentication inspector reads.
         /// </summary>
-        public static IPrinterService Create(string endpointAddress, out UserInfo authenticationHandler)
+        public static IPrinterService Create(string endpointAddress, out UserInfo userInfo)
         {
-             IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out authenticationHandler);
+             IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
             return client;
         }
 

@@ -18,16 +18,16 @@ namespace RalviVik.Desktop.Services
         /// </summary>
         public static IDialogService CreateDialogServiceClient(string endpointAddress)
         {
-            UserInfo authenticationHandler;
+            UserInfo userInfo;
 
-            IDialogService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService> (endpointAddress, out authenticationHandler);
+            IDialogService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService> (endpointAddress, out userInfo);
             return client;
         }
 
         public static IServicesManager CreateManagerClient(string endpointAddress)
         {
-            UserInfo authenticationHandler;
-            IServicesManager client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out authenticationHandler);
+            UserInfo userInfo;
+            IServicesManager client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out userInfo);
             return client;
         }
     }

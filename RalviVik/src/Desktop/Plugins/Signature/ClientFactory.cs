@@ -18,8 +18,8 @@ namespace RalviVik.Desktop.Plugins.Signature
         /// </summary>
         public static ISignatureService Create(string endpointAddress)
         {
-            UserInfo authenticationHandler;
-            ISignatureService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISignatureService>(endpointAddress, out authenticationHandler);
+            UserInfo userInfo;
+            ISignatureService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISignatureService>(endpointAddress, out userInfo);
             return client;
         }
     }
