@@ -65,7 +65,7 @@ namespace RalviVik.Common.Mail
 
             // One block of Count * size bytes; Dealloc frees it together with the strings
             // marshalled into each entry.
-            IntPtr attachsPtr = Marshal.AllocCoTaskMem((int)(msg.Attachments.Count * attachSize));
+            IntPtr attachsPtr = Marshal.AllocCoTaskMem(msg.Attachments.Count * attachSize);
 
             SimpleMAPIWrapper.MapiFileDesc attach = new SimpleMAPIWrapper.MapiFileDesc();
             // Position -1 means the attachment is not placed inside the body text.
@@ -109,7 +109,7 @@ namespace RalviVik.Common.Mail
 
             Type recipType = typeof(SimpleMAPIWrapper.MapiRecipDesc);
             int recipSize = Marshal.SizeOf(recipType);
-            IntPtr recipsPtr = Marshal.AllocCoTaskMem((int)(countRecips * recipSize));
+            IntPtr recipsPtr = Marshal.AllocCoTaskMem(countRecips * recipSize);
             long recipsInt = recipsPtr.ToInt64();
 
             recipsInt = EnumAdresses(msg.To, RecipClass.MAPI_TO, recipSize, recipsInt);

@@ -330,7 +330,7 @@ namespace RalviVik.OCR.Services.OCRService
                 // to the client without any fault.
                 if (request.ExecutionSucceeded && (request.Command as EnhanceFileCommand).Result != null)
                 {
-                    result = (request.Command as EnhanceFileCommand).Result as EnhancementResult;
+                    result = (request.Command as EnhanceFileCommand).Result;
                 }
                 else if (request.ExecutionException != null)
                 {
@@ -1027,7 +1027,7 @@ namespace RalviVik.OCR.Services.OCRService
 
                 if (request.ExecutionSucceeded && (request.Command as GetTextXmlCommand).Result != null)
                 {
-                    result = (request.Command as GetTextXmlCommand).Result as ResultXmlText;
+                    result = (request.Command as GetTextXmlCommand).Result;
                 }
                 else if (request.ExecutionException != null)
                 {
@@ -1116,7 +1116,7 @@ namespace RalviVik.OCR.Services.OCRService
 
                 if (request.ExecutionSucceeded && (request.Command as GetTextAndBarcodeXmlCommand).Result != null)
                 {
-                    result = (request.Command as GetTextAndBarcodeXmlCommand).Result as ResultXmlText;
+                    result = (request.Command as GetTextAndBarcodeXmlCommand).Result;
                 }
                 else if (request.ExecutionException != null)
                 {
@@ -1202,7 +1202,7 @@ namespace RalviVik.OCR.Services.OCRService
 
                 if (request.ExecutionSucceeded && (request.Command as GetBarcodeXmlCommand).Result != null)
                 {
-                    result = (request.Command as GetBarcodeXmlCommand).Result as ResultXmlText;
+                    result = (request.Command as GetBarcodeXmlCommand).Result;
                 }
                 else if (request.ExecutionException != null)
                 {

@@ -56,7 +56,7 @@ namespace RalviVik.Security
 			// Hashes only UserName and Organization, which Equals also compares, so equal objects
 			// always hash alike. Null names concatenate as empty strings.
 			string hashString = this.UserName + this.Organization;
-			return ((object)hashString).GetHashCode();
+			return hashString.GetHashCode();
 		}
 
 		public override bool Equals(object obj)

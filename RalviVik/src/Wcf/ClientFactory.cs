@@ -52,7 +52,7 @@ namespace RalviVik.Wcf
                     webEncodingBindingElement,
                     isHttps
                         ? (HttpTransportBindingElement) (httpsBindingElement = new HttpsTransportBindingElement {ManualAddressing = true})
-                        : (HttpTransportBindingElement)(httpBindingElement = new HttpTransportBindingElement { ManualAddressing = true}));
+                        : (httpBindingElement = new HttpTransportBindingElement { ManualAddressing = true}));
            // Exactly one of the two elements was created above, so the null check tells which one
            // to configure.
            if(httpBindingElement != null)
