@@ -140,10 +140,9 @@ namespace RalviVik.Desktop.Plugins.Signature
                 return null;
             }
             var dict = new System.Collections.Generic.Dictionary<string, string>();
-            var l = name.Name;
             // X500DistinguishedName.Name joins parts with commas, so a value that itself contains
             // an escaped or quoted comma gets cut here into pieces.
-            string[] array = l.Split(',');
+            string[] array = name.Name.Split(',');
             foreach (var item in array)
             {
                 string trimmed = item.Trim();

@@ -127,8 +127,7 @@ namespace RalviVik.Desktop
                 return null;
             }
 
-            var client = ClientFactory.CreateConfigClient(configUrlString);
-            return client;
+            return ClientFactory.CreateConfigClient(configUrlString);
         }
     }
 }

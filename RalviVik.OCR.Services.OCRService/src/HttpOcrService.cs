@@ -28,8 +28,7 @@ namespace RalviVik.OCR.Services.OCRService
 
 		public static ServiceHost CreateHttpService(string baseUri)
 		{
-			var serviceHost = new WebServiceHost(typeof(HttpOcrService), new Uri(baseUri));
-			return serviceHost;
+			return new WebServiceHost(typeof(HttpOcrService), new Uri(baseUri));
 		}
 
 		private static string GetResourceStreamText(string resourceName)

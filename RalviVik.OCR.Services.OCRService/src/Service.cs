@@ -1328,8 +1328,7 @@ namespace RalviVik.OCR.Services.OCRService
             else
             {
                 ExceptionInfo exceptionInfo = new ExceptionInfo(operation, ex.Message, ex.GetType().AssemblyQualifiedName);
-                System.ServiceModel.FaultException<ExceptionInfo> fEx = new System.ServiceModel.FaultException<ExceptionInfo>(exceptionInfo, message);
-                throw fEx;
+                throw new System.ServiceModel.FaultException<ExceptionInfo>(exceptionInfo, message);
             }
         }
 

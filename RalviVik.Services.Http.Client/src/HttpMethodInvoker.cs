@@ -238,9 +238,7 @@ namespace RalviVik.Services.Http.Client
         // Throws for a non-success status before any deserialization is attempted.
         var responseMsg = relations.SendImpl(httpClient, baseUri, relationName, httpMethod, offeredType, requestBody, requestedType, additionalHeaders);
 
-        var deserializedResponseMsg = responseMsg.CreateDeserializedResponse<TResponse>();
-
-        return deserializedResponseMsg;
+        return responseMsg.CreateDeserializedResponse<TResponse>();
     }
 
     /// <summary>

@@ -17,8 +17,7 @@ namespace RalviVik.Desktop.Services
             UserInfo userInfo;
             // The UserInfo is left as the factory set it, so this client does not send the Windows
             // user.
-            var client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService>(endpointAddress, out userInfo);
         }
 
         public static IConfigService CreateConfigClient(string endpointAddress)
@@ -45,8 +44,7 @@ namespace RalviVik.Desktop.Services
         public static IServicesManager CreateManagerClient(string endpointAddress)
         {
             UserInfo userInfo;
-            var client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out userInfo);
         }
 
         public static IServicesManagerComplete CreateInternalManagerClient(string endpointAddress)

@@ -70,8 +70,7 @@ namespace RalviVik.WindowsApi.Utils
             var enumerator = new WindowsEnumerator();
             while (enumerator.MoveNext())
             {
-                IntPtr hWnd = enumerator.Current;
-                yield return hWnd;
+                yield return enumerator.Current;
             }
         }
 
@@ -95,8 +94,7 @@ namespace RalviVik.WindowsApi.Utils
             var enumerator = new WindowsDeepEnumerator(hWnd);
             while (enumerator.MoveNext())
             {
-                IntPtr hWndChild = enumerator.Current;
-                yield return hWndChild;
+                yield return enumerator.Current;
             }
         }
 
@@ -105,8 +103,7 @@ namespace RalviVik.WindowsApi.Utils
             var enumerator = new WindowsEnumerator(hWnd);
             while (enumerator.MoveNext())
             {
-                IntPtr hWndChild = enumerator.Current;
-                yield return hWndChild;
+                yield return enumerator.Current;
             }
         }
 
@@ -115,8 +112,7 @@ namespace RalviVik.WindowsApi.Utils
             var enumerator = new WindowsTitleEnumerator(hWndRoot);
             while (enumerator.MoveNext())
             {
-                var hWnd = enumerator.Current;
-                yield return hWnd;
+                yield return enumerator.Current;
             }
         }
 

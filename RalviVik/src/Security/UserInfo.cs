@@ -92,7 +92,7 @@ namespace RalviVik.Security
         public UserInfo Clone()
         {
             // Password is not copied, so the clone's Password is always null.
-            UserInfo clone = new UserInfo
+            return new UserInfo
             {
                 Token = this.Token,
                 SessionId = this.SessionId,
@@ -103,7 +103,6 @@ namespace RalviVik.Security
                 IsOneTimeToken = this.IsOneTimeToken,
                 TokenEndTime = this.TokenEndTime
             };
-            return clone;
         }
 
         #endregion

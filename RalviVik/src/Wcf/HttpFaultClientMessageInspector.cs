@@ -29,8 +29,7 @@ namespace RalviVik.Wcf
             if (reply != null)
             {
                 // A reply without HTTP response properties is left unchecked.
-                object t = reply.Properties[HttpResponseMessageProperty.Name];
-                HttpResponseMessageProperty httpProp = (HttpResponseMessageProperty)t;
+                HttpResponseMessageProperty httpProp = (HttpResponseMessageProperty)reply.Properties[HttpResponseMessageProperty.Name];
                 if (httpProp != null)
                 {
                     // A plain-XML fault that the runtime leaves unread (Mono's does) is read here, and thrown

@@ -14,8 +14,7 @@ namespace RalviVik.Desktop.PrinterService
         public static IPrinterService Create(string endpointAddress)
         {
             UserInfo userInfo;
-            IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
         }
 
         /// <summary>
@@ -24,8 +23,7 @@ namespace RalviVik.Desktop.PrinterService
         /// </summary>
         public static IPrinterService Create(string endpointAddress, out UserInfo userInfo)
         {
-             IPrinterService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IPrinterService>(endpointAddress, out userInfo);
         }
 
         public ClientFactory()

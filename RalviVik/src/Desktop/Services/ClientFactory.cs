@@ -20,15 +20,13 @@ namespace RalviVik.Desktop.Services
         {
             UserInfo userInfo;
 
-            IDialogService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService> (endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IDialogService> (endpointAddress, out userInfo);
         }
 
         public static IServicesManager CreateManagerClient(string endpointAddress)
         {
             UserInfo userInfo;
-            IServicesManager client = RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<IServicesManager>(endpointAddress, out userInfo);
         }
     }
 }

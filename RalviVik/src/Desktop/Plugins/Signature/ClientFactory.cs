@@ -19,8 +19,7 @@ namespace RalviVik.Desktop.Plugins.Signature
         public static ISignatureService Create(string endpointAddress)
         {
             UserInfo userInfo;
-            ISignatureService client = RalviVik.Wcf.ClientFactory.CreatePoxClient<ISignatureService>(endpointAddress, out userInfo);
-            return client;
+            return RalviVik.Wcf.ClientFactory.CreatePoxClient<ISignatureService>(endpointAddress, out userInfo);
         }
     }
 }
