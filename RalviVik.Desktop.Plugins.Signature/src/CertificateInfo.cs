@@ -142,24 +142,24 @@ namespace RalviVik.Desktop.Plugins.Signature
             var dict = new System.Collections.Generic.Dictionary<string, string>();
             // X500DistinguishedName.Name joins parts with commas, so a value that itself contains
             // an escaped or quoted comma gets cut here into pieces.
-            string[] array = name.Name.Split(',');
-            foreach (var item in array)
+            string[] parts = name.Name.Split(',');
+            foreach (var item in parts)
             {
                 string trimmed = item.Trim();
-                var sp = trimmed.Split('=');
+                var pair = trimmed.Split('=');
                 // Pieces that are not exactly one key and one value, such as a fragment of a split
                 // value or a value holding '=', are dropped.
-                if (sp.Length == 2)
+                if (pair.Length == 2)
                 {
-                    if (!dict.ContainsKey(sp[0]))
+                    if (!dict.ContainsKey(pair[0]))
                     {
-                        dict.Add(sp[0], sp[1]);
+                        dict.Add(pair[0], pair[1]);
                     }
                     else
                     {
                         // A repeated attribute, such as two OU entries, is merged in order of
                         // appearance, e.g. "OU=A, OU=B" gives OU "A, B".
-                        dict[sp[0]] = dict[sp[0]] + ", " + sp[1];
+                        dict[pair[0]] = dict[pair[0]] + ", " + pair[1];
                     }
                 }
             }

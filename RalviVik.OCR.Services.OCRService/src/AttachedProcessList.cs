@@ -17,36 +17,36 @@ namespace RalviVik.OCR.Services.OCRService
 		{
 			get
 			{
-				int c = 0;
+				int count = 0;
 				this.statesLock.EnterReadLock();
 				try
 				{
-					c = this.states.Count;
+					count = this.states.Count;
 				}
 				finally
 				{
 					this.statesLock.ExitReadLock();
 				}
 
-				return c;
+				return count;
 			}
 		}
 
 		public bool Contains(int processId)
 		{
-			bool c = false;
+			bool contains = false;
 			this.statesLock.EnterReadLock();
 
 			try
 			{
-				c = this.states.ContainsKey(processId);
+				contains = this.states.ContainsKey(processId);
 			}
 			finally
 			{
 				this.statesLock.ExitReadLock();
 			}
 
-			return c;
+			return contains;
 		}
 
 		public void Add(AttachedProcess cacheItemStateOfProcess)

@@ -34,7 +34,7 @@ namespace RalviVik.OCR.Services.OCRService
 		private static string GetResourceStreamText(string resourceName)
 		{
 			var serviceAssembly = Assembly.GetAssembly(typeof(HttpOcrService));
-			var name = serviceAssembly.GetManifestResourceNames().FirstOrDefault(name1 => name1.EndsWith(resourceName));
+			var name = serviceAssembly.GetManifestResourceNames().FirstOrDefault(manifestName => manifestName.EndsWith(resourceName));
 			var resourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
 			using (var reader = new System.IO.StreamReader(resourceStream))
 			{

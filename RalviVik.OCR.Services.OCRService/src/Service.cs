@@ -116,9 +116,9 @@ namespace RalviVik.OCR.Services.OCRService
             // id.
             if (ocrServiceSettings.ProcessPool.MinCount > 0)
             {
-                Guid defaultProl = GetDefaultProviderID();
+                Guid defaultProviderId = GetDefaultProviderID();
 
-                ProcessPool.Get(defaultProl);
+                ProcessPool.Get(defaultProviderId);
             }
         }
 

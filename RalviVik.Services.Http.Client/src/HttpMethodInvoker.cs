@@ -404,15 +404,15 @@ namespace RalviVik.Services.Http.Client
     {
         if (requestBody == null) return null;
         HttpContent content;
-        var s = requestBody as Stream;
-        if (s!= null)
+        var stream = requestBody as Stream;
+        if (stream!= null)
         {
             // A non-seekable stream has no known length, so null is passed and the length is left
             // open.
-            var length = s.CanSeek ? (long?)s.Length : null;
+            var length = stream.CanSeek ? (long?)stream.Length : null;
             // The stream is used as is, not copied, so it must stay open and positioned until the
             // request has been sent.
-            content = HttpContent.Create(s, offeredType, length);
+            content = HttpContent.Create(stream, offeredType, length);
         }
         else
         {

@@ -423,7 +423,7 @@ namespace RalviVik.Recognition
 	{
 		#region [data members]
 
-		ZoneResult[] array;
+		ZoneResult[] results;
 
 		/// <summary>
 		/// The results of the zone requests in the same order as the request was send.
@@ -433,8 +433,8 @@ namespace RalviVik.Recognition
 		{
 			// Results may hold derived ZoneResult types such as TableZoneResult or
 			// DateTimeZoneResult.
-			get { return array; }
-			set { array = value; }
+			get { return results; }
+			set { results = value; }
 		}
 
 		#endregion

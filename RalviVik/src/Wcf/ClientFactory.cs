@@ -91,7 +91,7 @@ namespace RalviVik.Wcf
             // its resources.
             T result = factory.CreateChannel(new EndpointAddress(endpointAddress));
             var communicationObject = (IClientChannel)result;
-            communicationObject.Closed += (args, e) => factory.Close();
+            communicationObject.Closed += (sender, e) => factory.Close();
             if (faulted != null)
                communicationObject.Faulted += faulted;
             return result;
