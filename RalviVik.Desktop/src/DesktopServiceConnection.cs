@@ -11,7 +11,7 @@ namespace RalviVik.Desktop
     public class DesktopServiceConnection : IDesktopServiceConnection
     {
         private static DesktopServiceConnection instance;
-        private DateTime lastSuccesTime = DateTime.MinValue;
+        private DateTime lastSuccessTime = DateTime.MinValue;
         private DateTime lastFaultTime = DateTime.MinValue;
         private Exception lastFault;
 
@@ -55,7 +55,7 @@ namespace RalviVik.Desktop
                 try
                 {
                     var url = servicesManager.RetrieveServiceUrl(name);
-                    lastSuccesTime = DateTime.Now;
+                    lastSuccessTime = DateTime.Now;
                     return url;
                 }
                 catch (Exception ex)
@@ -86,7 +86,7 @@ namespace RalviVik.Desktop
         {
             get
             {
-                return lastSuccesTime;
+                return lastSuccessTime;
             }
         }
 
@@ -114,7 +114,7 @@ namespace RalviVik.Desktop
         {
             get
             {
-                return lastSuccesTime > lastFaultTime;
+                return lastSuccessTime > lastFaultTime;
             }
         }
 

@@ -74,15 +74,15 @@ namespace RalviVik.Isolation
             Directory.CreateDirectory(path);
         }
 
-        public void DeleteDirectory(DirectoryInfo dirInfo, bool recurisve)
+        public void DeleteDirectory(DirectoryInfo dirInfo, bool recursive)
         {
-            dirInfo.Delete(recurisve);
+            dirInfo.Delete(recursive);
         }
 
-        public void DeleteDirectory(string path, bool recurisve)
+        public void DeleteDirectory(string path, bool recursive)
         {
-            // With recurisve false this throws if the directory holds any entries.
-            Directory.Delete(path, recurisve);
+            // With recursive false this throws if the directory holds any entries.
+            Directory.Delete(path, recursive);
         }
 
         public FileAttributes GetFileAttributes(FileInfo file)

@@ -38,11 +38,11 @@ namespace RalviVik.Isolation
         void CreateDirectory(string path);
 
         /// <summary>
-        /// When recurisve is false, a directory that is not empty makes the call fail.
+        /// When recursive is false, a directory that is not empty makes the call fail.
         /// </summary>
-        void DeleteDirectory(DirectoryInfo dirInfo, bool recurisve);
+        void DeleteDirectory(DirectoryInfo dirInfo, bool recursive);
 
-        void DeleteDirectory(string path, bool recurisve);
+        void DeleteDirectory(string path, bool recursive);
 
         void DeleteFile(FileInfo file);
 
