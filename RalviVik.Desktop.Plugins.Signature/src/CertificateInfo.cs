@@ -126,7 +126,7 @@ namespace RalviVik.Desktop.Plugins.Signature
             if (s.Length > 0)
             {
                 // Each part ends with a comma, so the last one is cut off, e.g. CN "X" and C "RO"
-                // give "CN=X,O" style output "CN=X,C=RO".
+                // give "CN=X,C=RO".
                 return s.Substring(0, s.Length - 1);
             }
             // All four fields null or empty yield an empty string, never null.
