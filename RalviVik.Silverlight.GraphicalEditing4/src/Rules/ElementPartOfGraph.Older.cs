@@ -16,7 +16,7 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
     protected override bool OnValidate()
     {
       bool isValid = false;
-      // Only nodes are searched, so a LinkVM never matches here.
+      // Nodes are searched, then the links of each link type, so a LinkVM matches too.
       foreach (NodeVM nodeVM in this.GraphVM.NodesGenericCollection)
       {
         if (nodeVM == this.ElementVM)
@@ -24,6 +24,10 @@ namespace RalviVik.Silverlight.GraphicalEditing4.Rules
           isValid = true;
           break;
         }
+      }
+      foreach (var linkVMs in this.GraphVM.LinkCollectionsPerType.Values)
+      {
+        isValid = isValid || linkVMs.Contains(this.ElementVM as LinkVM);
       }
       return isValid;
     }
