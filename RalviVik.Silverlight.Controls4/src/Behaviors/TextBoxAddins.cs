@@ -109,8 +109,8 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
                                                                                                           NumericFilterChanged));
 
         /// <summary>
-        /// One static value shared by every TextBox, so the last filter set wins for all boxes
-        /// using the filter.
+        /// The filter of the TextBox whose key is being checked; each key press reads it from that
+        /// box's NumericFilter.
         /// </summary>
         private static DigitFilterType FilterType { get; set; }
 
@@ -176,8 +176,8 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
             if (!(args.NewValue is DigitFilterType))
                 return;
             FilterType = (DigitFilterType) args.NewValue;
-            // The handler is never removed; going back to None leaves it attached, and since the
-            // filter type is shared the handler then lets no digits through.
+            // The handler is never removed; going back to None leaves it attached, and the handler
+            // then lets no digits through.
             if (FilterType != DigitFilterType.None)
             {
                 txtBox.KeyDown += _TextBoxNumericKeyDown;
@@ -186,6 +186,7 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
 
         private static void _TextBoxNumericKeyDown(object sender, KeyEventArgs e)
         {
+            FilterType = GetNumericFilter((DependencyObject) sender);
             // Any key not allowed is marked handled so it never reaches the text box.
             bool handled = true;
             if (_controlKeys.Contains(e.Key) || _IsDigit(e.Key, KeyInterop.VirtualKeyFromKey(e.Key)))
