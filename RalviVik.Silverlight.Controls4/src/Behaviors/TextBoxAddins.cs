@@ -176,8 +176,8 @@ namespace RalviVik.Silverlight.Controls4.Behaviors
             if (!(args.NewValue is DigitFilterType))
                 return;
             FilterType = (DigitFilterType) args.NewValue;
-            // The handler is never removed; going back to None leaves it attached, and the handler
-            // then lets no digits through.
+            // Removed first, so going back to None detaches it and setting again attaches it once.
+            txtBox.KeyDown -= _TextBoxNumericKeyDown;
             if (FilterType != DigitFilterType.None)
             {
                 txtBox.KeyDown += _TextBoxNumericKeyDown;
