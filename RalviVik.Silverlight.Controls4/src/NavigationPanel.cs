@@ -377,7 +377,8 @@ namespace RalviVik.Silverlight.Controls4
 
         /// <summary>
         /// With no items nothing happens. Otherwise exactly the item at SelectedIndex is marked
-        /// selected.
+        /// selected. SelectedItemChanged is raised only for a registered index: -1 clears the
+        /// selection, and an index not yet registered raises it when its item registers.
         /// </summary>
         private void ApplySelectedIndex()
         {
@@ -398,7 +399,7 @@ namespace RalviVik.Silverlight.Controls4
                 }
             }
 
-            if (!lockSelection && SelectedItemChanged != null)
+            if (!lockSelection && SelectedItemChanged != null && SelectedIndex >= 0 && SelectedIndex < uiItems.Count)
             {
                 ItemSelectedArgs args = new ItemSelectedArgs();
 
