@@ -332,10 +332,14 @@ namespace RalviVik.Silverlight.Controls4
         /// Keeps the selected item and about a third of its predecessor in view. Example: widths
         /// 100, 120 and 80, viewport 150, offset 250, select index 2. Predecessor sum 220 &lt; 250
         /// gives offset 220 − 120/3 = 180. The selected sum is 300, so the minimum offset is 300 −
-        /// 150 = 150, and 180 stays.
+        /// 150 = 150, and 180 stays. Nothing scrolls before the template gives the ScrollViewer
+        /// part, or while the item at the index is not yet registered.
         /// </summary>
         public void AutoScroll(int newNavItemIndex)
         {
+            if (presenter == null || newNavItemIndex >= uiItems.Count)
+                return;
+
             var itemWidthUpToAndIncludingSelectedItem = GetWidthUpToAndIncludingItemWithIndex(newNavItemIndex);
             var itemWidthUpToAndIncludingPreviousItem = GetWidthUpToAndIncludingItemWithIndex(newNavItemIndex-1);
 
