@@ -37,6 +37,8 @@ namespace RalviVik.Desktop.SmartConnect.PDC
                      during the create process info due to one file property being off limit to us. 
                      The rest of the properties might however be useful for detection.
                      */
+                    processInfo.OSVersionString = Environment.OSVersion.VersionString;
+                    processInfo.ApplicationMainWindowTitle = p.MainWindowTitle;
                 }
 
                 try
