@@ -18,15 +18,14 @@ namespace RalviVik.LogCollector.Common
 
       DirectoryInfo directoryInfo = new DirectoryInfo(path);
 
-      // The rule is built from the current account name while the existing rules are read as
-      // SecurityIdentifier values.
-      FileSystemAccessRule accessRule = new FileSystemAccessRule(System.Security.Principal.WindowsIdentity.GetCurrent().Name, FileSystemRights.FullControl, AccessControlType.Allow);
+      // The rule is built from the current account's SecurityIdentifier, the form the existing
+      // rules are read in.
+      FileSystemAccessRule accessRule = new FileSystemAccessRule(System.Security.Principal.WindowsIdentity.GetCurrent().User, FileSystemRights.FullControl, AccessControlType.Allow);
 
       AuthorizationRuleCollection rules = directoryInfo.GetAccessControl().GetAccessRules(true, true, typeof(System.Security.Principal.SecurityIdentifier));
 
-      // Contains compares rule references, not rule contents, so this test only passes when the
-      // same rule instance is present.
-      if (rules.Cast<FileSystemAccessRule>().Contains(accessRule))
+      // A rule matches when it has the same account, rights and access type.
+      if (rules.Cast<FileSystemAccessRule>().Any(rule => rule.IdentityReference == accessRule.IdentityReference && rule.FileSystemRights == accessRule.FileSystemRights && rule.AccessControlType == accessRule.AccessControlType))
       {
         isWritable = true;
       }
