@@ -56,11 +56,12 @@ namespace RalviVik.Printer.Configurator.Model
 
             ProcessDefAccessor separateProcessDefAccessor = new ProcessDefAccessor(separateProcessDef);
             RecognizeActConfig separateRecActCfg = separateProcessDefAccessor.RecognizeActConfig;
+            RecognizeActConfig indexingRecActCfg = new ProcessDefAccessor(Configuration.BusinessProcess).RecognizeActConfig;
 
-            // The separation config keeps one face layout per graph, matched by position; a count
-            // mismatch would bind graphs to the wrong layouts, so it is rejected before anything
-            // is assigned.
-            if (Graphs.Count != separateRecActCfg.Body.FaceLayouts.Count)
+            // The separation config keeps one face layout per indexing face layout, virtual ones
+            // included, matched by position; a count mismatch would bind graphs to the wrong
+            // layouts, so it is rejected before anything is assigned.
+            if (indexingRecActCfg.Body.FaceLayouts.Count != separateRecActCfg.Body.FaceLayouts.Count)
             {
 				throw new InvalidOperationException("Cannot setup a SeparatePrinterProcessDef. The number of pages in the SeparationEditorModel does not correspond with the number of pages in the IndexingEditorModel.");
 			}
@@ -70,9 +71,9 @@ namespace RalviVik.Printer.Configurator.Model
                 separationGraph = Graphs[pageIndex] as SeparationGraph;
 
                 separationGraph.RecognizeActConfig = separateRecActCfg;
-                // Graph i takes face layout i, so graph order must follow the order of
-                // FaceLayouts.
-                separationGraph.FaceLayout = separateRecActCfg.Body.FaceLayouts[pageIndex];
+                // Each graph takes the separate layout at the index of its indexing layout, as
+                // CreateGraphs does; virtual layouts have no graph, so positions can differ.
+                separationGraph.FaceLayout = separateRecActCfg.Body.FaceLayouts[GetFaceLayoutIndex(indexingRecActCfg, separationGraph.FaceSample)];
             }
         }
 
