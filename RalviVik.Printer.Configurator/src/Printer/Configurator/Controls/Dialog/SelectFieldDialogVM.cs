@@ -51,10 +51,10 @@ namespace RalviVik.Printer.Configurator.Controls.Dialog
             this.closeCallback = callback;
             this.ButtonApplyClick = new RelayCommand(() => {RaiseDialogClosedEvent(MessageBoxResult.OK); }, this.CanApply);
             this.ButtonCancelClick = new RelayCommand(() => {RaiseDialogClosedEvent(MessageBoxResult.Cancel); });
-            // Enter and Escape go through the same close path as the buttons, but Enter does not
-            // check CanApply. OK can therefore be reported on the XML tab with nothing selected.
+            // Enter and Escape go through the same close path as the buttons, and Enter, like
+            // Apply, reports OK only when CanApply allows it.
             this.KeyUp = new RelayCommand<KeyEventArgs>((e) => {
-                    if(e.Key == Key.Enter) 
+                    if(e.Key == Key.Enter && this.CanApply()) 
                         RaiseDialogClosedEvent(MessageBoxResult.OK); 
                     else if(e.Key == Key.Escape)
                         RaiseDialogClosedEvent(MessageBoxResult.Cancel);
