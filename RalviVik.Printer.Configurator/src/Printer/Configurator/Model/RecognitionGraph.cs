@@ -57,7 +57,7 @@ namespace RalviVik.Printer.Configurator.Model
 			RalviVik.Jobs.Config.FaceSample faceSample) //sample pages
 			:
 			// The Graph object is the base for all printer activities.
-			base(model, overlays, pageInfo, faceSample, faceLayout.IsVirtual)
+			base(model, overlays, pageInfo, faceSample, faceLayout != null && faceLayout.IsVirtual)
 		{
 			this.mode = mode;
 
