@@ -58,7 +58,7 @@ namespace RalviVik.Desktop.Scanner.PdfProducer.PageJobs
                 var ocrServicePipe = ClientFactory.Create(ocrServiceUrl);
                 using (var recognizer = new ImageDocumentContentRecognizer(ocrServicePipe))
                 {
-                    recognizer.IsBarcodeRecognitionEnabled = this.Page.Properties.BarcodeRecognitionEnabled;
+                    recognizer.IsBarcodeRecognitionEnabled = this.Page.Properties != null && this.Page.Properties.BarcodeRecognitionEnabled;
 
                     // Stays null when Properties is null or the settings file cannot be read.
                     OCRConfig defaultOcrConfig = null;

@@ -275,6 +275,39 @@ namespace RalviVik.Tests.Scanning
             }
         }
 
+        /// <summary>
+        /// 031's OCR job reads a page that holds no properties (the case its null check is for) with no OCR settings, as
+        /// CreateMissingOcrResults runs it for a persisted page. It runs where its app setting OcrServiceUrl names the service.
+        /// </summary>
+        [Fact]
+        public void PdfProducersOcrJobReadsAPageWithoutProperties()
+        {
+            string ocrUrl;
+            using (StartOcrService(out ocrUrl))
+            {
+                var work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scanner-" + Guid.NewGuid().ToString("N"))).FullName;
+                File.WriteAllText(Path.Combine(work, "app.config"), "<configuration><appSettings><add key=\"OcrServiceUrl\" value=\"" + ocrUrl + "\" /></appSettings></configuration>");
+                WritePage(Path.Combine(work, "sourceImage.bmp"), Lines[0], ImageFormat.Bmp, RotateFlipType.RotateNoneFlipNone);
+                var domain = AppDomain.CreateDomain("ocrjob", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(work, "app.config") });
+                domain.SetData("image", Path.Combine(work, "sourceImage.bmp"));
+                domain.DoCallBack(RunPdfProducersOcrJob);
+                string result = (string)domain.GetData("result");
+                AppDomain.Unload(domain);
+                Assert.StartsWith("None ", result);
+                Assert.Contains("41001", result);
+            }
+        }
+
+        private static void RunPdfProducersOcrJob()
+        {
+            var producer = typeof(RalviVik.Desktop.Scanner.PdfProducer.PageProperties).Assembly;
+            var file = Activator.CreateInstance(producer.GetType("RalviVik.Desktop.Scanner.PdfProducer.Common.HashedFileInfo", true), new FileInfo((string)AppDomain.CurrentDomain.GetData("image")), null);
+            var page = Activator.CreateInstance(producer.GetType("RalviVik.Desktop.Scanner.PdfProducer.PagePreparation.DocumentPage", true), file, null, 0);
+            Call(Activator.CreateInstance(producer.GetType("RalviVik.Desktop.Scanner.PdfProducer.PageJobs.OcrJob", true), page), "Execute");
+            var xml = (FileInfo)Get(page, "OcrResultXml");
+            AppDomain.CurrentDomain.SetData("result", Get(page, "OcrFault") + " " + (xml.Exists ? File.ReadAllText(xml.FullName) : ""));
+        }
+
         private class Updater : UserConfig.IUpdater
         {
             public bool IsLoaded { get { return true; } }
