@@ -4,29 +4,28 @@ using System.Drawing;
 namespace RalviVik.OCR.Services.OCRService.Proposal
 {
     /// <summary>
-    /// All members are private auto-properties, so nothing outside these classes can read or set
-    /// them.
+    /// One resource with the settings to recognize it with; MultipleRecognize takes several.
     /// </summary>
     public class OcrRequest
     {
-        Resource Resource { get; set; }
-        OcrSettings Settings { get; set; }
+        public Resource Resource { get; set; }
+        public OcrSettings Settings { get; set; }
     }
     public class Resource
     {
-        Uri Url { get; set; }
-        String MimeType { get; set; }
-        Byte[] Content { get; set; }
+        public Uri Url { get; set; }
+        public String MimeType { get; set; }
+        public Byte[] Content { get; set; }
     }
     public class OcrSettings
     {
-        Uri CacheItemId { get; set; }
-        OcrResultType ResultType { get; set; }
+        public Uri CacheItemId { get; set; }
+        public OcrResultType ResultType { get; set; }
     }
     public class OcrDocument
     {
-        Uri CacheItemId { get; set; }
-        ZoneResult[] Zones { get; set; }
+        public Uri CacheItemId { get; set; }
+        public ZoneResult[] Zones { get; set; }
     }
     /// <summary>
     /// Base type for per-zone results. Each subclass carries its own content.
@@ -38,7 +37,7 @@ namespace RalviVik.OCR.Services.OCRService.Proposal
 
     public class Text : ZoneResult
     {
-        String Content { get; set; }
+        public String Content { get; set; }
     }
 
     public class TextLayout : ZoneResult
@@ -50,9 +49,9 @@ namespace RalviVik.OCR.Services.OCRService.Proposal
     }
     public class ZoneSettings
     {
-        Rectangle OcrZone { get; set; }
-        int PageIndex { get; set; }
-        OcrSettings Settings { get; set; }
+        public Rectangle OcrZone { get; set; }
+        public int PageIndex { get; set; }
+        public OcrSettings Settings { get; set; }
 
     }
 
