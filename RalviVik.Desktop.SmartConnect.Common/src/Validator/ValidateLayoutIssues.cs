@@ -255,22 +255,28 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 				item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.BottomLeft))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				if (boundingBox.Left + boundingBox.Width > (clientArea.Left + clientArea.Width))
+				if (zone != null)
 				{
-					F05Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					if (boundingBox.Left + boundingBox.Width > (clientArea.Left + clientArea.Width))
+					{
+						F05Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 
 			foreach (SourceZoneDef currentZoneDef in list.Where(item => item.AnchorType == AnchorType.TopLeft || item.AnchorType == AnchorType.TopRight))
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				if (boundingBox.Top + boundingBox.Height > (clientArea.Top + clientArea.Height))
+				if (zone != null)
 				{
-					F05Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					if (boundingBox.Top + boundingBox.Height > (clientArea.Top + clientArea.Height))
+					{
+						F05Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 		}
@@ -325,11 +331,14 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				if (boundingBox.Left + clientArea.Width < 0)
+				if (zone != null)
 				{
-					F06Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					if (boundingBox.Left + clientArea.Width < 0)
+					{
+						F06Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 
@@ -340,11 +349,14 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				if (boundingBox.Top + clientArea.Height < 0)
+				if (zone != null)
 				{
-					F06Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					if (boundingBox.Top + clientArea.Height < 0)
+					{
+						F06Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 		}
@@ -395,13 +407,16 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			foreach (SourceZoneDef currentZoneDef in zoneDefs)
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				// For example, Left -900, client Left 8 and Width 800 give -92, which is flagged
-				// as an Error.
-				if (((boundingBox.Left + clientArea.Left) + clientArea.Width) < 0)
+				if (zone != null)
 				{
-					F07Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					// For example, Left -900, client Left 8 and Width 800 give -92, which is flagged
+					// as an Error.
+					if (((boundingBox.Left + clientArea.Left) + clientArea.Width) < 0)
+					{
+						F07Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 
@@ -410,11 +425,14 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			foreach (SourceZoneDef currentZoneDef in zoneDefs)
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				if (((boundingBox.Top + clientArea.Top) + clientArea.Height) < 0)
+				if (zone != null)
 				{
-					F07Message(messageProvider, result, currentZoneDef, zone);
+					var boundingBox = zone.BoundingBox;
+
+					if (((boundingBox.Top + clientArea.Top) + clientArea.Height) < 0)
+					{
+						F07Message(messageProvider, result, currentZoneDef, zone);
+					}
 				}
 			}
 		}
@@ -473,12 +491,15 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 			foreach (ZoneDef currentZoneDef in zoneDefs)
 			{
 				var zone = configuration.GetZoneByDefGuid(currentZoneDef.Guid);
-				var boundingBox = zone.BoundingBox;
-
-				// Check if zone is out of ClientArea
-				if (boundingBox.Top + clientArea.Height < 0)
+				if (zone != null)
 				{
-					F08Message(messageProvider, result, currentZoneDef);
+					var boundingBox = zone.BoundingBox;
+
+					// Check if zone is out of ClientArea
+					if (boundingBox.Top + clientArea.Height < 0)
+					{
+						F08Message(messageProvider, result, currentZoneDef);
+					}
 				}
 			}
 		}

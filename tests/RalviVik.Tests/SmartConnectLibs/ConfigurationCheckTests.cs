@@ -76,6 +76,23 @@ namespace RalviVik.Tests.SmartConnectLibs
             Assert.Contains(messages, m => m.Text.Single().StartsWith("Line " + code) && m.Text.Single().Contains(named));
         }
 
+        /// <summary>A zone definition with no zone on the layout is skipped by each layout check, fixed or resizable.</summary>
+        [Theory]
+        [InlineData(false, AnchorType.TopLeft)]
+        [InlineData(false, AnchorType.TopRight)]
+        [InlineData(false, AnchorType.BottomRight)]
+        [InlineData(false, AnchorType.BottomLeft)]
+        [InlineData(true, AnchorType.TopRight)]
+        [InlineData(true, AnchorType.BottomLeft)]
+        public void LayoutCheckSkipsAZoneDefinitionWithoutItsZone(bool resizable, AnchorType anchor)
+        {
+            var configuration = Sound();
+            configuration.GetFirstFaceLayout().ApplyWhenDifferentSize = resizable;
+            configuration.Body.ZoneDefs.Add(new ItemZoneDef { Guid = Guid.NewGuid(), Name = "Total", AnchorType = anchor });
+
+            Assert.Empty(Validate(configuration).Steps.Single(s => s.Name == "ValidateLayoutIssues").Messages);
+        }
+
         private static ValidationResult Validate(SmartConnectConfiguration configuration)
         {
             return new DefaultValidatorFacade().Validate(configuration, ApplicationHolder.ValidationMessagesProvider);
