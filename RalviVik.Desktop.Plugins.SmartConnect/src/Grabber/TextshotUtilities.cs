@@ -42,8 +42,7 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                     var lastLetter = characters[characters.Count - 1];
                     if (lastLetter.Letter != ' ')
                     {
-                        // rightEnd is still -100 for the second box, so its diff is large and a
-                        // space is inserted whenever the previous letter is not a space.
+                        // rightEnd is the right end of the previous box.
                         var diff = dwStringBox.BoundingBox.Left - rightEnd;
 
                         // A gap of 2 or more counts as a word break; a negative gap means the box
@@ -61,10 +60,8 @@ namespace RalviVik.Desktop.Plugins.SmartConnect.Grabber
                                 } });
                         }
                     }
-                    // Updated only from the second box on, so the first box's right end is never
-                    // recorded.
-                    rightEnd = dwStringBox.BoundingBox.Left + dwStringBox.BoundingBox.Width;
                 }
+                rightEnd = dwStringBox.BoundingBox.Left + dwStringBox.BoundingBox.Width;
 
                 var chars = dwStringBox.Text.ToCharArray();
                 var widthStrings = dwStringBox.CharacterWidths.Split(' ');

@@ -8,6 +8,7 @@ namespace RalviVik.Tests.SmartConnect
     using RalviVik.Desktop.Plugins.SmartConnect;
     using RalviVik.Desktop.Plugins.SmartConnect.ConfigurationsProcessor;
     using RalviVik.Desktop.Plugins.SmartConnect.Contract;
+    using RalviVik.Desktop.Plugins.SmartConnect.Grabber;
     using RalviVik.Desktop.SmartConnect.Common.Validator;
     using RalviVik.WAFServices.DataContracts.Common;
     using RalviVik.WAFServices.DataContracts.SmartConnect;
@@ -65,6 +66,18 @@ namespace RalviVik.Tests.SmartConnect
             processor.Run();
 
             Assert.Equal("4711", processor.FieldValuesMap["INVOICE"].Values[0].String);
+        }
+
+        /// <summary>A zone's text from the textshot: a box that starts where the one before it ends joins it; a box further off follows a space.</summary>
+        [Fact]
+        public void TextshotZone_JoinsAdjacentStringBoxesWithoutASpace()
+        {
+            var shot = new Textshot();
+            shot.StringBoxes.Add(new StringBox { Text = "INV", CharacterWidths = "5 5 5", BoundingBox = new DWRectangle { Left = 10, Width = 15, Height = 10 } });
+            shot.StringBoxes.Add(new StringBox { Text = "42", CharacterWidths = "5 5", BoundingBox = new DWRectangle { Left = 25, Width = 10, Height = 10 } });
+            shot.StringBoxes.Add(new StringBox { Text = "EUR", CharacterWidths = "5 5 5", BoundingBox = new DWRectangle { Left = 60, Width = 15, Height = 10 } });
+
+            Assert.Equal("INV42 EUR", shot.GetContentOfTextshotZone(new DWRectangle { Width = 100, Height = 10 }));
         }
 
         private class RecordingDispatcher : IDispatcher
