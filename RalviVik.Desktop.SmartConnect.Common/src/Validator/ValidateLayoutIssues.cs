@@ -535,15 +535,19 @@ namespace RalviVik.Desktop.SmartConnect.Common.Validator
 					// The zone's position is relative to its custom anchor, so the anchor's box is
 					// needed to place it in window coordinates.
 					var anchor = configuration.GetAnchorByDef(sourceZoneDef.AnchorDefGuid);
-					// This uses the first face sample's client area for the offset, while the
-					// bounds come from the FaceSample client area read above.
-					var relativePosition = GetZoneRelativePosition(zone.BoundingBox, anchor.BoundingBox, configuration.GetFirstFaceSample().ClientArea);
-
-					// The zone is flagged if any edge falls outside. The near sides are compared
-					// with 0 and the far sides with the client area's right and bottom.
-					if ((relativePosition.Left < 0) || (relativePosition.Top < 0) || ((relativePosition.Left + relativePosition.Width) > (clientArea.Left + clientArea.Width)) || ((relativePosition.Top + relativePosition.Height) > (clientArea.Top + clientArea.Height)))
+					// A custom anchor definition without its anchor (A06 reports it) leaves nothing to place the zone by.
+					if (anchor != null)
 					{
-						F09Message(messageProvider, result, zoneDef, issueSeverity);
+						// This uses the first face sample's client area for the offset, while the
+						// bounds come from the FaceSample client area read above.
+						var relativePosition = GetZoneRelativePosition(zone.BoundingBox, anchor.BoundingBox, configuration.GetFirstFaceSample().ClientArea);
+
+						// The zone is flagged if any edge falls outside. The near sides are compared
+						// with 0 and the far sides with the client area's right and bottom.
+						if ((relativePosition.Left < 0) || (relativePosition.Top < 0) || ((relativePosition.Left + relativePosition.Width) > (clientArea.Left + clientArea.Width)) || ((relativePosition.Top + relativePosition.Height) > (clientArea.Top + clientArea.Height)))
+						{
+							F09Message(messageProvider, result, zoneDef, issueSeverity);
+						}
 					}
 				}
 			}

@@ -93,6 +93,20 @@ namespace RalviVik.Tests.SmartConnectLibs
             Assert.Empty(Validate(configuration).Steps.Single(s => s.Name == "ValidateLayoutIssues").Messages);
         }
 
+        /// <summary>A custom-anchored zone whose anchor definition has no anchor on the layout is skipped by the layout check.</summary>
+        [Fact]
+        public void LayoutCheckSkipsACustomAnchoredZoneWithoutItsAnchor()
+        {
+            var configuration = Sound();
+            var anchorDef = new AnchorDef { Guid = Guid.NewGuid(), Name = "Date", SearchString = "Date:" };
+            var zoneDef = new ItemZoneDef { Guid = Guid.NewGuid(), Name = "Total", AnchorType = AnchorType.Custom, AnchorDefGuid = anchorDef.Guid };
+            configuration.Body.AnchorDefs.Add(anchorDef);
+            configuration.Body.ZoneDefs.Add(zoneDef);
+            configuration.GetFirstFaceLayout().Zones.Add(new ItemZone { Guid = Guid.NewGuid(), DefGuid = zoneDef.Guid, BoundingBox = new DWRectangle { Width = 5, Height = 5 } });
+
+            Assert.Empty(Validate(configuration).Steps.Single(s => s.Name == "ValidateLayoutIssues").Messages);
+        }
+
         private static ValidationResult Validate(SmartConnectConfiguration configuration)
         {
             return new DefaultValidatorFacade().Validate(configuration, ApplicationHolder.ValidationMessagesProvider);
